@@ -1,0 +1,801 @@
+using WELBERIA;
+using GallaTia;
+using System;
+using System.Reflection;
+using System.Xml.Serialization;
+
+namespace OBRITO
+{
+    public class Export
+    {
+        private Util _fn;
+
+        /// <summary>
+        /// Builds one fixed-layout liquid history record from an archive record. Any field whose
+        /// source cannot be read keeps -32000, and text fields keep NUL fill. Returns false only
+        /// when an exception is thrown; the out record is still allocated, but may be only partly
+        /// filled.
+        /// </summary>
+        private bool FlowCal_FlowDataHistory(bool bSwapW, MdVf newMdVf, Mcfg newMcfg, Scfg newScfg, RkCf newArchiveConfiguration, ArchiveFact newArchiveFact, ExportDataMap exportDataMap, out FlowCal_v8_HistoryLiquidType13 newFlowCalHistoryLiquidType)
+        {
+            bool retVal = false;
+            newFlowCalHistoryLiquidType = new FlowCal_v8_HistoryLiquidType13();
+
+            try
+            {
+                // -32000 marks a missing value throughout the record.
+                int iEpoch = -32000;
+                // The timestamp is only produced when a closing timestamp exists. Note that the
+                // conversion uses ArchiveFactDateTime, not ClosingTimestamp.
+                if (newArchiveFact.ClosingTimestamp != null)
+                {
+                    iEpoch = (int)_fn._Epoch_FlowCal(newArchiveFact.ArchiveFactDateTime);
+                }
+                newFlowCalHistoryLiquidType.TimeStamp = iEpoch;
+
+                int iDuration = -32000;
+                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily)
+                {
+                    Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Durn", out iDuration);
+                }
+                else
+                {
+                    Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Hr.RkvI.Durn", out iDuration);
+                }
+                // If the duration tag cannot be read, the nominal period length is used instead:
+                // 86400 seconds for a daily record and 3600 for any other type.
+                if (iDuration == -32000)
+                {
+                    iDuration = ArchiveFact.eArchiveType.Daily == newArchiveFact.ArchiveType ? 86400 : 3600;
+                }
+                newFlowCalHistoryLiquidType.Duration = iDuration;
+
+                // Flow time has no fallback, unlike duration. It stays -32000 when the tag is
+                // missing, and the pulse computation below relies on that.
+                int iFlowtime = -32000;
+                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily)
+                {
+                    Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Flsc", out iFlowtime);
+                }
+                else
+                {
+                    Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Hr.RkvI.Flsc", out iFlowtime);
+                }
+                newFlowCalHistoryLiquidType.FlowTime = iFlowtime;
+
+                float fTagValueSingle = -32000f;
+                float fTagValueSingleObserved = -32000f;
+                float fTagValueSingleCorrected = -32000f;
+                float fTagValueSingleUncorrected = -32000f;
+                // A null MopA_DnsC means no density reading is taken at all. True puts the
+                // Mrsl.DnsR value into both observed and corrected density; false puts it into
+                // uncorrected density only. Each field that is not filled keeps -32000.
+                if (newMcfg.MopA_DnsC != null)
+                {
+                    fTagValueSingle = -32000f;
+                    Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.DnsR", out fTagValueSingle);
+                    if (newMcfg.MopA_DnsC == true)
+                    {
+                        fTagValueSingleObserved = fTagValueSingle;
+                        fTagValueSingleCorrected = fTagValueSingle;
+                    }
+                    else
+                    {
+                        fTagValueSingleUncorrected = fTagValueSingle;
+                    }
+                }
+                else
+                {
+                    fTagValueSingleObserved = -32000f;
+                    fTagValueSingleCorrected = -32000f;
+                }
+                newFlowCalHistoryLiquidType.ObservedDensity = fTagValueSingleObserved;
+                newFlowCalHistoryLiquidType.CorrectedDensity = fTagValueSingleCorrected;
+                newFlowCalHistoryLiquidType.UncorrectedDensity = fTagValueSingleUncorrected;
+
+                // Density temperature and pressure use the same tags as meter temperature and
+                // pressure below, so each pair carries identical values.
+                fTagValueSingle = -32000f;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out fTagValueSingle);
+                newFlowCalHistoryLiquidType.DensityTemperature = fTagValueSingle;
+                fTagValueSingle = -32000f;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out fTagValueSingle);
+                newFlowCalHistoryLiquidType.DensityPressure = fTagValueSingle;
+                fTagValueSingle = -32000f;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DnsF", out fTagValueSingle);
+                newFlowCalHistoryLiquidType.MeterFlowingDensity = fTagValueSingle;
+
+                fTagValueSingle = -32000f;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out fTagValueSingle);
+                newFlowCalHistoryLiquidType.MeterTemperature = fTagValueSingle;
+                fTagValueSingle = -32000f;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out fTagValueSingle);
+                newFlowCalHistoryLiquidType.MeterPressure = fTagValueSingle;
+
+                fTagValueSingle = -32000f;
+                float iNdxS = -32000f;
+                float iNdxE = -32000f;
+                float iNDay = -32000f;
+                float iGrsS = -32000f;
+                float iGrsE = -32000f;
+                float iGDay = -32000f;
+                bool bUseDayArchive = false;
+                bool bUsePerHourArchive = false;
+                // MopA_NdcV decides which pair of fields receives the GrossVolume accumulation.
+                // True fills the indicated-volume fields; false or null fills the gross-volume
+                // fields. The other pair stays -32000.
+                if (newMcfg.MopA_NdcV != null)
+                {
+                    if (newMcfg.MopA_NdcV == true)
+                    {
+                        bUseDayArchive = Archive_GetAccumulations(bSwapW
+                                                , RkCf.eAcmK.GrossVolume
+                                                , newMcfg
+                                                , newArchiveConfiguration
+                                                , newArchiveFact
+                                                , out iNdxS
+                                                , out iNdxE
+                                                , out iNDay);
+                    }
+                    else
+                    {
+                        bUsePerHourArchive = Archive_GetAccumulations(bSwapW
+                                                , RkCf.eAcmK.GrossVolume
+                                                , newMcfg
+                                                , newArchiveConfiguration
+                                                , newArchiveFact
+                                                , out iGrsS
+                                                , out iGrsE
+                                                , out iGDay);
+                    }
+                }
+                else
+                {
+                    bUsePerHourArchive = Archive_GetAccumulations(bSwapW
+                                                , RkCf.eAcmK.GrossVolume
+                                                , newMcfg
+                                                , newArchiveConfiguration
+                                                , newArchiveFact
+                                                , out iGrsS
+                                                , out iGrsE
+                                                , out iGDay);
+                }
+
+                // When UnCf_Vl_Ac is 13, accumulations are scaled by 1000, as the summary
+                // describes for thousand-unit volumes. Only the branch whose read returned true is
+                // scaled. Example: a start index of 12.345 becomes 12345.
+                if (newMcfg.UnCf_Vl_Ac == 13)
+                {
+                    if (bUseDayArchive == true)
+                    {
+                        // The total and both indexes are scaled together, so that end minus start
+                        // still matches the total. An index left at -32000 is never multiplied,
+                        // because the flag is false when the read fails.
+                        iNDay *= 1000;
+                        iNdxS *= 1000;
+                        iNdxE *= 1000;
+                    }
+                    if (bUsePerHourArchive == true)
+                    {
+                        iGDay *= 1000;
+                        iGrsS *= 1000;
+                        iGrsE *= 1000;
+                    }
+                }
+                newFlowCalHistoryLiquidType.IndicatedVolume = iNDay;
+                newFlowCalHistoryLiquidType.IndicatedVolumeIndexStart = iNdxS;
+                newFlowCalHistoryLiquidType.IndicatedVolumeIndexEnd = iNdxE;
+                newFlowCalHistoryLiquidType.GrossVolume = iGDay;
+                newFlowCalHistoryLiquidType.GrossVolumeIndexStart = iGrsS;
+                newFlowCalHistoryLiquidType.GrossVolumeIndexEnd = iGrsE;
+
+                float iSTDS = -32000f;
+                float iSTDE = -32000f;
+                float iSTDN = -32000f;
+                bUsePerHourArchive = Archive_GetAccumulations(bSwapW
+                                                , RkCf.eAcmK.GrossStandardVolume
+                                                , newMcfg
+                                                , newArchiveConfiguration
+                                                , newArchiveFact
+                                                , out iSTDS
+                                                , out iSTDE
+                                                , out iSTDN);
+
+                // The flag is reassigned here from the GrossStandardVolume read. It gates the
+                // 1000x scale of the standard-volume figures only, independently of the
+                // gross-volume branch above.
+                if (bUsePerHourArchive == true)
+                {
+                    if (newMcfg.UnCf_Vl_Ac == 13)
+                    {
+                        iSTDN *= 1000;
+                        iSTDS *= 1000;
+                        iSTDE *= 1000;
+                    }
+                }
+                newFlowCalHistoryLiquidType.GrossStandardVolume = iSTDN;
+                newFlowCalHistoryLiquidType.GrossStandardVolumeIndexStart = iSTDS;
+                newFlowCalHistoryLiquidType.GrossStandardVolumeIndexEnd = iSTDE;
+
+                fTagValueSingle = -32000f;
+                float iMssS = -32000f;
+                float iMssE = -32000f;
+                Archive_GetAccumulations(bSwapW
+                                                , RkCf.eAcmK.Mass
+                                                , newMcfg
+                                                , newArchiveConfiguration
+                                                , newArchiveFact
+                                                , out iMssS
+                                                , out iMssE
+                                                , out fTagValueSingle);
+                newFlowCalHistoryLiquidType.Mass = fTagValueSingle;
+                newFlowCalHistoryLiquidType.MassIndexStart = iMssS;
+                newFlowCalHistoryLiquidType.MassIndexEnd = iMssE;
+
+                newFlowCalHistoryLiquidType.UserDefined01 = -32000f;
+                newFlowCalHistoryLiquidType.UserDefined02 = -32000f;
+                newFlowCalHistoryLiquidType.UserDefined03 = -32000f;
+                newFlowCalHistoryLiquidType.UserDefined04 = -32000f;
+                newFlowCalHistoryLiquidType.UserDefined05 = -32000f;
+                newFlowCalHistoryLiquidType.UserDefined06 = -32000f;
+                newFlowCalHistoryLiquidType.UserDefined07 = -32000f;
+                newFlowCalHistoryLiquidType.UserDefined08 = -32000f;
+                // The text fields are prefilled with 11 NUL characters, so that a skipped or
+                // failed item still yields a full-width field.
+                newFlowCalHistoryLiquidType.UserDefined09 = string.Empty.PadRight(11, (char)0);
+                newFlowCalHistoryLiquidType.UserDefined10 = string.Empty.PadRight(11, (char)0);
+
+                // Items 0-7: user historical data 1-8 (numeric)
+                // Items 8-9: user historical data 9-10 (text)
+                string sPhier = string.Empty;
+                string sPkey = string.Empty;
+                string sPath = string.Empty;
+                string sData = string.Empty;
+                float fTag = -32000f;
+                int indx = 0;
+                int iExportGroup = 8;
+                bool bBool = false;
+                // User-defined fields come from export group index 8. That group must exist and
+                // hold at least 10 items; otherwise all ten fields keep the -32000 or NUL-filled
+                // defaults set above.
+                if (exportDataMap.ExportDataGroups.Count >= iExportGroup + 1)
+                {
+                    if (exportDataMap.ExportDataGroups[iExportGroup].tExportDataGroupItem.Count >= 10)
+                    {
+                        // indx++ advances through items 0 to 7 in order, so item position decides
+                        // which UserDefined field it fills. A failed read leaves that field at
+                        // -32000.
+                        bBool = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPath = exportDataMap.ExportDataGroups[iExportGroup].tExportDataGroupItem[indx++].tag, out fTag);
+                        if (bBool == true)
+                        {
+                            newFlowCalHistoryLiquidType.UserDefined01 = fTag;
+                        }
+                        bBool = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPath = exportDataMap.ExportDataGroups[iExportGroup].tExportDataGroupItem[indx++].tag, out fTag);
+                        if (bBool == true)
+                        {
+                            newFlowCalHistoryLiquidType.UserDefined02 = fTag;
+                        }
+                        bBool = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPath = exportDataMap.ExportDataGroups[iExportGroup].tExportDataGroupItem[indx++].tag, out fTag);
+                        if (bBool == true)
+                        {
+                            newFlowCalHistoryLiquidType.UserDefined03 = fTag;
+                        }
+                        bBool = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPath = exportDataMap.ExportDataGroups[iExportGroup].tExportDataGroupItem[indx++].tag, out fTag);
+                        if (bBool == true)
+                        {
+                            newFlowCalHistoryLiquidType.UserDefined04 = fTag;
+                        }
+                        bBool = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPath = exportDataMap.ExportDataGroups[iExportGroup].tExportDataGroupItem[indx++].tag, out fTag);
+                        if (bBool == true)
+                        {
+                            newFlowCalHistoryLiquidType.UserDefined05 = fTag;
+                        }
+                        bBool = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPath = exportDataMap.ExportDataGroups[iExportGroup].tExportDataGroupItem[indx++].tag, out fTag);
+                        if (bBool == true)
+                        {
+                            newFlowCalHistoryLiquidType.UserDefined06 = fTag;
+                        }
+                        bBool = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPath = exportDataMap.ExportDataGroups[iExportGroup].tExportDataGroupItem[indx++].tag, out fTag);
+                        if (bBool == true)
+                        {
+                            newFlowCalHistoryLiquidType.UserDefined07 = fTag;
+                        }
+                        bBool = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPath = exportDataMap.ExportDataGroups[iExportGroup].tExportDataGroupItem[indx++].tag, out fTag);
+                        if (bBool == true)
+                        {
+                            newFlowCalHistoryLiquidType.UserDefined08 = fTag;
+                        }
+                        // Items 8 and 9 are text. A tag with no dot, or with a dot as its last
+                        // character, is skipped, and the field stays all NULs.
+                        sPath = exportDataMap.ExportDataGroups[iExportGroup].tExportDataGroupItem[indx++].tag;
+                        int iDotIndx = sPath.IndexOf('.');
+                        if (iDotIndx >= 0 && iDotIndx < sPath.Length - 1)
+                        {
+                            sPhier = sPath.Substring(0, iDotIndx);
+                            sPkey = sPath.Substring(iDotIndx + 1, sPath.Length - iDotIndx - 1);
+                            // The part before the first dot chooses the source. "Archive" reads
+                            // the key from the archive record itself; any other prefix reads the
+                            // full path as an archive tag.
+                            if (sPhier == "Archive")
+                            {
+                                bBool = newArchiveFact.GetValue(sPkey, out sData);
+                            }
+                            else
+                            {
+                                bBool = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPath, out sData);
+                            }
+
+                            if (bBool == true)
+                            {
+                                // The text fields are exactly 11 characters. Shorter data is
+                                // right-padded with NUL characters, and longer data is cut to its
+                                // first 11. Example: "ABC" becomes "ABC" followed by 8 NULs.
+                                if (sData.Length < 11)
+                                {
+                                    newFlowCalHistoryLiquidType.UserDefined09 = sData.PadRight(11, (char)0);
+                                }
+                                else
+                                {
+                                    newFlowCalHistoryLiquidType.UserDefined09 = sData.Substring(0, 11);
+                                }
+                            }
+                        }
+                        // Same handling as item 8, for UserDefined10.
+                        sPath = exportDataMap.ExportDataGroups[iExportGroup].tExportDataGroupItem[indx++].tag;
+                        iDotIndx = sPath.IndexOf('.');
+                        if (iDotIndx >= 0 && iDotIndx < sPath.Length - 1)
+                        {
+                            sPhier = sPath.Substring(0, iDotIndx);
+                            sPkey = sPath.Substring(iDotIndx + 1, sPath.Length - iDotIndx - 1);
+                            if (sPhier == "Archive")
+                            {
+                                bBool = newArchiveFact.GetValue(sPkey, out sData);
+                            }
+                            else
+                            {
+                                bBool = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPath, out sData);
+                            }
+
+                            if (bBool == true)
+                            {
+                                if (sData.Length < 11)
+                                {
+                                    newFlowCalHistoryLiquidType.UserDefined10 = sData.PadRight(11, (char)0);
+                                }
+                                else
+                                {
+                                    newFlowCalHistoryLiquidType.UserDefined10 = sData.Substring(0, 11);
+                                }
+                            }
+                        }
+                    }
+                }
+
+                // Observed Density
+                float fTagValueObservedDensityRd = -32000f;
+                float fTagValueObservedDensityAt = -32000f;
+                // The null check is on Mcls_Mtyp, but Mcls_Mtyp_DnsU.Value is what gets read. A
+                // null DnsU would throw here, and the catch would then return false.
+                if (newMcfg.Mcls_Mtyp != null)
+                {
+                    // The same Mrsl.DnAT value goes to exactly one of the two fields, chosen by
+                    // the density unit. Any other unit leaves both fields at -32000.
+                    switch (newMcfg.Mcls_Mtyp_DnsU.Value)
+                    {
+                        case (byte)RkCf.eMtr_Mcls_Mtyp_Dns.RelativeDensity:
+                            Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.DnAT", out fTagValueObservedDensityRd);
+                            break;
+                        case (byte)RkCf.eMtr_Mcls_Mtyp_Dns.APIBaseDensity:
+                            Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.DnAT", out fTagValueObservedDensityAt);
+                            break;
+                        default:
+                            break;
+                    }
+                }
+                newFlowCalHistoryLiquidType.ObservedDensityInRelativeDensity = fTagValueObservedDensityRd;
+                newFlowCalHistoryLiquidType.ObservedDensityInAPIDegrees = fTagValueObservedDensityAt;
+                // ProductIndex is always 0, and CoriolisDriveGain is always marked missing.
+                newFlowCalHistoryLiquidType.ProductIndex = 0;
+                newFlowCalHistoryLiquidType.CoriolisDriveGain = -32000f;
+                // Fills the reserved area with 186 NUL characters to keep the record at its fixed
+                // layout.
+                newFlowCalHistoryLiquidType.Unused = string.Empty.PadRight(186, (char)0);
+
+                float iNet0 = -32000f;
+                float iNetS = -32000f;
+                float iNetE = -32000f;
+                bUseDayArchive = Archive_GetAccumulations(bSwapW
+                                                , RkCf.eAcmK.NetVolume
+                                                , newMcfg
+                                                , newArchiveConfiguration
+                                                , newArchiveFact
+                                                , out iNetS
+                                                , out iNetE
+                                                , out iNet0);
+                // NetVolume gets the same 1000x rule, gated by its own read result rather than by
+                // an earlier flag.
+                if (bUseDayArchive == true)
+                {
+                    if (newMcfg.UnCf_Vl_Ac == 13)
+                    {
+                        iNet0 *= 1000;
+                        iNetS *= 1000;
+                        iNetE *= 1000;
+                    }
+                }
+                newFlowCalHistoryLiquidType.NetStandardVolume = iNet0;
+                newFlowCalHistoryLiquidType.NetStandardVolumeIndexStart = iNetS;
+                newFlowCalHistoryLiquidType.NetStandardVolumeIndexEnd = iNetE;
+
+                fTagValueSingle = -32000f;
+                iNdxS = -32000f;
+                iNdxE = -32000f;
+                bUseDayArchive = Archive_GetAccumulations(bSwapW
+                                                , RkCf.eAcmK.WaterVolume
+                                                , newMcfg
+                                                , newArchiveConfiguration
+                                                , newArchiveFact
+                                                , out iNdxS
+                                                , out iNdxE
+                                                , out fTagValueSingle);
+                // WaterVolume reuses iNdxS and iNdxE. They were reset just before the read so that
+                // no indicated-volume values from the earlier read can leak into the SW fields.
+                if (bUseDayArchive == true)
+                {
+                    if (newMcfg.UnCf_Vl_Ac == 13)
+                    {
+                        fTagValueSingle *= 1000;
+                        iNdxS *= 1000;
+                        iNdxE *= 1000;
+                    }
+                }
+                newFlowCalHistoryLiquidType.SWVolume = fTagValueSingle;
+                newFlowCalHistoryLiquidType.SWIndexStart = iNdxS;
+                newFlowCalHistoryLiquidType.SWIndexEnd = iNdxE;
+
+                fTagValueSingle = -32000f;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Wtrc", out fTagValueSingle);
+                newFlowCalHistoryLiquidType.SWPercent = fTagValueSingle;
+                fTagValueSingle = -32000f;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CswF", out fTagValueSingle);
+                newFlowCalHistoryLiquidType.SWCorrection = fTagValueSingle;
+
+                fTagValueSingle = -32000f;
+                // Pulses are only computed when Mcls_Mtyp_Dvce is true. When Mcls_Mtyp_PriI is
+                // false, the tag is chosen by archive type, the daily or the hourly pulse
+                // accumulator.
+                if (newMcfg.Mcls_Mtyp_Dvce == true)
+                {
+                    if (newMcfg.Mcls_Mtyp_PriI == false)
+                    {
+                        string sTag = string.Empty;
+                        if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily)
+                        {
+                            sTag = "Macm.PlsK.Dy";
+                        }
+                        else
+                        {
+                            sTag = "Macm.PlsK.Hr";
+                        }
+                        Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fTagValueSingle);
+                    }
+                    else
+                    {
+                        float fTagValueSingleP = -32000f;
+                        if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out fTagValueSingleP) == true)
+                        {
+                            // iFlowtime is an int, so this compares it against -32000 converted to
+                            // float. The product is only formed when the flow-time tag was read
+                            // for this archive type; otherwise Pulses keeps -32000.
+                            if (iFlowtime != -32000f)
+                            {
+                                // Worked example: a value of 2.5 read from Mrsl.InSc.DifP and a
+                                // flow time of 3600 give 9000 pulses.
+                                fTagValueSingle = fTagValueSingleP * iFlowtime;
+                            }
+                        }
+                    }
+                }
+                newFlowCalHistoryLiquidType.Pulses = fTagValueSingle;
+
+                fTagValueSingle = -32000f;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out fTagValueSingle);
+                newFlowCalHistoryLiquidType.OrificeDifferential = fTagValueSingle;
+                // PulseIndexStart is a double field, so it takes a double literal. Both pulse
+                // indexes are always written as -32000.
+                newFlowCalHistoryLiquidType.PulseIndexStart = -32000d;
+                iNdxE = -32000f;
+                newFlowCalHistoryLiquidType.PulseIndexEnd = iNdxE;
+                fTagValueSingle = -32000f;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ixtf", out fTagValueSingle);
+                newFlowCalHistoryLiquidType.OrificeExtension = fTagValueSingle;
+                float fTagValueSingleCprm = -32000f;
+
+                // C' is only read when Vrsn is at least 1026. If FlowCal_CPrime returns false, the
+                // raw tag value is exported unchanged.
+                if (newMdVf.Vrsn >= 1026)
+                {
+                    if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Cprm", out fTagValueSingleCprm) == true)
+                    {
+                        float tmpValue;
+                        if (FlowCal_CPrime(newArchiveFact.ArchiveType
+                            , newMcfg.Mcls_Mtyp_Msys
+                            , newMcfg.UnCf_Vl_Fr
+                            , newMcfg.UnCf_Vl_Pd
+                            , fTagValueSingleCprm
+                            , out tmpValue
+                            ))
+                        {
+                            fTagValueSingleCprm = tmpValue;
+                        }
+                    }
+                }
+                newFlowCalHistoryLiquidType.OrificeCPrime = fTagValueSingleCprm;
+
+                // These factors have no source in the flow computer archive, so they are always
+                // marked missing.
+                newFlowCalHistoryLiquidType.GasEquivalentVolume = -32000f;
+                newFlowCalHistoryLiquidType.GasEquivalentEnergy = -32000f;
+                newFlowCalHistoryLiquidType.DensitometerFactor = -32000f;
+                fTagValueSingle = -32000f;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Mfac", out fTagValueSingle);
+                newFlowCalHistoryLiquidType.MeterFactor = fTagValueSingle;
+                fTagValueSingle = -32000f;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Kfac", out fTagValueSingle);
+                newFlowCalHistoryLiquidType.KFactor = fTagValueSingle;
+                fTagValueSingle = -32000f;
+                // Adds 14.7 only after a successful read, so that a missing value stays exactly
+                // -32000 and is not shifted to -31985.3.
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.VpsA", out fTagValueSingle) == true)
+                {
+                    fTagValueSingle += 14.7F;
+                }
+                newFlowCalHistoryLiquidType.EquilibriumVaporPressure = fTagValueSingle;
+                fTagValueSingle = -32000f;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CtlC", out fTagValueSingle);
+                newFlowCalHistoryLiquidType.CTL = fTagValueSingle;
+                fTagValueSingle = -32000f;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CplC", out fTagValueSingle);
+                newFlowCalHistoryLiquidType.CPL = fTagValueSingle;
+                fTagValueSingle = -32000f;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CtpC", out fTagValueSingle);
+                newFlowCalHistoryLiquidType.CTPL = fTagValueSingle;
+                // CCF is not read and is always marked missing.
+                newFlowCalHistoryLiquidType.CCF = -32000f;
+                fTagValueSingle = -32000f;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ivsc", out fTagValueSingle);
+                newFlowCalHistoryLiquidType.Viscosity = fTagValueSingle;
+                fTagValueSingle = -32000f;
+                // A null PrmS_IsXp leaves -32000. Otherwise the value is narrowed to float.
+                if (newScfg.PrmS_IsXp != null)
+                { 
+                    fTagValueSingle = (float)newScfg.PrmS_IsXp.Value;
+                }
+                newFlowCalHistoryLiquidType.SpecificHeatRatio = fTagValueSingle;
+
+                // Composition tags hold mole fractions; multiplying by 100 gives percent. Example:
+                // 0.0215 becomes 2.15. The multiply only happens on a successful read, so -32000
+                // markers are never scaled.
+                fTagValueSingle = -32000f;
+                //Tag 18434 (index 2) contains CO2 in mol%
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[02]", out fTagValueSingle))
+                {
+                    fTagValueSingle *= 100;
+                }
+                newFlowCalHistoryLiquidType.CarbonDioxide = fTagValueSingle;
+
+                fTagValueSingle = -32000f;
+                //Tag 18434 (index 1) contains N2 in mol%
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[01]", out fTagValueSingle))
+                {
+                    fTagValueSingle *= 100;
+                }
+                newFlowCalHistoryLiquidType.Nitrogen = fTagValueSingle;
+
+                fTagValueSingle = -32000f;
+                //Tag 18434 (index 0) contains C1 in mol%
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[00]", out fTagValueSingle))
+                {
+                    fTagValueSingle *= 100;
+                }
+                newFlowCalHistoryLiquidType.Methane = fTagValueSingle;
+
+                fTagValueSingle = -32000f;
+                //Tag 18434 (index 3) contains C2 in mol%
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[03]", out fTagValueSingle))
+                {
+                    fTagValueSingle *= 100;
+                }
+                newFlowCalHistoryLiquidType.Ethane = fTagValueSingle;
+
+                fTagValueSingle = -32000f;
+                //Tag 18434 (index 4) contains C3 in mol%
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[04]", out fTagValueSingle))
+                {
+                    fTagValueSingle *= 100;
+                }
+                newFlowCalHistoryLiquidType.Propane = fTagValueSingle;
+
+                fTagValueSingle = -32000f;
+                //Tag 18434 (index 10) contains IC4 in mol%
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[10]", out fTagValueSingle))
+                {
+                    fTagValueSingle *= 100;
+                }
+                newFlowCalHistoryLiquidType.IsoButane = fTagValueSingle;
+
+                fTagValueSingle = -32000f;
+                //Tag 18434 (index 11) contains NC4 in mol%
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[11]", out fTagValueSingle))
+                {
+                    fTagValueSingle *= 100;
+                }
+                newFlowCalHistoryLiquidType.NButane = fTagValueSingle;
+
+                fTagValueSingle = -32000f;
+                //Tag 18434 (index 12) contains IC5 in mol%
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[12]", out fTagValueSingle))
+                {
+                    fTagValueSingle *= 100;
+                }
+                newFlowCalHistoryLiquidType.IsoPentane = fTagValueSingle;
+
+                fTagValueSingle = -32000f;
+                //Tag 18434 (index 13) contains NC5 in mol%
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[13]", out fTagValueSingle))
+                {
+                    fTagValueSingle *= 100;
+                }
+                newFlowCalHistoryLiquidType.NPentane = fTagValueSingle;
+
+                fTagValueSingle = -32000f;
+                //Tag 18434 (index 21) contains Neo-C5 in mol%
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[21]", out fTagValueSingle))
+                {
+                    fTagValueSingle *= 100;
+                }
+                newFlowCalHistoryLiquidType.NeoPentane = fTagValueSingle;
+
+                bool bHeavyComps = false;
+                // C6+ mode needs Vrsn of at least 1029 and Cmap31 set to true. A null or false
+                // Cmap31 uses the separate hexane-to-decane tags.
+                if (newMdVf.Vrsn >= 1029)
+                {
+                    if (newMcfg.Cmap31 != null)
+                    {
+                        if (newMcfg.Cmap31 == true)
+                        {
+                            bHeavyComps = true;
+                        }
+                    }
+                }
+
+                fTagValueSingle = -32000f;
+                // In C6+ mode the lumped C6+ fraction goes into Hexane, and Heptane through Decane
+                // are marked missing so that the heavy fraction is not counted twice.
+                if (bHeavyComps == true)
+                {
+                    //Tag 18434 (index 31) contains C6+ in mol%
+                    if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[31]", out fTagValueSingle))
+                    {
+                        fTagValueSingle *= 100;
+                    }
+                    newFlowCalHistoryLiquidType.Hexane = fTagValueSingle;
+                    newFlowCalHistoryLiquidType.Heptane = -32000f;
+                    newFlowCalHistoryLiquidType.Octane = -32000f;
+                    newFlowCalHistoryLiquidType.Nonane = -32000f;
+                    newFlowCalHistoryLiquidType.Decane = -32000f;
+                }
+                else
+                {
+                    //Tag 18434 (index 14) contains NC6 in mol%
+                    if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[14]", out fTagValueSingle))
+                    {
+                        fTagValueSingle *= 100;
+                    }
+                    newFlowCalHistoryLiquidType.Hexane = fTagValueSingle;
+
+                    fTagValueSingle = -32000f;
+                    //Tag 18434 (index 15) contains NC7 in mol%
+                    if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[15]", out fTagValueSingle))
+                    {
+                        fTagValueSingle *= 100;
+                    }
+                    newFlowCalHistoryLiquidType.Heptane = fTagValueSingle;
+
+                    fTagValueSingle = -32000f;
+                    //Tag 18434 (index 16) contains NC8 in mol%
+                    if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[16]", out fTagValueSingle))
+                    {
+                        fTagValueSingle *= 100;
+                    }
+                    newFlowCalHistoryLiquidType.Octane = fTagValueSingle;
+
+                    fTagValueSingle = -32000f;
+                    //Tag 18434 (index 17) contains NC9 in mol%
+                    if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[17]", out fTagValueSingle))
+                    {
+                        fTagValueSingle *= 100;
+                    }
+                    newFlowCalHistoryLiquidType.Nonane = fTagValueSingle;
+
+                    fTagValueSingle = -32000f;
+                    //Tag 18434 (index 18) contains NC10 in mol%
+                    if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[18]", out fTagValueSingle))
+                    {
+                        fTagValueSingle *= 100;
+                    }
+                    newFlowCalHistoryLiquidType.Decane = fTagValueSingle;
+                }
+
+                // These components have no source tag and are always exported as missing.
+                fTagValueSingle = -32000f;
+                newFlowCalHistoryLiquidType.Ethylene = fTagValueSingle;
+                fTagValueSingle = -32000f;
+                newFlowCalHistoryLiquidType.Propylene = fTagValueSingle;
+
+                fTagValueSingle = -32000f;
+                //Tag 18434 (index 7) contains H2 in mol%
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[07]", out fTagValueSingle))
+                {
+                    fTagValueSingle *= 100;
+                }
+                newFlowCalHistoryLiquidType.Hydrogen = fTagValueSingle;
+                fTagValueSingle = -32000f;
+                //Tag 18434 (index 8) contains CO in mol%
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[08]", out fTagValueSingle))
+                {
+                    fTagValueSingle *= 100;
+                }
+                newFlowCalHistoryLiquidType.CarbonMonoxide = fTagValueSingle;
+                fTagValueSingle = -32000f;
+                //Tag 18434 (index 20) contains Argon in mol%
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[20]", out fTagValueSingle))
+                {
+                    fTagValueSingle *= 100;
+                }
+                newFlowCalHistoryLiquidType.Argon = fTagValueSingle;
+                fTagValueSingle = -32000f;
+                //Tag 18434 (index 9) contains O2 in mol%
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[09]", out fTagValueSingle))
+                {
+                    fTagValueSingle *= 100;
+                }
+                newFlowCalHistoryLiquidType.Oxygen = fTagValueSingle;
+                fTagValueSingle = -32000f;
+                //Tag 18434 (index 5) contains Water in mol%
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[05]", out fTagValueSingle))
+                {
+                    fTagValueSingle *= 100;
+                }
+                newFlowCalHistoryLiquidType.Water = fTagValueSingle;
+                fTagValueSingle = -32000f;
+                //Tag 18434 (index 6) contains H2S in mol%
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[06]", out fTagValueSingle))
+                {
+                    fTagValueSingle *= 100;
+                }
+                newFlowCalHistoryLiquidType.HydrogenSulfide = fTagValueSingle;
+                fTagValueSingle = -32000f;
+                //Tag 18434 (index 19) contains Helium in mol%
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[19]", out fTagValueSingle))
+                {
+                    fTagValueSingle *= 100;
+                }
+                newFlowCalHistoryLiquidType.Helium = fTagValueSingle;
+                fTagValueSingle = -32000f;
+                newFlowCalHistoryLiquidType.Butylene = fTagValueSingle;
+                // Reached only after every field has been assigned.
+                retVal = true;
+            }
+            catch (Exception ex)
+            {
+                // The exception is reduced to the method name and the message. The caller only
+                // receives false.
+                string sEx = MethodBase.GetCurrentMethod().Name + "," + ex.Message;
+                retVal = false;
+            }
+            return retVal;
+        }
+    }
+}

@@ -1,0 +1,434 @@
+using System;
+using System.Linq;
+
+namespace OBRITO
+{
+   public partial class Export
+   {
+       private bool FlowCal_Header(ref GallaTia.FlowCal_v7 flowCal_v7, out int nIndex)
+       {
+           bool bRet = false;
+           try
+           {
+               string tag = _dtExecute.ToString("yyyyMMddHHmmss") + "_M" + _meterID.ToString("00");
+               // The header text is fixed at 77 characters, so it is padded with null characters
+               // or truncated to that width.
+               tag = (tag.Length >= 77) ? tag.Substring(0, 77) : tag.PadRight(77, '\0');
+               flowCal_v7.Header.Text = tag;
+               // A Ctrl-Z byte follows the text, and then the version number.
+               flowCal_v7.Header.CtrlZ = (char)0x1A;
+               flowCal_v7.Header.Version = 7;
+               // nIndex reports the header length of 79 positions back to the caller: 77 text
+               // characters, Ctrl-Z, and the version.
+               nIndex = 79;
+               bRet = true;
+           }
+           catch (Exception ex)
+           {
+               // Failures produce only a false result with nIndex set to 0. The built message is
+               // discarded.
+               string.Concat(System.Reflection.MethodBase.GetCurrentMethod().Name, ",", ex.Message);
+               nIndex = 0;
+               bRet = false;
+           }
+           return bRet;
+       }
+
+       private bool FlowCal_FlowDataHistory(bool bSwapW, OBRITO.MdVf newMdVf, OBRITO.Mcfg newMcfg, OBRITO.Scfg newScfg, OBRITO.RkCf newArchiveConfiguration, OBRITO.ArchiveFact newArchiveFact, ExportDataMap exportDataMap, out GallaTia.FlowCal_v7_HistoryGasType1 newFlowCalHistoryGasType)
+       {
+           bool bRet = false;
+           // The record is created before the try, so the out parameter is always assigned even if
+           // a later step throws.
+           newFlowCalHistoryGasType = new GallaTia.FlowCal_v7_HistoryGasType1();
+           try
+           {
+               //Timestamp.
+               int nTimeStamp = -32000;
+               // The record timestamp is converted only when a closing timestamp exists. Otherwise
+               // it keeps the -32000 placeholder that marks a missing value.
+               if (newArchiveFact.ClosingTimestamp != null)
+               {
+                   nTimeStamp = (int)_fn._Epoch_FlowCal(newArchiveFact.ArchiveFactDateTime);
+               }
+               newFlowCalHistoryGasType.TimeStamp = nTimeStamp;
+
+               //Accumulation duration.
+               int nDuration = -32000;
+               if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily)
+               {
+                   Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Durn", out nDuration);
+               }
+               else
+               {
+                   Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Hr.RkvI.Durn", out nDuration);
+               }
+               if (nDuration == -32000)
+               {
+                   // When the archive carries no duration, it falls back to one full period: 86400
+                   // seconds for a daily record and 3600 for an hourly one. Flowing time gets no
+                   // such fallback.
+                   nDuration = (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily) ? 86400 : 3600;
+               }
+               newFlowCalHistoryGasType.Duration = nDuration;
+
+               //Flowing time.
+               int nFlowTime = -32000;
+               if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily)
+               {
+                   Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Flsc", out nFlowTime);
+               }
+               else
+               {
+                   Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Hr.RkvI.Flsc", out nFlowTime);
+               }
+               newFlowCalHistoryGasType.FlowTime = nFlowTime;
+
+               //Get Differential Pressure.
+               float fDifferentialPressure = -32000.0F;
+               float fDifferentialPressureTemp =-32000.0F;
+               if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out fDifferentialPressureTemp))
+               {
+                   // Differential pressure is exported only when Mcls_Mtyp_Dvce is false. With it
+                   // true, the same tag feeds the Pulses branch below.
+                   if (newMcfg.Mcls_Mtyp_Dvce == false)
+                   {
+                       fDifferentialPressure = fDifferentialPressureTemp;
+                   }
+               }
+               newFlowCalHistoryGasType.DifferentialPressure = fDifferentialPressure;
+
+               //Get Pulses.
+               float fPulses = -32000.0F;
+               // Pulses are filled only when Mcls_Mtyp_Dvce is true. A Mcls_Mtyp_PriI of false
+               // reads the daily or hourly pulse accumulator, and true derives the value from
+               // differential pressure.
+               if (newMcfg.Mcls_Mtyp_Dvce == true)
+               {
+                   if (newMcfg.Mcls_Mtyp_PriI == false)
+                   {
+                       string sPlsK = string.Empty;
+                       if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily)
+                       {
+                           sPlsK = "Macm.PlsK.Dy";
+                       }
+                       else
+                       {
+                           sPlsK = "Macm.PlsK.Hr";
+                       }
+                       Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPlsK, out fPulses);
+                   }
+                   else
+                   {
+                       float fDifferentialPressureContinuous = -32000.0F;
+                       if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out fDifferentialPressureContinuous))
+                       {
+                           // The float placeholder compares equal to the int placeholder, so this
+                           // skips the product when flowing time was not read. For example, 2.5
+                           // times 3600 seconds gives 9000.
+                           if (nFlowTime != -32000.0F)
+                           {
+                               // On this branch the Pulses field holds the differential pressure
+                               // multiplied by the flowing time in seconds, and not a pulse count.
+                               fPulses = fDifferentialPressureContinuous * nFlowTime;
+                           }
+                       }
+                   }
+               }
+               newFlowCalHistoryGasType.Pulses = fPulses;
+
+               //Get Static Pressure.
+               float fPressure = -32000.0F;
+               Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out fPressure);
+               newFlowCalHistoryGasType.Pressure = fPressure;
+
+               //Get Temperature.
+               float fTemperature = -32000.0F;
+               Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out fTemperature);
+               newFlowCalHistoryGasType.Temperature = fTemperature;
+
+               //Get Extension.
+               float nExtension = -32000.0F;
+               Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ixtf", out nExtension);
+               newFlowCalHistoryGasType.Extension = nExtension;
+
+               newFlowCalHistoryGasType.RawVolume = -32000.0F;
+               newFlowCalHistoryGasType.RawMass = -32000.0F;
+
+               //Get CPrime.
+               float fCPrime = -32000.0F;
+               // CPrime is read only when Vrsn is at least 1026. If the unit conversion fails, the
+               // raw archive value is kept instead of the converted one.
+               if ((newMdVf.Vrsn >= 1026) && (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Cprm", out fCPrime)))
+               {
+                   float fCPrimeConvert;
+                   if (FlowCal_CPrime(newArchiveFact.ArchiveType, newMcfg.Mcls_Mtyp_Msys, newMcfg.UnCf_Vl_Fr, newMcfg.UnCf_Vl_Pd, fCPrime, out fCPrimeConvert))
+                   {
+                       fCPrime = fCPrimeConvert;
+                   }
+               }
+               newFlowCalHistoryGasType.CPrime = fCPrime;
+
+               newFlowCalHistoryGasType.FlowFactor = -32000.0F;
+
+               //Get Volume.
+               float fVolume = -32000.0F;
+               float fVolumeIndexStart = -32000.0F;
+               float fVolumeIndexEnd = -32000.0F;
+               if (Archive_GetAccumulations(bSwapW, RkCf.eAcmK.NetVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out fVolumeIndexStart, out fVolumeIndexEnd, out fVolume))
+               {
+                   if (newMcfg.UnCf_Vl_Ac == 13)
+                   {
+                       // A volume unit code of 13 scales the accumulated volume and both index
+                       // readings by 1000, so 12.5 becomes 12500. This happens only when the
+                       // accumulation read succeeds, which leaves the placeholders unscaled.
+                       fVolume = fVolume * 1000.0F;
+                       fVolumeIndexStart = fVolumeIndexStart * 1000.0F;
+                       fVolumeIndexEnd = fVolumeIndexEnd * 1000.0F;
+                   }
+               }
+               newFlowCalHistoryGasType.Volume = fVolume;
+               // Math.Floor then Convert.ToInt32 truncates toward minus infinity, so an index of
+               // 1234.9 is written as 1234. An index outside the Int32 range throws here, and the
+               // catch then fails the whole record.
+               newFlowCalHistoryGasType.VolumeIndexStart = Convert.ToInt32((Math.Floor(fVolumeIndexStart)));
+               newFlowCalHistoryGasType.VolumeIndexEnd = Convert.ToInt32((Math.Floor(fVolumeIndexEnd)));
+
+               //Get Energy.
+               float fEnergy = -32000.0F;
+               float fEnergyIndexStart = -32000.0F;
+               float fEnergyIndexEnd = -32000.0F;
+               // Energy index start and end are read but not written to the record. Only the
+               // energy total is exported.
+               Archive_GetAccumulations(bSwapW, RkCf.eAcmK.Energy, newMcfg, newArchiveConfiguration, newArchiveFact, out fEnergyIndexStart, out fEnergyIndexEnd, out fEnergy);
+               newFlowCalHistoryGasType.Energy = fEnergy;
+
+               //Get Mass.
+               float fMass = -32000.0F;
+               float fMassIndexStart = -32000.0F;
+               float fMassIndexEnd = -32000.0F;
+               Archive_GetAccumulations(bSwapW, RkCf.eAcmK.Mass, newMcfg, newArchiveConfiguration, newArchiveFact, out fMassIndexStart, out fMassIndexEnd, out fMass);
+               newFlowCalHistoryGasType.Mass = fMass;
+               newFlowCalHistoryGasType.MassIndexStart = Convert.ToInt32((Math.Floor(fMassIndexStart)));
+               newFlowCalHistoryGasType.MassIndexEnd = Convert.ToInt32((Math.Floor(fMassIndexEnd)));
+
+               //Get KFac.
+               float fKFac = -32000.0F;
+               Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Kfac", out fKFac);
+               newFlowCalHistoryGasType.KFactor = fKFac;
+
+               //Get MFac.
+               float fMFac = -32000.0F;
+               Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Mfac", out fMFac);
+               newFlowCalHistoryGasType.MFactor = fMFac;
+
+               //Get FPV.
+               float fFPV = -32000.0F;
+               Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ifpv", out fFPV);
+               newFlowCalHistoryGasType.Fpv = fFPV;
+
+               //PulseIndexStart.
+               int nPulseIndexStart = -32000;
+               newFlowCalHistoryGasType.PulseIndexStart = nPulseIndexStart;
+
+               //PulseIndexEnd.
+               int nPulseIndexEnd = -32000;
+               newFlowCalHistoryGasType.PulseIndexEnd = nPulseIndexEnd;
+
+               //RawVolumeIndexStart.
+               newFlowCalHistoryGasType.RawVolumeIndexStart = -32000;
+               //RawMassIndexStart.
+               newFlowCalHistoryGasType.RawMassIndexStart = -32000;
+               //RawVolumeIndexEnd.
+               newFlowCalHistoryGasType.RawVolumeIndexEnd = -32000;
+               //RawMassIndexEnd.
+               newFlowCalHistoryGasType.RawMassIndexEnd = -32000;
+               //UserDefined01.
+               newFlowCalHistoryGasType.UserDefined01 = -32000.0F;
+               //UserDefined02.
+               newFlowCalHistoryGasType.UserDefined02 = -32000.0F;
+               //UserDefined03.
+               newFlowCalHistoryGasType.UserDefined03 = -32000.0F;
+               //UserDefined04.
+               newFlowCalHistoryGasType.UserDefined04 = -32000.0F;
+
+               //UserDefined05.
+               newFlowCalHistoryGasType.UserDefined05 = -32000.0F;
+
+               //UserDefined06.
+               newFlowCalHistoryGasType.UserDefined06 = -32000.0F;
+
+               //UserDefined07.
+               newFlowCalHistoryGasType.UserDefined07 = -32000.0F;
+
+               //UserDefined08.
+               newFlowCalHistoryGasType.UserDefined08 = -32000.0F;
+
+               //UserDefined09.
+               newFlowCalHistoryGasType.UserDefined09 = string.Empty.PadRight(11, '\0');
+
+               //UserDefined10.
+               newFlowCalHistoryGasType.UserDefined10 = string.Empty.PadRight(11, '\0');
+
+               string tag1 = string.Empty;
+               string tag2 = string.Empty;
+               string o = string.Empty;
+               string sValueString = string.Empty;
+               float fValue = -32000.0F;
+               int i = 0;
+               int index = 0;
+               int ExportDataGroupIndex = 7;
+               bool valueFound = false;
+               // User-defined values come from export group 7, which must hold at least 10 items.
+               // Items are taken in order, so item 0 maps to UserDefined01 and item 9 to
+               // UserDefined10. With fewer items, all ten keep their placeholders.
+               if ((exportDataMap.ExportDataGroups.Count > ExportDataGroupIndex) && (exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem.Count >= 10))
+               {
+                   //UserDefined01.
+                   o = exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem[i++].tag;
+                   // fValue is reassigned on every read, so a failed lookup must not write it. The
+                   // valueFound check keeps the placeholder in that case.
+                   valueFound= Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, o, out fValue);
+                   if (valueFound)
+                   {
+                       newFlowCalHistoryGasType.UserDefined01 = fValue;
+                   }
+
+                   //UserDefined02.
+                   o = exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem[i++].tag;
+                   valueFound = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, o, out fValue);
+                   if (valueFound)
+                   {
+                       newFlowCalHistoryGasType.UserDefined02 = fValue;
+                   }
+
+                   //UserDefined03.
+                   o = exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem[i++].tag;
+                   valueFound = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, o, out fValue);
+                   if (valueFound)
+                   {
+                       newFlowCalHistoryGasType.UserDefined03 = fValue;
+                   }
+
+                   //UserDefined04.
+                   o = exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem[i++].tag;
+                   valueFound = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, o, out fValue);
+                   if (valueFound)
+                   {
+                       newFlowCalHistoryGasType.UserDefined04 = fValue;
+                   }
+
+                   //UserDefined05.
+                   o = exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem[i++].tag;
+                   valueFound = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, o, out fValue);
+                   if (valueFound)
+                   {
+                       newFlowCalHistoryGasType.UserDefined05 = fValue;
+                   }
+
+                   //UserDefined06.
+                   o = exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem[i++].tag;
+                   valueFound = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, o, out fValue);
+                   if (valueFound)
+                   {
+                       newFlowCalHistoryGasType.UserDefined06 = fValue;
+                   }
+
+                   //UserDefined07.
+                   o = exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem[i++].tag;
+                   valueFound = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, o, out fValue);
+                   if (valueFound)
+                   {
+                       newFlowCalHistoryGasType.UserDefined07 = fValue;
+                   }
+
+                   //UserDefined08.
+                   o = exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem[i++].tag;
+                   valueFound = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, o, out fValue);
+                   if (valueFound)
+                   {
+                       newFlowCalHistoryGasType.UserDefined08 = fValue;
+                   }
+
+                   //UserDefined09.
+                   o = exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem[i++].tag;
+                   index = o.IndexOf('.');
+                   // The tag must contain a dot that is not its last character. Otherwise
+                   // UserDefined09 stays as 11 null characters.
+                   if (index >= 0 && index < o.Length - 1)
+                   {
+                       tag1 = o.Substring(0, index);
+                       tag2 = o.Substring(index + 1, o.Length - index - 1);
+
+                       // An "Archive." prefix reads the named field straight from the archive
+                       // record. Any other tag goes through the regular tag lookup with the full
+                       // name.
+                       if (tag1 == "Archive")
+                       {
+                           valueFound = newArchiveFact.GetValue(tag2, out sValueString);
+                       }
+                       else
+                       {
+                           valueFound = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, o, out sValueString);
+                       }
+
+                       if (valueFound)
+                       {
+                           // This text field is fixed at 11 characters. Shorter values are padded
+                           // with null characters, and longer ones are cut to their first 11.
+                           if (sValueString.Length < 11)
+                           {
+                               newFlowCalHistoryGasType.UserDefined09 = sValueString.PadRight(11, '\0');
+                           }
+                           else
+                           {
+                               newFlowCalHistoryGasType.UserDefined09 = sValueString.Substring(0, 11);
+                           }
+                       }
+                   }
+
+                   //UserDefined10.
+                   o = exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem[i++].tag;
+                   index = o.IndexOf('.');
+                   // This applies the same dot rule and the same 11-character width as
+                   // UserDefined09, using the tenth group item.
+                   if (index >= 0 && index < o.Length - 1)
+                   {
+                       tag1 = o.Substring(0, index);
+                       tag2 = o.Substring(index + 1, o.Length - index - 1);
+
+                       if (tag1 == "Archive")
+                       {
+                           valueFound = newArchiveFact.GetValue(tag2, out sValueString);
+                       }
+                       else
+                       {
+                           valueFound = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, o, out sValueString);
+                       }
+
+                       if (valueFound)
+                       {
+                           if (sValueString.Length < 11)
+                           {
+                               newFlowCalHistoryGasType.UserDefined10 = sValueString.PadRight(11, '\0');
+                           }
+                           else
+                           {
+                               newFlowCalHistoryGasType.UserDefined10 = sValueString.Substring(0, 11);
+                           }
+                       }
+                   }
+               }
+               
+               bRet = true;
+           }
+           catch (Exception ex)
+           {
+               // Any exception returns false. Fields set before the failure stay in the partly
+               // filled record that is handed back.
+               string.Concat(System.Reflection.MethodBase.GetCurrentMethod().Name, ",", ex.Message);
+               bRet = false;
+           }
+           return bRet;
+       }
+   }
+}
