@@ -104,15 +104,13 @@ namespace BELROTIA
             mbSPACEPARITY=4
         }
         /// <summary>
-        /// Created in the constructor and released by CloseConnection. Any call after
-        /// CloseConnection goes to a released COM object.
+        /// Created in the constructor and dropped by CloseConnection. Any call after
+        /// CloseConnection finds no object and fails.
         /// </summary>
         MODBUSSERVERLib.ModbusSrv newModbusSrv;
         public ModbusServer()
         {
-            // Get the type from a CLSID - find it in the registry
-            Type clsModbusSrv=Type.GetTypeFromCLSID(new Guid("B3DE3CC2-C629-11D1-8FE9-E4CD05C10000"));
-            newModbusSrv=(MODBUSSERVERLib.ModbusSrv)Activator.CreateInstance(clsModbusSrv);      
+            newModbusSrv=new MODBUSSERVERLib.ModbusSrv();
         }
         #region Properties
         public int GetDelay
@@ -318,14 +316,12 @@ namespace BELROTIA
             {
             #endregion
                 #region code
-                // Only CloseConnection is guarded by the null check; FinalReleaseComObject runs
-                // whatever the check gives, and on null it throws, which is caught and returns
-                // false.
+                // Only CloseConnection is guarded by the null check; the object is dropped
+                // whatever the check gives.
                 if(newModbusSrv!=null)
                     newModbusSrv.CloseConnection();
-                    // Releases every runtime reference, so this wrapper cannot be used again
-                    // afterwards.
-                    Marshal.FinalReleaseComObject(newModbusSrv);
+                    // Drops the object, so this wrapper cannot be used again afterwards.
+                    newModbusSrv=null;
                 success=true;
             #endregion
             #region closure
