@@ -707,7 +707,7 @@ public enum eDatumType
                     case (byte)eAlarmClass.SiteDatumPoint:
                         // groupCode is non-null here because Special is excluded by the switch. An
                         // undefined code is passed to Util.GetEnumDescription as is.
-                        value = Util.GetEnumDescription((eSiteDatumPoint_GroupCodes)this.groupCode.Value, string.Empty);
+                        value = Util.GetEnumDescription((EventFact.eSiteDatumPoint_GroupCodes)this.groupCode.Value, string.Empty);
                         break;
 
                     case (byte)eAlarmClass.MeterDatumPoint:
@@ -715,11 +715,11 @@ public enum eDatumType
                         break;
 
                     case (byte)eAlarmClass.StreamDatumPoint:
-                        value = Util.GetEnumDescription((eStreamDatumPoint_GroupCodes)this.groupCode.Value, string.Empty);
+                        value = Util.GetEnumDescription((EventFact.eStreamDatumPoint_GroupCodes)this.groupCode.Value, string.Empty);
                         break;
 
                     case (byte)eAlarmClass.ProverDatumPoint:
-                        value = Util.GetEnumDescription((eProverDatumPoint_GroupCodes)this.groupCode.Value, string.Empty);
+                        value = Util.GetEnumDescription((EventFact.eProverDatumPoint_GroupCodes)this.groupCode.Value, string.Empty);
                         break;
 
                 }

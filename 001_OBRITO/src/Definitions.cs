@@ -142,14 +142,14 @@ namespace OBRITO
     public class EmailConfiguration : IEquatable<EmailConfiguration>
     {
         [XmlElement("MailInfo")]
-        public VELDANIAEmail.MailInfo EmailInfo { get; set; }
+        public AFCEmail.MailInfo EmailInfo { get; set; }
 
         [XmlAttribute("AttachExport")] 
         public bool bAttachExportData { get; set; }
 
         public EmailConfiguration()
         {
-            EmailInfo = new VELDANIAEmail.MailInfo();
+            EmailInfo = new AFCEmail.MailInfo();
             bAttachExportData = true;
         }
 

@@ -12,7 +12,7 @@ namespace OBRITO
         /// description is returned. Each level is tested against its own enum before the next level
         /// is read. The property keeps no state: it recomputes on every read and assigns no field.
         /// Example: a meter event with group Units, subgroup Mass and item MassUnit returns the
-        /// description of eMeterDatumPoint_Units_Mass_SubGroupItemCodes.MassUnit.
+        /// description of eMeterDatumPoint_Units_Mass_SubGroupItemCodes.SubGroupItem0.
         /// </summary>
         public string subGroupItemCodeDescription
         {
@@ -36,12 +36,12 @@ namespace OBRITO
                     {
                         // Program events get no description from this property, so the result
                         // stays empty for them.
-                        case (int)eEventClass.Program:
+                        case (int)eEventClass.ProverDatumPoint:
                             break;
                         // Site events are routed by the site group enums, whose numbering is
                         // separate from the meter and stream enums. The same byte can mean a
                         // different group in each tree.
-                        case (int)eEventClass.SiteDataPoint:
+                        case (int)eEventClass.SiteDatumPoint:
                             // The group code must be a defined eSiteDatumPoint_GroupCodes value.
                             // Any other value skips the whole site tree and leaves the description
                             // empty.
@@ -71,7 +71,7 @@ namespace OBRITO
                                                 // General has no item switch, so no case list needs
                                                 // updating when items are added to
                                                 // eSiteDataPoint_SiteOptions_SubGroup0_SubGroupItemCodes.
-                                                case (byte)eSiteDataPoint_SiteOptions_SubGroupCodes.General:
+                                                case (byte)eSiteDataPoint_SiteOptions_SubGroupCodes.SubGroupCode0:
                                                     description = Util.GetEnumDescription((eSiteDataPoint_SiteOptions_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                     break;
                                             }
@@ -160,7 +160,7 @@ namespace OBRITO
                         // that is defined in its enum but has no case leaves the description
                         // empty. When a member is added to any meter or stream item enum, add its
                         // case too, or its events stay undescribed.
-                        case (int)eEventClass.MeterDataPoint:
+                        case (int)eEventClass.MeterDatumPoint:
                             // The group code must be a defined eMeterDatumPoint_GroupCodes value.
                             // Its numbering is separate from the site and stream group enums.
                             if (Enum.IsDefined(typeof(eMeterDatumPoint_GroupCodes), (int)this.groupCode)
@@ -181,7 +181,7 @@ namespace OBRITO
                                         {
                                             switch (this.subGroupCode)
                                             {
-                                                case (byte)eMeterDatumPoint_ProcessInputCalibrationMode_SubGroupCodes.ProcessInputCalibrationModeChannel:
+                                                case (byte)eMeterDatumPoint_ProcessInputCalibrationMode_SubGroupCodes.SubGroup0:
                                                     // An item must be defined in the SubGroup0 item enum
                                                     // and also listed below. Each case makes the same
                                                     // call, so the switch only filters which items are
@@ -192,7 +192,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_ProcessInputCalibrationMode_SubGroup0_SubGroupItemCodes.PrimaryPrecisionFrequencyInput:
+                                                            case (byte)eMeterDatumPoint_ProcessInputCalibrationMode_SubGroup0_SubGroupItemCodes.PrimaryInput:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_ProcessInputCalibrationMode_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                             case (byte)eMeterDatumPoint_ProcessInputCalibrationMode_SubGroup0_SubGroupItemCodes.Temperature:
@@ -268,7 +268,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_MeterReferenceConditions_Temperature_SubGroupItemCodes.ReferenceTemperature:
+                                                            case (byte)eMeterDatumPoint_MeterReferenceConditions_Temperature_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterReferenceConditions_Temperature_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -284,7 +284,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_MeterReferenceConditions_Pressure_SubGroupItemCodes.ReferencePressure:
+                                                            case (byte)eMeterDatumPoint_MeterReferenceConditions_Pressure_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterReferenceConditions_Pressure_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -295,7 +295,7 @@ namespace OBRITO
                                         break;
                                     // Meter options have two subgroups: calculation options and
                                     // control options. Each lists one item, FlowCalculationOptions
-                                    // and ControllerOptions.
+                                    // and SubGroupItem0.
                                     case (byte)eMeterDatumPoint_GroupCodes.MeterOptions:
                                         if (Enum.IsDefined(typeof(eMeterDatumPoint_MeterOptions_SubGroupCodes), (int)this.subGroupCode)
                                             && this.subGroupCode != null
@@ -326,7 +326,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_MeterOptions_ControlOptions_SubGroupItemCodes.ControllerOptions:
+                                                            case (byte)eMeterDatumPoint_MeterOptions_ControlOptions_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterOptions_ControlOptions_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -349,43 +349,40 @@ namespace OBRITO
                                                 case (byte)eMeterDatumPoint_MeterProcessInputScaling_SubGroupCodes.PrimaryInput:
 
                                                     // The primary input lists seven items, from
-                                                    // HighFrequencyCutoff to SummerPlusInput. The Hz and
-                                                    // kPa in HookupSlopeHzKPA and HookupInterceptHz come
-                                                    // from the enum names and are not converted here.
+                                                    // TransmitterRangeLowEnd to Options.
                                                     if (Enum.IsDefined(typeof(eMeterDatumPoint_MeterProcessInputScaling_PrimaryInput_SubGroupItemCodes), (int)this.subGroupItemCode)
                                                         && this.subGroupItemCode != null
                                                         )
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_PrimaryInput_SubGroupItemCodes.HighFrequencyCutoff:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_PrimaryInput_SubGroupItemCodes.TransmitterRangeLowEnd:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_PrimaryInput_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_PrimaryInput_SubGroupItemCodes.FixedFrequency:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_PrimaryInput_SubGroupItemCodes.TransmitterRangeHighEnd:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_PrimaryInput_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_PrimaryInput_SubGroupItemCodes.HookupSlopeHzKPA:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_PrimaryInput_SubGroupItemCodes.OperatingRangeLowEnd:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_PrimaryInput_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_PrimaryInput_SubGroupItemCodes.HookupInterceptHz:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_PrimaryInput_SubGroupItemCodes.OperatingRangeHighEnd:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_PrimaryInput_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_PrimaryInput_SubGroupItemCodes.MaximumAveragingTime:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_PrimaryInput_SubGroupItemCodes.AlarmsLowEnd:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_PrimaryInput_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_PrimaryInput_SubGroupItemCodes.SectorInputFilterWindow:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_PrimaryInput_SubGroupItemCodes.AlarmsHighEnd:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_PrimaryInput_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_PrimaryInput_SubGroupItemCodes.SummerPlusInput:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_PrimaryInput_SubGroupItemCodes.Options:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_PrimaryInput_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
                                                     }
                                                     break;
                                                 // The temperature, pressure, flowing density and
-                                                // water content subgroups share one layout: hookup
-                                                // slope, hookup intercept, minimum, maximum, filter
-                                                // factor, cutout limit and fixed value. Each layout
+                                                // water content subgroups share one layout: range,
+                                                // operating range and alarm ends, then options. Each layout
                                                 // is a separate enum type, so a change to one does
                                                 // not reach the others.
                                                 case (byte)eMeterDatumPoint_MeterProcessInputScaling_SubGroupCodes.Temperature:
@@ -398,33 +395,32 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_Temperature_SubGroupItemCodes.TemperatureHookupSlope:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_Temperature_SubGroupItemCodes.TransmitterRangeLowEnd:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_Temperature_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_Temperature_SubGroupItemCodes.TemperatureHookupIntercept:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_Temperature_SubGroupItemCodes.TransmitterRangeHighEnd:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_Temperature_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_Temperature_SubGroupItemCodes.TemperatureMinimum:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_Temperature_SubGroupItemCodes.OperatingRangeLowEnd:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_Temperature_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_Temperature_SubGroupItemCodes.TemperatureMaximum:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_Temperature_SubGroupItemCodes.OperatingRangeHighEnd:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_Temperature_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_Temperature_SubGroupItemCodes.TemperatureFilterFactor:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_Temperature_SubGroupItemCodes.AlarmsLowEnd:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_Temperature_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_Temperature_SubGroupItemCodes.TemperatureCutoutLimit:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_Temperature_SubGroupItemCodes.AlarmsHighEnd:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_Temperature_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_Temperature_SubGroupItemCodes.TemperatureFixedValue:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_Temperature_SubGroupItemCodes.Options:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_Temperature_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
                                                     }
                                                     break;
                                                 // Pressure scaling has the same seven items as
-                                                // temperature, but under PressureHookupSlope and
-                                                // related names in its own enum.
+                                                // temperature, in its own enum.
                                                 case (byte)eMeterDatumPoint_MeterProcessInputScaling_SubGroupCodes.Pressure:
                                                     if (Enum.IsDefined(typeof(eMeterDatumPoint_MeterProcessInputScaling_Pressure_SubGroupItemCodes), (int)this.subGroupItemCode)
                                                         && this.subGroupItemCode != null
@@ -432,25 +428,25 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_Pressure_SubGroupItemCodes.PressureHookupSlope:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_Pressure_SubGroupItemCodes.TransmitterRangeLowEnd:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_Pressure_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_Pressure_SubGroupItemCodes.PressureHookupIntercept:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_Pressure_SubGroupItemCodes.TransmitterRangeHighEnd:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_Pressure_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_Pressure_SubGroupItemCodes.PressureMinimum:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_Pressure_SubGroupItemCodes.OperatingRangeLowEnd:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_Pressure_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_Pressure_SubGroupItemCodes.PressureMaximum:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_Pressure_SubGroupItemCodes.OperatingRangeHighEnd:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_Pressure_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_Pressure_SubGroupItemCodes.PressureFilterFactor:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_Pressure_SubGroupItemCodes.AlarmsLowEnd:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_Pressure_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_Pressure_SubGroupItemCodes.PressureCutoutLimit:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_Pressure_SubGroupItemCodes.AlarmsHighEnd:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_Pressure_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_Pressure_SubGroupItemCodes.PressureFixedValue:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_Pressure_SubGroupItemCodes.Options:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_Pressure_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -465,25 +461,25 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_FlowingDensity_SubGroupItemCodes.FlowingDensityHookupSlope:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_FlowingDensity_SubGroupItemCodes.TransmitterRangeLowEnd:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_FlowingDensity_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_FlowingDensity_SubGroupItemCodes.FlowingDensityHookupIntercept:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_FlowingDensity_SubGroupItemCodes.TransmitterRangeHighEnd:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_FlowingDensity_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_FlowingDensity_SubGroupItemCodes.FlowingDensityMinimum:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_FlowingDensity_SubGroupItemCodes.OperatingRangeLowEnd:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_FlowingDensity_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_FlowingDensity_SubGroupItemCodes.FlowingDensityMaximum:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_FlowingDensity_SubGroupItemCodes.OperatingRangeHighEnd:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_FlowingDensity_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_FlowingDensity_SubGroupItemCodes.FlowingDensityFilterFactor:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_FlowingDensity_SubGroupItemCodes.AlarmsLowEnd:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_FlowingDensity_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_FlowingDensity_SubGroupItemCodes.FlowingDensityCutoutLimit:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_FlowingDensity_SubGroupItemCodes.AlarmsHighEnd:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_FlowingDensity_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_FlowingDensity_SubGroupItemCodes.FlowingDensityFixedValue:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_FlowingDensity_SubGroupItemCodes.Options:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_FlowingDensity_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -498,25 +494,25 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_WaterContent_SubGroupItemCodes.WaterContentHookupSlope:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_WaterContent_SubGroupItemCodes.TransmitterRangeLowEnd:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_WaterContent_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_WaterContent_SubGroupItemCodes.WaterContentHookupIntercept:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_WaterContent_SubGroupItemCodes.TransmitterRangeHighEnd:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_WaterContent_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_WaterContent_SubGroupItemCodes.WaterContentMinimum:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_WaterContent_SubGroupItemCodes.OperatingRangeLowEnd:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_WaterContent_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_WaterContent_SubGroupItemCodes.WaterContentMaximum:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_WaterContent_SubGroupItemCodes.OperatingRangeHighEnd:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_WaterContent_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_WaterContent_SubGroupItemCodes.WaterContentFilterFactor:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_WaterContent_SubGroupItemCodes.AlarmsLowEnd:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_WaterContent_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_WaterContent_SubGroupItemCodes.WaterContentCutoutLimit:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_WaterContent_SubGroupItemCodes.AlarmsHighEnd:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_WaterContent_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_WaterContent_SubGroupItemCodes.WaterContentFixedValue:
+                                                            case (byte)eMeterDatumPoint_MeterProcessInputScaling_WaterContent_SubGroupItemCodes.Options:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_WaterContent_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -570,7 +566,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_Units_PrimaryInput_SubGroupItemCodes.PrimaryInputUnit:
+                                                            case (byte)eMeterDatumPoint_Units_PrimaryInput_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_Units_PrimaryInput_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -586,7 +582,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_Units_Mass_SubGroupItemCodes.MassUnit:
+                                                            case (byte)eMeterDatumPoint_Units_Mass_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_Units_Mass_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -599,7 +595,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_Units_Energy_SubGroupItemCodes.EnergyUnit:
+                                                            case (byte)eMeterDatumPoint_Units_Energy_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_Units_Energy_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -612,7 +608,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_Units_Volumes_SubGroupItemCodes.VolumeUnit:
+                                                            case (byte)eMeterDatumPoint_Units_Volumes_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_Units_Volumes_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -640,7 +636,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_RolloversPulseThreshold_AccumulatorRolloverMass_SubGroupItemCodes.AccumulatorMassRollover:
+                                                            case (byte)eMeterDatumPoint_RolloversPulseThreshold_AccumulatorRolloverMass_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_RolloversPulseThreshold_AccumulatorRolloverMass_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -653,7 +649,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_RolloversPulseThreshold_AccumulatorRolloverEnergy_SubGroupItemCodes.AccumulatorEnergyRollover:
+                                                            case (byte)eMeterDatumPoint_RolloversPulseThreshold_AccumulatorRolloverEnergy_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_RolloversPulseThreshold_AccumulatorRolloverEnergy_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -666,7 +662,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_RolloversPulseThreshold_AccumulatorRolloverVolumes_SubGroupItemCodes.AccumulatorVolumesRollover:
+                                                            case (byte)eMeterDatumPoint_RolloversPulseThreshold_AccumulatorRolloverVolumes_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_RolloversPulseThreshold_AccumulatorRolloverVolumes_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -681,7 +677,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_RolloversPulseThreshold_PulseInputRollover_SubGroupItemCodes.PulseRolloverThreshold:
+                                                            case (byte)eMeterDatumPoint_RolloversPulseThreshold_PulseInputRollover_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_RolloversPulseThreshold_PulseInputRollover_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -694,7 +690,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_RolloversPulseThreshold_MasterPulseCountRollover_SubGroupItemCodes.MasterPulseCountRolloverThreshold:
+                                                            case (byte)eMeterDatumPoint_RolloversPulseThreshold_MasterPulseCountRollover_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_RolloversPulseThreshold_MasterPulseCountRollover_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -711,10 +707,10 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_RolloversPulseThreshold_LowPulseFlowThreshold_SubGroupItemCodes.LowPulseFlowThresholdActive:
+                                                            case (byte)eMeterDatumPoint_RolloversPulseThreshold_LowPulseFlowThreshold_SubGroupItemCodes.Count:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_RolloversPulseThreshold_LowPulseFlowThreshold_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eMeterDatumPoint_RolloversPulseThreshold_LowPulseFlowThreshold_SubGroupItemCodes.LowPulseFlowThreshold:
+                                                            case (byte)eMeterDatumPoint_RolloversPulseThreshold_LowPulseFlowThreshold_SubGroupItemCodes.Time:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_RolloversPulseThreshold_LowPulseFlowThreshold_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -738,14 +734,14 @@ namespace OBRITO
                                                 // checked against an enum named
                                                 // OrificePlateMeasurementTemperature. The two names
                                                 // differ, and the pairing is kept as written.
-                                                case (byte)eMeterDatumPoint_MeterParameterValue_SubGroupCodes.OrificePlateMeasuredTemperature:
+                                                case (byte)eMeterDatumPoint_MeterParameterValue_SubGroupCodes.OrificePlateMeasurementTemperature:
                                                     if (Enum.IsDefined(typeof(eMeterDatumPoint_MeterParameterValue_OrificePlateMeasurementTemperature_SubGroupItemCodes), (int)this.subGroupItemCode)
                                                         && this.subGroupItemCode != null
                                                         )
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_MeterParameterValue_OrificePlateMeasurementTemperature_SubGroupItemCodes.OrificePlateMeasuredTemperature:
+                                                            case (byte)eMeterDatumPoint_MeterParameterValue_OrificePlateMeasurementTemperature_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterParameterValue_OrificePlateMeasurementTemperature_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -758,7 +754,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_MeterParameterValue_OrificePlateMeasuredDiameter_SubGroupItemCodes.OrificePlateMeasuredDiameter:
+                                                            case (byte)eMeterDatumPoint_MeterParameterValue_OrificePlateMeasuredDiameter_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterParameterValue_OrificePlateMeasuredDiameter_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -771,7 +767,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_MeterParameterValue_OrificePlateCoefficientOfThermalExpansion_SubGroupItemCodes.CoefficientOfThermalExpansion:
+                                                            case (byte)eMeterDatumPoint_MeterParameterValue_OrificePlateCoefficientOfThermalExpansion_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterParameterValue_OrificePlateCoefficientOfThermalExpansion_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -779,14 +775,14 @@ namespace OBRITO
                                                     break;
                                                 // The meter tube subgroups mirror the orifice plate
                                                 // ones, each with its own item enum.
-                                                case (byte)eMeterDatumPoint_MeterParameterValue_SubGroupCodes.MeterTubeMeasuredTemperature:
+                                                case (byte)eMeterDatumPoint_MeterParameterValue_SubGroupCodes.MeterTubeMeasurementTemperature:
                                                     if (Enum.IsDefined(typeof(eMeterDatumPoint_MeterParameterValue_MeterTubeMeasurementTemperature_SubGroupItemCodes), (int)this.subGroupItemCode)
                                                         && this.subGroupItemCode != null
                                                         )
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_MeterParameterValue_MeterTubeMeasurementTemperature_SubGroupItemCodes.MeterTubeMeasuredTemperature:
+                                                            case (byte)eMeterDatumPoint_MeterParameterValue_MeterTubeMeasurementTemperature_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterParameterValue_MeterTubeMeasurementTemperature_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -799,7 +795,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_MeterParameterValue_MeterTubeMeasuredDiameter_SubGroupItemCodes.MeterTubeMeasuredDiameter:
+                                                            case (byte)eMeterDatumPoint_MeterParameterValue_MeterTubeMeasuredDiameter_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterParameterValue_MeterTubeMeasuredDiameter_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -812,7 +808,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_MeterParameterValue_MeterTubeCoefficientOfThermalExpansion_SubGroupItemCodes.MeterTubeCoefficientOfThermalExpansion:
+                                                            case (byte)eMeterDatumPoint_MeterParameterValue_MeterTubeCoefficientOfThermalExpansion_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterParameterValue_MeterTubeCoefficientOfThermalExpansion_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -827,7 +823,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_MeterParameterValue_PrimaryInputFlowThreshold_SubGroupItemCodes.PrimaryInputFrequencyCutOff:
+                                                            case (byte)eMeterDatumPoint_MeterParameterValue_PrimaryInputFlowThreshold_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterParameterValue_PrimaryInputFlowThreshold_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -840,7 +836,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_MeterParameterValue_VconeWedgeCoefficientOfDischarge_SubGroupItemCodes.VconeWedgeCoefficientOfDischarge:
+                                                            case (byte)eMeterDatumPoint_MeterParameterValue_VconeWedgeCoefficientOfDischarge_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterParameterValue_VconeWedgeCoefficientOfDischarge_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -855,7 +851,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_MeterParameterValue_TemperatureBias_SubGroupItemCodes.TemperatureBias:
+                                                            case (byte)eMeterDatumPoint_MeterParameterValue_TemperatureBias_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterParameterValue_TemperatureBias_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -868,7 +864,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_MeterParameterValue_PressureBias_SubGroupItemCodes.PressureBias:
+                                                            case (byte)eMeterDatumPoint_MeterParameterValue_PressureBias_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterParameterValue_PressureBias_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -884,7 +880,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_MeterParameterValue_SeparatorGasFlowRateErrorLimit_SubGroupItemCodes.SeparatorGasFlowRateErrorLimit:
+                                                            case (byte)eMeterDatumPoint_MeterParameterValue_SeparatorGasFlowRateErrorLimit_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_MeterParameterValue_SeparatorGasFlowRateErrorLimit_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -1023,7 +1019,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_Miscellaneous_SamplePeriodLimit_SubGroupItemCodes.SamplePeriodLimit:
+                                                            case (byte)eMeterDatumPoint_Miscellaneous_SamplePeriodLimit_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_Miscellaneous_SamplePeriodLimit_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -1039,7 +1035,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_Miscellaneous_PhysicalDevice_SubGroupItemCodes.DetectovaHardwareRev:
+                                                            case (byte)eMeterDatumPoint_Miscellaneous_PhysicalDevice_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_Miscellaneous_PhysicalDevice_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -1052,7 +1048,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_Miscellaneous_Masc_SubGroupItemCodes.MaAsCommunicationsProtocolRevision:
+                                                            case (byte)eMeterDatumPoint_Miscellaneous_Masc_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_Miscellaneous_Masc_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -1065,7 +1061,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eMeterDatumPoint_Miscellaneous_MaRT_SubGroupItemCodes.MaRtLsmRevNum:
+                                                            case (byte)eMeterDatumPoint_Miscellaneous_MaRT_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eMeterDatumPoint_Miscellaneous_MaRT_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -1079,7 +1075,7 @@ namespace OBRITO
                             break;
                         // Stream events use stream group enums with their own numbering. Like the
                         // meter tree, every item passes an IsDefined check and then a case list.
-                        case (int)eEventClass.StreamDataPoint:
+                        case (int)eEventClass.StreamDatumPoint:
                             // The group code must be a defined eStreamDatumPoint_GroupCodes value.
                             // Any other value leaves the description empty.
                             if (Enum.IsDefined(typeof(eStreamDatumPoint_GroupCodes), (int)this.groupCode)
@@ -1101,14 +1097,14 @@ namespace OBRITO
                                             {
                                                 // Under StreamType the only listed item is
                                                 // CalculationOptions.
-                                                case (byte)eStreamDatumPoint_StreamOptions_SubGroupCodes.StreamType:
+                                                case (byte)eStreamDatumPoint_StreamOptions_SubGroupCodes.SubGroup0:
                                                     if (Enum.IsDefined(typeof(eStreamDatumPoint_StreamOptions_SubGroup0_SubGroupItemCodes), (int)this.subGroupItemCode)
                                                         && this.subGroupItemCode != null
                                                         )
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eStreamDatumPoint_StreamOptions_SubGroup0_SubGroupItemCodes.CalculationOptions:
+                                                            case (byte)eStreamDatumPoint_StreamOptions_SubGroup0_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_StreamOptions_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -1116,14 +1112,14 @@ namespace OBRITO
                                                     break;
                                                 // Under Units the only listed item is
                                                 // UnitsTypeOutput.
-                                                case (byte)eStreamDatumPoint_StreamOptions_SubGroupCodes.Units:
+                                                case (byte)eStreamDatumPoint_StreamOptions_SubGroupCodes.SubGroup1:
                                                     if (Enum.IsDefined(typeof(eStreamDatumPoint_StreamOptions_SubGroup1_SubGroupItemCodes), (int)this.subGroupItemCode)
                                                         && this.subGroupItemCode != null
                                                         )
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eStreamDatumPoint_StreamOptions_SubGroup1_SubGroupItemCodes.UnitsTypeOutput:
+                                                            case (byte)eStreamDatumPoint_StreamOptions_SubGroup1_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_StreamOptions_SubGroup1_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -1131,14 +1127,14 @@ namespace OBRITO
                                                     break;
                                                 // Under OriginalMass the only listed item is
                                                 // OriginalMassUnitsType.
-                                                case (byte)eStreamDatumPoint_StreamOptions_SubGroupCodes.OriginalMass:
+                                                case (byte)eStreamDatumPoint_StreamOptions_SubGroupCodes.SubGroup2:
                                                     if (Enum.IsDefined(typeof(eStreamDatumPoint_StreamOptions_SubGroup2_SubGroupItemCodes), (int)this.subGroupItemCode)
                                                         && this.subGroupItemCode != null
                                                         )
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eStreamDatumPoint_StreamOptions_SubGroup2_SubGroupItemCodes.OriginalMassUnitsType:
+                                                            case (byte)eStreamDatumPoint_StreamOptions_SubGroup2_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_StreamOptions_SubGroup2_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -1167,7 +1163,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eStreamDatumPoint_StreamParameterValue_DefaultRelativeDensityGasAtReference_SubGroupItemCodes.AverageMolecularWeightGas:
+                                                            case (byte)eStreamDatumPoint_StreamParameterValue_DefaultRelativeDensityGasAtReference_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_StreamParameterValue_DefaultRelativeDensityGasAtReference_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -1182,7 +1178,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eStreamDatumPoint_StreamParameterValue_Viscosity_SubGroupItemCodes.GasViscosity:
+                                                            case (byte)eStreamDatumPoint_StreamParameterValue_Viscosity_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_StreamParameterValue_Viscosity_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -1195,7 +1191,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eStreamDatumPoint_StreamParameterValue_IsentropicExponent_SubGroupItemCodes.IsentropicExponent:
+                                                            case (byte)eStreamDatumPoint_StreamParameterValue_IsentropicExponent_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_StreamParameterValue_IsentropicExponent_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -1208,7 +1204,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eStreamDatumPoint_StreamParameterValue_DefaultFpv_SubGroupItemCodes.DefaultFpv:
+                                                            case (byte)eStreamDatumPoint_StreamParameterValue_DefaultFpv_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_StreamParameterValue_DefaultFpv_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -1221,7 +1217,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eStreamDatumPoint_StreamParameterValue_KMFactor_SubGroupItemCodes.KmFactor:
+                                                            case (byte)eStreamDatumPoint_StreamParameterValue_KMFactor_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_StreamParameterValue_KMFactor_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -1237,7 +1233,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eStreamDatumPoint_StreamParameterValue_DefaultEnergyContent_SubGroupItemCodes.DefaultEnergyContent:
+                                                            case (byte)eStreamDatumPoint_StreamParameterValue_DefaultEnergyContent_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_StreamParameterValue_DefaultEnergyContent_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -1250,7 +1246,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eStreamDatumPoint_StreamParameterValue_DefaultReferenceDensityLiq_SubGroupItemCodes.DefaultReferenceDensityLiq:
+                                                            case (byte)eStreamDatumPoint_StreamParameterValue_DefaultReferenceDensityLiq_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_StreamParameterValue_DefaultReferenceDensityLiq_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -1263,7 +1259,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eStreamDatumPoint_StreamParameterValue_DefaultVapourPressure_SubGroupItemCodes.DefaultVapourPressure:
+                                                            case (byte)eStreamDatumPoint_StreamParameterValue_DefaultVapourPressure_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_StreamParameterValue_DefaultVapourPressure_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -1276,7 +1272,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eStreamDatumPoint_StreamParameterValue_WaterSalinity_SubGroupItemCodes.WaterSalinity:
+                                                            case (byte)eStreamDatumPoint_StreamParameterValue_WaterSalinity_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_StreamParameterValue_WaterSalinity_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -1288,7 +1284,7 @@ namespace OBRITO
                                                 // OilDensitySample. Example: _Vrsn 1029 uses the
                                                 // DefaultCtl enum, and 1030 uses the
                                                 // OilDensitySample enum.
-                                                case (byte)eStreamDatumPoint_StreamParameterValue_SubGroupCodes.DefaultCtlOrOilDensitySample:
+                                                case (byte)eStreamDatumPoint_StreamParameterValue_SubGroupCodes.DefaultCtl:
                                                     // This boundary must match the one for the next
                                                     // subgroup. Both use 1030, so change them together.
                                                     if (this._Vrsn < 1030)
@@ -1302,7 +1298,7 @@ namespace OBRITO
                                                         {
                                                             switch (this.subGroupItemCode)
                                                             {
-                                                                case (byte)eStreamDatumPoint_StreamParameterValue_DefaultCtl_SubGroupItemCodes.DefaultCtl:
+                                                                case (byte)eStreamDatumPoint_StreamParameterValue_DefaultCtl_SubGroupItemCodes.SubGroupItem0:
                                                                     description = Util.GetEnumDescription((eStreamDatumPoint_StreamParameterValue_DefaultCtl_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                     break;
                                                             }
@@ -1319,7 +1315,7 @@ namespace OBRITO
                                                         {
                                                             switch (this.subGroupItemCode)
                                                             {
-                                                                case (byte)eStreamDatumPoint_StreamParameterValue_OilDensitySample_SubGroupItemCodes.OilDensitySample:
+                                                                case (byte)eStreamDatumPoint_StreamParameterValue_OilDensitySample_SubGroupItemCodes.SubGroupItem0:
                                                                     description = Util.GetEnumDescription((eStreamDatumPoint_StreamParameterValue_OilDensitySample_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                     break;
                                                             }
@@ -1330,7 +1326,7 @@ namespace OBRITO
                                                 // one above. Below 1030 the item is read as
                                                 // DefaultCpl; at 1030 and above it is read as
                                                 // OilDensityLabFlashed.
-                                                case (byte)eStreamDatumPoint_StreamParameterValue_SubGroupCodes.DefaultCplOrOilDensityLabFlash:
+                                                case (byte)eStreamDatumPoint_StreamParameterValue_SubGroupCodes.DefaultCpl:
                                                     // The same 1030 boundary as the subgroup above.
                                                     if (this._Vrsn < 1030)
                                                     {
@@ -1340,7 +1336,7 @@ namespace OBRITO
                                                         {
                                                             switch (this.subGroupItemCode)
                                                             {
-                                                                case (byte)eStreamDatumPoint_StreamParameterValue_DefaultCpl_SubGroupItemCodes.DefaultCpl:
+                                                                case (byte)eStreamDatumPoint_StreamParameterValue_DefaultCpl_SubGroupItemCodes.SubGroupItem0:
                                                                     description = Util.GetEnumDescription((eStreamDatumPoint_StreamParameterValue_DefaultCpl_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                     break;
                                                             }
@@ -1354,7 +1350,7 @@ namespace OBRITO
                                                         {
                                                             switch (this.subGroupItemCode)
                                                             {
-                                                                case (byte)eStreamDatumPoint_StreamParameterValue_OilDensityLabFlash_SubGroupItemCodes.OilDensityLabFlashed:
+                                                                case (byte)eStreamDatumPoint_StreamParameterValue_OilDensityLabFlash_SubGroupItemCodes.SubGroupItem0:
                                                                     description = Util.GetEnumDescription((eStreamDatumPoint_StreamParameterValue_OilDensityLabFlash_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                     break;
                                                             }
@@ -1370,7 +1366,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eStreamDatumPoint_StreamParameterValue_ShrinkageFactor_SubGroupItemCodes.ShrinkageFactor:
+                                                            case (byte)eStreamDatumPoint_StreamParameterValue_ShrinkageFactor_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_StreamParameterValue_ShrinkageFactor_SubGroupItemCodes)subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -1383,7 +1379,7 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eStreamDatumPoint_StreamParameterValue_PrecalculatedAlpha_SubGroupItemCodes.PrecalculatedAlpha:
+                                                            case (byte)eStreamDatumPoint_StreamParameterValue_PrecalculatedAlpha_SubGroupItemCodes.SubGroupItem0:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_StreamParameterValue_PrecalculatedAlpha_SubGroupItemCodes)subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -1403,7 +1399,7 @@ namespace OBRITO
                                         {
                                             switch (this.subGroupCode)
                                             {
-                                                case (byte)eStreamDatumPoint_MeterFactorCurve_SubGroupCodes.MeterFactor:
+                                                case (byte)eStreamDatumPoint_MeterFactorCurve_SubGroupCodes.SubGroup0:
                                                     // The item must be defined in the SubGroup0 enum and
                                                     // be one of the ten cases. Other defined members
                                                     // give an empty description.
@@ -1413,34 +1409,34 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eStreamDatumPoint_MeterFactorCurve_SubGroup0_SubGroupItemCodes.SlopeFlowRateLiterPerHour:
+                                                            case (byte)eStreamDatumPoint_MeterFactorCurve_SubGroup0_SubGroupItemCodes.DatumPoint1MeterFactor:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_MeterFactorCurve_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_MeterFactorCurve_SubGroup0_SubGroupItemCodes.SlopeFlowRateMeterFactor:
+                                                            case (byte)eStreamDatumPoint_MeterFactorCurve_SubGroup0_SubGroupItemCodes.DatumPoint1MeterFlowRate:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_MeterFactorCurve_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_MeterFactorCurve_SubGroup0_SubGroupItemCodes.SlopeFlowRateMeterFactorLowerBound:
+                                                            case (byte)eStreamDatumPoint_MeterFactorCurve_SubGroup0_SubGroupItemCodes.DatumPoint2MeterFactor:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_MeterFactorCurve_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_MeterFactorCurve_SubGroup0_SubGroupItemCodes.SlopeFlowRateMeterFactorUpperBound:
+                                                            case (byte)eStreamDatumPoint_MeterFactorCurve_SubGroup0_SubGroupItemCodes.DatumPoint2MeterFlowRate:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_MeterFactorCurve_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_MeterFactorCurve_SubGroup0_SubGroupItemCodes.InterceptFlowRateLiterPerHour:
+                                                            case (byte)eStreamDatumPoint_MeterFactorCurve_SubGroup0_SubGroupItemCodes.DatumPoint3MeterFactor:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_MeterFactorCurve_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_MeterFactorCurve_SubGroup0_SubGroupItemCodes.InterceptFlowRateMeterFactor:
+                                                            case (byte)eStreamDatumPoint_MeterFactorCurve_SubGroup0_SubGroupItemCodes.DatumPoint3MeterFlowRate:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_MeterFactorCurve_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_MeterFactorCurve_SubGroup0_SubGroupItemCodes.InterceptFlowRateMeterFactorLowerBound:
+                                                            case (byte)eStreamDatumPoint_MeterFactorCurve_SubGroup0_SubGroupItemCodes.DatumPoint4MeterFactor:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_MeterFactorCurve_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_MeterFactorCurve_SubGroup0_SubGroupItemCodes.InterceptFlowRateMeterFactorUpperBound:
+                                                            case (byte)eStreamDatumPoint_MeterFactorCurve_SubGroup0_SubGroupItemCodes.DatumPoint4MeterFlowRate:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_MeterFactorCurve_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_MeterFactorCurve_SubGroup0_SubGroupItemCodes.NumberOfIterations:
+                                                            case (byte)eStreamDatumPoint_MeterFactorCurve_SubGroup0_SubGroupItemCodes.DatumPoint5MeterFactor:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_MeterFactorCurve_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_MeterFactorCurve_SubGroup0_SubGroupItemCodes.ConvergenceTolerance:
+                                                            case (byte)eStreamDatumPoint_MeterFactorCurve_SubGroup0_SubGroupItemCodes.DatumPoint5MeterFlowRate:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_MeterFactorCurve_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }
@@ -1459,7 +1455,7 @@ namespace OBRITO
                                         {
                                             switch (this.subGroupCode)
                                             {
-                                                case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroupCodes.AnalysisComponents:
+                                                case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroupCodes.SubGroup0:
                                                     // Each component needs its own case. The case order
                                                     // has no effect; matching is by numeric value.
                                                     if (Enum.IsDefined(typeof(eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes), (int)this.subGroupItemCode)
@@ -1468,100 +1464,100 @@ namespace OBRITO
                                                     {
                                                         switch (this.subGroupItemCode)
                                                         {
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.AnalysisMethod:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component22:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Nitrogen:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component02:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.CarbonDioxide:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component03:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Methane:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component01:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Ethane:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component04:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Propane:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component05:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Water:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component06:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Hydrogen:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component08:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.HydrogenSulphide:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component07:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Carbon:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component23:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.CarbonMonoxide:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component09:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.H2O:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component24:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Isobutane:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component11:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Oxygen:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component10:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Helium:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component20:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Argon:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component21:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.LightHydrocarbons:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component25:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Normalbutane:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component12:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Neopentane:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component26:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Isopentane:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component13:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Normalpentane:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component14:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Hexane:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component15:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Heptane:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component16:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Octane:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component17:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Nonane:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component18:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Decane:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component19:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Ethylene:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component27:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Propylene:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component28:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Benzene:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component29:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Toluene:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component30:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Xylene:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component31:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
-                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Cyclohexane:
+                                                            case (byte)eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes.Component32:
                                                                 description = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroup0_SubGroupItemCodes)this.subGroupItemCode, string.Empty);
                                                                 break;
                                                         }

@@ -17,7 +17,7 @@ namespace OBRITO
 
 				// check that the event class is valid and special..
 				if (Enum.IsDefined(typeof(eEventClass), (int)this.eventClass) &&
-					this.eventClass == (int)eEventClass.SpecialEvent)
+					this.eventClass == (int)eEventClass.Special)
 				{
 					// ..then extract the tag from the event ID
 					Result = (ushort)(this._eventID & kmEvtgSpcl);
@@ -41,7 +41,7 @@ namespace OBRITO
 				if (Enum.IsDefined(typeof(eEventClass), (int)this.eventClass))
 				{
 					// ..and special, then describe the tag
-					if (eventClass == (byte)eEventClass.SpecialEvent)
+					if (eventClass == (byte)eEventClass.Special)
 					{
 						// An undefined tag value is passed to the lookup with an empty fallback,
 						// so it describes as an empty string.
@@ -62,7 +62,7 @@ namespace OBRITO
 
 				// check that the event class is valid and a transmitter calibration event..
 				if (Enum.IsDefined(typeof(eEventClass), (int)this.eventClass) &&
-					this.eventClass == (int)eEventClass.Transmitter_CalibrationEvent)
+					this.eventClass == (int)eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration)
 				{
 					// Three bits above khEvtgXIsc hold the scaling code, so the value always falls
 					// in 0-7 whatever else shares the ID.
@@ -82,7 +82,7 @@ namespace OBRITO
 
 				// check that the event class is valid and a transmitter calibration event..
 				if (Enum.IsDefined(typeof(eEventClass), (int)this.eventClass) &&
-					this.eventClass == (int)eEventClass.Transmitter_CalibrationEvent)
+					this.eventClass == (int)eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration)
 				{
 					if (this.meterNumber != null && this.transmitterInputScalingCode != null)
 					{
@@ -108,7 +108,7 @@ namespace OBRITO
 
 				// check that the event class is valid and a transmitter calibration event..
 				if (Enum.IsDefined(typeof(eEventClass), (int)this.eventClass) &&
-					this.eventClass == (int)eEventClass.Transmitter_CalibrationEvent)
+					this.eventClass == (int)eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration)
 				{
 					// The group is bits 16-19 of the event ID; e.g. 0x00031200 gives (0x00031200
 					// >> 16) & 0x0F = 3.
@@ -128,7 +128,7 @@ namespace OBRITO
 
 				// check that the event class is valid and a transmitter calibration event..
 				if (Enum.IsDefined(typeof(eEventClass), (int)this.eventClass) &&
-					this.eventClass == (int)eEventClass.Transmitter_CalibrationEvent)
+					this.eventClass == (int)eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration)
 				{
 					if (transmitterCalibrationEventGroup != null)
 					{
@@ -149,7 +149,7 @@ namespace OBRITO
 
 				// check that the event class is valid and a transmitter calibration event..
 				if (Enum.IsDefined(typeof(eEventClass), (int)this.eventClass) &&
-					this.eventClass == (int)eEventClass.Transmitter_CalibrationEvent)
+					this.eventClass == (int)eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration)
 				{
 					Result = (byte)(this._eventID & 0xFF);
 				}
@@ -167,9 +167,9 @@ namespace OBRITO
 
 				// check that the event class is valid and a transmitter calibration event..
 				if (Enum.IsDefined(typeof(eEventClass), (int)this.eventClass) &&
-					this.eventClass == (int)eEventClass.Transmitter_CalibrationEvent)
+					this.eventClass == (int)eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration)
 				{
-					if (transmitterCalibrationEventGroup == (int)eTransmitterCalibration_EventGroups.DatumPointAdjustmentValuesSet)
+					if (transmitterCalibrationEventGroup == (int)eTransmitterCalibration_EventGroups.SessionActionRecorded)
 					{
 						// Bits 8-15 hold the entry index only for the datum point group; the
 						// session action group reuses the same byte for file flags.
@@ -190,9 +190,9 @@ namespace OBRITO
 
 				// check that the event class is valid and a transmitter calibration event..
 				if (Enum.IsDefined(typeof(eEventClass), (int)this.eventClass) &&
-					this.eventClass == (int)eEventClass.Transmitter_CalibrationEvent)
+					this.eventClass == (int)eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration)
 				{
-					if (transmitterCalibrationEventGroup == (int)eTransmitterCalibration_EventGroups.DatumPointAdjustmentValuesSet)
+					if (transmitterCalibrationEventGroup == (int)eTransmitterCalibration_EventGroups.SessionActionRecorded)
 					{
 						if (transmitterCalibrationEntryAction == (byte)eTransmitterCalibration_SessionActionRecorded_CalibrationEntryActions.Verify)
 						{
@@ -216,9 +216,9 @@ namespace OBRITO
 
 				// check that the event class is valid and a transmitter calibration event..
 				if (Enum.IsDefined(typeof(eEventClass), (int)this.eventClass) &&
-					this.eventClass == (int)eEventClass.Transmitter_CalibrationEvent)
+					this.eventClass == (int)eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration)
 				{
-					if (transmitterCalibrationEventGroup == (int)eTransmitterCalibration_EventGroups.DatumPointAdjustmentValuesSet)
+					if (transmitterCalibrationEventGroup == (int)eTransmitterCalibration_EventGroups.SessionActionRecorded)
 					{
 						if (transmitterCalibrationEntryAction == (byte)eTransmitterCalibration_SessionActionRecorded_CalibrationEntryActions.Verify)
 						{
@@ -242,9 +242,9 @@ namespace OBRITO
 
 				// check that the event class is valid and a transmitter calibration event..
 				if (Enum.IsDefined(typeof(eEventClass), (int)this.eventClass) &&
-					this.eventClass == (int)eEventClass.Transmitter_CalibrationEvent)
+					this.eventClass == (int)eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration)
 				{
-					if (transmitterCalibrationEventGroup == (int)eTransmitterCalibration_EventGroups.DatumPointAdjustmentValuesSet)
+					if (transmitterCalibrationEventGroup == (int)eTransmitterCalibration_EventGroups.SessionActionRecorded)
 					{
 						// Only meaningful for the datum point group; the low bits of the same ID
 						// carry the session state in the session action group, so this getter
@@ -266,7 +266,7 @@ namespace OBRITO
 
 				// check that the event class is valid and a transmitter calibration event..
 				if (Enum.IsDefined(typeof(eEventClass), (int)this.eventClass) &&
-					this.eventClass == (int)eEventClass.Transmitter_CalibrationEvent)
+					this.eventClass == (int)eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration)
 				{
 					if (transmitterCalibrationEntryAction != null)
 					{
@@ -287,9 +287,9 @@ namespace OBRITO
 
 				// check that the event class is valid and a transmitter calibration event..
 				if (Enum.IsDefined(typeof(eEventClass), (int)this.eventClass) &&
-					this.eventClass == (int)eEventClass.Transmitter_CalibrationEvent)
+					this.eventClass == (int)eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration)
 				{
-					if (transmitterCalibrationEventGroup == (int)eTransmitterCalibration_EventGroups.SessionActionRecorded)
+					if (transmitterCalibrationEventGroup == (int)eTransmitterCalibration_EventGroups.SessionStateChange)
 					{
 						// Same bits 8-15 as the datum point entry index, read here as file flags
 						// because the group differs.
@@ -310,9 +310,9 @@ namespace OBRITO
 
 				// check that the event class is valid and a transmitter calibration event..
 				if (Enum.IsDefined(typeof(eEventClass), (int)this.eventClass) &&
-					this.eventClass == (int)eEventClass.Transmitter_CalibrationEvent)
+					this.eventClass == (int)eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration)
 				{
-					if (transmitterCalibrationEventGroup == (int)eTransmitterCalibration_EventGroups.SessionActionRecorded)
+					if (transmitterCalibrationEventGroup == (int)eTransmitterCalibration_EventGroups.SessionStateChange)
 					{
 						// The session state shares the low byte with the calibration subgroup, so
 						// both getters return the same number for a session action event.
@@ -333,7 +333,7 @@ namespace OBRITO
 
 				// check that the event class is valid and a transmitter calibration event..
 				if (Enum.IsDefined(typeof(eEventClass), (int)this.eventClass) &&
-					this.eventClass == (int)eEventClass.Transmitter_CalibrationEvent)
+					this.eventClass == (int)eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration)
 				{
 					if (transmitterCalibrationSessionState != null)
 					{
@@ -354,7 +354,7 @@ namespace OBRITO
 				string Result = string.Empty;
 
 				// special event
-				if (this.eventClass == (byte)eEventClass.SpecialEvent)
+				if (this.eventClass == (byte)eEventClass.Special)
 				{
 					Result = this.eventClassDescription;
 					// Trim drops the joining space when the tag has no description, so an unknown
@@ -364,10 +364,10 @@ namespace OBRITO
 				}
 
 				// alarm 
-				if (this.eventClass == (byte)eEventClass.DifferentialPressureTransmitterAlarm ||
-					this.eventClass == (byte)eEventClass.StaticPressureTransmitterAlarm ||
-					this.eventClass == (byte)eEventClass.TemperatureTransmitterAlarm ||
-					this.eventClass == (byte)eEventClass.IO_SystemAlarm)
+				if (this.eventClass == (byte)eEventClass.SiteDatumPoint ||
+					this.eventClass == (byte)eEventClass.MeterDatumPoint ||
+					this.eventClass == (byte)eEventClass.StreamDatumPoint ||
+					this.eventClass == (byte)eEventClass.ProverDatumPoint)
 				{
 					// Each part is trimmed as it is added, so empty group, subgroup or item
 					// descriptions leave no stray spaces in the alarm text.
@@ -382,10 +382,10 @@ namespace OBRITO
 				}
 
 				// transmitter calibration event
-				if (this.eventClass == (byte)eEventClass.Transmitter_CalibrationEvent)
+				if (this.eventClass == (byte)eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration)
 				{
 					// datum point
-					if (this.transmitterCalibrationEventGroup == (byte)eTransmitterCalibration_EventGroups.DatumPointAdjustmentValuesSet)
+					if (this.transmitterCalibrationEventGroup == (byte)eTransmitterCalibration_EventGroups.SessionActionRecorded)
 					{
 						// dp/sp transmitter
 						if (this.meterNumber > (byte)eMeterNumbers.ProverSP)
@@ -394,7 +394,7 @@ namespace OBRITO
 							Result =
 								Util.GetEnumDescription(eEventClass.MeterDatumPoint, "M") +
 								this.meterNumber.ToString().PadLeft(2, '0');
-							if (this.transmitterInputScalingCode == (byte)eTransmitterCalibration_MeterInputScalingCodes.SP)
+							if (this.transmitterInputScalingCode == (byte)eTransmitterCalibration_MeterInputScalingCodes.PrimaryInput)
 							{
 								// sp datum point
 								Result = Result + " " + Util.GetEnumDescription((eMeterInputScalingCode_PrimaryInputs)this.primaryInput, string.Empty);
@@ -422,7 +422,7 @@ namespace OBRITO
 					}
 
 					// transmitter calibration summary
-					if (this.transmitterCalibrationEventGroup == (byte)eTransmitterCalibration_EventGroups.SessionActionRecorded)
+					if (this.transmitterCalibrationEventGroup == (byte)eTransmitterCalibration_EventGroups.SessionStateChange)
 					{
 						// dp/sp transmitter
 						if (this.meterNumber > (byte)eMeterNumbers.ProverSP)
@@ -431,7 +431,7 @@ namespace OBRITO
 							Result =
 								Util.GetEnumDescription(eEventClass.MeterDatumPoint, "M") +
 								this.meterNumber.ToString().PadLeft(2, '0');
-							if (this.transmitterInputScalingCode == (byte)eTransmitterCalibration_MeterInputScalingCodes.SP)
+							if (this.transmitterInputScalingCode == (byte)eTransmitterCalibration_MeterInputScalingCodes.PrimaryInput)
 							{
 								// sp datum point
 								Result = Result + " " + Util.GetEnumDescription((eMeterInputScalingCode_PrimaryInputs)this.primaryInput, string.Empty);
@@ -505,13 +505,13 @@ namespace OBRITO
 				{
 					// The built-in operator numbers are answered with fixed names and never reach
 					// the site list.
-					case (int)eOperatorsArray_Defined_OperatorNumbers.System:
+					case (int)eOperatorID.System:
 						Result = "System";
 						return Result;
-					case (int)eOperatorsArray_Defined_OperatorNumbers.EAFC:
+					case (int)eOperatorID.EAFC:
 						Result = "EAFC";
 						return Result;
-					case (int)eOperatorsArray_Defined_OperatorNumbers.Backplane:
+					case (int)eOperatorID.Backplane:
 						Result = "Backplane";
 						return Result;
 					default:
@@ -546,18 +546,18 @@ namespace OBRITO
 
 				switch (this.operatorID)
 				{
-					case (int)eOperatorsArray_Defined_OperatorNumbers.System:
+					case (int)eOperatorID.System:
 						Result = "(system)";
 						return Result;
-					case (int)eOperatorsArray_Defined_OperatorNumbers.EAFC:
+					case (int)eOperatorID.EAFC:
 						Result = "(EAFC)";
 						return Result;
-					case (int)eOperatorsArray_Defined_OperatorNumbers.Backplane:
+					case (int)eOperatorID.Backplane:
 						Result = "(backplane)";
 						return Result;
 					// DefaultAdminOperator has a fixed tag here, but its name is taken from the
 					// site list in operatorName.
-					case (int)eOperatorsArray_Defined_OperatorNumbers.DefaultAdminOperator:
+					case (int)eOperatorID.DefaultAdmin:
 						Result = "DefaultAdmin";
 						return Result;
 					default:

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using VELDANIA.CSLA;
 
 
 namespace OBRITO
@@ -25,7 +24,7 @@ namespace OBRITO
             List<EventFactDetail> lstEventFactDetail = new System.Collections.Generic.List<EventFactDetail>();
             try
             {
-                if (eventClass == (byte)eEventClass.Transmitter_Calibration)
+                if (eventClass == (byte)eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration)
                 {
                     string sOldValue;
                     string sNewValue;
@@ -37,7 +36,7 @@ namespace OBRITO
                         byte bTransmitterCalibrationEventGroup = (byte)transmitterCalibrationEventGroup;
                         switch (bTransmitterCalibrationEventGroup)
                         {
-                            case (byte)eTransmitterCalibration_EventGroups.Session_Action_Recorded:
+                            case (byte)eTransmitterCalibration_EventGroups.SessionActionRecorded:
                                 {
                                     // An entry action outside the enum breaks out of the case, so
                                     // neither detail line is added.
@@ -46,7 +45,7 @@ namespace OBRITO
                                         // For the As_Left action, each value is shown only when
                                         // its as-found or as-left flag is true, and is otherwise
                                         // an empty string.
-                                        if (transmitterCalibrationEntryAction == (byte)eTransmitterCalibration_SessionActionRecorded_CalibrationEntryActions.As_Left)
+                                        if (transmitterCalibrationEntryAction == (byte)eTransmitterCalibration_SessionActionRecorded_CalibrationEntryActions.Verify)
                                         {
                                             sOldValue = (transmitterVerificationAsFound == true) ? Convert.ToSingle(oldValue).ToString() : string.Empty;
                                             sNewValue = (transmitterVerificationAsLeft == true) ? Convert.ToSingle(newValue).ToString() : string.Empty;
@@ -61,7 +60,7 @@ namespace OBRITO
                                             if (meterNumber > 0)
                                             {
                                                 psEvent += " " + eventClassDescription;
-                                                if (transmitterInputScalingCode == (byte)eTransmitterCalibration_MeterInputScalingCodes.Not_Used)
+                                                if (transmitterInputScalingCode == (byte)eTransmitterCalibration_MeterInputScalingCodes.PrimaryInput)
                                                 {
                                                     psEvent += " " + Util.GetEnumDescription((eMeterInputScalingCode_PrimaryInputs)primaryInput);
                                                 }
@@ -95,7 +94,7 @@ namespace OBRITO
                                             if (meterNumber > 0)
                                             {
                                                 psEvent += " " + eventClassDescription;
-                                                if (transmitterInputScalingCode == (byte)eTransmitterCalibration_MeterInputScalingCodes.Not_Used)
+                                                if (transmitterInputScalingCode == (byte)eTransmitterCalibration_MeterInputScalingCodes.PrimaryInput)
                                                 {
                                                     psEvent += " " + Util.GetEnumDescription((eMeterInputScalingCode_PrimaryInputs)primaryInput);
                                                 }
@@ -129,7 +128,7 @@ namespace OBRITO
                                     if (meterNumber > 0)
                                     {
                                         psEvent += " " + eventClassDescription;
-                                        if (transmitterInputScalingCode == (byte)eTransmitterCalibration_MeterInputScalingCodes.Not_Used)
+                                        if (transmitterInputScalingCode == (byte)eTransmitterCalibration_MeterInputScalingCodes.PrimaryInput)
                                         {
                                             psEvent += " " + Util.GetEnumDescription((eMeterInputScalingCode_PrimaryInputs)primaryInput);
                                         }
@@ -150,7 +149,7 @@ namespace OBRITO
                                     lstEventFactDetail.Add(new EventFactDetail(meterNumber, sOldValue, sNewValue, psEvent));
                                     break;
                                 }
-                            case (byte)eTransmitterCalibration_EventGroups.Session_State_Change:
+                            case (byte)eTransmitterCalibration_EventGroups.SessionStateChange:
                                 {
                                     // Only the low byte of the 16-bit state is mapped to a session
                                     // state, so 0x0102 is read as state 2. The numeric low byte is
@@ -161,7 +160,7 @@ namespace OBRITO
                                     if (meterNumber > 0)
                                     {
                                         psEvent += " " + eventClassDescription;
-                                        if (transmitterInputScalingCode == (byte)eTransmitterCalibration_MeterInputScalingCodes.Not_Used)
+                                        if (transmitterInputScalingCode == (byte)eTransmitterCalibration_MeterInputScalingCodes.PrimaryInput)
                                         {
                                             psEvent += " " + Util.GetEnumDescription((eMeterInputScalingCode_PrimaryInputs)primaryInput);
                                         }
@@ -210,19 +209,19 @@ namespace OBRITO
                     case ((byte)eEventClass.Special):
                         lstEventFactDetail = GetSpecialEventFactDetails();
                         break;
-                    case ((byte)eEventClass.Site):
+                    case ((byte)eEventClass.SiteDatumPoint):
                         lstEventFactDetail = GetSiteEventFactDetails();
                         break;
-                    case ((byte)eEventClass.Meter):
+                    case ((byte)eEventClass.MeterDatumPoint):
                         lstEventFactDetail = GetMeterEventFactDetails();
                         break;
-                    case ((byte)eEventClass.Stream):
+                    case ((byte)eEventClass.StreamDatumPoint):
                         lstEventFactDetail = GetStreamEventFactDetails();
                         break;
-                    case ((byte)eEventClass.Prover):
+                    case ((byte)eEventClass.ProverDatumPoint):
                         lstEventFactDetail = GetProverEventFactDetails();
                         break;
-                    case ((byte)eEventClass.Transmitter_Calibration):
+                    case ((byte)eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration):
                         lstEventFactDetail = GetTransmitterCalibrationEventFactDetails();
                         break;
                     default:
@@ -366,52 +365,52 @@ namespace OBRITO
                                 {
                                     switch (wEvtTag)
                                     {
-                                        case (ushort)eSpecial_EventTags.Data_Loss:
+                                        case (ushort)eSpecial_EventTags.NeverUsed:
                                             {
                                                 bEvtgDtyp = (byte)eDatumType.UInt16;
                                                 break;
                                             }
-                                        case (ushort)eSpecial_EventTags.Time_Changed:
+                                        case (ushort)eSpecial_EventTags.LargeWallclockChange:
                                             {
                                                 bEvtgDtyp = (byte)eDatumType.UInt32;
                                                 break;
                                             }
-                                        case (ushort)eSpecial_EventTags.Configuration_Changed:
+                                        case (ushort)eSpecial_EventTags.ChecksumAlarm:
                                             {
                                                 bEvtgDtyp = (byte)eDatumType.UInt32;
                                                 break;
                                             }
-                                        case (ushort)eSpecial_EventTags.Operator_Changed:
+                                        case (ushort)eSpecial_EventTags.EventLogDownload:
                                             {
                                                 bEvtgDtyp = (byte)eDatumType.UInt32;
                                                 break;
                                             }
-                                        case (ushort)eSpecial_EventTags.Power_Down:
+                                        case (ushort)eSpecial_EventTags.PowerUp:
                                             {
                                                 bEvtgDtyp = (byte)eDatumType.UInt32;
                                                 break;
                                             }
-                                        case (ushort)eSpecial_EventTags.eSpecial_EventTags_Reserved_Switchpak_Swapped:
+                                        case (ushort)eSpecial_EventTags.StreamSelect:
                                             {
                                                 bEvtgDtyp = (byte)eDatumType.UInt16;
                                                 break;
                                             }
-                                        case (ushort)eSpecial_EventTags.Crypto_Changed:
+                                        case (ushort)eSpecial_EventTags.WMLkSwitchChange:
                                             {
                                                 bEvtgDtyp = (byte)eDatumType.Int32;
                                                 break;
                                             }
-                                        case (ushort)eSpecial_EventTags.Power_Service_Changed:
+                                        case (ushort)eSpecial_EventTags.FirmwareVersionChange:
                                             {
                                                 bEvtgDtyp = (byte)eDatumType.UInt32;
                                                 break;
                                             }
-                                        case (ushort)eSpecial_EventTags.Site_Inactive:
+                                        case (ushort)eSpecial_EventTags.PLCModeChanged:
                                             {
                                                 bEvtgDtyp = (byte)eDatumType.UInt16;
                                                 break;
                                             }
-                                        case (ushort)eSpecial_EventTags.Password_Changed:
+                                        case (ushort)eSpecial_EventTags.AlarmLogDownload:
                                             {
                                                 bEvtgDtyp = (byte)eDatumType.UInt32;
                                                 break;
@@ -426,10 +425,10 @@ namespace OBRITO
                                 }
                                 break;
                             }
-                        case (byte)eEventClass.Site:
-                        case (byte)eEventClass.Meter:
-                        case (byte)eEventClass.Stream:
-                        case (byte)eEventClass.Prover:
+                        case (byte)eEventClass.SiteDatumPoint:
+                        case (byte)eEventClass.MeterDatumPoint:
+                        case (byte)eEventClass.StreamDatumPoint:
+                        case (byte)eEventClass.ProverDatumPoint:
                             {
                                 // Site, meter, stream and prover events carry their own data type
                                 // in a four-bit field at khEvtgDtyp. The record is valid only if
@@ -438,7 +437,7 @@ namespace OBRITO
                                 _valid = Enum.IsDefined(typeof(eDatumType), (Int32)bEvtgDtyp);
                                 break;
                             }
-                        case (byte)eEventClass.Transmitter_Calibration:
+                        case (byte)eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration:
                             {
                                 // For calibration events bits 16 to 19 of the event ID hold the
                                 // event group, not a data type. The group alone decides how the
@@ -449,12 +448,12 @@ namespace OBRITO
                                 {
                                     switch (bEvtgCalEvtGrp)
                                     {
-                                        case (byte)eTransmitterCalibration_EventGroups.Session_State_Change:
+                                        case (byte)eTransmitterCalibration_EventGroups.SessionStateChange:
                                             {
                                                 bEvtgDtyp = (byte)eDatumType.UInt16;
                                                 break;
                                             }
-                                        case (byte)eTransmitterCalibration_EventGroups.Session_Action_Recorded:
+                                        case (byte)eTransmitterCalibration_EventGroups.SessionActionRecorded:
                                             {
                                                 // Recorded session actions use khEvtgXfSb as their
                                                 // data type code. The getter later reads these

@@ -1,4 +1,3 @@
-using ADONetAppTemplate.ADONetCommands;
 using System.Data.Common;
 using System.ComponentModel;
 
@@ -455,7 +454,13 @@ namespace OBRITO
             EndOfDayMinute,
 
             [Description("end-of-hour minute")]
-            EndOfHourMinute
+            EndOfHourMinute,
+
+            [Description("alarm history size")]
+            AlarmHistSize,
+
+            [Description("event history size")]
+            EventHistSize
         }
 
         public enum eSiteDataPoint_SiteParameterValue_BarometricPressure_SubGroupItemCodes

@@ -1,7 +1,6 @@
 using System.Data.SqlClient;
 using GallaTia;
 using System.ComponentModel;
-using OBRITO.Email;
 using WELBERIA;
 
 namespace OBRITO

@@ -298,12 +298,12 @@ namespace OBRITO
                             {
                                 switch (this.transmitterCalibrationEventGroup)
                                 {
-                                    case (byte)OBRITO.EventFact.eTransmitterCalibrationEventGroup.PulseInput:
+                                    case (byte)OBRITO.EventFact.eTransmitterCalibration_EventGroups.SessionActionRecorded:
                                         {
                                             dType = 15;
                                             break;
                                         }
-                                    case (byte)OBRITO.EventFact.eTransmitterCalibrationEventGroup.TransmitterCalibration:
+                                    case (byte)OBRITO.EventFact.eTransmitterCalibration_EventGroups.SessionStateChange:
                                         {
                                             dType = 1;
                                             break;
@@ -435,29 +435,28 @@ namespace OBRITO
                     {
                         case (Byte)OBRITO.EventFact.eEventClass.SiteDatumPoint:
                             {
-                                // The check uses the group-code enum, but the switch below casts
-                                // to eSiteDataPoints. Both enums must keep the same numbering for
-                                // the descriptions to match.
+                                // The group-code enum both checks the group and chooses the
+                                // sub-group enum.
                                 if (Enum.IsDefined(typeof(eSiteDatumPoint_GroupCodes), (int)groupCode.Value))
                                 {
-                                    switch ((eSiteDataPoints)(groupCode ?? 0))
+                                    switch ((eSiteDatumPoint_GroupCodes)(groupCode ?? 0))
                                     {
-                                        case eSiteDataPoints.SiteParameterValue:
+                                        case eSiteDatumPoint_GroupCodes.SiteParameterValue:
                                             {
                                                 sSubGroupCode = Util.GetEnumDescription((eSiteDataPoint_SiteParameterValue_SubGroupCodes)(subGroupCode ?? 0));
                                                 break;
                                             }
-                                        case eSiteDataPoints.ArbitraryEventUInt16:
+                                        case eSiteDatumPoint_GroupCodes.ArbitraryEventUInt16:
                                             {
                                                 sSubGroupCode = Util.GetEnumDescription((eSiteDataPoint_ArbitraryEventUInt16_SubGroupCodes)(subGroupCode ?? 0));
                                                 break;
                                             }
-                                        case eSiteDataPoints.ArbitraryEventUInt32:
+                                        case eSiteDatumPoint_GroupCodes.ArbitraryEventUInt32:
                                             {
                                                 sSubGroupCode = Util.GetEnumDescription((eSiteDataPoint_ArbitraryEventUInt32_SubGroupCodes)(subGroupCode ?? 0));
                                                 break;
                                             }
-                                        case eSiteDataPoints.SiteEndOfPeriodSettings:
+                                        case eSiteDatumPoint_GroupCodes.SiteEndOfPeriodSettings:
                                             {
                                                 sSubGroupCode = Util.GetEnumDescription((eSiteDataPoint_SiteEndOfPeriodSettings_SubGroupCodes)(subGroupCode ?? 0));
                                                 break;
@@ -468,68 +467,67 @@ namespace OBRITO
                             }
                         case (Byte)OBRITO.EventFact.eEventClass.MeterDatumPoint:
                             {
-                                // The same pairing applies here: eMeterDatumPoint_GroupCodes is
-                                // checked and eMeterDataPoints chooses the sub-group enum.
+                                // The same applies here with eMeterDatumPoint_GroupCodes.
                                 if (Enum.IsDefined(typeof(eMeterDatumPoint_GroupCodes), (int)groupCode.Value))
                                 {
-                                    switch ((eMeterDataPoints)(groupCode ?? 0))
+                                    switch ((eMeterDatumPoint_GroupCodes)(groupCode ?? 0))
                                     {
-                                        case eMeterDataPoints.ProcessInputCalibrationMode:
+                                        case eMeterDatumPoint_GroupCodes.ProcessInputCalibrationMode:
                                             {
                                                 sSubGroupCode = Util.GetEnumDescription((eMeterDatumPoint_ProcessInputCalibrationMode_SubGroupCodes)(subGroupCode ?? 0));
                                                 break;
                                             }
-                                        case eMeterDataPoints.MeterClassification:
+                                        case eMeterDatumPoint_GroupCodes.MeterClassification:
                                             {
                                                 sSubGroupCode = Util.GetEnumDescription((eMeterDatumPoint_MeterClassification_SubGroupCodes)(subGroupCode ?? 0));
                                                 break;
                                             }
-                                        case eMeterDataPoints.MeterReferenceConditions:
+                                        case eMeterDatumPoint_GroupCodes.MeterReferenceConditions:
                                             {
                                                 sSubGroupCode = Util.GetEnumDescription((eMeterDatumPoint_MeterReferenceConditions_SubGroupCodes)(subGroupCode ?? 0));
                                                 break;
                                             }
-                                        case eMeterDataPoints.MeterOptions:
+                                        case eMeterDatumPoint_GroupCodes.MeterOptions:
                                             {
                                                 sSubGroupCode = Util.GetEnumDescription((eMeterDatumPoint_MeterOptions_SubGroupCodes)(subGroupCode ?? 0));
                                                 break;
                                             }
-                                        case eMeterDataPoints.MeterProcessInputScaling:
+                                        case eMeterDatumPoint_GroupCodes.MeterProcessInputScaling:
                                             {
                                                 sSubGroupCode = Util.GetEnumDescription((eMeterDatumPoint_MeterProcessInputScaling_SubGroupCodes)(subGroupCode ?? 0));
                                                 break;
                                             }
-                                        case eMeterDataPoints.AnalysisComponentSelectionMap:
+                                        case eMeterDatumPoint_GroupCodes.AnalysisComponentSelectionMap:
                                             {
                                                 sSubGroupCode = Util.GetEnumDescription((eMeterDatumPoint_AnalysisComponentSelectionMap_SubGroupCodes)(subGroupCode ?? 0));
                                                 break;
                                             }
-                                        case eMeterDataPoints.Units:
+                                        case eMeterDatumPoint_GroupCodes.Units:
                                             {
                                                 sSubGroupCode = Util.GetEnumDescription((eMeterDatumPoint_Units_SubGroupCodes)(subGroupCode ?? 0));
                                                 break;
                                             }
-                                        case eMeterDataPoints.RolloversPulseThreshold:
+                                        case eMeterDatumPoint_GroupCodes.RolloversPulseThreshold:
                                             {
                                                 sSubGroupCode = Util.GetEnumDescription((eMeterDatumPoint_RolloversPulseThreshold_SubGroupCodes)(subGroupCode ?? 0));
                                                 break;
                                             }
-                                        case eMeterDataPoints.MeterParameterValue:
+                                        case eMeterDatumPoint_GroupCodes.MeterParameterValue:
                                             {
                                                 sSubGroupCode = Util.GetEnumDescription((eMeterDatumPoint_MeterParameterValue_SubGroupCodes)(subGroupCode ?? 0));
                                                 break;
                                             }
-                                        case eMeterDataPoints.Densitometer:
+                                        case eMeterDatumPoint_GroupCodes.Densitometer:
                                             {
                                                 sSubGroupCode = Util.GetEnumDescription((eMeterDatumPoint_Densitometer_SubGroupCodes)(subGroupCode ?? 0));
                                                 break;
                                             }
-                                        case eMeterDataPoints.MeterEndOfPeriodSettings:
+                                        case eMeterDatumPoint_GroupCodes.MeterEndOfPeriodSettings:
                                             {
                                                 sSubGroupCode = Util.GetEnumDescription((eMeterDatumPoint_MeterEndOfPeriodSettings_SubGroupCodes)(subGroupCode ?? 0));
                                                 break;
                                             }
-                                        case eMeterDataPoints.Miscellaneous:
+                                        case eMeterDatumPoint_GroupCodes.Miscellaneous:
                                             {
                                                 sSubGroupCode = Util.GetEnumDescription((eMeterDatumPoint_Miscellaneous_SubGroupCodes)(subGroupCode ?? 0));
                                                 break;
@@ -540,28 +538,27 @@ namespace OBRITO
                             }
                         case (Byte)OBRITO.EventFact.eEventClass.StreamDatumPoint:
                             {
-                                // The same pairing applies here between
-                                // eStreamDatumPoint_GroupCodes and eStreamDataPoints.
+                                // The same applies here with eStreamDatumPoint_GroupCodes.
                                 if (Enum.IsDefined(typeof(eStreamDatumPoint_GroupCodes), (int)groupCode.Value))
                                 {
-                                    switch ((eStreamDataPoints)(groupCode ?? 0))
+                                    switch ((eStreamDatumPoint_GroupCodes)(groupCode ?? 0))
                                     {
-                                        case eStreamDataPoints.StreamOptions:
+                                        case eStreamDatumPoint_GroupCodes.StreamOptions:
                                             {
                                                 sSubGroupCode = Util.GetEnumDescription((eStreamDatumPoint_StreamOptions_SubGroupCodes)(subGroupCode ?? 0));
                                                 break;
                                             }
-                                        case eStreamDataPoints.StreamParameterValue:
+                                        case eStreamDatumPoint_GroupCodes.StreamParameterValue:
                                             {
                                                 sSubGroupCode = Util.GetEnumDescription((eStreamDatumPoint_StreamParameterValue_SubGroupCodes)(subGroupCode ?? 0));
                                                 break;
                                             }
-                                        case eStreamDataPoints.MeterFactorCurve:
+                                        case eStreamDatumPoint_GroupCodes.MeterFactorCurve:
                                             {
                                                 sSubGroupCode = Util.GetEnumDescription((eStreamDatumPoint_MeterFactorCurve_SubGroupCodes)(subGroupCode ?? 0));
                                                 break;
                                             }
-                                        case eStreamDataPoints.AnalysisMoleFraction:
+                                        case eStreamDatumPoint_GroupCodes.AnalysisMoleFraction:
                                             {
                                                 sSubGroupCode = Util.GetEnumDescription((eStreamDatumPoint_AnalysisMoleFraction_SubGroupCodes)(subGroupCode ?? 0));
                                                 break;

@@ -23,12 +23,12 @@ namespace OBRITO
             try
             {
                 // flow cal events
-                if (this.eventClass == (byte)VELDANIA.ComStd.ResponseDataArea.EventLogging.eEventClass.SiteSettings)
+                if (this.eventClass == (byte)eEventClass.SiteDatumPoint)
                 {
                     // Group codes not listed here produce no entries.
                     switch (this.groupCode)
                     {
-                        case (byte)eSiteDataPoint_GroupCode.Misc:
+                        case (byte)eSiteDatumPoint_GroupCodes.SiteOptions:
                             {
                                 // The Misc group packs several options as bits of one value, so
                                 // each option bit is compared separately and only changed bits
@@ -39,7 +39,7 @@ namespace OBRITO
                                     byte bitNum = 0;
                                     // Only the IsLockable and PressureUnit bits are checked;
                                     // changes to other bits of the same value produce nothing.
-                                    bitNum = (byte)eSiteDataPoint_SiteOptions_Events.IsLockable;
+                                    bitNum = (byte)eSiteDataPoint_SiteOptions_Events.EventLogLockable;
                                     // The stored values are converted to UInt16, so anything
                                     // outside 0 to 65535 throws and ends processing in the catch
                                     // below.
@@ -64,7 +64,7 @@ namespace OBRITO
                                         list.Add(new EventFactDetail(this.meterNumber, oldValue, newValue, evtLogString));
                                     }
 
-                                    bitNum = (byte)eSiteDataPoint_SiteOptions_Events.PressureUnit;
+                                    bitNum = (byte)eSiteDataPoint_SiteOptions_Events.BarometricPressureInUSUnits;
                                     if (Util.GetBIT(Convert.ToUInt16(this.oldValue), bitNum) != Util.GetBIT(Convert.ToUInt16(this.newValue), bitNum))
                                     {
                                         // A set bit means psia and a clear bit kPaa.
@@ -89,7 +89,7 @@ namespace OBRITO
                             }
                         // Only the item at sub-group 0, item 0 is reported; other combinations
                         // yield nothing.
-                        case (byte)eSiteDataPoint_GroupCode.SiteParameterValueSetting_Single:
+                        case (byte)eSiteDatumPoint_GroupCodes.SiteParameterValue:
                             {
                                 if (this.subGroupCode == 0 && this.subGroupItemCode == 0)
                                 {
@@ -114,7 +114,7 @@ namespace OBRITO
                                 break;
                             }
                         // Any sub-group code is accepted; only the item code must be 0.
-                        case (byte)eSiteDataPoint_GroupCode.ArbitraryEvent_UInt16:
+                        case (byte)eSiteDatumPoint_GroupCodes.ArbitraryEventUInt16:
                             {
                                 if (this.subGroupItemCode == 0)
                                 {
@@ -134,7 +134,7 @@ namespace OBRITO
                                 }
                                 break;
                             }
-                        case (byte)eSiteDataPoint_GroupCode.ArbitraryEvent_UInt32:
+                        case (byte)eSiteDatumPoint_GroupCodes.ArbitraryEventUInt32:
                             {
                                 if (this.subGroupItemCode == 0)
                                 {
@@ -155,7 +155,7 @@ namespace OBRITO
                                 break;
                             }
                         // EFM33
-                        case (byte)eSiteDataPoint_GroupCode.SiteParameterValueSetting_UInt16_EFM33:
+                        case (byte)eSiteDatumPoint_GroupCodes.SiteEndOfPeriodSettings:
                             {
                                 // Only the alarm and event history size settings are reported for
                                 // this group; other sub-groups produce no entries.

@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Data.SqlClient;
 using GallaTia;
 using WELBERIA;
-using VELDANIAEmail;
 
 namespace OBRITO
 {
@@ -47,7 +46,7 @@ namespace OBRITO
                 int iDuration = -32000;
                 // The daily and hourly archives keep duration under different tags, so the tag is
                 // chosen by archive type.
-                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily)
+                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                 {
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Durn", out iDuration);
                 }
@@ -60,7 +59,7 @@ namespace OBRITO
                 // never exported as the missing marker.
                 if (iDuration == -32000)
                 {
-                    iDuration = (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily) ? 86400 : 3600;
+                    iDuration = (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily) ? 86400 : 3600;
                 }
                 newFlowCalHistoryLiquidType.Duration = iDuration;
 
@@ -69,7 +68,7 @@ namespace OBRITO
                 int iFlowTime = -32000;
                 // Unlike Duration, FlowTime gets no fallback. It stays -32000 when the tag is
                 // absent, and the Pulses calculation below checks for that marker.
-                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily)
+                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                 {
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Flsc", out iFlowTime);
                 }
@@ -507,7 +506,7 @@ namespace OBRITO
                         if (newMcfg.Mcls_Mtyp_PriI == false)
                         {
                             string strTagPulseCount = string.Empty;
-                            if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily)
+                            if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                             {
                                 strTagPulseCount = "Macm.PlsK.Dy";
                             }

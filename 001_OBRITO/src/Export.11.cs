@@ -43,7 +43,7 @@ namespace OBRITO
                 Int32 iDuration = -32000;
                 // The duration tag depends on the archive period: daily records read the Dy tag
                 // and all other types read the Hr tag.
-                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily)
+                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                 {
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Durn", out iDuration);
                 }
@@ -56,7 +56,7 @@ namespace OBRITO
                 // seconds.
                 if (iDuration == -32000)
                 {
-                    if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily)
+                    if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                     {
                         iDuration = 86400;
                     }
@@ -70,7 +70,7 @@ namespace OBRITO
                 Int32 intFlowTime = -32000;
                 // Flow time follows the same daily or hourly tag choice but has no fallback.
                 // Pulses are derived from this value further down.
-                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily)
+                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                 {
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Flsc", out intFlowTime);
                 }
@@ -162,7 +162,7 @@ namespace OBRITO
                 // Volumes are scaled by 1000 only when the matching accumulation read reported
                 // success. This keeps -32000 from turning into -32000000. For example, an
                 // accumulation of 1.5 becomes 1500.
-                if (newMcfg.UnCf_Vl_Ac == (byte)UnCfTyp.VlAc.MI)
+                if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                 {
                     // MCF (I), RK (M)
                     if (bastmInd)
@@ -191,7 +191,7 @@ namespace OBRITO
                     out f2IndStart, out f2IndEnd, out f2Ind);
                 if (bastmV)
                 {
-                    if (newMcfg.UnCf_Vl_Ac == (byte)UnCfTyp.VlAc.MI)
+                    if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                     {
                         // MCF (I), RK (M)
                         f2Ind *= 1000; f2IndStart *= 1000; f2IndEnd *= 1000;
@@ -377,7 +377,7 @@ namespace OBRITO
                     out f4IndStart, out f4IndEnd, out f4Ind);
                 if (bastmV)
                 {
-                    if (newMcfg.UnCf_Vl_Ac == (byte)UnCfTyp.VlAc.MI)
+                    if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                     {
                         // MCF (I), RK (M)
                         f4Ind *= 1000; f4IndStart *= 1000; f4IndEnd *= 1000;
@@ -395,7 +395,7 @@ namespace OBRITO
                     out f5IndStart, out f5IndEnd, out f5Ind);
                 if (bastmV)
                 {
-                    if (newMcfg.UnCf_Vl_Ac == (byte)UnCfTyp.VlAc.MI)
+                    if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                     {
                         // MCF (I), RK (M)
                         f5Ind *= 1000; f5IndStart *= 1000; f5IndEnd *= 1000;
@@ -425,7 +425,7 @@ namespace OBRITO
                     if (newMcfg.Mcls_Mtyp_PriI == false)
                     {
                         String sGet = String.Empty;
-                        if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily)
+                        if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                         {
                             sGet = "Macm.PlsK.Dy";
                         }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.DirectoryServices;
 using System.IO;
 using WELBERIA;
-using OBRITO.WELBERIAService;
 using AFCEmail;
 
 namespace OBRITO
@@ -144,30 +143,30 @@ namespace OBRITO
                                 // Phdv codes not listed leave the meter type as NUL.
                                 switch (Convert.ToByte(moduleData.McfgList[_meterID - 1].Phdv))
                                 {
-                                    case (byte)Mcfg.ePhdv.Ct_Vl_Ini:                    // 0x09
-                                    case (byte)Mcfg.ePhdv.Ct_Vl_Ftr:                    // 0x0A
+                                    case (byte)Mcfg.ePhdv.Vcn3:                    // 0x09
+                                    case (byte)Mcfg.ePhdv.Vcn2:                    // 0x0A
                                         _flowCal_v7_Configuration_MeterType = 'V';
                                         break;
-                                    case (byte)Mcfg.ePhdv.Smrt_Onc:                     // 0x0e
+                                    case (byte)Mcfg.ePhdv.Trbn:                     // 0x0e
                                         _flowCal_v7_Configuration_MeterType = 'T';
                                         break;
 
-                                    case (byte)Mcfg.ePhdv.Smrt_UV30:                    // 0x10
+                                    case (byte)Mcfg.ePhdv.Crls:                    // 0x10
                                         _flowCal_v7_Configuration_MeterType = 'C';
                                         break;
 
-                                    case (byte)Mcfg.ePhdv.Smrt_U500:                    // 0x11
+                                    case (byte)Mcfg.ePhdv.Usnc:                    // 0x11
                                         _flowCal_v7_Configuration_MeterType = 'U';
                                         break;
 
 
-                                    case (byte)Mcfg.ePhdv.PK_Vol_Type:                  // 0x0F
+                                    case (byte)Mcfg.ePhdv.PosD:                  // 0x0F
                                         _flowCal_v7_Configuration_MeterType = 'P';
                                         break;
 
-                                    case (byte)Mcfg.ePhdv.Default_Vol_Type:             // 0x00
-                                    case (byte)Mcfg.ePhdv.Init_Vol_Type:                // 1
-                                    case (byte)Mcfg.ePhdv.CUI:                          // 2
+                                    case (byte)Mcfg.ePhdv.OfcA:             // 0x00
+                                    case (byte)Mcfg.ePhdv.Ofc9:                // 1
+                                    case (byte)Mcfg.ePhdv.OfcI:                          // 2
                                         _flowCal_v7_Configuration_MeterType = 'O';
                                         break;
                                     default:
@@ -221,21 +220,21 @@ namespace OBRITO
                             {
                                 switch (Convert.ToByte(moduleData.McfgList[_meterID - 1].Phdv))
                                 {
-                                    case (byte)Mcfg.ePhdv.Default_Vol_Type:         // 0x00
-                                    case (byte)Mcfg.ePhdv.Init_Vol_Type:            // 1
-                                    case (byte)Mcfg.ePhdv.CUI:                      // 2
+                                    case (byte)Mcfg.ePhdv.OfcA:         // 0x00
+                                    case (byte)Mcfg.ePhdv.Ofc9:            // 1
+                                    case (byte)Mcfg.ePhdv.OfcI:                      // 2
                                         _flowCal_v7_Configuration_MeterType = 'O';
                                         break;
-                                    case (byte)Mcfg.ePhdv.Smrt_Onc:                 // 0x0e
+                                    case (byte)Mcfg.ePhdv.Trbn:                 // 0x0e
                                         _flowCal_v7_Configuration_MeterType = 'T';
                                         break;
-                                    case (byte)Mcfg.ePhdv.Smrt_UV30:                // 0x10
+                                    case (byte)Mcfg.ePhdv.Crls:                // 0x10
                                         _flowCal_v7_Configuration_MeterType = 'C';
                                         break;
-                                    case (byte)Mcfg.ePhdv.Smrt_U500:                // 0x11
+                                    case (byte)Mcfg.ePhdv.Usnc:                // 0x11
                                         _flowCal_v7_Configuration_MeterType = 'U';
                                         break;
-                                    case (byte)Mcfg.ePhdv.PK_Vol_Type:              // 0x0F
+                                    case (byte)Mcfg.ePhdv.PosD:              // 0x0F
                                         _flowCal_v7_Configuration_MeterType = 'P';
                                         break;
                                     default:
@@ -330,7 +329,7 @@ namespace OBRITO
                         // combination.
                         switch (Convert.ToByte(moduleData.McfgList[_meterID - 1].Phdv))
                         {
-                            case (byte)Mcfg.ePhdv.Default_Vol_Type:             // 0
+                            case (byte)Mcfg.ePhdv.OfcA:             // 0
                                 if (_flowCal_v7.Configuration.Type ==
                                     GallaTia.FlowCal_v7_Configuration.eType.Gas)
                                 {
@@ -352,7 +351,7 @@ namespace OBRITO
                                     }
                                 }
                                 break;
-                            case (byte)Mcfg.ePhdv.Init_Vol_Type:                // 1
+                            case (byte)Mcfg.ePhdv.Ofc9:                // 1
                                 if (_flowCal_v7.Configuration.Type ==
                                     GallaTia.FlowCal_v7_Configuration.eType.Gas)
                                 {
@@ -374,7 +373,7 @@ namespace OBRITO
                                     }
                                 }
                                 break;
-                            case (byte)Mcfg.ePhdv.CUI:                          // 2
+                            case (byte)Mcfg.ePhdv.OfcI:                          // 2
                                 if (_flowCal_v7.Configuration.Type ==
                                     GallaTia.FlowCal_v7_Configuration.eType.Gas)
                                 {
@@ -396,8 +395,8 @@ namespace OBRITO
                                     }
                                 }
                                 break;
-                            case (byte)Mcfg.ePhdv.Ct_Vl_Ini:                    // 0x09
-                            case (byte)Mcfg.ePhdv.Ct_Vl_Ftr:                    // 0x0A
+                            case (byte)Mcfg.ePhdv.Vcn3:                    // 0x09
+                            case (byte)Mcfg.ePhdv.Vcn2:                    // 0x0A
                                 if (_flowCal_v7.Configuration.Type ==
                                     GallaTia.FlowCal_v7_Configuration.eType.Gas)
                                 {
@@ -409,9 +408,9 @@ namespace OBRITO
                                     }
                                 }
                                 break;
-                            case (byte)Mcfg.ePhdv.Smrt_Onc:                     // 0x0e
-                            case (byte)Mcfg.ePhdv.PK_Vol_Type:                  // 0x0F
-                            case (byte)Mcfg.ePhdv.Smrt_U500:                    // 0x11
+                            case (byte)Mcfg.ePhdv.Trbn:                     // 0x0e
+                            case (byte)Mcfg.ePhdv.PosD:                  // 0x0F
+                            case (byte)Mcfg.ePhdv.Usnc:                    // 0x11
                                 if (_flowCal_v7.Configuration.Type ==
                                     GallaTia.FlowCal_v7_Configuration.eType.Gas)
                                 {
@@ -441,7 +440,7 @@ namespace OBRITO
                                     }
                                 }
                                 break;
-                            case (byte)Mcfg.ePhdv.Smrt_UV30:                    // 0x10
+                            case (byte)Mcfg.ePhdv.Crls:                    // 0x10
                                 if (_flowCal_v7.Configuration.Type ==
                                     GallaTia.FlowCal_v7_Configuration.eType.Gas)
                                 {
@@ -640,15 +639,15 @@ namespace OBRITO
                             {
                                 case 0:             // AGA 5
                                     _flowCal_v7_Configuration_GasEFMHeatingValueSaturationCondition =
-                                            Convert.ToChar(GallaTia.FlowCal_v7_Configuration.eGasEFMHeatingValueSaturationCondition.AgaV);
+                                            (char)GallaTia.FlowCal_v7_Configuration.eGasEFMHeatingValueSaturationCondition.AsDelivered;
                                     break;
                                 case 1:             // Dry
                                     _flowCal_v7_Configuration_GasEFMHeatingValueSaturationCondition =
-                                            Convert.ToChar(GallaTia.FlowCal_v7_Configuration.eGasEFMHeatingValueSaturationCondition.DryBasis);
+                                            (char)GallaTia.FlowCal_v7_Configuration.eGasEFMHeatingValueSaturationCondition.Dry;
                                     break;
                                 case 2:             // Wet
                                     _flowCal_v7_Configuration_GasEFMHeatingValueSaturationCondition =
-                                            Convert.ToChar(GallaTia.FlowCal_v7_Configuration.eGasEFMHeatingValueSaturationCondition.WetBasis);
+                                            (char)GallaTia.FlowCal_v7_Configuration.eGasEFMHeatingValueSaturationCondition.Wet;
                                     break;
                                 default:
                                     break;
@@ -2458,7 +2457,7 @@ namespace OBRITO
                         // A false result skips this fact's rows entirely. Nothing is counted and
                         // no size is added.
                         if (FlowCal_Event_Records(
-                                            GallaTia.FlowCal.eSupportedVersions.v7,
+                                            GallaTia.FlowCal.eSupportedVersions.Version_7,
                                             moduleData, eventFact, exportConfiguration.ExportEventDetails,
                                             _meterID, out flowCalEvents))
                         {
@@ -2523,7 +2522,7 @@ namespace OBRITO
                         List<GallaTia.FlowCal_Alarm> flowCalAlarms = new List<GallaTia.FlowCal_Alarm>();
 
                         if (FlowCal_Alarm_Records(
-                                            GallaTia.FlowCal.eSupportedVersions.v7,
+                                            GallaTia.FlowCal.eSupportedVersions.Version_7,
                                             moduleData, alarmFact, exportConfiguration.ExportAlarmDetails,
                                             _meterID, out flowCalAlarms))
                         {

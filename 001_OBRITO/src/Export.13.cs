@@ -1,7 +1,6 @@
 using System;
 using WELBERIA;
 using GallaTia;
-using VELDANIAEmail;
 using System.Reflection;
 
 namespace OBRITO
@@ -76,7 +75,7 @@ namespace OBRITO
                 int nGasFlowDurn = -32000;
                 // The daily and hourly archives keep the same value under different tag paths, so
                 // the tag is chosen by archive type.
-                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Day)
+                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Durn", out nGasFlowDurn);
                 else
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Hr.RkvI.Durn", out nGasFlowDurn);
@@ -84,13 +83,13 @@ namespace OBRITO
                 // If the device reports no duration, the nominal archive length is used: 86400
                 // seconds for a daily entry and 3600 for an hourly one.
                 if (nGasFlowDurn == -32000)
-                    nGasFlowDurn = (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Day) ? 86400 : 3600;
+                    nGasFlowDurn = (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily) ? 86400 : 3600;
                 #endregion
                 newFlowCalHistoryGasType.Duration = nGasFlowDurn;
 
                 #region FlowTime=MrkS.RkvS.Day|Hr.RkvI.Flsc
                 int nGasFlowTime = -32000;
-                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Day)
+                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Flsc", out nGasFlowTime);
                 else
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Hr.RkvI.Flsc", out nGasFlowTime);
@@ -120,7 +119,7 @@ namespace OBRITO
                     if (newMcfg.Mcls_Mtyp_PriI == false)
                     {
                         string szMacmPlsKTag = String.Empty;
-                        if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Day)
+                        if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                             szMacmPlsKTag = "Macm.PlsK.Dy";
                         else
                             szMacmPlsKTag = "Macm.PlsK.Hr";

@@ -1,24 +1,5 @@
-using VELDANIACommon;
-using VELDANIACommon.Error1;
 using WELBERIA;
 using GallaTia;
-using VELDANIATools;
-using VELDANIATools.DataModel;
-using VELDANIATools.DataModel.application;
-using VELDANIATools.DataModel.database;
-using VELDANIATools.DataModel.database.iDaos.entities;
-using VELDANIATools.DataModel.database.model;
-using VELDANIATools.DataModel.devCfg;
-using VELDANIATools.DataModel.devCmd;
-using VELDANIATools.DataModel.devCmd.archive;
-using VELDANIATools.DataModel.devCmd.history;
-using VELDANIATools.DataModel.devCmd.history.iCrudItem;
-using VELDANIATools.DataModel.devCmd.history.iDataMap;
-using VELDANIATools.DataModel.devCmd.historyLimit;
-using VELDANIATools.DataModel.devCmd.realTime;
-using VELDANIATools.DataModel.devCmd.status;
-using VELDANIATools.DataModel.devCmd.status.iCrudItem;
-using VELDANIATools.DataModel.devCmd.status.iDataMap;
 using System;
 using System.Reflection;
 
@@ -87,7 +68,7 @@ namespace OBRITO
                 newFlowCalHistoryGasType.TimeStamp = b;
 
                 tDur = -32000;
-                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily)
+                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                 {
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Durn", out tDur);
                 }
@@ -100,7 +81,7 @@ namespace OBRITO
                 // seconds for a daily entry and 3600 for an hourly one.
                 if (tDur == -32000)
                 {
-                    tDur = newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily ? 86400 : 3600;
+                    tDur = newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily ? 86400 : 3600;
                 }
 
                 newFlowCalHistoryGasType.Duration = tDur;
@@ -108,7 +89,7 @@ namespace OBRITO
                 // The hourly or daily flow-time tag is chosen by archive type. tCnt is also needed
                 // further down for the pulse calculation, so it must be read before that step.
                 tCnt = -32000;
-                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily)
+                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                 {
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Flsc", out tCnt);
                 }
@@ -136,7 +117,7 @@ namespace OBRITO
                 if (newMcfg.Mcls_Mtyp_Dvce == true && newMcfg.Mcls_Mtyp_PriI == false)
                 {
                     string xTag = string.Empty;
-                    if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily)
+                    if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                     {
                         xTag = "Macm.PlsK.Dy";
                     }

@@ -3,7 +3,6 @@ using System.Data;
 using System.Reflection;
 using GallaTia;
 using WELBERIA;
-using VELDANIAEmail;
 
 namespace OBRITO {
 	public partial class Export {

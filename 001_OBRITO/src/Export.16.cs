@@ -4,10 +4,8 @@ using System.Reflection;
 
 namespace OBRITO
 {
-    public class Export
+    public partial class Export
     {
-		private Util _fn;
-
         #region FlowCal
 
         /// <summary>
@@ -41,18 +39,18 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.TimeStamp = Time_Stamp;
 
                 int iVal = -32000;
-                if( newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.eDay)
+                if( newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                     Archive_GetTagValue( bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Durn", out iVal );
                 else
                     Archive_GetTagValue( bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Hr.RkvI.Durn", out iVal );
                 // If no duration was archived, the nominal period is used instead: 86400 s for a
                 // day record, 3600 s for an hour record.
                 if( iVal == -32000 )
-                    iVal = newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.eDay ? 86400 : 3600;
+                    iVal = newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily ? 86400 : 3600;
                 newFlowCalHistoryLiquidType.Duration = iVal;
 
                 iVal = -32000;
-                if( newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.eDay )
+                if( newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily )
                     Archive_GetTagValue( bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Flsc", out iVal );
                 else
                     Archive_GetTagValue( bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Hr.RkvI.Flsc", out iVal );
@@ -123,7 +121,7 @@ namespace OBRITO
                 #region  Mantis# 4522 - Correct issue with volume being to small -- also Multiply IGV and Gross Volume by 1000 on request from FlowCal
 
                 // C - 10
-                if (newMcfg.UnCf_Vl_Ac == (byte)RkCf.eUmVl.StndVol_scf)
+                if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                 {
                     // Scaling applies only to whichever set was actually read. For standard cubic
                     // feet every volume and index is multiplied by 1000, so a reading of 12.5 is
@@ -167,7 +165,7 @@ namespace OBRITO
                 if (bRetVal == true)
                 {
                     // C - 10
-                    if (newMcfg.UnCf_Vl_Ac == (byte)RkCf.eUmVl.StndVol_scf)
+                    if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                     {
                         dblGrossV *= 1000;
                         dblGVStart *= 1000;
@@ -423,10 +421,10 @@ namespace OBRITO
                 {
                     switch( (uint)newMcfg.Mcls_Mtyp_DnsU.Value )
                     {
-                        case (uint)RkCf.eUmDn.RelDen15C:
+                        case (uint)Mcfg.eMcls_Mtyp_DnsU.Rd60:
                             Archive_GetTagValue( bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.DnAT", out dblValue );
                             break;
-                        case (uint)RkCf.eUmDn.APIGrvty:
+                        case (uint)Mcfg.eMcls_Mtyp_DnsU.Grav:
                             Archive_GetTagValue( bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.DnAT", out fAPI );
                             break;
                     }
@@ -453,7 +451,7 @@ namespace OBRITO
                     #region Mantis# 4522 - Correct issue with volume being to small -- also Multiply NSV and Gross Volume by 1000 on request from FlowCal
 
                     // C - 10
-                    if (newMcfg.UnCf_Vl_Ac == (byte)RkCf.eUmVl.StndVol_scf)
+                    if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                     {
                         dblNetStandardVolume *= 1000;
                         dblNSVStart *= 1000;
@@ -476,7 +474,7 @@ namespace OBRITO
                     #region Mantis# 4522 - Correct issue with volume being to small -- also Multiply SWV Volume by 1000 on request from FlowCal
 
                     // C - 10
-                    if (newMcfg.UnCf_Vl_Ac == (byte)RkCf.eUmVl.StndVol_scf)
+                    if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                     {
                         dblSWVolume *= 1000;
                         dblSWVolumeStart *= 1000;
@@ -506,7 +504,7 @@ namespace OBRITO
                     if (newMcfg.Mcls_Mtyp_PriI == false)
                     {
                         sS = string.Empty;
-                        if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.eDay)
+                        if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                             sS = "Macm.PlsK.Dy";
                         else
                             sS = "Macm.PlsK.Hr";

@@ -6,10 +6,8 @@ using System.Xml.Serialization;
 
 namespace OBRITO
 {
-    public class Export
+    public partial class Export
     {
-        private Util _fn;
-
         /// <summary>
         /// Builds one fixed-layout liquid history record from an archive record. Any field whose
         /// source cannot be read keeps -32000, and text fields keep NUL fill. Returns false only
@@ -34,7 +32,7 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.TimeStamp = iEpoch;
 
                 int iDuration = -32000;
-                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily)
+                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                 {
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Durn", out iDuration);
                 }
@@ -46,14 +44,14 @@ namespace OBRITO
                 // 86400 seconds for a daily record and 3600 for any other type.
                 if (iDuration == -32000)
                 {
-                    iDuration = ArchiveFact.eArchiveType.Daily == newArchiveFact.ArchiveType ? 86400 : 3600;
+                    iDuration = ArchiveFact.eArchiveType.daily == newArchiveFact.ArchiveType ? 86400 : 3600;
                 }
                 newFlowCalHistoryLiquidType.Duration = iDuration;
 
                 // Flow time has no fallback, unlike duration. It stays -32000 when the tag is
                 // missing, and the pulse computation below relies on that.
                 int iFlowtime = -32000;
-                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily)
+                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                 {
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Flsc", out iFlowtime);
                 }
@@ -382,10 +380,10 @@ namespace OBRITO
                     // the density unit. Any other unit leaves both fields at -32000.
                     switch (newMcfg.Mcls_Mtyp_DnsU.Value)
                     {
-                        case (byte)RkCf.eMtr_Mcls_Mtyp_Dns.RelativeDensity:
+                        case (byte)Mcfg.eMcls_Mtyp_DnsU.Rd60:
                             Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.DnAT", out fTagValueObservedDensityRd);
                             break;
-                        case (byte)RkCf.eMtr_Mcls_Mtyp_Dns.APIBaseDensity:
+                        case (byte)Mcfg.eMcls_Mtyp_DnsU.Grav:
                             Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.DnAT", out fTagValueObservedDensityAt);
                             break;
                         default:
@@ -469,7 +467,7 @@ namespace OBRITO
                     if (newMcfg.Mcls_Mtyp_PriI == false)
                     {
                         string sTag = string.Empty;
-                        if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily)
+                        if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                         {
                             sTag = "Macm.PlsK.Dy";
                         }

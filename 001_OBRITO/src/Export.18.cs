@@ -40,7 +40,7 @@ namespace OBRITO
                 // is null the field keeps whatever value it already held.
                 if (moduleData.McfgList[_meterID - 1].AcS0 != null)
                 {
-                    _flowCal_v8.Configuration.AcS0 = (int)moduleData.McfgList[_meterID - 1].AcS0;
+                    _flowCal_v8.Configuration.Stream = (int)moduleData.McfgList[_meterID - 1].AcS0;
                 }
 
                 // Configuration
@@ -73,7 +73,7 @@ namespace OBRITO
                     switch (_fn.LOBYTE((byte)moduleData.McfgList[_meterID - 1].Mcls_PrdG))
                     {
                         case 0:
-                            _flowCal_v8.Configuration.Type = FlowCal_v8_Configuration.eType.AUTO_Gas;
+                            _flowCal_v8.Configuration.Type = FlowCal_v8_Configuration.eType.Gas;
 
                             // Firmware at or below 1025 derives the meter type from the device,
                             // primary-input and venturi flags. Newer firmware uses the Phdv code
@@ -126,7 +126,7 @@ namespace OBRITO
                         case 9:
                             // Liquid meters use the same type derivation as gas; only the record
                             // Type differs.
-                            _flowCal_v8.Configuration.Type = FlowCal_v8_Configuration.eType.AUTO_Liquid;
+                            _flowCal_v8.Configuration.Type = FlowCal_v8_Configuration.eType.Liquid;
 
                             if (moduleData.MdVf.Vrsn <= 1025)
                             {
@@ -172,7 +172,7 @@ namespace OBRITO
                     {
                         switch (_flowCal_v8.Configuration.Type)
                         {
-                            case FlowCal_v8_Configuration.eType.AUTO_Gas:
+                            case FlowCal_v8_Configuration.eType.Gas:
                                 if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == false && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_PriI == false && moduleData.McfgList[_meterID - 1].MopA_Vcon == true)
                                     cMeterCalculationMethod = 'V'; // ISO5167 Venturi
                                 else if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == false && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_PriI == false && moduleData.McfgList[_meterID - 1].MopA_Vcon == false && moduleData.McfgList[_meterID - 1].MopA_IsoC == true)
@@ -185,7 +185,7 @@ namespace OBRITO
                                     cMeterCalculationMethod = '7'; // ISO2715 07 Turbine
                                 break;
 
-                            case FlowCal_v8_Configuration.eType.AUTO_Liquid:
+                            case FlowCal_v8_Configuration.eType.Liquid:
                                 if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == true && moduleData.McfgList[_meterID - 1].UnCf_Pi_Mq == 2)
                                     cMeterCalculationMethod = 'A';
                                 else if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == false && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_PriI == false && moduleData.McfgList[_meterID - 1].MopA_Vcon == false && moduleData.McfgList[_meterID - 1].MopA_IsoC == false && moduleData.McfgList[_meterID - 1].UnCf_Pi_Mq == 0)
@@ -205,44 +205,44 @@ namespace OBRITO
                         switch ((byte)moduleData.McfgList[_meterID - 1].Phdv)
                         {
                             case 0:
-                                if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.AUTO_Gas && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_PriI == false && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == false && moduleData.McfgList[_meterID - 1].UnCf_Pi_Mq == 0)
+                                if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Gas && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_PriI == false && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == false && moduleData.McfgList[_meterID - 1].UnCf_Pi_Mq == 0)
                                     cMeterCalculationMethod = 'Y';
-                                else if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.AUTO_Liquid && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == false && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_PriI == false && moduleData.McfgList[_meterID - 1].UnCf_Pi_Mq == 0)
+                                else if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Liquid && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == false && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_PriI == false && moduleData.McfgList[_meterID - 1].UnCf_Pi_Mq == 0)
                                     cMeterCalculationMethod = '3';
                                 break;
                             case 1:
-                                if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.AUTO_Gas && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_PriI == false && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == false && moduleData.McfgList[_meterID - 1].UnCf_Pi_Mq == 0)
+                                if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Gas && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_PriI == false && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == false && moduleData.McfgList[_meterID - 1].UnCf_Pi_Mq == 0)
                                     cMeterCalculationMethod = '1';
-                                else if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.AUTO_Liquid && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == false && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_PriI == false && moduleData.McfgList[_meterID - 1].UnCf_Pi_Mq == 0)
+                                else if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Liquid && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == false && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_PriI == false && moduleData.McfgList[_meterID - 1].UnCf_Pi_Mq == 0)
                                     cMeterCalculationMethod = '3';
                                 break;
                             case 2:
-                                if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.AUTO_Gas && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_PriI == false && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == false && moduleData.McfgList[_meterID - 1].UnCf_Pi_Mq == 0)
+                                if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Gas && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_PriI == false && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == false && moduleData.McfgList[_meterID - 1].UnCf_Pi_Mq == 0)
                                     cMeterCalculationMethod = 'S';
-                                else if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.AUTO_Liquid && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == false && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_PriI == false && moduleData.McfgList[_meterID - 1].UnCf_Pi_Mq == 0)
+                                else if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Liquid && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == false && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_PriI == false && moduleData.McfgList[_meterID - 1].UnCf_Pi_Mq == 0)
                                     cMeterCalculationMethod = '3';
                                 break;
                             case 9:
                             case 10:
-                                if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.AUTO_Gas && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_PriI == false && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == false && moduleData.McfgList[_meterID - 1].UnCf_Pi_Mq == 0)
+                                if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Gas && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_PriI == false && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == false && moduleData.McfgList[_meterID - 1].UnCf_Pi_Mq == 0)
                                     cMeterCalculationMethod = 'V';
-                                else if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.AUTO_Liquid && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_PriI == false && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == false && moduleData.McfgList[_meterID - 1].UnCf_Pi_Mq == 0)
+                                else if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Liquid && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_PriI == false && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == false && moduleData.McfgList[_meterID - 1].UnCf_Pi_Mq == 0)
                                     cMeterCalculationMethod = 'F';
                                 break;
                             case 14:
                             case 15:
                             case 17:
-                                if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.AUTO_Gas && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == true && moduleData.McfgList[_meterID - 1].UnCf_Pi_Mq == 0)
+                                if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Gas && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == true && moduleData.McfgList[_meterID - 1].UnCf_Pi_Mq == 0)
                                     cMeterCalculationMethod = '7';
-                                else if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.AUTO_Gas && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == true && moduleData.McfgList[_meterID - 1].UnCf_Pi_Mq == 2)
+                                else if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Gas && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == true && moduleData.McfgList[_meterID - 1].UnCf_Pi_Mq == 2)
                                     cMeterCalculationMethod = '7';
-                                else if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.AUTO_Liquid && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == true && moduleData.McfgList[_meterID - 1].UnCf_Pi_Mq == 0)
+                                else if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Liquid && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == true && moduleData.McfgList[_meterID - 1].UnCf_Pi_Mq == 0)
                                     cMeterCalculationMethod = 'B';
-                                else if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.AUTO_Liquid && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == true && moduleData.McfgList[_meterID - 1].UnCf_Pi_Mq == 2)
+                                else if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Liquid && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == true && moduleData.McfgList[_meterID - 1].UnCf_Pi_Mq == 2)
                                     cMeterCalculationMethod = 'A';
                                 break;
                             case 16:
-                                if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.AUTO_Liquid && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == true && moduleData.McfgList[_meterID - 1].UnCf_Pi_Mq == 0)
+                                if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Liquid && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == true && moduleData.McfgList[_meterID - 1].UnCf_Pi_Mq == 0)
                                     cMeterCalculationMethod = 'D';
                                 break;
                             default:
@@ -279,7 +279,7 @@ namespace OBRITO
                     float fGasPressureBase = -32000.0f;
                     // Base pressure and base temperature are filled only for gas meters. Liquid
                     // meters get -32000.
-                    if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.AUTO_Gas)
+                    if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Gas)
                     {
                         if (moduleData.McfgList[_meterID - 1].Mrfc_RefP != null)
                             fGasPressureBase = (float)moduleData.McfgList[_meterID - 1].Mrfc_RefP;
@@ -287,7 +287,7 @@ namespace OBRITO
                     _flowCal_v8.Configuration.GasPressureBase = fGasPressureBase;
 
                     float fGasTemperatureBase = -32000.0f;
-                    if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.AUTO_Gas)
+                    if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Gas)
                     {
                         if (moduleData.McfgList[_meterID - 1].Mrfc_RefT != null)
                             fGasTemperatureBase = (float)moduleData.McfgList[_meterID - 1].Mrfc_RefT;
@@ -305,14 +305,14 @@ namespace OBRITO
                     short _iLiquidProductIndex = -32000;
                     // Liquid meters point at product index 0, which is the single product written
                     // in the products section below.
-                    if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.AUTO_Liquid)
+                    if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Liquid)
                         _iLiquidProductIndex = 0;
                     _flowCal_v8.Configuration.LiquidProductIndex = _iLiquidProductIndex;
                     _flowCal_v8.Configuration.Unused130 = String.Empty.PadRight(8, '\0');
                     _flowCal_v8.Configuration.LiquidDensityMeterFactor = -32000.0f;
 
                     char cFpvMethod = '\0';
-                    if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.AUTO_Gas)
+                    if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Gas)
                         cFpvMethod = 'D';
                     _flowCal_v8.Configuration.FpvMethod = cFpvMethod;
 
@@ -332,7 +332,7 @@ namespace OBRITO
                     _flowCal_v8.Configuration.GasEFMRelativeDensitySaturationCondition = cGasEFMRelativeDensitySaturationCondition;
 
                     char cGasEFMHeatingValueSaturationCondition = '\0';
-                    if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.AUTO_Gas)
+                    if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Gas)
                     {
                         // Heating-value saturation comes from the stream configuration only for
                         // firmware 1029 and later. HvBs.Value throws if HvBs is null, and the
@@ -381,7 +381,7 @@ namespace OBRITO
                     _flowCal_v8.Configuration.DefaultTemperature = fDefaultTemperature;
 
                     float fShrinkFactor = -32000.0f;
-                    if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.AUTO_Liquid)
+                    if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Liquid)
                     {
                         if (moduleData.ScfgList[_meterID - 1].PrmS_Shrk != null)
                             fShrinkFactor = (float)moduleData.ScfgList[_meterID - 1].PrmS_Shrk;
@@ -397,7 +397,7 @@ namespace OBRITO
                     _flowCal_v8.Configuration.Unused174 = String.Empty.PadRight(8, '\0');
 
                     short _iGasNumberOfDials = -32000;
-                    if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.AUTO_Gas)
+                    if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Gas)
                     {
                         if (moduleData.McfgList[_meterID - 1].Arvr_Vl != null)
                             _iGasNumberOfDials = (short)(moduleData.McfgList[_meterID - 1].Arvr_Vl.ToString().Length - 1);
@@ -405,7 +405,7 @@ namespace OBRITO
                     _flowCal_v8.Configuration.GasNumberOfDials = _iGasNumberOfDials;
 
                     short _iLiquidTotalizerDigits = -32000;
-                    if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.AUTO_Liquid)
+                    if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Liquid)
                     {
                         if (moduleData.McfgList[_meterID - 1].Arvr_Vl != null)
                             _iLiquidTotalizerDigits = (short)(moduleData.McfgList[_meterID - 1].Arvr_Vl.ToString().Length - 1);
@@ -582,7 +582,7 @@ namespace OBRITO
                     _flowCal_v8.Configuration.StaticPressureAverage = cStaticPressureAverage;
 
                     char cExtensionDefinition = '\0';
-                    if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.AUTO_Gas)
+                    if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Gas)
                         cExtensionDefinition = '1'; // Upstream
                     _flowCal_v8.Configuration.ExtensionDefinition = cExtensionDefinition;
 
@@ -859,7 +859,7 @@ namespace OBRITO
                         }
                     _flowCal_v8.Configuration.HeatingValue = fHeatingValue;
                     float fRelativeDensity = -32000.0f;
-                    if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.AUTO_Gas)
+                    if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Gas)
                     {
                         if (moduleData.ScfgList[_meterID - 1].PrmS_DfRd != null)
                             fRelativeDensity = (float)moduleData.ScfgList[_meterID - 1].PrmS_DfRd;
@@ -1211,7 +1211,7 @@ namespace OBRITO
                     _flowCal_v8.Configuration.UnitForAtmosphericPressure = cUnitForAtmosphericPressure;
 
                     char cUnitForGasKFactor = '\0';
-                    if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.AUTO_Gas)
+                    if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Gas)
                         if (moduleData.McfgList[_meterID - 1].UnCf_Pi_Un != null)
                         {
                             // This repeats the null check on the line above, so it never changes
@@ -1231,7 +1231,7 @@ namespace OBRITO
                         }
                     _flowCal_v8.Configuration.UnitForGasKFactor = cUnitForGasKFactor;
                     char cUnitForLiquidKFactor = '\0';
-                    if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.AUTO_Liquid)
+                    if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Liquid)
                         if (moduleData.McfgList[_meterID - 1].UnCf_Pi_Un != null)
                         {
                             if (moduleData.McfgList[_meterID - 1].UnCf_Pi_Un != null)
@@ -1350,7 +1350,7 @@ namespace OBRITO
                     _flowCal_v8.Configuration.UnitForLiquidIndicatedVolume = cUnitForLiquidIndicatedVolume;
 
                     char cUnitForLiquidGrossVolume = '\0';
-                    if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.AUTO_Liquid)
+                    if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Liquid)
                         if (moduleData.McfgList[_meterID - 1].UnCf_Vl_Ac != null)
                         {
                             if (moduleData.McfgList[_meterID - 1].UnCf_Vl_Ac != null)
@@ -1390,7 +1390,7 @@ namespace OBRITO
                     foreach (EventFact eventFact in moduleData.EventFactList)
                     {
                         List<FlowCal_Event> retFlowCal_EventRecords;
-                        if (FlowCal_Event_Records(FlowCal.eSupportedVersions.Version8, moduleData, eventFact, exportConfiguration.ExportEventDetails, _meterID, out retFlowCal_EventRecords))
+                        if (FlowCal_Event_Records(FlowCal.eSupportedVersions.Version_8, moduleData, eventFact, exportConfiguration.ExportEventDetails, _meterID, out retFlowCal_EventRecords))
                         {
                             foreach (FlowCal_Event flowCal_Event in retFlowCal_EventRecords)
                             {
@@ -1420,11 +1420,11 @@ namespace OBRITO
                                 // count no bytes.
                                 switch (flowCal_Event.DataType)
                                 {
-                                    case (char)FlowCal_Event.eDataType.A_FP_32_Bit:
-                                    case (char)FlowCal_Event.eDataType.D_FP_64_Bit:
-                                    case (char)FlowCal_Event.eDataType.N_Integer:
+                                    case (char)FlowCal_Event.eEventDataType.Alpha:
+                                    case (char)FlowCal_Event.eEventDataType.Date:
+                                    case (char)FlowCal_Event.eEventDataType.Numeric:
                                         iMappedBytes += 8 + 4 + 4 + 4 + 4 + 1; break;
-                                    case (char)FlowCal_Event.eDataType.S_String:
+                                    case (char)FlowCal_Event.eEventDataType.String:
                                         iMappedBytes += 11 + flowCal_Event.Length; break;
                                     default:
                                         break;
@@ -1444,7 +1444,7 @@ namespace OBRITO
                     foreach (AlarmFact alarmFact in moduleData.AlarmFactList)
                     {
                         List<FlowCal_Alarm> retFlowCal_AlarmRecords;
-                        if (FlowCal_Alarm_Records(FlowCal.eSupportedVersions.Version8, moduleData, alarmFact, exportConfiguration.ExportAlarmDetails, _meterID, out retFlowCal_AlarmRecords))
+                        if (FlowCal_Alarm_Records(FlowCal.eSupportedVersions.Version_8, moduleData, alarmFact, exportConfiguration.ExportAlarmDetails, _meterID, out retFlowCal_AlarmRecords))
                         {
                             foreach (FlowCal_Alarm flowCal_Alarm in retFlowCal_AlarmRecords)
                             {
@@ -1485,10 +1485,10 @@ namespace OBRITO
                 short iHistoryType = -32000;
                 // Gas meters use history type 2 and everything else uses type 13. Only those two
                 // cases can be reached in the switch below.
-                if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.AUTO_Gas)
-                    iHistoryType = (short)FlowCal_v8_HistoryType.eType.PeriodicHistoryType2;
+                if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Gas)
+                    iHistoryType = (short)FlowCal_v8_PeriodicFlowDataHistory.eHistoryType.HistoryGasType2;
                 else
-                    iHistoryType = (short)FlowCal_v8_HistoryType.eType.PeriodicHistoryType13;
+                    iHistoryType = (short)FlowCal_v8_PeriodicFlowDataHistory.eHistoryType.HistoryLiquidType13;
                 if (_fn.BIT(exportConfiguration.exportData, (byte)3))
                 {
                     UInt32 _tsSwpH = 0;
@@ -1506,11 +1506,11 @@ namespace OBRITO
                             {
                                 iMcfgS0 = iMcfgV & 0x00ff;
                             }
-                            if (iMcfgS0 == _flowCal_v8.Configuration.AcS0)
+                            if (iMcfgS0 == _flowCal_v8.Configuration.Stream)
                             {
                                 switch (iHistoryType)
                                 {
-                                    case (int)FlowCal_v8_HistoryType.eType.PeriodicHistoryType1:
+                                    case (int)FlowCal_v8_PeriodicFlowDataHistory.eHistoryType.HistoryGasType1:
                                         FlowCal_v8_HistoryGasType1 _flowCal_v8GasType1 = new FlowCal_v8_HistoryGasType1();
                                         bResultA = FlowCal_FlowDataHistory(moduleData.MdVf.bSwpW, moduleData.MdVf, moduleData.McfgList[_meterID - 1], moduleData.ScfgList[_meterID - 1], moduleData.HourlyRkCfList[_meterID - 1], archiveFact, exportConfiguration.exportDataMap, out _flowCal_v8GasType1);
                                         if (bResultA)
@@ -1522,7 +1522,7 @@ namespace OBRITO
                                             iHistoryCount++;
                                         }
                                         break;
-                                    case (int)FlowCal_v8_HistoryType.eType.PeriodicHistoryType2:
+                                    case (int)FlowCal_v8_PeriodicFlowDataHistory.eHistoryType.HistoryGasType2:
                                         FlowCal_v8_HistoryGasType2 _flowCal_v8GasType2 = new FlowCal_v8_HistoryGasType2();
                                         bResultA = FlowCal_FlowDataHistory(moduleData.MdVf.bSwpW, moduleData.MdVf, moduleData.McfgList[_meterID - 1], moduleData.ScfgList[_meterID - 1], moduleData.HourlyRkCfList[_meterID - 1], archiveFact, exportConfiguration.exportDataMap, out _flowCal_v8GasType2);
                                         if (bResultA)
@@ -1534,7 +1534,7 @@ namespace OBRITO
                                             iHistoryCount++;
                                         }
                                         break;
-                                    case (int)FlowCal_v8_HistoryType.eType.PeriodicHistoryType11:
+                                    case (int)FlowCal_v8_PeriodicFlowDataHistory.eHistoryType.HistoryLiquidType11:
                                         FlowCal_v8_HistoryLiquidType11 _flowCal_v8LiquidType11 = new FlowCal_v8_HistoryLiquidType11();
                                         bResultA = FlowCal_FlowDataHistory(moduleData.MdVf.bSwpW, moduleData.MdVf, moduleData.McfgList[_meterID - 1], moduleData.ScfgList[_meterID - 1], moduleData.HourlyRkCfList[_meterID - 1], archiveFact, exportConfiguration.exportDataMap, out _flowCal_v8LiquidType11);
                                         if (bResultA)
@@ -1554,7 +1554,7 @@ namespace OBRITO
                                             iHistoryCount++;
                                         }
                                         break;
-                                    case (int)FlowCal_v8_HistoryType.eType.PeriodicHistoryType12:
+                                    case (int)FlowCal_v8_PeriodicFlowDataHistory.eHistoryType.HistoryLiquidType12:
                                         FlowCal_v8_HistoryLiquidType12 _flowCal_v8LiquidType12 = new FlowCal_v8_HistoryLiquidType12();
                                         bResultA = FlowCal_FlowDataHistory(moduleData.MdVf.bSwpW, moduleData.MdVf, moduleData.McfgList[_meterID - 1], moduleData.ScfgList[_meterID - 1], moduleData.HourlyRkCfList[_meterID - 1], archiveFact, exportConfiguration.exportDataMap, out _flowCal_v8LiquidType12);
                                         if (bResultA)
@@ -1570,7 +1570,7 @@ namespace OBRITO
                                             iHistoryCount++;
                                         }
                                         break;
-                                    case (int)FlowCal_v8_HistoryType.eType.PeriodicHistoryType13:
+                                    case (int)FlowCal_v8_PeriodicFlowDataHistory.eHistoryType.HistoryLiquidType13:
                                         FlowCal_v8_HistoryLiquidType13 _flowCal_v8LiquidType13 = new FlowCal_v8_HistoryLiquidType13();
                                         bResultA = FlowCal_FlowDataHistory(moduleData.MdVf.bSwpW, moduleData.MdVf, moduleData.McfgList[_meterID - 1], moduleData.ScfgList[_meterID - 1], moduleData.HourlyRkCfList[_meterID - 1], archiveFact, exportConfiguration.exportDataMap, out _flowCal_v8LiquidType13);
                                         if (bResultA)
@@ -1622,10 +1622,10 @@ namespace OBRITO
                 int iDailyHistoryStart = iMappedBytes;
                 int iDailyHistoryCount = 0;
                 short iDailyHistoryType = -32000;
-                if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.AUTO_Gas)
-                    iDailyHistoryType = (short)FlowCal_v8_HistoryType.eType.PeriodicHistoryType2;
+                if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Gas)
+                    iDailyHistoryType = (short)FlowCal_v8_PeriodicFlowDataHistory.eHistoryType.HistoryGasType2;
                 else
-                    iDailyHistoryType = (short)FlowCal_v8_HistoryType.eType.PeriodicHistoryType13;
+                    iDailyHistoryType = (short)FlowCal_v8_PeriodicFlowDataHistory.eHistoryType.HistoryLiquidType13;
                 if (_fn.BIT(exportConfiguration.exportData, (byte)4))
                 {
                     // Unlike the hourly list, a null daily list is tolerated. Daily records are
@@ -1640,7 +1640,7 @@ namespace OBRITO
                             {
                                 switch (iDailyHistoryType)
                                 {
-                                    case (int)FlowCal_v8_HistoryType.eType.PeriodicHistoryType2:
+                                    case (int)FlowCal_v8_PeriodicFlowDataHistory.eHistoryType.HistoryGasType2:
                                         FlowCal_v8_HistoryGasType2 _flowCal_v8GasType2 = new FlowCal_v8_HistoryGasType2();
                                         bResultA = FlowCal_FlowDataHistory(moduleData.MdVf.bSwpW, moduleData.MdVf, moduleData.McfgList[_meterID - 1], moduleData.ScfgList[_meterID - 1], moduleData.DailyRkCfList[_meterID - 1], archiveFact, exportConfiguration.exportDataMap, out _flowCal_v8GasType2);
                                         if (bResultA)
@@ -1652,7 +1652,7 @@ namespace OBRITO
                                             iDailyHistoryCount++;
                                         }
                                         break;
-                                    case (int)FlowCal_v8_HistoryType.eType.PeriodicHistoryType13:
+                                    case (int)FlowCal_v8_PeriodicFlowDataHistory.eHistoryType.HistoryLiquidType13:
                                         FlowCal_v8_HistoryLiquidType13 _flowCal_v8LiquidType13 = new FlowCal_v8_HistoryLiquidType13();
                                         bResultA = FlowCal_FlowDataHistory(moduleData.MdVf.bSwpW, moduleData.MdVf, moduleData.McfgList[_meterID - 1], moduleData.ScfgList[_meterID - 1], moduleData.DailyRkCfList[_meterID - 1], archiveFact, exportConfiguration.exportDataMap, out _flowCal_v8LiquidType13);
                                         if (bResultA)
@@ -1702,7 +1702,7 @@ namespace OBRITO
                 int iLiquidProductStart = iMappedBytes;
                 // Only liquid meters get a product, and always exactly one, at index 0, to match
                 // LiquidProductIndex in the configuration.
-                if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.AUTO_Liquid)
+                if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Liquid)
                 {
                     FlowCal_v8_LiquidProduct _flowCal_v8LiquidProduct = new FlowCal_v8_LiquidProduct();
                     // Product 1

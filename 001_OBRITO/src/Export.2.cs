@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using WELBERIA;
 using OBRITO;
 using GallaTia;
-using VELDANIAEmail;
 #endregion
 
 namespace OBRITO
@@ -549,7 +548,7 @@ namespace OBRITO
 			if (_Mcls_Mcls_Mtyp_Msys != null && _UnCf_Vl_Fr != null && _UnCf_Vl_Pd != null)
 			{
 				// The codes 7 and 3 are the target volume units, and 2 and 3 are the target
-				// periods. They must stay in step with the _UnCfVl_Fr and _UnCfVl_Pd values.
+				// periods. They must stay in step with the Mcfg.eUnCf_Vl and eUnCf_Pd values.
 				int iTemp1 = ((bool)_Mcls_Mcls_Mtyp_Msys == true ? 7/*_UnCfVl_Fr_fts3cubicfeet*/ : 3/*_UnCfVl_Fr_m3cubicmetre*/);
 				int iTemp2 = (archiveType == OBRITO.ArchiveFact.eArchiveType.hourly ? 2/*_UnCfVl_Pd_h "Hour"*/ : 3/*_UnCfVl_Pd_d "Day"*/);
 				float fTemp1 = 1F;
@@ -564,34 +563,34 @@ namespace OBRITO
 				{
 					switch (_UnCf_Vl_Fr)
 					{
-						case (int)GallaTia.FlowCal._UnCfVl_Fr.lLitrelitre: if((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *=liters_to_cubic_feet; else fTemp1 *=liters_to_cubic_meters; break;
-						case (int)GallaTia.FlowCal._UnCfVl_Fr.dlDeciliedecilitre: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *=10.0f*liters_to_cubic_feet; else fTemp1 *=10.0f*liters_to_cubic_meters; break;
-						case (int)GallaTia.FlowCal._UnCfVl_Fr.clCentilliecentilitre: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *=100.0f*liters_to_cubic_feet; else fTemp1 *=100.0f*liters_to_cubic_meters; break;
-						case (int)GallaTia.FlowCal._UnCfVl_Fr.m3cubicmetre: if((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= cubic_meters_to_cubic_feet; break;
-						case (int)GallaTia.FlowCal._UnCfVl_Fr.dm3cubicdecimetre: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 10.0f*cubic_meters_to_cubic_feet; else fTemp1 *= 10.0f; break;
-						case (int)GallaTia.FlowCal._UnCfVl_Fr.cm3cubiccentimetre: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 100.0f*cubic_meters_to_cubic_feet; else fTemp1 *= 100.0f; break;
-						case (int)GallaTia.FlowCal._UnCfVl_Fr.mm3cubicmillimetre: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 1000.0f*cubic_meters_to_cubic_feet; else fTemp1 *= liters_to_cubic_meters; break;
-						case (int)GallaTia.FlowCal._UnCfVl_Fr.ft3cubicfeet: if((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 1.0f; else fTemp1 *= cubic_feet_to_cubic_meters; break;
-						case (int)GallaTia.FlowCal._UnCfVl_Fr.dft3cubicdecifeet: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 10.0f; else fTemp1 *= 10.0f * cubic_feet_to_cubic_meters; break;
-						case (int)GallaTia.FlowCal._UnCfVl_Fr.cft3cubiccentifeet: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 100.0f; else fTemp1 *= 100.0f * cubic_feet_to_cubic_meters; break;
-						case (int)GallaTia.FlowCal._UnCfVl_Fr.mft3cubicmillifeet: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 1000.0f; else fTemp1 *= 1000.0f * cubic_feet_to_cubic_meters; break;
-						case (int)GallaTia.FlowCal._UnCfVl_Fr.maft3cubicmegafeet: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 10000.0f; else fTemp1 *= 10000.0f * cubic_feet_to_cubic_meters; break;
-						case (int)GallaTia.FlowCal._UnCfVl_Fr.gaft3cubicgigafeet: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 100000.0f; else fTemp1 *= 100000.0f * cubic_feet_to_cubic_meters; break;
-						case (int)GallaTia.FlowCal._UnCfVl_Fr.taft3cubicteralfeet: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 1000000.0f; else fTemp1 *= 1000000.0f * cubic_feet_to_cubic_meters; break;
-						case (int)GallaTia.FlowCal._UnCfVl_Fr.gGalUSgallon: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= liters_to_cubic_meters * gallons_to_cubic_feet; else fTemp1 *= liters_to_cubic_meters * gallons_to_cubic_meters; break;
-						case (int)GallaTia.FlowCal._UnCfVl_Fr.cGalUSgallon: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 0.01f * gallons_to_cubic_feet; else fTemp1 *= 0.01f * gallons_to_cubic_meters; break;
-						case (int)GallaTia.FlowCal._UnCfVl_Fr.dGalUSgallon: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 0.1f * gallons_to_cubic_feet; else fTemp1 *= 0.1f * gallons_to_cubic_meters; break;
-						case (int)GallaTia.FlowCal._UnCfVl_Fr.dagGalUSgallon: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= gallons_to_cubic_feet; else fTemp1 *= gallons_to_cubic_meters; break;
-						case (int)GallaTia.FlowCal._UnCfVl_Fr.haGalUSgallon: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 10.0f * gallons_to_cubic_feet; else fTemp1 *= 10.0f * gallons_to_cubic_meters; break;
-						case (int)GallaTia.FlowCal._UnCfVl_Fr.kGalUSgallon: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 100.0f * gallons_to_cubic_feet; else fTemp1 *= 100.0f * gallons_to_cubic_meters; break;
-						case (int)GallaTia.FlowCal._UnCfVl_Fr.MgalUSgallon: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 1000.0f * gallons_to_cubic_feet; else fTemp1 *= 1000.0f * gallons_to_cubic_meters; break;
-						case (int)GallaTia.FlowCal._UnCfVl_Fr.mbblUSdimeMillibarrel: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= liters_to_cubic_meters * barrels_to_cubic_feet; else fTemp1 *= liters_to_cubic_meters * barrels_to_cubic_meters; break;
-						case (int)GallaTia.FlowCal._UnCfVl_Fr.cbblUSdimeCentibarrel: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 0.01f * barrels_to_cubic_feet; else fTemp1 *= 0.01f * barrels_to_cubic_meters; break;
-						case (int)GallaTia.FlowCal._UnCfVl_Fr.dbblUSdimeDecibarrel: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 0.1f * barrels_to_cubic_feet; else fTemp1 *= 0.1f * barrels_to_cubic_meters; break;
-						case (int)GallaTia.FlowCal._UnCfVl_Fr.bblUSdimebarrel: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= barrels_to_cubic_feet; else fTemp1 *= barrels_to_cubic_meters; break;
-						case (int)GallaTia.FlowCal._UnCfVl_Fr.dabblUSdimeDekabarrel: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 10.0f * barrels_to_cubic_feet; else fTemp1 *= 10.0f * barrels_to_cubic_meters; break;
-						case (int)GallaTia.FlowCal._UnCfVl_Fr.hblUSdimeHectobarrel: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 100.0f * barrels_to_cubic_feet; else fTemp1 *= 100.0f * barrels_to_cubic_meters; break;
-						case (int)GallaTia.FlowCal._UnCfVl_Fr.kblUSdimeKilobarrel: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 1000.0f * barrels_to_cubic_feet; else fTemp1 *= 1000.0f * barrels_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.liters: if((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *=liters_to_cubic_feet; else fTemp1 *=liters_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.decaliters: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *=10.0f*liters_to_cubic_feet; else fTemp1 *=10.0f*liters_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.hectoliters: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *=100.0f*liters_to_cubic_feet; else fTemp1 *=100.0f*liters_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.M3: if((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= cubic_meters_to_cubic_feet; break;
+						case (int)Mcfg.eUnCf_Vl.E1M3: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 10.0f*cubic_meters_to_cubic_feet; else fTemp1 *= 10.0f; break;
+						case (int)Mcfg.eUnCf_Vl.E2M3: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 100.0f*cubic_meters_to_cubic_feet; else fTemp1 *= 100.0f; break;
+						case (int)Mcfg.eUnCf_Vl.E3M3: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 1000.0f*cubic_meters_to_cubic_feet; else fTemp1 *= liters_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.CF: if((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 1.0f; else fTemp1 *= cubic_feet_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.E1CF: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 10.0f; else fTemp1 *= 10.0f * cubic_feet_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.CCF: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 100.0f; else fTemp1 *= 100.0f * cubic_feet_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.MCF: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 1000.0f; else fTemp1 *= 1000.0f * cubic_feet_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.E1MCF: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 10000.0f; else fTemp1 *= 10000.0f * cubic_feet_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.E2MCF: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 100000.0f; else fTemp1 *= 100000.0f * cubic_feet_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.MMCF: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 1000000.0f; else fTemp1 *= 1000000.0f * cubic_feet_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.EM3USG: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= liters_to_cubic_meters * gallons_to_cubic_feet; else fTemp1 *= liters_to_cubic_meters * gallons_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.EM2USG: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 0.01f * gallons_to_cubic_feet; else fTemp1 *= 0.01f * gallons_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.EM1USG: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 0.1f * gallons_to_cubic_feet; else fTemp1 *= 0.1f * gallons_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.USG: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= gallons_to_cubic_feet; else fTemp1 *= gallons_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.E1USG: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 10.0f * gallons_to_cubic_feet; else fTemp1 *= 10.0f * gallons_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.E2USG: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 100.0f * gallons_to_cubic_feet; else fTemp1 *= 100.0f * gallons_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.E3USG: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 1000.0f * gallons_to_cubic_feet; else fTemp1 *= 1000.0f * gallons_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.EM3BBL: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= liters_to_cubic_meters * barrels_to_cubic_feet; else fTemp1 *= liters_to_cubic_meters * barrels_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.EM2BBL: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 0.01f * barrels_to_cubic_feet; else fTemp1 *= 0.01f * barrels_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.EM1BBL: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 0.1f * barrels_to_cubic_feet; else fTemp1 *= 0.1f * barrels_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.BBL: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= barrels_to_cubic_feet; else fTemp1 *= barrels_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.E1BBL: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 10.0f * barrels_to_cubic_feet; else fTemp1 *= 10.0f * barrels_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.E2BBL: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 100.0f * barrels_to_cubic_feet; else fTemp1 *= 100.0f * barrels_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.E3BBL: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 1000.0f * barrels_to_cubic_feet; else fTemp1 *= 1000.0f * barrels_to_cubic_meters; break;
 						// An unlisted volume unit returns here, before the period switch, so
 						// CPrime is not changed.
 						default: return bReturn = false;
@@ -599,23 +598,23 @@ namespace OBRITO
 					// sFlow needs this at the last step, otherwise it would convert CPrime(value per pulse) to a huge value that's more than 4 bytes.
 					switch (_UnCf_Vl_Pd)
 					{
-						case (int)GallaTia.FlowCal._UnCfVl_Pd.s: 
+						case (int)Mcfg.eUnCf_Pd.Second: 
 							// A per-second value gives a per-period value by multiplying by the
 							// seconds in the period. For example, 0.01 per second gives 36 per
 							// hour or 864 per day.
 							if (archiveType == OBRITO.ArchiveFact.eArchiveType.hourly) fTemp2 *= 3600.0f;
 							if (archiveType == OBRITO.ArchiveFact.eArchiveType.daily) fTemp2 *= 86400.0f;
 							break;
-						case (int)GallaTia.FlowCal._UnCfVl_Pd.min:
+						case (int)Mcfg.eUnCf_Pd.Minute:
 							if (archiveType == OBRITO.ArchiveFact.eArchiveType.hourly) fTemp2 *= 60.0f;
 							if (archiveType == OBRITO.ArchiveFact.eArchiveType.daily) fTemp2 *= 1440.0f;
 							break;
 						// Hourly archives with an hour unit, and daily archives with a day unit,
 						// keep a factor of 1.
-						case (int)GallaTia.FlowCal._UnCfVl_Pd.h: if (archiveType == OBRITO.ArchiveFact.eArchiveType.daily) fTemp2 *= 24.0f; break;
+						case (int)Mcfg.eUnCf_Pd.Hour: if (archiveType == OBRITO.ArchiveFact.eArchiveType.daily) fTemp2 *= 24.0f; break;
 						// A per-day unit on an hourly archive is divided, e.g. 48 per day gives 2
 						// per hour.
-						case (int)GallaTia.FlowCal._UnCfVl_Pd.d: if (archiveType == OBRITO.ArchiveFact.eArchiveType.hourly) fTemp2 /= 24.0f; break;
+						case (int)Mcfg.eUnCf_Pd.Day: if (archiveType == OBRITO.ArchiveFact.eArchiveType.hourly) fTemp2 /= 24.0f; break;
 						default: return bReturn = false;
 					}
 					// The volume factor is applied first and the period factor last. Any

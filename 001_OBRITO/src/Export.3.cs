@@ -311,6 +311,66 @@ namespace OBRITO
         }
 
         /// <summary>
+        /// Event twin of FlowCal_Alarm_Records: site events (no meter) and the selected meter's
+        /// events become free-text events. The summary text is the event number padded to 4
+        /// digits, the description and the old and new values if they exist, for example
+        /// "0042 Configuration changed 10 20". Bit N of exportDetails adds the detail lines of
+        /// event class N.
+        /// </summary>
+        private bool FlowCal_Event_Records(FlowCal.eSupportedVersions FlowCal_Version, ModuleData moduleData, EventFact newEventFact, ushort exportDetails, byte meterID, out List<FlowCal_Event> newFlowCalEventList)
+        {
+            bool bRetVal = false;
+            newFlowCalEventList = new List<FlowCal_Event>();
+            FlowCal_Event newFlowCalEvent;
+
+            try
+            {
+                uint epochFlowCal = Util.GetEpoch_FlowCal(newEventFact.dtEvent);
+
+                if (newEventFact.meterNumber == null || newEventFact.meterNumber == 0 || newEventFact.meterNumber == meterID)
+                {
+                    string eventString = newEventFact.eventNumber.ToString().PadLeft(4, '0');
+                    eventString += " " + newEventFact.eventDescription;
+                    if (newEventFact.oldValue != null)
+                    {
+                        eventString += " " + newEventFact.oldValue.ToString();
+                    }
+                    if (newEventFact.newValue != null)
+                    {
+                        eventString += " " + newEventFact.newValue.ToString();
+                    }
+                    newFlowCalEvent = new FlowCal_Event(epochFlowCal, eventString);
+                    newFlowCalEventList.Add(newFlowCalEvent);
+
+                    if ((exportDetails & (ushort)(1 << newEventFact.eventClass)) > 0)
+                    {
+                        foreach (EventFactDetail newEventFactDetail in newEventFact.eventFactDetailList)
+                        {
+                            string eventDetail = newEventFactDetail.eventDescription;
+                            if (eventDetail.Length > 63)
+                            {
+                                eventDetail = eventDetail.Substring(0, 63);
+                            }
+
+                            newFlowCalEvent = new FlowCal_Event(epochFlowCal, eventDetail);
+                            newFlowCalEventList.Add(newFlowCalEvent);
+                        }
+                    }
+                }
+
+                //
+                bRetVal = true;
+            }
+            catch (Exception ex)
+            {
+                string sLogEntry = String.Concat(System.Reflection.MethodBase.GetCurrentMethod().Name, ",", ex.Message);
+                bRetVal = false;
+            }
+
+            return bRetVal;
+        }
+
+        /// <summary>
         /// This builds the file header. The text is the run time followed by the meter number, for
         /// example "20240101120000_M03", then padded with NUL characters to 77 characters. After it
         /// come a Ctrl-Z byte and the version byte, so the records start at offset 79. nIndex
@@ -366,7 +426,7 @@ namespace OBRITO
 
                 float flowTime = -32000;
                 bool bSuccess = false;
-                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily)
+                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                 {
                     bSuccess = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Flsc", out flowTime);
                 }
@@ -402,7 +462,7 @@ namespace OBRITO
                     if (newMcfg.Mcls_Mtyp_PriI == false)
                     {
                         string pulsesTag = string.Empty;
-                        if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily) { pulsesTag = "Macm.PlsK.Dy"; }
+                        if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily) { pulsesTag = "Macm.PlsK.Dy"; }
                         else { pulsesTag = "Macm.PlsK.Hr"; }
 
                         Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, pulsesTag, out pulses);

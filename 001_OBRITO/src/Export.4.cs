@@ -3,7 +3,6 @@ using System.Data;
 using System.Reflection;
 
 using WELBERIA;
-using WELBERIA.BD;
 using AFCEmail;
 using GallaTia;
 using System.IO.Compression;
@@ -40,7 +39,7 @@ namespace OBRITO
                 float fTagValue = -32000;
                 bool bTagResult = false;
 
-                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily)
+                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                 {
                     bTagResult = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Flsc", out fTagValue);
                 }
@@ -81,7 +80,7 @@ namespace OBRITO
                     if (newMcfg.Mcls_Mtyp_PriI == false) // Pulse, not V-Sonic
                     {
                         string szPulseSelector = string.Empty;
-                        if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily)
+                        if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                         {
                             szPulseSelector = "Macm.PlsK.Dy";
                         }else{
@@ -362,7 +361,7 @@ namespace OBRITO
                 float fTagValue = -32000;
                 bool bTagResult = false;
 
-                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily)
+                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                 {
                     bTagResult = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Flsc", out fTagValue);
                 }
@@ -403,7 +402,7 @@ namespace OBRITO
                     if (newMcfg.Mcls_Mtyp_PriI == false) // Pulse, not V-Sonic
                     {
                         string szPulseSelector = string.Empty;
-                        if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily)
+                        if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                         {
                             szPulseSelector = "Macm.PlsK.Dy";
                         }else{

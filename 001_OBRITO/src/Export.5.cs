@@ -38,7 +38,7 @@ namespace OBRITO
 
 					fValue = Convert.ToSingle(-32000.0f);
 					bIsValid = false;
-					if(newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.eDaily)
+					if(newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
 					{
 						bIsValid = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Flsc", out fValue);
 					}
@@ -72,7 +72,7 @@ namespace OBRITO
 						if (newMcfg.Mcls_Mtyp_PriI == false)
 						{
 							String sPulsesTag = String.Empty;
-							if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.eDaily)
+							if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
 							{
 								sPulsesTag = "Macm.PlsK.Dy";
 							}
@@ -513,7 +513,7 @@ namespace OBRITO
 		/// <summary>
 		/// Any exception raised inside this helper is caught here and never reaches the caller.
 		/// </summary>
-		private static void _debugWriteLine(String value)
+		private void _debugWriteLine(String value)
 		{
 			try
 			{

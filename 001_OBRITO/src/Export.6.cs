@@ -64,7 +64,7 @@ namespace OBRITO
                     tMerterNumber = this._meterID.ToString("00");
                     // The field is fixed at 17 characters, truncated or padded with null
                     // characters. For example, meter 3 becomes "03" followed by 15 nulls.
-                    tMerterNumber = tMerterNumber.Length >= 17 ? tMerterNumber.Substring(0, 17) : tMerterNumber.PadRight(17, STP.CHR_NULL);
+                    tMerterNumber = tMerterNumber.Length >= 17 ? tMerterNumber.Substring(0, 17) : tMerterNumber.PadRight(17, FlowCal.cNoValue);
                     _flowCal_v5.Configuration.MeterNumber = tMerterNumber;
                     this._debugWriteLine(string.Format("{0} {1}", "MeterNumber:", _flowCal_v5.Configuration.MeterNumber));
 
@@ -76,7 +76,7 @@ namespace OBRITO
                         tMeterName = "M" + this._meterID.ToString("00");
                     else
                         tMeterName = (moduleData.McfgList[this._meterID - 1].Mtag == string.Empty) ? "M" + this._meterID.ToString("00") : moduleData.McfgList[this._meterID - 1].Mtag;
-                    tMeterName = tMeterName.Length >= 49 ? tMeterName.Substring(0, 49) : tMeterName.PadRight(49, STP.CHR_NULL);
+                    tMeterName = tMeterName.Length >= 49 ? tMeterName.Substring(0, 49) : tMeterName.PadRight(49, FlowCal.cNoValue);
                     _flowCal_v5.Configuration.MeterName = tMeterName;
                     this._debugWriteLine(string.Format("{0} {1}", "MeterName:", _flowCal_v5.Configuration.MeterName));
 
@@ -85,15 +85,15 @@ namespace OBRITO
                     if (moduleData.McfgList[this._meterID - 1].DvId_SrlN != null)
                         tMeterSerialNumber = moduleData.McfgList[this._meterID - 1].DvId_SrlN;
                     // A null serial number stays empty and becomes 11 null characters.
-                    _flowCal_v5.Configuration.MeterSerialNumber = tMeterSerialNumber.Length >= 11 ? tMeterSerialNumber.Substring(0, 11) : tMeterSerialNumber.PadRight(11, STP.CHR_NULL);
+                    _flowCal_v5.Configuration.MeterSerialNumber = tMeterSerialNumber.Length >= 11 ? tMeterSerialNumber.Substring(0, 11) : tMeterSerialNumber.PadRight(11, FlowCal.cNoValue);
                     this._debugWriteLine(string.Format("{0} {1}", "MeterSerialNumber:", _flowCal_v5.Configuration.MeterSerialNumber));
 
                     // Delivery Date
-                    _flowCal_v5.Configuration.DeliveryDate = string.Empty.PadRight(11, STP.CHR_NULL);
+                    _flowCal_v5.Configuration.DeliveryDate = string.Empty.PadRight(11, FlowCal.cNoValue);
                     this._debugWriteLine(string.Format("{0} {1}", "DeliveryDate:", _flowCal_v5.Configuration.DeliveryDate));
 
                     // Meter Type
-                    char cMonType = STP.CHR_NULL;
+                    char cMonType = FlowCal.cNoValue;
                     if (moduleData.McfgList[this._meterID - 1].Mcls_PrdG != null)
                     {
                         // Only the low byte of Mcls_PrdG selects the product group. Any high-byte
@@ -101,8 +101,8 @@ namespace OBRITO
                         Mcfg.eMcls_PrdG tProductGroup = (Mcfg.eMcls_PrdG)this._fn.LOBYTE((ushort)moduleData.McfgList[this._meterID - 1].Mcls_PrdG);
                         switch (tProductGroup)
                         {
-                            case Mcfg.eMcls_PrdG.FLOW:
-                                _flowCal_v5.Configuration.Type = FlowCal_v5_Configuration.eType.FLOW;
+                            case Mcfg.eMcls_PrdG.s:
+                                _flowCal_v5.Configuration.Type = FlowCal_v5_Configuration.eType.Gas;
                                 if (moduleData.MdVf.Vrsn != null)
                                 {
                                     // Versions are compared as hex, so 0x0401 reads as 4.01. At or
@@ -185,7 +185,7 @@ namespace OBRITO
                                 // Product groups 1 to 9 are liquids
                                 if ((int)tProductGroup >= 1 && (int)tProductGroup <= 9)
                                 {
-                                    _flowCal_v5.Configuration.Type = FlowCal_v5_Configuration.eType.LIQUID;
+                                    _flowCal_v5.Configuration.Type = FlowCal_v5_Configuration.eType.Liquid;
                                     cMonType = 'L';
                                 }
                                 break;
@@ -195,39 +195,39 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "MeterType:", _flowCal_v5.Configuration.MeterType));
 
                     // Hourly Record Span
-                    char tHourlyRecordSpan = STP.CHR_NULL;
+                    char tHourlyRecordSpan = FlowCal.cNoValue;
                     // The span is always 'T' (24 hours), whichever history resolution bit is set.
                     tHourlyRecordSpan = 'T'; // H - Hourly; T - 24 Hours
                     _flowCal_v5.Configuration.HourlyRecordSpan = tHourlyRecordSpan;
                     this._debugWriteLine(string.Format("{0} {1}", "HourlyRecordSpan:", _flowCal_v5.Configuration.HourlyRecordSpan));
 
                     // Power Source
-                    char tPowerSource = STP.CHR_NULL;
+                    char tPowerSource = FlowCal.cNoValue;
                     tPowerSource = 'A';
                     _flowCal_v5.Configuration.PowerSource = tPowerSource;
                     this._debugWriteLine(string.Format("{0} {1}", "PowerSource:", _flowCal_v5.Configuration.PowerSource));
 
                     // Fitting Type
-                    char tFittingType = STP.CHR_NULL;
+                    char tFittingType = FlowCal.cNoValue;
                     _flowCal_v5.Configuration.FittingType = tFittingType;
                     this._debugWriteLine(string.Format("{0} {1}", "FittingType:", _flowCal_v5.Configuration.FittingType));
 
                     // Pressure Base
-                    float tPressureBase = STP.FLOWCAL_INVALIDFLOAT;
+                    float tPressureBase = FlowCal.fNoValue;
                     if (moduleData.McfgList[this._meterID - 1].Mrfc_RefP != null)
                         tPressureBase = (float)moduleData.McfgList[this._meterID - 1].Mrfc_RefP;
                     _flowCal_v5.Configuration.PressureBase = tPressureBase;
                     this._debugWriteLine(string.Format("{0} {1}", "PressureBase:", _flowCal_v5.Configuration.PressureBase));
 
                     // Temperature Base
-                    float tTemperatureBase = STP.FLOWCAL_INVALIDFLOAT;
+                    float tTemperatureBase = FlowCal.fNoValue;
                     if (moduleData.McfgList[this._meterID - 1].Mrfc_RefT != null)
                         tTemperatureBase = (float)moduleData.McfgList[this._meterID - 1].Mrfc_RefT;
                     _flowCal_v5.Configuration.TemperatureBase = tTemperatureBase;
                     this._debugWriteLine(string.Format("{0} {1}", "TemperatureBase:", _flowCal_v5.Configuration.TemperatureBase));
 
                     // BTU Base
-                    char tBTUBase = STP.CHR_NULL;
+                    char tBTUBase = FlowCal.cNoValue;
                     if (moduleData.ScfgList[this._meterID - 1].HvBs != null)
                     {
                         if (moduleData.MdVf.Vrsn != null)
@@ -286,7 +286,7 @@ namespace OBRITO
                     }
                     // The result is padded to the 4-character field. If the enum has more than 4
                     // members, the string passes through longer than 4.
-                    _flowCal_v5.Configuration.LiveInput = tLiveInput.PadRight(4, STP.CHR_NULL);
+                    _flowCal_v5.Configuration.LiveInput = tLiveInput.PadRight(4, FlowCal.cNoValue);
                     this._debugWriteLine(string.Format("{0} {1}", "LiveInput:", _flowCal_v5.Configuration.LiveInput));
 
                     // Factors
@@ -303,11 +303,11 @@ namespace OBRITO
                     {
                         tFactors = tFactors + _factorsval[(int)_machines];
                     }
-                    _flowCal_v5.Configuration.Factors = tFactors.PadRight(8, STP.CHR_NULL);
+                    _flowCal_v5.Configuration.Factors = tFactors.PadRight(8, FlowCal.cNoValue);
                     this._debugWriteLine(string.Format("{0} {1}", "Factors:", _flowCal_v5.Configuration.Factors));
 
                     // Pipe Material
-                    char tPipeMaterial = STP.CHR_NULL;
+                    char tPipeMaterial = FlowCal.cNoValue;
                     if (moduleData.McfgList[this._meterID - 1].Mcls_Mtyp_Msys != null)
                     {
                         if (moduleData.McfgList[this._meterID - 1].PrmM_TubA != null)
@@ -351,7 +351,7 @@ namespace OBRITO
                     _flowCal_v5.Configuration.PipeMaterial = tPipeMaterial;
 
                     // Plate Material
-                    char tPlateMaterial = STP.CHR_NULL;
+                    char tPlateMaterial = FlowCal.cNoValue;
                     if (moduleData.McfgList[this._meterID - 1].Mcls_Mtyp_Msys != null)
                     {
                         if (moduleData.McfgList[this._meterID - 1].PrmM_OrfA != null)
@@ -395,17 +395,17 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "PlateMaterial:", _flowCal_v5.Configuration.PlateMaterial));
 
                     // Latitude
-                    float tLatitude = STP.FLOWCAL_INVALIDFLOAT;
+                    float tLatitude = FlowCal.fNoValue;
                     _flowCal_v5.Configuration.Latitude = tLatitude;
                     this._debugWriteLine(string.Format("{0} {1}", "Latitude:", _flowCal_v5.Configuration.Latitude));
 
                     // Altitude
-                    float tAltitude = STP.FLOWCAL_INVALIDFLOAT;
+                    float tAltitude = FlowCal.fNoValue;
                     _flowCal_v5.Configuration.Altitude = tAltitude;
                     this._debugWriteLine(string.Format("{0} {1}", "Altitude:", _flowCal_v5.Configuration.Altitude));
 
                     // Calculation Method
-                    char tCalculationMethod = STP.CHR_NULL;
+                    char tCalculationMethod = FlowCal.cNoValue;
                     if (moduleData.MdVf.Vrsn != null)
                     {
                         // Calculation method uses the same version split as meter type. It also
@@ -423,19 +423,19 @@ namespace OBRITO
                                     // Orifice Meter V cone
                                     if (moduleData.McfgList[this._meterID - 1].Mcls_Mtyp_PriI == false && moduleData.McfgList[this._meterID - 1].MopA_Vcon == true)
                                     {
-                                        if (_flowCal_v5.Configuration.Type == FlowCal_v5_Configuration.eType.FLOW)
+                                        if (_flowCal_v5.Configuration.Type == FlowCal_v5_Configuration.eType.Gas)
                                             tCalculationMethod = 'V';
                                     }
                                 }
                                 // Turbine Meter
                                 else
                                 {
-                                    if (_flowCal_v5.Configuration.Type == FlowCal_v5_Configuration.eType.FLOW)
+                                    if (_flowCal_v5.Configuration.Type == FlowCal_v5_Configuration.eType.Gas)
                                     {
                                         if (moduleData.McfgList[this._meterID - 1].UnCf_Pi_Mq == 0)
                                             tCalculationMethod = '7';
                                     }
-                                    if (_flowCal_v5.Configuration.Type == FlowCal_v5_Configuration.eType.FLOW)
+                                    if (_flowCal_v5.Configuration.Type == FlowCal_v5_Configuration.eType.Gas)
                                     {
                                         if (moduleData.McfgList[this._meterID - 1].UnCf_Pi_Mq == 2)
                                             tCalculationMethod = '7';
@@ -460,7 +460,7 @@ namespace OBRITO
                                         break;
                                     case 9:
                                     case 10:
-                                        if (_flowCal_v5.Configuration.Type == FlowCal_v5_Configuration.eType.FLOW)
+                                        if (_flowCal_v5.Configuration.Type == FlowCal_v5_Configuration.eType.Gas)
                                         {
                                             if (moduleData.McfgList[this._meterID - 1].Mcls_Mtyp_Dvce == false && moduleData.McfgList[this._meterID - 1].Mcls_Mtyp_PriI == false && moduleData.McfgList[this._meterID - 1].UnCf_Pi_Mq != null && (int)moduleData.McfgList[this._meterID - 1].UnCf_Pi_Mq == 0)
                                                 tCalculationMethod = 'V';
@@ -468,14 +468,14 @@ namespace OBRITO
                                         break;
                                     case 14:
                                     case 15:
-                                        if (_flowCal_v5.Configuration.Type == FlowCal_v5_Configuration.eType.FLOW)
+                                        if (_flowCal_v5.Configuration.Type == FlowCal_v5_Configuration.eType.Gas)
                                         {
                                             if (moduleData.McfgList[this._meterID - 1].Mcls_Mtyp_Dvce == true && moduleData.McfgList[this._meterID - 1].UnCf_Pi_Mq != null && (int)moduleData.McfgList[this._meterID - 1].UnCf_Pi_Mq == 0)
                                             {
                                                 tCalculationMethod = '7';
                                             }
                                         }
-                                        if (_flowCal_v5.Configuration.Type == FlowCal_v5_Configuration.eType.FLOW)
+                                        if (_flowCal_v5.Configuration.Type == FlowCal_v5_Configuration.eType.Gas)
                                         {
                                             if (moduleData.McfgList[this._meterID - 1].Mcls_Mtyp_Dvce == true && moduleData.McfgList[this._meterID - 1].UnCf_Pi_Mq != null && (int)moduleData.McfgList[this._meterID - 1].UnCf_Pi_Mq == 2)
                                             {
@@ -484,7 +484,7 @@ namespace OBRITO
                                         }
                                         break;
                                     case 17:
-                                        if (_flowCal_v5.Configuration.Type == FlowCal_v5_Configuration.eType.FLOW)
+                                        if (_flowCal_v5.Configuration.Type == FlowCal_v5_Configuration.eType.Gas)
                                         {
                                             if (moduleData.McfgList[this._meterID - 1].Mcls_Mtyp_Dvce == true && moduleData.McfgList[this._meterID - 1].UnCf_Pi_Mq != null && (int)moduleData.McfgList[this._meterID - 1].UnCf_Pi_Mq == 2)
                                             {
@@ -493,7 +493,7 @@ namespace OBRITO
                                         }
                                         break;
                                     case 16:
-                                        if (_flowCal_v5.Configuration.Type == FlowCal_v5_Configuration.eType.FLOW)
+                                        if (_flowCal_v5.Configuration.Type == FlowCal_v5_Configuration.eType.Gas)
                                         {
                                             if (moduleData.McfgList[this._meterID - 1].Mcls_Mtyp_Dvce == true && moduleData.McfgList[this._meterID - 1].UnCf_Pi_Mq != null && (int)moduleData.McfgList[this._meterID - 1].UnCf_Pi_Mq == 0)
                                             {
@@ -502,14 +502,14 @@ namespace OBRITO
                                         }
                                         break;
                                     case 18:
-                                        if (_flowCal_v5.Configuration.Type == FlowCal_v5_Configuration.eType.FLOW)
+                                        if (_flowCal_v5.Configuration.Type == FlowCal_v5_Configuration.eType.Gas)
                                         {
                                             if (moduleData.McfgList[this._meterID - 1].Mcls_Mtyp_Dvce == true && moduleData.McfgList[this._meterID - 1].UnCf_Pi_Mq != null && (int)moduleData.McfgList[this._meterID - 1].UnCf_Pi_Mq == 0)
                                             {
                                                 tCalculationMethod = '7';
                                             }
                                         }
-                                        if (_flowCal_v5.Configuration.Type == FlowCal_v5_Configuration.eType.FLOW)
+                                        if (_flowCal_v5.Configuration.Type == FlowCal_v5_Configuration.eType.Gas)
                                         {
                                             if (moduleData.McfgList[this._meterID - 1].Mcls_Mtyp_Dvce == true && moduleData.McfgList[this._meterID - 1].UnCf_Pi_Mq != null && (int)moduleData.McfgList[this._meterID - 1].UnCf_Pi_Mq == 2)
                                             {
@@ -518,14 +518,14 @@ namespace OBRITO
                                         }
                                         break;
                                     case 19:
-                                        if (_flowCal_v5.Configuration.Type == FlowCal_v5_Configuration.eType.FLOW)
+                                        if (_flowCal_v5.Configuration.Type == FlowCal_v5_Configuration.eType.Gas)
                                         {
                                             if (moduleData.McfgList[this._meterID - 1].Mcls_Mtyp_Dvce == true && moduleData.McfgList[this._meterID - 1].UnCf_Pi_Mq != null && (int)moduleData.McfgList[this._meterID - 1].UnCf_Pi_Mq == 0)
                                             {
                                                 tCalculationMethod = '7';
                                             }
                                         }
-                                        if (_flowCal_v5.Configuration.Type == FlowCal_v5_Configuration.eType.FLOW)
+                                        if (_flowCal_v5.Configuration.Type == FlowCal_v5_Configuration.eType.Gas)
                                         {
                                             if (moduleData.McfgList[this._meterID - 1].Mcls_Mtyp_Dvce == true && moduleData.McfgList[this._meterID - 1].UnCf_Pi_Mq != null && (int)moduleData.McfgList[this._meterID - 1].UnCf_Pi_Mq == 2)
                                             {
@@ -534,14 +534,14 @@ namespace OBRITO
                                         }
                                         break;
                                     case 20:
-                                        if (_flowCal_v5.Configuration.Type == FlowCal_v5_Configuration.eType.FLOW)
+                                        if (_flowCal_v5.Configuration.Type == FlowCal_v5_Configuration.eType.Gas)
                                         {
                                             if (moduleData.McfgList[this._meterID - 1].Mcls_Mtyp_Dvce == true && moduleData.McfgList[this._meterID - 1].UnCf_Pi_Mq != null && (int)moduleData.McfgList[this._meterID - 1].UnCf_Pi_Mq == 0)
                                             {
                                                 tCalculationMethod = '7';
                                             }
                                         }
-                                        if (_flowCal_v5.Configuration.Type == FlowCal_v5_Configuration.eType.FLOW)
+                                        if (_flowCal_v5.Configuration.Type == FlowCal_v5_Configuration.eType.Gas)
                                         {
                                             if (moduleData.McfgList[this._meterID - 1].Mcls_Mtyp_Dvce == true && moduleData.McfgList[this._meterID - 1].UnCf_Pi_Mq != null && (int)moduleData.McfgList[this._meterID - 1].UnCf_Pi_Mq == 2)
                                             {
@@ -558,14 +558,14 @@ namespace OBRITO
 
 
                     // PD Meter Number Of Dials
-                    Int16 tPDMeterNumberOfDials = STP.FLOWCAL_INVALIDSHORT;
+                    Int16 tPDMeterNumberOfDials = FlowCal.sNoValue;
                     if (moduleData.McfgList[this._meterID - 1].Arvr_Vl != null)
                         tPDMeterNumberOfDials = (Int16)(moduleData.McfgList[this._meterID - 1].Arvr_Vl.ToString().Length - 1);
                     _flowCal_v5.Configuration.PDMeterNumberOfDials = tPDMeterNumberOfDials;
                     this._debugWriteLine(string.Format("{0} {1}", "PDMeterNumberOfDials:", _flowCal_v5.Configuration.PDMeterNumberOfDials));
 
                     // Pressure Compensated
-                    char tPressureCompensated = STP.CHR_NULL;
+                    char tPressureCompensated = FlowCal.cNoValue;
                     if (moduleData.McfgList[this._meterID - 1].MopA_PrsC != null)
                     {
                         if (moduleData.McfgList[this._meterID - 1].MopA_PrsC == true)
@@ -577,7 +577,7 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "PressureCompensated:", _flowCal_v5.Configuration.PressureCompensated));
 
                     // Temperature Compensated
-                    char tTemperatureCompensated = STP.CHR_NULL;
+                    char tTemperatureCompensated = FlowCal.cNoValue;
                     if (moduleData.McfgList[this._meterID - 1].MopA_TmpC != null)
                     {
                         if (moduleData.McfgList[this._meterID - 1].MopA_TmpC == true)
@@ -589,14 +589,14 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "TemperatureCompensated:", _flowCal_v5.Configuration.TemperatureCompensated));
 
                     // Unused22
-                    _flowCal_v5.Configuration.Unused22 = string.Empty.PadRight(4, STP.CHR_NULL);
+                    _flowCal_v5.Configuration.Unused22 = string.Empty.PadRight(4, FlowCal.cNoValue);
                     this._debugWriteLine(string.Format("{0} {1}", "Unused22:", _flowCal_v5.Configuration.Unused22));
 
                     // FPV Method
-                    char tFpvMethod = STP.CHR_NULL;
+                    char tFpvMethod = FlowCal.cNoValue;
                     // Only FLOW meters get an FPV method. Liquids and unknown groups get the null
                     // character.
-                    if (_flowCal_v5.Configuration.Type == FlowCal_v5_Configuration.eType.FLOW)
+                    if (_flowCal_v5.Configuration.Type == FlowCal_v5_Configuration.eType.Gas)
                     {
                         tFpvMethod = 'D';
                     }
@@ -604,11 +604,11 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "FpvMethod:", _flowCal_v5.Configuration.FpvMethod));
 
                     // Unused24
-                    _flowCal_v5.Configuration.Unused24 = string.Empty.PadRight(6, STP.CHR_NULL);
+                    _flowCal_v5.Configuration.Unused24 = string.Empty.PadRight(6, FlowCal.cNoValue);
                     this._debugWriteLine(string.Format("{0} {1}", "Unused24:", _flowCal_v5.Configuration.Unused24));
 
                     // Has Default Temperature
-                    char tHasDefaultTemperature = STP.CHR_NULL;
+                    char tHasDefaultTemperature = FlowCal.cNoValue;
                     // A null low or high value leaves both this flag and the default temperature
                     // unset. Equal values give 'Y' and use that value as the default.
                     if (moduleData.McfgList[this._meterID - 1].IscM_Temp_RngL != null && moduleData.McfgList[this._meterID - 1].IscM_Temp_RngH != null)
@@ -622,14 +622,14 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "HasDefaultTemperature:", _flowCal_v5.Configuration.HasDefaultTemperature));
 
                     // Default Temperature
-                    float tDefaultTemperature = STP.FLOWCAL_INVALIDFLOAT;
+                    float tDefaultTemperature = FlowCal.fNoValue;
                     if (moduleData.McfgList[this._meterID - 1].IscM_Temp_RngL != null && moduleData.McfgList[this._meterID - 1].IscM_Temp_RngH != null && moduleData.McfgList[this._meterID - 1].IscM_Temp_RngL == moduleData.McfgList[this._meterID - 1].IscM_Temp_RngH)
                         tDefaultTemperature = (float)moduleData.McfgList[this._meterID - 1].IscM_Temp_RngL;
                     _flowCal_v5.Configuration.DefaultTemperature = tDefaultTemperature;
                     this._debugWriteLine(string.Format("{0} {1}", "DefaultTemperature:", _flowCal_v5.Configuration.DefaultTemperature));
 
                     // Contract Hour
-                    Int16 tContractHour = STP.FLOWCAL_INVALIDSHORT;
+                    Int16 tContractHour = FlowCal.sNoValue;
                     if (moduleData.McfgList[this._meterID - 1].MopC != null)
                     {
                         if (moduleData.McfgList[this._meterID - 1].Eopd_Dy != null)
@@ -655,31 +655,31 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "ContractHour:", _flowCal_v5.Configuration.ContractHour));
 
                     // Contract Day
-                    Int16 tContractDay = STP.FLOWCAL_INVALIDSHORT;
+                    Int16 tContractDay = FlowCal.sNoValue;
                     _flowCal_v5.Configuration.ContractDay = tContractDay;
                     this._debugWriteLine(string.Format("{0} {1}", "ContractDay:", _flowCal_v5.Configuration.ContractDay));
 
                     // Pipe Diameter
-                    float tPipeDiameter = STP.FLOWCAL_INVALIDFLOAT;
+                    float tPipeDiameter = FlowCal.fNoValue;
                     if (moduleData.McfgList[this._meterID - 1].PrmM_TubD != null)
                         tPipeDiameter = (float)moduleData.McfgList[this._meterID - 1].PrmM_TubD;
                     _flowCal_v5.Configuration.PipeDiameter = tPipeDiameter;
                     this._debugWriteLine(string.Format("{0} {1}", "PipeDiameter:", _flowCal_v5.Configuration.PipeDiameter));
 
                     // Pipe Reference Temperature
-                    float tPipeReferenceTemperature = STP.FLOWCAL_INVALIDFLOAT;
+                    float tPipeReferenceTemperature = FlowCal.fNoValue;
                     if (moduleData.McfgList[this._meterID - 1].PrmM_TubT != null)
                         tPipeReferenceTemperature = (float)moduleData.McfgList[this._meterID - 1].PrmM_TubT;
                     _flowCal_v5.Configuration.PipeReferenceTemperature = tPipeReferenceTemperature;
                     this._debugWriteLine(string.Format("{0} {1}", "PipeReferenceTemperature:", _flowCal_v5.Configuration.PipeReferenceTemperature));
 
                     // Meter Taps
-                    char mTaps = STP.CHR_NULL;
+                    char mTaps = FlowCal.cNoValue;
                     _flowCal_v5.Configuration.MeterTaps = mTaps;
                     this._debugWriteLine(string.Format("{0} {1}", "MeterTaps:", _flowCal_v5.Configuration.MeterTaps));
 
                     // Static Pressure Tap
-                    char sPressureTap = STP.CHR_NULL;
+                    char sPressureTap = FlowCal.cNoValue;
                     if (moduleData.McfgList[this._meterID - 1].MopA_DsSp != null)
                     {
                         if (moduleData.McfgList[this._meterID - 1].MopA_DsSp == true)
@@ -695,7 +695,7 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "StaticPressureTap:", _flowCal_v5.Configuration.StaticPressureTap));
 
                     // Static Pressure Type
-                    char sPressureType = STP.CHR_NULL;
+                    char sPressureType = FlowCal.cNoValue;
                     if (moduleData.McfgList[this._meterID - 1].MopA_PrsA != null)
                     {
                         if (moduleData.McfgList[this._meterID - 1].MopA_PrsA == true)
@@ -711,7 +711,7 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "StaticPressureType:", _flowCal_v5.Configuration.StaticPressureType));
 
                     // Orifice Plate Size
-                    float oOrificePlateSize = STP.FLOWCAL_INVALIDFLOAT;
+                    float oOrificePlateSize = FlowCal.fNoValue;
                     if (moduleData.McfgList[this._meterID - 1].PrmM_OrfD != null)
                         oOrificePlateSize = (float)moduleData.McfgList[this._meterID - 1].PrmM_OrfD;
                     _flowCal_v5.Configuration.OrificePlateSize = oOrificePlateSize;
@@ -721,7 +721,7 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "OrificePlateSize:", _flowCal_v5.Configuration.OrificePlateSize));
 
                     // V-Cone Size
-                    float vVConeSize = STP.FLOWCAL_INVALIDFLOAT;
+                    float vVConeSize = FlowCal.fNoValue;
                     // The V-cone size reuses the orifice diameter, and only when the meter type
                     // came out as 'V'.
                     if (moduleData.McfgList[this._meterID - 1].PrmM_OrfD != null && _flowCal_v5.Configuration.MeterType == 'V')
@@ -730,19 +730,19 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "VConeSize:", _flowCal_v5.Configuration.VConeSize));
 
                     // Orifice Reference Temperature
-                    float oOrificeReferenceTemperature = STP.FLOWCAL_INVALIDFLOAT;
+                    float oOrificeReferenceTemperature = FlowCal.fNoValue;
                     if (moduleData.McfgList[this._meterID - 1].PrmM_OrfT != null)
                         oOrificeReferenceTemperature = (float)moduleData.McfgList[this._meterID - 1].PrmM_OrfT;
                     _flowCal_v5.Configuration.OrificeReferenceTemperature = oOrificeReferenceTemperature;
                     this._debugWriteLine(string.Format("{0} {1}", "OrificeReferenceTemperature:", _flowCal_v5.Configuration.OrificeReferenceTemperature));
 
                     // Calibration Meter Factor
-                    float cCalibrationMeterFactor = STP.FLOWCAL_INVALIDFLOAT;
+                    float cCalibrationMeterFactor = FlowCal.fNoValue;
                     _flowCal_v5.Configuration.CalibrationMeterFactor = cCalibrationMeterFactor;
                     this._debugWriteLine(string.Format("{0} {1}", "CalibrationMeterFactor:", _flowCal_v5.Configuration.CalibrationMeterFactor));
 
                     // Differential Pressure Calibration Range High
-                    float dDPCalibrationRangeHigh = STP.FLOWCAL_INVALIDFLOAT;
+                    float dDPCalibrationRangeHigh = FlowCal.fNoValue;
                     if (moduleData.McfgList[this._meterID - 1].Mcls_Mtyp_Dvce != null)
                     {
                         if (moduleData.McfgList[this._meterID - 1].Mcls_Mtyp_PriI != null)
@@ -763,7 +763,7 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "DPCalibrationRangeHigh:", _flowCal_v5.Configuration.DPCalibrationRangeHigh));
 
                     // DP Low Flow Cutoff
-                    float dDPLowFlowCutoff = STP.FLOWCAL_INVALIDFLOAT;
+                    float dDPLowFlowCutoff = FlowCal.fNoValue;
                     if (moduleData.McfgList[this._meterID - 1].PrmM_Pift != null)
                     {
                         dDPLowFlowCutoff = (float)moduleData.McfgList[this._meterID - 1].PrmM_Pift;
@@ -773,7 +773,7 @@ namespace OBRITO
 
 
                     // Differential Pressure Transducer Range High
-                    float dDPTransducerRangeHigh = STP.FLOWCAL_INVALIDFLOAT;
+                    float dDPTransducerRangeHigh = FlowCal.fNoValue;
                     if (moduleData.McfgList[this._meterID - 1].Mcls_Mtyp_Dvce != null)
                     {
                         if (moduleData.McfgList[this._meterID - 1].Mcls_Mtyp_PriI != null)
@@ -791,56 +791,56 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "DPTransducerRangeHigh:", _flowCal_v5.Configuration.DPTransducerRangeHigh));
 
                     // SP Calibration Range High
-                    float sPCalibrationRangeHigh = STP.FLOWCAL_INVALIDFLOAT;
+                    float sPCalibrationRangeHigh = FlowCal.fNoValue;
                     if (moduleData.McfgList[this._meterID - 1].IscM_Pres_XmtH != null)
                         sPCalibrationRangeHigh = (float)moduleData.McfgList[this._meterID - 1].IscM_Pres_XmtH;
                     _flowCal_v5.Configuration.SPCalibrationRangeHigh = sPCalibrationRangeHigh;
                     this._debugWriteLine(string.Format("{0} {1}", "SPCalibrationRangeHigh:", _flowCal_v5.Configuration.SPCalibrationRangeHigh));
 
                     // SP Calibration Range Low
-                    float sPCalibrationRangeLow = STP.FLOWCAL_INVALIDFLOAT;
+                    float sPCalibrationRangeLow = FlowCal.fNoValue;
                     if (moduleData.McfgList[this._meterID - 1].IscM_Pres_XmtL != null)
                         sPCalibrationRangeLow = (float)moduleData.McfgList[this._meterID - 1].IscM_Pres_XmtL;
                     _flowCal_v5.Configuration.SPCalibrationRangeLow = sPCalibrationRangeLow;
                     this._debugWriteLine(string.Format("{0} {1}", "SPCalibrationRangeLow:", _flowCal_v5.Configuration.SPCalibrationRangeLow));
 
                     // SP Transducer Range High
-                    float sPTransducerRangeHigh = STP.FLOWCAL_INVALIDFLOAT;
+                    float sPTransducerRangeHigh = FlowCal.fNoValue;
                     if (moduleData.McfgList[this._meterID - 1].IscM_Pres_RngH != null)
                         sPTransducerRangeHigh = (float)moduleData.McfgList[this._meterID - 1].IscM_Pres_RngH;
                     _flowCal_v5.Configuration.SPTransducerRangeHigh = sPTransducerRangeHigh;
                     this._debugWriteLine(string.Format("{0} {1}", "SPTransducerRangeHigh:", _flowCal_v5.Configuration.SPTransducerRangeHigh));
 
                     // Temperature Calibration Range High
-                    float tTemperatureCalibrationRangeHigh = STP.FLOWCAL_INVALIDFLOAT;
+                    float tTemperatureCalibrationRangeHigh = FlowCal.fNoValue;
                     if (moduleData.McfgList[this._meterID - 1].IscM_Temp_XmtH != null)
                         tTemperatureCalibrationRangeHigh = (float)moduleData.McfgList[this._meterID - 1].IscM_Temp_XmtH;
                     _flowCal_v5.Configuration.TemperatureCalibrationRangeHigh = tTemperatureCalibrationRangeHigh;
                     this._debugWriteLine(string.Format("{0} {1}", "TemperatureCalibrationRangeHigh:", _flowCal_v5.Configuration.TemperatureCalibrationRangeHigh));
 
                     // Temperature Calibration Range Low
-                    float tTemperatureCalibrationRangeLow = STP.FLOWCAL_INVALIDFLOAT;
+                    float tTemperatureCalibrationRangeLow = FlowCal.fNoValue;
                     if (moduleData.McfgList[this._meterID - 1].IscM_Temp_XmtL != null)
                         tTemperatureCalibrationRangeLow = (float)moduleData.McfgList[this._meterID - 1].IscM_Temp_XmtL;
                     _flowCal_v5.Configuration.TemperatureCalibrationRangeLow = tTemperatureCalibrationRangeLow;
                     this._debugWriteLine(string.Format("{0} {1}", "TemperatureCalibrationRangeLow:", _flowCal_v5.Configuration.TemperatureCalibrationRangeLow));
 
                     // Temperature Transducer Range High
-                    float tTemperatureTransducerRangeHigh = STP.FLOWCAL_INVALIDFLOAT;
+                    float tTemperatureTransducerRangeHigh = FlowCal.fNoValue;
                     if (moduleData.McfgList[this._meterID - 1].IscM_Temp_RngH != null)
                         tTemperatureTransducerRangeHigh = (float)moduleData.McfgList[this._meterID - 1].IscM_Temp_RngH;
                     _flowCal_v5.Configuration.TemperatureTransducerRangeHigh = tTemperatureTransducerRangeHigh;
                     this._debugWriteLine(string.Format("{0} {1}", "TemperatureTransducerRangeHigh:", _flowCal_v5.Configuration.TemperatureTransducerRangeHigh));
 
                     // Temperature Transducer Range Low
-                    float tTemperatureTransducerRangeLow = STP.FLOWCAL_INVALIDFLOAT;
+                    float tTemperatureTransducerRangeLow = FlowCal.fNoValue;
                     if (moduleData.McfgList[this._meterID - 1].IscM_Temp_RngL != null)
                         tTemperatureTransducerRangeLow = (float)moduleData.McfgList[this._meterID - 1].IscM_Temp_RngL;
                     _flowCal_v5.Configuration.TemperatureTransducerRangeLow = tTemperatureTransducerRangeLow;
                     this._debugWriteLine(string.Format("{0} {1}", "TemperatureTransducerRangeLow:", _flowCal_v5.Configuration.TemperatureTransducerRangeLow));
 
                     // DP Low Alarm
-                    float dDPLowAlarm = STP.FLOWCAL_INVALIDFLOAT;
+                    float dDPLowAlarm = FlowCal.fNoValue;
                     if (moduleData.McfgList[this._meterID - 1].Mcls_Mtyp_Dvce != null)
                     {
                         if (moduleData.McfgList[this._meterID - 1].Mcls_Mtyp_PriI != null)
@@ -867,12 +867,12 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "DPLowAlarm:", _flowCal_v5.Configuration.DPLowAlarm));
 
                     // DP Backflow Alarm
-                    float dDPBackflowAlarm = STP.FLOWCAL_INVALIDFLOAT;
+                    float dDPBackflowAlarm = FlowCal.fNoValue;
                     _flowCal_v5.Configuration.DPBackflowAlarm = dDPBackflowAlarm;
                     this._debugWriteLine(string.Format("{0} {1}", "DPBackflowAlarm:", _flowCal_v5.Configuration.DPBackflowAlarm));
 
                     // DP High Alarm
-                    float dDPHighAlarm = STP.FLOWCAL_INVALIDFLOAT;
+                    float dDPHighAlarm = FlowCal.fNoValue;
                     if (moduleData.McfgList[this._meterID - 1].Mcls_Mtyp_Dvce != null)
                     {
                         if (moduleData.McfgList[this._meterID - 1].Mcls_Mtyp_PriI != null)
@@ -896,7 +896,7 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "DPHighAlarm:", _flowCal_v5.Configuration.DPHighAlarm));
 
                     // SP Low Alarm
-                    float sPLowAlarm = STP.FLOWCAL_INVALIDFLOAT;
+                    float sPLowAlarm = FlowCal.fNoValue;
                     if (moduleData.McfgList[this._meterID - 1].IscM_Pres_Opts != null)
                     {
                         if (moduleData.McfgList[this._meterID - 1].IscM_Pres_ThrL != null)
@@ -913,7 +913,7 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "SPLowAlarm:", _flowCal_v5.Configuration.SPLowAlarm));
 
                     // SP High Alarm
-                    float sPHighAlarm = STP.FLOWCAL_INVALIDFLOAT;
+                    float sPHighAlarm = FlowCal.fNoValue;
                     if (moduleData.McfgList[this._meterID - 1].IscM_Pres_Opts != null)
                     {
                         if (moduleData.McfgList[this._meterID - 1].IscM_Pres_ThrH != null)
@@ -928,7 +928,7 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "SPHighAlarm:", _flowCal_v5.Configuration.SPHighAlarm));
 
                     // Temperature Low Alarm
-                    float tTemperatureLowAlarm = STP.FLOWCAL_INVALIDFLOAT;
+                    float tTemperatureLowAlarm = FlowCal.fNoValue;
                     if (moduleData.McfgList[this._meterID - 1].IscM_Temp_Opts != null)
                     {
                         if (moduleData.McfgList[this._meterID - 1].IscM_Temp_ThrL != null)
@@ -944,7 +944,7 @@ namespace OBRITO
 
                     // Temperature High Alarm
 
-                    float tTemperatureHighAlarm = STP.FLOWCAL_INVALIDFLOAT;
+                    float tTemperatureHighAlarm = FlowCal.fNoValue;
                     if (moduleData.McfgList[this._meterID - 1].IscM_Temp_Opts != null)
                     {
                         if (moduleData.McfgList[this._meterID - 1].IscM_Temp_ThrH != null)
@@ -959,27 +959,27 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "TemperatureHighAlarm:", _flowCal_v5.Configuration.TemperatureHighAlarm));
 
                     // Fixed Factor
-                    float fFixedFactor = STP.FLOWCAL_INVALIDFLOAT;
+                    float fFixedFactor = FlowCal.fNoValue;
                     _flowCal_v5.Configuration.FixedFactor = fFixedFactor;
                     this._debugWriteLine(string.Format("{0} {1}", "FixedFactor:", _flowCal_v5.Configuration.FixedFactor));
 
 
                     // V-Cone Flowmeter Coefficient
-                    float vVConeFlowmeterCoefficient = STP.FLOWCAL_INVALIDFLOAT;
+                    float vVConeFlowmeterCoefficient = FlowCal.fNoValue;
                     _flowCal_v5.Configuration.VConeFlowmeterCoefficient = vVConeFlowmeterCoefficient;
                     this._debugWriteLine(string.Format("{0} {1}", "VConeFlowmeterCoefficient:", _flowCal_v5.Configuration.VConeFlowmeterCoefficient));
 
 
 
                     // Atmospheric Pressure
-                    float tAtmosphericPressure = STP.FLOWCAL_INVALIDFLOAT;
+                    float tAtmosphericPressure = FlowCal.fNoValue;
                     if (moduleData.Icfg.PrmI_Brps != null)
                         tAtmosphericPressure = (float)moduleData.Icfg.PrmI_Brps;
                     _flowCal_v5.Configuration.AtmosphericPressure = tAtmosphericPressure;
                     this._debugWriteLine(string.Format("{0} {1}", "AtmosphericPressure:", _flowCal_v5.Configuration.AtmosphericPressure));
 
                     // Meter Access Date Time
-                    int tMeterAccessDateTime = STP.FLOWCAL_INVALIDINT;
+                    int tMeterAccessDateTime = FlowCal.nNoValue;
                     // The configuration timestamp is converted to the export's epoch and then
                     // stored as unsigned.
                     tMeterAccessDateTime = (int)this._fn._Epoch_FlowCal(moduleData.McfgList[this._meterID - 1].McfgDateTime);
@@ -1011,7 +1011,7 @@ namespace OBRITO
                             {
                                 // Values are fixed to 10 characters, truncated or padded with
                                 // nulls.
-                                tValue = tValue.Length >= 10 ? tValue.Substring(0, 10) : tValue.PadRight(10, STP.CHR_NULL);
+                                tValue = tValue.Length >= 10 ? tValue.Substring(0, 10) : tValue.PadRight(10, FlowCal.cNoValue);
                                 _flowCal_v5.Configuration.UserDefinedFields[(int)k] = tValue;
                                 this._debugWriteLine(string.Format("{0} {1} {2}", "UserDefinedFields:", k, _flowCal_v5.Configuration.UserDefinedFields[(int)k]));
                             }
@@ -1023,7 +1023,7 @@ namespace OBRITO
                     }
 
                     // Ratio Of Specific Heats 
-                    float rRatioOfSpecificHeats = STP.FLOWCAL_INVALIDFLOAT;
+                    float rRatioOfSpecificHeats = FlowCal.fNoValue;
                     if (moduleData.ScfgList[this._meterID - 1].PrmS_IsXp != null)
                         rRatioOfSpecificHeats = (float)moduleData.ScfgList[this._meterID - 1].PrmS_IsXp;
                     _flowCal_v5.Configuration.RatioOfSpecificHeats = rRatioOfSpecificHeats;
@@ -1056,12 +1056,12 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "SampleDate:", _flowCal_v5.Configuration.SampleDate));
 
                     // Sample Type
-                    char tSampleType = STP.CHR_NULL;
+                    char tSampleType = FlowCal.cNoValue;
                     _flowCal_v5.Configuration.SampleType = tSampleType;
                     this._debugWriteLine(string.Format("{0} {1}", "SampleType:", _flowCal_v5.Configuration.SampleType));
 
                     // Heating Value
-                    float hHeatingValue = STP.FLOWCAL_INVALIDFLOAT;
+                    float hHeatingValue = FlowCal.fNoValue;
                     if (moduleData.MrslList[this._meterID - 1].HtgV != null)
                     {
                         if (moduleData.McfgList[this._meterID - 1].Mcls_Mtyp_Msys != null)
@@ -1083,14 +1083,14 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "HeatingValue:", _flowCal_v5.Configuration.HeatingValue));
 
                     // Specific Gravity
-                    float sSpecificGravity = STP.FLOWCAL_INVALIDFLOAT;
+                    float sSpecificGravity = FlowCal.fNoValue;
                     if (moduleData.ScfgList[this._meterID - 1].PrmS_DfRd != null)
                         sSpecificGravity = (float)moduleData.ScfgList[this._meterID - 1].PrmS_DfRd;
                     _flowCal_v5.Configuration.SpecificGravity = sSpecificGravity;
                     this._debugWriteLine(string.Format("{0} {1}", "SpecificGravity:", _flowCal_v5.Configuration.SpecificGravity));
 
                     // Viscosity
-                    float vViscosity = STP.FLOWCAL_INVALIDFLOAT;
+                    float vViscosity = FlowCal.fNoValue;
 
                     if (moduleData.McfgList[this._meterID - 1].Mcls_Mtyp_Dvce != null)
                     {
@@ -1109,7 +1109,7 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "Viscosity:", _flowCal_v5.Configuration.Viscosity));
 
                     // Carbon Dioxide
-                    float cCarbonDioxide = STP.FLOWCAL_INVALIDFLOAT;
+                    float cCarbonDioxide = FlowCal.fNoValue;
                     // Molf returns a mole fraction, and multiplying by 100 gives percent. For
                     // example, 0.015 gives 1.5. A null component keeps the invalid-float marker.
                     // The Molf indexes are not in field order, so each component must keep its own
@@ -1123,7 +1123,7 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "CarbonDioxide:", _flowCal_v5.Configuration.CarbonDioxide));
 
                     // Nitrogen
-                    float nNitrogen = STP.FLOWCAL_INVALIDFLOAT;
+                    float nNitrogen = FlowCal.fNoValue;
                     if ((float?)moduleData.ScazList[this._meterID - 1].Molf(1) is float TmpAcSz_MolFrac_Ni)
                     {
                         nNitrogen = (float)TmpAcSz_MolFrac_Ni;
@@ -1133,7 +1133,7 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "Nitrogen:", _flowCal_v5.Configuration.Nitrogen));
 
                     // Methane
-                    float mMethane = STP.FLOWCAL_INVALIDFLOAT;
+                    float mMethane = FlowCal.fNoValue;
                     if ((float?)moduleData.ScazList[this._meterID - 1].Molf(0) is float TmpAcSz_MolFrac_Me)
                     {
                         mMethane = (float)TmpAcSz_MolFrac_Me;
@@ -1143,7 +1143,7 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "Methane:", _flowCal_v5.Configuration.Methane));
 
                     // Ethane
-                    float eEthane = STP.FLOWCAL_INVALIDFLOAT;
+                    float eEthane = FlowCal.fNoValue;
                     if ((float?)moduleData.ScazList[this._meterID - 1].Molf(3) is float TmpAcSz_MolFrac_Et)
                     {
                         eEthane = (float)TmpAcSz_MolFrac_Et;
@@ -1153,7 +1153,7 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "Ethane:", _flowCal_v5.Configuration.Ethane));
 
                     // Propane
-                    float pPropane = STP.FLOWCAL_INVALIDFLOAT;
+                    float pPropane = FlowCal.fNoValue;
                     if ((float?)moduleData.ScazList[this._meterID - 1].Molf(4) is float TmpAcSz_MolFrac_Pr)
                     {
                         pPropane = (float)TmpAcSz_MolFrac_Pr;
@@ -1163,7 +1163,7 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "Propane:", _flowCal_v5.Configuration.Propane));
 
                     // IsoButane
-                    float iIsoButane = STP.FLOWCAL_INVALIDFLOAT;
+                    float iIsoButane = FlowCal.fNoValue;
                     if ((float?)moduleData.ScazList[this._meterID - 1].Molf(10) is float TmpAcSz_MolFrac_Ius)
                     {
                         iIsoButane = (float)TmpAcSz_MolFrac_Ius;
@@ -1173,7 +1173,7 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "IsoButane:", _flowCal_v5.Configuration.IsoButane));
 
                     // Butane
-                    float bButane = STP.FLOWCAL_INVALIDFLOAT;
+                    float bButane = FlowCal.fNoValue;
                     if ((float?)moduleData.ScazList[this._meterID - 1].Molf(11) is float TmpAcSz_MolFrac_Bu)
                     {
                         bButane = (float)TmpAcSz_MolFrac_Bu;
@@ -1183,7 +1183,7 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "Butane:", _flowCal_v5.Configuration.Butane));
 
                     // IsoPentane
-                    float iIsoPentane = STP.FLOWCAL_INVALIDFLOAT;
+                    float iIsoPentane = FlowCal.fNoValue;
                     if ((float?)moduleData.ScazList[this._meterID - 1].Molf(12) is float TmpAcSz_MolFrac_Ips)
                     {
                         iIsoPentane = (float)TmpAcSz_MolFrac_Ips;
@@ -1193,7 +1193,7 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "IsoPentane:", _flowCal_v5.Configuration.IsoPentane));
 
                     // Pentane
-                    float pPentane = STP.FLOWCAL_INVALIDFLOAT;
+                    float pPentane = FlowCal.fNoValue;
                     if ((float?)moduleData.ScazList[this._meterID - 1].Molf(13) is float TmpAcSz_MolFrac_Pnt)
                     {
                         pPentane = (float)TmpAcSz_MolFrac_Pnt;
@@ -1203,7 +1203,7 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "Pentane:", _flowCal_v5.Configuration.Pentane));
 
                     // NeoPentane
-                    float nNeoPentane = STP.FLOWCAL_INVALIDFLOAT;
+                    float nNeoPentane = FlowCal.fNoValue;
                     if ((float?)moduleData.ScazList[this._meterID - 1].Molf(21) is float TmpAcSz_MolFrac_Cg)
                     {
                         nNeoPentane = (float)TmpAcSz_MolFrac_Cg;
@@ -1229,7 +1229,7 @@ namespace OBRITO
                     }
                     if (bHexanePlus)
                     {
-                        float hHexane = STP.FLOWCAL_INVALIDFLOAT;
+                        float hHexane = FlowCal.fNoValue;
                         if ((float?)moduleData.ScazList[this._meterID - 1].Molf(31) is float TmpAcSz_MolFrac_Xhx)
                         {
                             hHexane = (float)TmpAcSz_MolFrac_Xhx;
@@ -1238,15 +1238,15 @@ namespace OBRITO
                         _flowCal_v5.Configuration.Hexane = hHexane;
                         // The heavier components are marked invalid rather than zero, so they read
                         // as absent, not as 0 percent.
-                        _flowCal_v5.Configuration.Heptane = STP.FLOWCAL_INVALIDFLOAT;
-                        _flowCal_v5.Configuration.Octane = STP.FLOWCAL_INVALIDFLOAT;
-                        _flowCal_v5.Configuration.Nonane = STP.FLOWCAL_INVALIDFLOAT;
-                        _flowCal_v5.Configuration.Decane = STP.FLOWCAL_INVALIDFLOAT;
+                        _flowCal_v5.Configuration.Heptane = FlowCal.fNoValue;
+                        _flowCal_v5.Configuration.Octane = FlowCal.fNoValue;
+                        _flowCal_v5.Configuration.Nonane = FlowCal.fNoValue;
+                        _flowCal_v5.Configuration.Decane = FlowCal.fNoValue;
                     }
                     else
                     {
                         // Hexane
-                        float hHexane = STP.FLOWCAL_INVALIDFLOAT;
+                        float hHexane = FlowCal.fNoValue;
                         if ((float?)moduleData.ScazList[this._meterID - 1].Molf(14) is float TmpAcSz_MolFrac_Hx)
                         {
                             hHexane = (float)TmpAcSz_MolFrac_Hx;
@@ -1256,7 +1256,7 @@ namespace OBRITO
                         this._debugWriteLine(string.Format("{0} {1}", "Hexane:", _flowCal_v5.Configuration.Hexane));
 
                         // Heptane
-                        float hHeptane = STP.FLOWCAL_INVALIDFLOAT;
+                        float hHeptane = FlowCal.fNoValue;
                         if ((float?)moduleData.ScazList[this._meterID - 1].Molf(15) is float TmpAcSz_MolFrac_Hp)
                         {
                             hHeptane = (float)TmpAcSz_MolFrac_Hp;
@@ -1266,7 +1266,7 @@ namespace OBRITO
                         this._debugWriteLine(string.Format("{0} {1}", "Heptane:", _flowCal_v5.Configuration.Heptane));
 
                         // Octane
-                        float oOctane = STP.FLOWCAL_INVALIDFLOAT;
+                        float oOctane = FlowCal.fNoValue;
                         if ((float?)moduleData.ScazList[this._meterID - 1].Molf(16) is float TmpAcSz_MolFrac_Oct)
                         {
                             oOctane = (float)TmpAcSz_MolFrac_Oct;
@@ -1276,7 +1276,7 @@ namespace OBRITO
                         this._debugWriteLine(string.Format("{0} {1}", "Octane:", _flowCal_v5.Configuration.Octane));
 
                         // Nonane
-                        float nNonane = STP.FLOWCAL_INVALIDFLOAT;
+                        float nNonane = FlowCal.fNoValue;
                         if ((float?)moduleData.ScazList[this._meterID - 1].Molf(17) is float TmpAcSz_MolFrac_Nan)
                         {
                             nNonane = (float)TmpAcSz_MolFrac_Nan;
@@ -1286,7 +1286,7 @@ namespace OBRITO
                         this._debugWriteLine(string.Format("{0} {1}", "Nonane:", _flowCal_v5.Configuration.Nonane));
 
                         // Decane
-                        float dDecane = STP.FLOWCAL_INVALIDFLOAT;
+                        float dDecane = FlowCal.fNoValue;
                         if ((float?)moduleData.ScazList[this._meterID - 1].Molf(18) is float TmpAcSz_MolFrac_Dda)
                         {
                             dDecane = (float)TmpAcSz_MolFrac_Dda;
@@ -1297,7 +1297,7 @@ namespace OBRITO
                     }
 
                     // Oxygen
-                    float oOxygen = STP.FLOWCAL_INVALIDFLOAT;
+                    float oOxygen = FlowCal.fNoValue;
                     if ((float?)moduleData.ScazList[this._meterID - 1].Molf(9) is float TmpAcSz_MolFrac_Ox)
                     {
                         oOxygen = (float)TmpAcSz_MolFrac_Ox;
@@ -1307,7 +1307,7 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "Oxygen:", _flowCal_v5.Configuration.Oxygen));
 
                     // Water
-                    float wWater = STP.FLOWCAL_INVALIDFLOAT;
+                    float wWater = FlowCal.fNoValue;
                     if ((float?)moduleData.ScazList[this._meterID - 1].Molf(5) is float TmpAcSz_MolFrac_Wt)
                     {
                         wWater = (float)TmpAcSz_MolFrac_Wt;
@@ -1317,7 +1317,7 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "Water:", _flowCal_v5.Configuration.Water));
 
                     // Hydrogen Sulfide
-                    float hHydrogenSulfide = STP.FLOWCAL_INVALIDFLOAT;
+                    float hHydrogenSulfide = FlowCal.fNoValue;
                     if ((float?)moduleData.ScazList[this._meterID - 1].Molf(6) is float TmpAcSz_MolFrac_HS)
                     {
                         hHydrogenSulfide = (float)TmpAcSz_MolFrac_HS;
@@ -1328,7 +1328,7 @@ namespace OBRITO
 
 
                     // Helium
-                    float hHelium = STP.FLOWCAL_INVALIDFLOAT;
+                    float hHelium = FlowCal.fNoValue;
                     if ((float?)moduleData.ScazList[this._meterID - 1].Molf(19) is float TmpAcSz_MolFrac_He)
                     {
                         hHelium = (float)TmpAcSz_MolFrac_He;
@@ -1338,7 +1338,7 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "Helium:", _flowCal_v5.Configuration.Helium));
 
                     // Hydrogen
-                    float hHydrogen = STP.FLOWCAL_INVALIDFLOAT;
+                    float hHydrogen = FlowCal.fNoValue;
                     if ((float?)moduleData.ScazList[this._meterID - 1].Molf(7) is float TmpAcSz_MolFrac_Hydrogen)
                     {
                         hHydrogen = (float)TmpAcSz_MolFrac_Hydrogen;
@@ -1348,7 +1348,7 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "Hydrogen:", _flowCal_v5.Configuration.Hydrogen));
 
                     // Carbon Monoxide
-                    float cCarbonMonoxide = STP.FLOWCAL_INVALIDFLOAT;
+                    float cCarbonMonoxide = FlowCal.fNoValue;
                     if ((float?)moduleData.ScazList[this._meterID - 1].Molf(8) is float TmpAcSz_MolFrac_CarbMon)
                     {
                         cCarbonMonoxide = (float)TmpAcSz_MolFrac_CarbMon;
@@ -1358,7 +1358,7 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "CarbonMonoxide:", _flowCal_v5.Configuration.CarbonMonoxide));
 
                     //Argon
-                    float aArgon = STP.FLOWCAL_INVALIDFLOAT;
+                    float aArgon = FlowCal.fNoValue;
                     if ((float?)moduleData.ScazList[this._meterID - 1].Molf(20) is float TmpAcSz_MolFrac_Arg)
                     {
                         aArgon = (float)TmpAcSz_MolFrac_Arg;
@@ -1368,24 +1368,24 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "Argon:", _flowCal_v5.Configuration.Argon));
 
                     // Accumulated Volume
-                    float aAccumulatedVolume = STP.FLOWCAL_INVALIDFLOAT;
+                    float aAccumulatedVolume = FlowCal.fNoValue;
                     _flowCal_v5.Configuration.AccumulatedVolume = aAccumulatedVolume;
                     this._debugWriteLine(string.Format("{0} {1}", "AccumulatedVolume:", _flowCal_v5.Configuration.AccumulatedVolume));
 
 
                     // Extensions Used
-                    Int16 eExtensionsUsed = STP.FLOWCAL_INVALIDSHORT;
+                    Int16 eExtensionsUsed = FlowCal.sNoValue;
                     eExtensionsUsed = 0;
                     _flowCal_v5.Configuration.ExtensionsUsed = eExtensionsUsed;
                     this._debugWriteLine(string.Format("{0} {1}", "ExtensionsUsed:", _flowCal_v5.Configuration.ExtensionsUsed));
 
                     // Pipe Length
-                    float pPipeLength = STP.FLOWCAL_INVALIDFLOAT;
+                    float pPipeLength = FlowCal.fNoValue;
                     _flowCal_v5.Configuration.PipeLength = pPipeLength;
                     this._debugWriteLine(string.Format("{0} {1}", "PipeLength:", _flowCal_v5.Configuration.PipeLength));
 
                     // Differential Pressure Calibration Range Low
-                    float dDPCalibrationRangeLow = STP.FLOWCAL_INVALIDFLOAT;
+                    float dDPCalibrationRangeLow = FlowCal.fNoValue;
                     if (moduleData.McfgList[this._meterID - 1].Mcls_Mtyp_Dvce != null)
                     {
                         if (moduleData.McfgList[this._meterID - 1].Mcls_Mtyp_PriI != null)
@@ -1403,11 +1403,11 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "DPCalibrationRangeLow:", _flowCal_v5.Configuration.DPCalibrationRangeLow));
 
                     // Flowing Pressure Effect
-                    float fFlowingPressureEffect = STP.FLOWCAL_INVALIDFLOAT;
-                    float cCalibrationPressure = STP.FLOWCAL_INVALIDFLOAT;
-                    char fFlowingPressureCorrectionEnabled = STP.CHR_NULL;
-                    char nMeterFactorCurveType = STP.CHR_NULL;
-                    char kKFactorCurveType = STP.CHR_NULL;
+                    float fFlowingPressureEffect = FlowCal.fNoValue;
+                    float cCalibrationPressure = FlowCal.fNoValue;
+                    char fFlowingPressureCorrectionEnabled = FlowCal.cNoValue;
+                    char nMeterFactorCurveType = FlowCal.cNoValue;
+                    char kKFactorCurveType = FlowCal.cNoValue;
 
                     _flowCal_v5.Configuration.FlowingPressureEffect = fFlowingPressureEffect;
                     this._debugWriteLine(string.Format("{0} {1}", "FlowingPressureEffect:", _flowCal_v5.Configuration.FlowingPressureEffect));
@@ -1425,22 +1425,22 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "KFactorCurveType:", _flowCal_v5.Configuration.KFactorCurveType));
 
                     // HasRTD
-                    char hHasRTD = STP.CHR_NULL;
+                    char hHasRTD = FlowCal.cNoValue;
                     _flowCal_v5.Configuration.HasRTD = hHasRTD;
                     this._debugWriteLine(string.Format("{0} {1}", "HasRTD:", _flowCal_v5.Configuration.HasRTD));
 
                     // Use RTD
-                    char uUseRTD = STP.CHR_NULL;
+                    char uUseRTD = FlowCal.cNoValue;
                     _flowCal_v5.Configuration.UseRTD = uUseRTD;
                     this._debugWriteLine(string.Format("{0} {1}", "UseRTD:", _flowCal_v5.Configuration.UseRTD));
 
                     // Full Well Stream Factor
-                    float fFullWellStreamFactor = STP.FLOWCAL_INVALIDFLOAT;
+                    float fFullWellStreamFactor = FlowCal.fNoValue;
                     _flowCal_v5.Configuration.FullWellStreamFactor = fFullWellStreamFactor;
                     this._debugWriteLine(string.Format("{0} {1}", "FullWellStreamFactor:", _flowCal_v5.Configuration.FullWellStreamFactor));
 
                     // Data Resolution
-                    int dDataResolution = STP.FLOWCAL_INVALIDINT;
+                    int dDataResolution = FlowCal.nNoValue;
                     if (this._fn.BIT(exportData, 3))
                         dDataResolution = (int)'H'; // Hourly
                     // Daily is checked second, so it wins when both bits are set.
@@ -1450,48 +1450,48 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "DataResolution:", _flowCal_v5.Configuration.DataResolution));
 
                     // Rotation - For Positive Displacement Meter
-                    int rRotation = STP.FLOWCAL_INVALIDINT;
+                    int rRotation = FlowCal.nNoValue;
                     _flowCal_v5.Configuration.Rotation = rRotation;
                     this._debugWriteLine(string.Format("{0} {1}", "Rotation:", _flowCal_v5.Configuration.Rotation));
 
                     // ChartEFM Indicator
-                    char cChartEFMIndicator = STP.CHR_NULL;
+                    char cChartEFMIndicator = FlowCal.cNoValue;
                     // Always 'E' (electronic flow meter).
                     cChartEFMIndicator = 'E'; // Electronic flow meter
                     _flowCal_v5.Configuration.ChartEFMIndicator = cChartEFMIndicator;
                     this._debugWriteLine(string.Format("{0} {1}", "ChartEFMIndicator:", _flowCal_v5.Configuration.ChartEFMIndicator));
 
                     // Unused101
-                    string uUnused101 = string.Empty.PadRight(15, STP.CHR_NULL);
+                    string uUnused101 = string.Empty.PadRight(15, FlowCal.cNoValue);
                     _flowCal_v5.Configuration.Unused101 = uUnused101;
                     this._debugWriteLine(string.Format("{0} {1}", "Unused101:", _flowCal_v5.Configuration.Unused101));
 
                     // Units
-                    char uUnitForTemperatureBase = STP.CHR_NULL;
+                    char uUnitForTemperatureBase = FlowCal.cNoValue;
 
-                    char uUnitForDifferentialPressure = STP.CHR_NULL;
+                    char uUnitForDifferentialPressure = FlowCal.cNoValue;
 
-                    char uUnitForStaticPressure = STP.CHR_NULL;
+                    char uUnitForStaticPressure = FlowCal.cNoValue;
 
-                    char uUnitForTemperature = STP.CHR_NULL;
+                    char uUnitForTemperature = FlowCal.cNoValue;
 
-                    char uUnitForExtension = STP.CHR_NULL;
-                    char uUnitForCPrime = STP.CHR_NULL;
-                    char uUnitForUncorrectedVolume = STP.CHR_NULL;
-                    char uUnitForCorrectedVolume = STP.CHR_NULL;
-                    char uUnitForEnergy = STP.CHR_NULL;
-                    char uUnitForPressureBase = STP.CHR_NULL;
-                    char uUnitForAtmosphericPressure = STP.CHR_NULL;
-                    char uUnitForKFactor = STP.CHR_NULL;
-                    char uUnitForOrificeReferenceTemperature = STP.CHR_NULL;
-                    char uUnitForPipeReferenceTemperature = STP.CHR_NULL;
-                    char uUnitForOrificeDiameter = STP.CHR_NULL;
-                    char uUnitForPipeDiameter = STP.CHR_NULL;
-                    char uUnitForHeatingValue = STP.CHR_NULL;
-                    char uUnitForViscosity = STP.CHR_NULL;
-                    char uUnitForMassKFactor = STP.CHR_NULL;
-                    char uUnitForMassHeatingValue = STP.CHR_NULL;
-                    char uUnitForPipeLength = STP.CHR_NULL;
+                    char uUnitForExtension = FlowCal.cNoValue;
+                    char uUnitForCPrime = FlowCal.cNoValue;
+                    char uUnitForUncorrectedVolume = FlowCal.cNoValue;
+                    char uUnitForCorrectedVolume = FlowCal.cNoValue;
+                    char uUnitForEnergy = FlowCal.cNoValue;
+                    char uUnitForPressureBase = FlowCal.cNoValue;
+                    char uUnitForAtmosphericPressure = FlowCal.cNoValue;
+                    char uUnitForKFactor = FlowCal.cNoValue;
+                    char uUnitForOrificeReferenceTemperature = FlowCal.cNoValue;
+                    char uUnitForPipeReferenceTemperature = FlowCal.cNoValue;
+                    char uUnitForOrificeDiameter = FlowCal.cNoValue;
+                    char uUnitForPipeDiameter = FlowCal.cNoValue;
+                    char uUnitForHeatingValue = FlowCal.cNoValue;
+                    char uUnitForViscosity = FlowCal.cNoValue;
+                    char uUnitForMassKFactor = FlowCal.cNoValue;
+                    char uUnitForMassHeatingValue = FlowCal.cNoValue;
+                    char uUnitForPipeLength = FlowCal.cNoValue;
 
                     // All unit letters stay null unless Msys, UnCf_Vl_Ac, UnCf_Pi_Un, UnCf_Ms_Fr
                     // and Iopt_BrpU are all non-null. UnCf_Ms_Fr is only checked, never read.
@@ -1786,12 +1786,12 @@ namespace OBRITO
                     this._debugWriteLine(string.Format("{0} {1}", "UnitForPipeLength:", _flowCal_v5.Configuration.UnitForPipeLength));
 
                     // Unused124
-                    string uUnused124 = string.Empty.PadRight(105, STP.CHR_NULL);
+                    string uUnused124 = string.Empty.PadRight(105, FlowCal.cNoValue);
                     _flowCal_v5.Configuration.Unused124 = uUnused124;
                     this._debugWriteLine(string.Format("{0} {1}", "Unused124:", _flowCal_v5.Configuration.Unused124));
 
                     // Factor Fws
-                    char fFactorFws = STP.CHR_NULL;
+                    char fFactorFws = FlowCal.cNoValue;
                     _flowCal_v5.Configuration.FactorFws = fFactorFws;
                     this._debugWriteLine(string.Format("{0} {1}", "FactorFws:", _flowCal_v5.Configuration.FactorFws));
 
@@ -1803,15 +1803,15 @@ namespace OBRITO
 
                 // Events
                 int tRecordStartIndex = tRet;
-                int tStartTime = STP.FLOWCAL_INVALIDINT;
-                int tEndTime = STP.FLOWCAL_INVALIDINT;
+                int tStartTime = FlowCal.nNoValue;
+                int tEndTime = FlowCal.nNoValue;
 
                 if (this._fn.BIT(exportData, (byte)1))
                 {
                     foreach (EventFact tEventFact in moduleData.EventFactList)
                     {
                         List<FlowCal_Event> tEvents;
-                        if (this.FlowCal_Event_Records(FlowCal.eSupportedVersions.V5, moduleData, tEventFact, exportConfiguration.ExportEventDetails, this._meterID, out tEvents))
+                        if (this.FlowCal_Event_Records(FlowCal.eSupportedVersions.Version_5, moduleData, tEventFact, exportConfiguration.ExportEventDetails, this._meterID, out tEvents))
                         {
                             foreach (FlowCal_Event tEvent in tEvents)
                             {
@@ -1820,7 +1820,7 @@ namespace OBRITO
                                 // alarms and history records, so the terminator's time range
                                 // covers every exported record of any kind. The invalid-int marker
                                 // means "not yet set".
-                                if (STP.FLOWCAL_INVALIDINT == tStartTime)
+                                if (FlowCal.nNoValue == tStartTime)
                                 {
                                     tStartTime = (int)tEventTimeStamp;
                                 }
@@ -1828,7 +1828,7 @@ namespace OBRITO
                                 {
                                     tStartTime = (int)tEventTimeStamp;
                                 }
-                                if (STP.FLOWCAL_INVALIDINT == tEndTime)
+                                if (FlowCal.nNoValue == tEndTime)
                                 {
                                     tEndTime = (int)tEventTimeStamp;
                                 }
@@ -1858,7 +1858,7 @@ namespace OBRITO
                 }
                 // The start offset is only meaningful when at least one event was added. Otherwise
                 // the invalid-int marker is written, even though `tRet` did not move.
-                int iWhichEventStart = _flowCal_v5.Events.Count > 0 ? tRecordStartIndex : STP.FLOWCAL_INVALIDINT;
+                int iWhichEventStart = _flowCal_v5.Events.Count > 0 ? tRecordStartIndex : FlowCal.nNoValue;
 
                 // Alarms
                 int tAlarmRecordStartIndex = tRet;
@@ -1867,12 +1867,12 @@ namespace OBRITO
                     foreach (AlarmFact tAlarmFact in moduleData.AlarmFactList)
                     {
                         List<FlowCal_Alarm> tAlarms;
-                        if (this.FlowCal_Alarm_Records(FlowCal.eSupportedVersions.V5, moduleData, tAlarmFact, exportConfiguration.ExportAlarmDetails, this._meterID, out tAlarms))
+                        if (this.FlowCal_Alarm_Records(FlowCal.eSupportedVersions.Version_5, moduleData, tAlarmFact, exportConfiguration.ExportAlarmDetails, this._meterID, out tAlarms))
                         {
                             foreach (FlowCal_Alarm tAlarm in tAlarms)
                             {
                                 uint tAlarmTimeStamp = tAlarm.TimeStamp;
-                                if (STP.FLOWCAL_INVALIDINT == tStartTime)
+                                if (FlowCal.nNoValue == tStartTime)
                                 {
                                     tStartTime = (int)tAlarmTimeStamp;
                                 }
@@ -1880,7 +1880,7 @@ namespace OBRITO
                                 {
                                     tStartTime = (int)tAlarmTimeStamp;
                                 }
-                                if (STP.FLOWCAL_INVALIDINT == tEndTime)
+                                if (FlowCal.nNoValue == tEndTime)
                                 {
                                     tEndTime = (int)tAlarmTimeStamp;
                                 }
@@ -1905,7 +1905,7 @@ namespace OBRITO
                 }
                 // As with events, an empty alarm list gets the invalid-int marker instead of an
                 // offset.
-                int iWhichAlarmStart = _flowCal_v5.Alarms.Count > 0 ? tAlarmRecordStartIndex : STP.FLOWCAL_INVALIDINT;
+                int iWhichAlarmStart = _flowCal_v5.Alarms.Count > 0 ? tAlarmRecordStartIndex : FlowCal.nNoValue;
 
                 // History
                 int tFlowRecordStartIndex = tRet;
@@ -1999,7 +1999,7 @@ namespace OBRITO
                             // `tTimeStamp` is never reused from an earlier record.
                             if (true == bRet)
                             {
-                                if (STP.FLOWCAL_INVALIDINT == tStartTime)
+                                if (FlowCal.nNoValue == tStartTime)
                                 {
                                     tStartTime = (int)tTimeStamp;
                                 }
@@ -2007,7 +2007,7 @@ namespace OBRITO
                                 {
                                     tStartTime = (int)tTimeStamp;
                                 }
-                                if (STP.FLOWCAL_INVALIDINT == tEndTime)
+                                if (FlowCal.nNoValue == tEndTime)
                                 {
                                     tEndTime = (int)tTimeStamp;
                                 }
@@ -2096,7 +2096,7 @@ namespace OBRITO
 
                             if (true == bRet)
                             {
-                                if (STP.FLOWCAL_INVALIDINT == tStartTime)
+                                if (FlowCal.nNoValue == tStartTime)
                                 {
                                     tStartTime = (int)tTimeStamp;
                                 }
@@ -2104,7 +2104,7 @@ namespace OBRITO
                                 {
                                     tStartTime = (int)tTimeStamp;
                                 }
-                                if (STP.FLOWCAL_INVALIDINT == tEndTime)
+                                if (FlowCal.nNoValue == tEndTime)
                                 {
                                     tEndTime = (int)tTimeStamp;
                                 }
@@ -2118,7 +2118,7 @@ namespace OBRITO
                 }
                 // The history offset stays invalid when nothing was exported, even if bit 3 or 4
                 // was set.
-                int tHistoryStart = STP.FLOWCAL_INVALIDINT;
+                int tHistoryStart = FlowCal.nNoValue;
                 // The history start offset is written only when at least one record was added.
                 // Otherwise the invalid-int marker is used.
                 if ((int)tUnsent > 0)
@@ -2129,26 +2129,26 @@ namespace OBRITO
                 string tVerifier = "FLOWCAL";
                 // "FLOWCAL" has 7 characters, so it is padded with one null character to fill the
                 // 8-character verifier.
-                tVerifier = tVerifier.Length >= 8 ? tVerifier.Substring(0, 8) : tVerifier.PadRight(8, STP.CHR_NULL);
+                tVerifier = tVerifier.Length >= 8 ? tVerifier.Substring(0, 8) : tVerifier.PadRight(8, FlowCal.cNoValue);
                 _flowCal_v5.Terminator.Verifier = tVerifier;
 
-                int tEventCount = STP.FLOWCAL_INVALIDINT;
+                int tEventCount = FlowCal.nNoValue;
                 tEventCount = _flowCal_v5.Events.Count();
                 _flowCal_v5.Terminator.EventCount = tEventCount;
 
-                int tEventStart = STP.FLOWCAL_INVALIDINT;
+                int tEventStart = FlowCal.nNoValue;
                 tEventStart = iWhichEventStart;
                 _flowCal_v5.Terminator.EventStart = tEventStart;
 
-                int tAlarmCount = STP.FLOWCAL_INVALIDINT;
+                int tAlarmCount = FlowCal.nNoValue;
                 tAlarmCount = _flowCal_v5.Alarms.Count();
                 _flowCal_v5.Terminator.AlarmCount = tAlarmCount;
 
-                int tAlarmStart = STP.FLOWCAL_INVALIDINT;
+                int tAlarmStart = FlowCal.nNoValue;
                 tAlarmStart = iWhichAlarmStart;
                 _flowCal_v5.Terminator.AlarmStart = tAlarmStart;
 
-                int tHistoryCount = STP.FLOWCAL_INVALIDINT;
+                int tHistoryCount = FlowCal.nNoValue;
                 // The count is taken from the type 4 list, which is the only list filled while
                 // `iType` is 4.
                 tHistoryCount = _flowCal_v5.History.HistoryType4Records.Count();
@@ -2156,11 +2156,11 @@ namespace OBRITO
 
                 _flowCal_v5.Terminator.HistoryStart = tHistoryStart;
 
-                int tStartTine = STP.FLOWCAL_INVALIDINT;
+                int tStartTine = FlowCal.nNoValue;
                 tStartTine = tStartTime;
                 _flowCal_v5.Terminator.StartTime = tStartTine;
 
-                int tEndTone = STP.FLOWCAL_INVALIDINT;
+                int tEndTone = FlowCal.nNoValue;
                 tEndTone = tEndTime;
                 _flowCal_v5.Terminator.EndTime = tEndTone;
 
@@ -2183,11 +2183,11 @@ namespace OBRITO
                 {
                     tFlag = tFlag + tFlags[iFlags];
                 }
-                _flowCal_v5.Terminator.Flags = tFlag.PadRight(8, STP.CHR_NULL);
+                _flowCal_v5.Terminator.Flags = tFlag.PadRight(8, FlowCal.cNoValue);
 
 
-                _flowCal_v5.Terminator.Timezone = STP.FLOWCAL_INVALIDSHORT;
-                _flowCal_v5.Terminator.BaseDate = STP.FLOWCAL_INVALIDSHORT;
+                _flowCal_v5.Terminator.Timezone = FlowCal.sNoValue;
+                _flowCal_v5.Terminator.BaseDate = FlowCal.sNoValue;
                 // The history size and mask are written as 0, and the timezone and base date as
                 // the invalid-short marker, whatever the data is.
                 _flowCal_v5.Terminator.HistorySize = 0;
@@ -2201,7 +2201,7 @@ namespace OBRITO
                 // Both reserved terminator integers get the invalid-int marker.
                 for (int iUnused12 = 0; iUnused12 < 2; iUnused12++)
                 {
-                    _flowCal_v5.Terminator.Unused12[iUnused12] = STP.FLOWCAL_INVALIDINT;
+                    _flowCal_v5.Terminator.Unused12[iUnused12] = FlowCal.nNoValue;
                 }
 
                 bRet = true;

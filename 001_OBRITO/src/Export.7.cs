@@ -54,7 +54,7 @@ namespace OBRITO
 
                //Accumulation duration.
                int nDuration = -32000;
-               if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily)
+               if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                {
                    Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Durn", out nDuration);
                }
@@ -67,13 +67,13 @@ namespace OBRITO
                    // When the archive carries no duration, it falls back to one full period: 86400
                    // seconds for a daily record and 3600 for an hourly one. Flowing time gets no
                    // such fallback.
-                   nDuration = (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily) ? 86400 : 3600;
+                   nDuration = (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily) ? 86400 : 3600;
                }
                newFlowCalHistoryGasType.Duration = nDuration;
 
                //Flowing time.
                int nFlowTime = -32000;
-               if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily)
+               if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                {
                    Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Flsc", out nFlowTime);
                }
@@ -107,7 +107,7 @@ namespace OBRITO
                    if (newMcfg.Mcls_Mtyp_PriI == false)
                    {
                        string sPlsK = string.Empty;
-                       if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.Daily)
+                       if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                        {
                            sPlsK = "Macm.PlsK.Dy";
                        }

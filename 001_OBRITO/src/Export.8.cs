@@ -2,28 +2,12 @@ using System;
 using System.Data;
 using OBRITO;
 using GallaTia;
-using AFCMailer;
 using WELBERIA;
-using AGACDotNET;
 using System.Reflection;
-using AFCDS;
 using System.Data.SqlClient;
 using System.Data.Odbc;
 using AFCEmail;
 using System.Net.NetworkInformation;
-using ATL.AGA3;
-using ATL.AGA5;
-using ATL.AGA8;
-using ATL.AGA8Detail;
-using ATL.ATLConstants;
-using ATL.ATLErrHandler;
-using ATL.ATLTypes;
-using ATL.ATLUtilities;
-using ATL.GERG2004;
-using ATL.GERG2008;
-using ATL.ISO6976;
-using ATL.ISO12213;
-using ATL.SGERG;
 using System.Net.Mail;
             //convert the data sctructure to archive structure of Flowcal
 namespace OBRITO
@@ -71,7 +55,7 @@ namespace OBRITO
                 // Daily facts read the day-archive tag and every other archive type reads the
                 // hour-archive tag. This same daily/hourly split is repeated for flow time and
                 // pulses.
-                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.AGA7_Daily)
+                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                 {
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Durn", out nDuration);
                 }
@@ -84,7 +68,7 @@ namespace OBRITO
                 // Duration is therefore never exported as -32000.
                 if (nDuration == -32000)
                 {
-                    nDuration = (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.AGA7_Daily ? 86400 : 3600);
+                    nDuration = (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily ? 86400 : 3600);
                 }
                 newFlowCalHistoryGasType.Duration = nDuration;
                 /****************************************************/
@@ -99,7 +83,7 @@ namespace OBRITO
                 int nFlowTime = -32000;
                 // Flow time has no nominal fallback, unlike duration. It may stay -32000, and the
                 // pulse calculation below checks for that.
-                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.AGA7_Daily)
+                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                 {
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Flsc", out nFlowTime);
                 }
@@ -140,7 +124,7 @@ namespace OBRITO
                     if (newMcfg.Mcls_Mtyp_PriI == false)
                     {
                         string sPulsesTag = string.Empty;
-                        if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.AGA7_Daily)
+                        if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                         {
                             sPulsesTag = "Macm.PlsK.Dy";
                         }

@@ -48,7 +48,7 @@ namespace OBRITO
                 57  double                                                MassIndexStart;             Item_v7_HistoryLiquidType11_MassIndexStart;
                 58  double                                                MassIndexEnd;               Item_v7_HistoryLiquidType11_MassIndexEnd;
          */
-        private bool FlowCal_FlowDataHistory(bool bSwapW, GallaTia.MdVf newMdVf, GallaTia.Mcfg newMcfg, GallaTia.Scfg newScfg, GallaTia.RkCf newArchiveConfiguration, ArchiveFact newArchiveFact, ExportDataMap exportDataMap, out GallaTia.FlowCal_v7_HistoryLiquidType11 newFlowCalHistoryLiquidType)
+        private bool FlowCal_FlowDataHistory(bool bSwapW, MdVf newMdVf, Mcfg newMcfg, Scfg newScfg, RkCf newArchiveConfiguration, ArchiveFact newArchiveFact, ExportDataMap exportDataMap, out GallaTia.FlowCal_v7_HistoryLiquidType11 newFlowCalHistoryLiquidType)
         {
             // Returns true once every field has been filled, even when individual values fell back
             // to placeholders. Any exception returns false, and the out record may then be only
@@ -71,7 +71,7 @@ namespace OBRITO
 
                 int iDuration = -32000;
                 // Every archive type other than Daily reads the hourly tag.
-                if (newArchiveFact.ArchiveType == GallaTia.RkCf.eTyK.Daily)
+                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                 {
                     this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Durn", out iDuration);
                 }
@@ -84,12 +84,12 @@ namespace OBRITO
                 // has no such fallback and keeps its placeholder.
                 if (iDuration == -32000)
                 {
-                    iDuration = (newArchiveFact.ArchiveType == GallaTia.RkCf.eTyK.Daily ? 86400 : 3600);
+                    iDuration = (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily ? 86400 : 3600);
                 }
                 newFlowCalHistoryLiquidType.Duration = iDuration;
 
                 int iFlowTime = -32000;
-                if (newArchiveFact.ArchiveType == GallaTia.RkCf.eTyK.Daily)
+                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                 {
                     this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Flsc", out iFlowTime);
                 }

@@ -1,4 +1,3 @@
-using VELDANIAEmail;
 using System;
 using System.IO;
 using System.Data.SqlClient;

@@ -1,7 +1,7 @@
 using System;
 using WELBERIA;
 using System.Diagnostics;
-using ConfigurationEnumerations;
+using static OBRITO.ConfigurationEnumerations;
 
 namespace OBRITO
 {

@@ -5,7 +5,7 @@ using System.Data;
 using WELBERIA;
 
 using GallaTia;
-using ConfigurationEnumerations;
+using static OBRITO.ConfigurationEnumerations;
 
 namespace OBRITO
 {

@@ -1,5 +1,4 @@
 using WELBERIA;
-using VELDANIAEmail;
 
 using System.DirectoryServices;
 using System.Net.Sockets;

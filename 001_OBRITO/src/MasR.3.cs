@@ -1,10 +1,5 @@
 using WELBERIA;
 
-using WELBERIA.Livedb;
-using WELBERIA.Livedb.AFCRstInfo;
-using WELBERIA.Livedb.MasInfo;
-using OBRITO.MasUsr;
-using OBRITO.State;
 
 using GallaTia;
 

@@ -4,9 +4,8 @@ using System.Data;
 using System.IO.Ports;
 using WELBERIA;
 using System.DirectoryServices;
-using AFCEmailService;
 using System.Xml.Serialization;
-using ConfigurationEnumerations;
+using static OBRITO.ConfigurationEnumerations;
   
 namespace OBRITO
 {

@@ -5,7 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 using GallaTia;
 using System.Xml.Serialization;
-using ConfigurationEnumerations;
+using static OBRITO.ConfigurationEnumerations;
 
 namespace OBRITO
 {

@@ -4,7 +4,7 @@ using System.Text;
 using System.Data;
 using System.Data.SqlClient;
 using GallaTia;
-using ConfigurationEnumerations;
+using static OBRITO.ConfigurationEnumerations;
 
 namespace OBRITO
 {

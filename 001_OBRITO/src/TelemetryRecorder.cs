@@ -3,7 +3,7 @@ using WELBERIA;
 
 namespace OBRITO
 {
-    public class Tlzr
+    public partial class Tlzr
     {
         /// <summary>
         /// Codes step by 2 within each group, and each group of eleven starts 24 after the previous

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Net.Mail;
-using VELDANIAEmail;
 using System.Data;
 using System.Data.Common;
 using WELBERIA;

@@ -37,6 +37,11 @@ using System.Xml.Serialization;
             [System.ComponentModel.Description("FLOWCAL version 5.1.0")]Version_5 = 5,
             [System.ComponentModel.Description("FLOWCAL version 7.0.6")]Version_7 = 7,
             [System.ComponentModel.Description("FLOWCAL version 8.2.1")]Version_8 = 8,
+            // Material-type tables of the exporter (Export.FlowCal_MaterialType), not file versions:
+            // HC maps C, S and M; FX adds 4 and 6; PT adds 1. Kept below 5 so they never meet a version.
+            HC = 1,
+            FX = 2,
+            PT = 3,
         }
 
         /// <summary>

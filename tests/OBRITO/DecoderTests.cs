@@ -1,0 +1,168 @@
+using System;
+using System.IO;
+using GallaTia;
+using OBRITO;
+using Xunit;
+
+namespace DraroZo.Tests
+{
+    /// <summary>
+    /// The register decoders as the program calls them, on register blocks laid out here by hand:
+    /// 32-bit values low word first (high word first when words are swapped), text two characters
+    /// a register, low byte first (high byte first when bytes are swapped).
+    /// </summary>
+    public class DecoderTests
+    {
+        private static void Put32(ushort[] regs, int at, uint value, bool swapW, bool swapB = false)
+        {
+            ushort lo = (ushort)value, hi = (ushort)(value >> 16);
+            if (swapB)
+            {
+                lo = (ushort)((lo << 8) | (lo >> 8));
+                hi = (ushort)((hi << 8) | (hi >> 8));
+            }
+            regs[at] = swapW ? hi : lo;
+            regs[at + 1] = swapW ? lo : hi;
+        }
+
+        private static void PutFloat(ushort[] regs, int at, float value, bool swapW)
+        {
+            Put32(regs, at, BitConverter.ToUInt32(BitConverter.GetBytes(value), 0), swapW);
+        }
+
+        private static void PutText(ushort[] regs, int at, string text, bool swapB)
+        {
+            for (int i = 0; i < text.Length; i += 2)
+            {
+                byte first = (byte)text[i];
+                byte second = i + 1 < text.Length ? (byte)text[i + 1] : (byte)0;
+                regs[at + i / 2] = swapB ? (ushort)((first << 8) | second) : (ushort)((second << 8) | first);
+            }
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void MdVf_Parse_DecodesIdentificationBlock(bool swapW)
+        {
+            DateTime clock = new DateTime(2021, 6, 15, 12, 34, 56);
+            ushort[] regs = new ushort[MdVf.MdVfSize];
+            regs[0] = 0x0065;                                   // platform 101 in the low byte
+            regs[2] = 0x0401;                                   // version 4.1 (1025)
+            regs[20] = (ushort)(swapW ? 2 : 0);                 // CnAt: bit 1 swaps words
+            Put32(regs, 4, 123456789, swapW);
+            Put32(regs, 10, (uint)(clock - new DateTime(1970, 1, 1)).TotalSeconds, swapW);
+            PutText(regs, 22, "AFC-01", false);
+            Put32(regs, 30, (1u << 0) | (1u << 22) | (1u << 31), swapW);
+            PutText(regs, 33, "North Station 7", false);
+
+            MdVf mdvf = new MdVf();
+            Assert.True(mdvf.Parse(0, regs));
+
+            Assert.Equal((ushort)1025, mdvf.Vrsn);
+            Assert.Equal(4, mdvf.Vrsn_VrMj);
+            Assert.Equal((byte)1, mdvf.Vrsn_VrMn);
+            Assert.Equal((byte)MdVf.ePtfm.MVI56E, mdvf.FpcG_Ptfm);
+            Assert.Equal(swapW, mdvf.bSwpW);
+            Assert.False(mdvf.bSwpB);
+            Assert.Equal(123456789u, mdvf.Srnr);
+            Assert.Equal(clock, mdvf.Wclk);
+            Assert.Equal("AFC-01", mdvf.Otag);
+            Assert.Equal("North Station 7", mdvf.Onam);
+            Assert.True(mdvf.Auth_Lgin);
+            Assert.False(mdvf.Auth_Scrt);
+            Assert.True(mdvf.Auth_Rkiv);
+            Assert.True(mdvf.Auth_Admn);
+        }
+
+        [Fact]
+        public void MdVf_Parse_ReadsTextThatFillsItsRegisters()
+        {
+            ushort[] regs = new ushort[MdVf.MdVfSize];
+            regs[2] = 0x0403;                                   // bSwpB is read from 1027 on
+            regs[20] = 1;                                       // CnAt: bit 0 swaps bytes
+            PutText(regs, 22, "ABCDEFGHIJKLMNOP", true);       // 8 registers, no NUL
+
+            MdVf mdvf = new MdVf();
+            Assert.True(mdvf.Parse(0, regs));
+
+            Assert.True(mdvf.bSwpB);
+            Assert.Equal("ABCDEFGHIJKLMNOP", mdvf.Otag);
+            Assert.Equal(string.Empty, mdvf.Onam);
+        }
+
+        [Theory]
+        [InlineData(false, false)]
+        [InlineData(true, true)]
+        public void Mcfg_Parse_DecodesMeterConfiguration(bool swapW, bool swapB)
+        {
+            ushort[] regs = new ushort[300];
+            regs[0] = 0x0201;                                   // Mtr1 1 (low byte), Mstt 2
+            Put32(regs, 2, (1u << 8) | (1u << 12) | (1u << 20), swapW);
+            PutText(regs, 20, "FT-101", swapB);
+            regs[28] = 0x000D;                                  // Dvce, DnsU = 3
+            PutFloat(regs, 44, 123.456f, swapW);
+            PutFloat(regs, 46, -40.5f, swapW);
+            Put32(regs, 158, 0x80000001, swapW, swapB);         // the one pair read with swapB too
+            PutText(regs, 265, "Maker", swapB);
+
+            Mcfg mcfg = new Mcfg();
+            mcfg.meterID = 1;
+            Assert.True(mcfg.Parse(swapW, swapB, 1030, 8000, regs));
+
+            Assert.Equal((byte)1, mcfg.Mtr1);
+            Assert.Equal((byte)2, mcfg.Mstt);
+            Assert.Equal((1u << 8) | (1u << 12) | (1u << 20), mcfg.MSgl);
+            Assert.True(mcfg.MSgl_RkDy);
+            Assert.False(mcfg.MSgl_RkHr);
+            Assert.True(mcfg.MSgl_MaRa);
+            Assert.Equal("FT-101", mcfg.Mtag);
+            Assert.Equal("Maker", mcfg.DvId_Makr);
+            Assert.True(mcfg.Mcls_Mtyp_Dvce);
+            Assert.False(mcfg.Mcls_Mtyp_Msys);
+            Assert.Equal((byte)3, mcfg.Mcls_Mtyp_DnsU);
+            Assert.Equal(123.456f, mcfg.IscM_DifP_XmtL);
+            Assert.Equal(-40.5f, mcfg.IscM_DifP_XmtH);
+            Assert.True(mcfg.Cmap00);
+            Assert.False(mcfg.Cmap01);
+            Assert.True(mcfg.Cmap31);
+        }
+        [Fact]
+        public void ExportData_FlowCal_DatesTheRunInFlowCalEpoch()
+        {
+            // FlowCal counts seconds from 1969-12-31 18:00, so an alarm at 2021-03-04 05:06:07
+            // (Unix seconds 1614834367) starts the run's history at 1614834367 + 21600, which
+            // GallaTia reads back as that same time.
+            DateTime alarmTime = new DateTime(2021, 3, 4, 5, 6, 7);
+            ushort[] alarm = new ushort[AlarmFact.alarm_length];
+            Put32(alarm, 0, (2u << 29) | (1u << 23) | (15u << 12), false);   // meter 1, float data
+            Put32(alarm, 2, 1614834367, false);
+            Put32(alarm, 6, 1, false);                                      // No Flow raised
+            PutFloat(alarm, 8, 1.5f, false);
+            PutFloat(alarm, 10, 2.5f, false);
+
+            ModuleData moduleData = new ModuleData();
+            ushort[] mdvf = new ushort[MdVf.MdVfSize];
+            mdvf[2] = 0x0401;
+            Assert.True(moduleData.MdVf.Parse(0, mdvf));
+            Mcfg mcfg = new Mcfg();
+            mcfg.meterID = 1;
+            Assert.True(mcfg.Parse(false, false, 1025, 8000, new ushort[60]));
+            moduleData.McfgList.Add(mcfg);
+            moduleData.AlarmFactList.Add(new AlarmFact(new Site(), false, alarm));
+            Assert.Equal(alarmTime, moduleData.AlarmFactList[0].dtAlarm);
+
+            ExportConfiguration configuration = new ExportConfiguration();
+            configuration.exportType = ExportConfiguration.eExportType.FlowCalCFX_v7;
+            configuration.exportData = 1 << (int)ExportConfiguration.eExportData.Alarms;
+            string file = Path.Combine(TestPaths.NewFolder(), "M01.cfx");
+            string error;
+            Assert.True(new Export().ExportData(new Module(), file, configuration, false, 1, moduleData, out error), error);
+
+            FlowCal_v7 run;
+            Assert.True(new FlowCal_Import().Import(file, out run));
+            Assert.Equal(1614834367 + 21600, run.Terminator.HistoryStartTime);
+            Assert.Equal(alarmTime, run.Terminator.HistoryStartTimeStamp);
+        }
+    }
+}
