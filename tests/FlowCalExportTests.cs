@@ -19,6 +19,7 @@ namespace DraroZo.Tests
 
             // Header: 77 bytes of text, Ctrl-Z, then the version byte.
             Assert.Equal(5, File.ReadAllBytes(Path.Combine(dir, "v5.cfx"))[78]);
+            Assert.Equal(7, File.ReadAllBytes(Path.Combine(dir, "v7.cfx"))[78]);
             Assert.Equal(0x1A, File.ReadAllBytes(Path.Combine(dir, "v8.cfx"))[77]);
         }
     }

@@ -1338,7 +1338,9 @@ namespace GallaTia
                                         w.Write(hlt12.PulseIndexEnd);
                                         break;
                                     default:
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(Convert.ToDouble(-32000.0));
+                                        w.Write(Convert.ToDouble(-32000.0));
+                                        w.Write(Convert.ToDouble(-32000.0));
                                         break;
                                 }
                                 w.Write(hlt12.GasEquivalentVolume);
@@ -1421,7 +1423,9 @@ namespace GallaTia
                                         w.Write(hlt13.PulseIndexEnd);
                                         break;
                                     default:
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(Convert.ToDouble(-32000.0));
+                                        w.Write(Convert.ToDouble(-32000.0));
+                                        w.Write(Convert.ToDouble(-32000.0));
                                         break;
                                 }
                                 w.Write(hlt13.GasEquivalentVolume);
@@ -1653,7 +1657,9 @@ namespace GallaTia
                                         w.Write(hlt13.PulseIndexEnd);
                                         break;
                                     default:
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(Convert.ToDouble(-32000.0));
+                                        w.Write(Convert.ToDouble(-32000.0));
+                                        w.Write(Convert.ToDouble(-32000.0));
                                         break;
                                 }
                                 w.Write(hlt13.GasEquivalentVolume);
@@ -1993,10 +1999,8 @@ namespace GallaTia
                             w.Write(e.Table);
                             w.Write(e.Item);
                             w.Write(e.DataType);
-                            // In this overload the new text is written before the old text. A
-                            // reader has to take them in this order.
-                            w.Write(System.Text.Encoding.UTF8.GetBytes(e.strNewValue));
                             w.Write(System.Text.Encoding.UTF8.GetBytes(e.strOldValue));
+                            w.Write(System.Text.Encoding.UTF8.GetBytes(e.strNewValue));
                             break;
                         case 'D':
                             w.Write(e.TimeStamp);
@@ -2349,6 +2353,7 @@ namespace GallaTia
                                         w.Write(hlt11_lva.Ethylene);
                                         w.Write(hlt11_lva.Propylene);
                                         w.Write(hlt11_lva.Butylene);
+                                        w.Write(new byte[FlowCal_v8_LiquidVolumeAnalysis.Unused_Size]);
                                 }
                                 // The mass analysis block is checked independently of the volume
                                 // block and always follows it. A record can carry both blocks,
@@ -2384,6 +2389,7 @@ namespace GallaTia
                                     w.Write(hlt11_lma.Ethylene);
                                     w.Write(hlt11_lma.Propylene);
                                     w.Write(hlt11_lma.Butylene);
+                                    w.Write(new byte[FlowCal_v8_LiquidMassAnalysis.Unused_Size]);
                                 }
                                 // The counter moves only after both the volume and the mass
                                 // lookups, so both use the same position. Moving it above either
@@ -2516,6 +2522,7 @@ namespace GallaTia
                                     w.Write(hlt12_lva.Ethylene);
                                     w.Write(hlt12_lva.Propylene);
                                     w.Write(hlt12_lva.Butylene);
+                                    w.Write(new byte[FlowCal_v8_LiquidVolumeAnalysis.Unused_Size]);
                                 }
                                 if (flowCal_data.PeriodicFlowDataHistory.LiquidMassPresent &&
                                     flowCal_data.PeriodicFlowDataHistory.HistoryLiquidType12Records.Count ==
@@ -2550,6 +2557,7 @@ namespace GallaTia
                                     w.Write(hlt12_lma.Ethylene);
                                     w.Write(hlt12_lma.Propylene);
                                     w.Write(hlt12_lma.Butylene);
+                                    w.Write(new byte[FlowCal_v8_LiquidMassAnalysis.Unused_Size]);
                                 }
                                 // The counter advances after both lookups so that the volume and
                                 // mass blocks use the same position.
@@ -2707,6 +2715,7 @@ namespace GallaTia
                                     w.Write(hlt13_lva.Ethylene);
                                     w.Write(hlt13_lva.Propylene);
                                     w.Write(hlt13_lva.Butylene);
+                                    w.Write(new byte[FlowCal_v8_LiquidVolumeAnalysis.Unused_Size]);
                                 }
                                 //Liquid Mass Analysis Result Record
                                 if (flowCal_data.PeriodicFlowDataHistory.LiquidMassPresent &&
@@ -2742,6 +2751,7 @@ namespace GallaTia
                                     w.Write(hlt13_lma.Ethylene);
                                     w.Write(hlt13_lma.Propylene);
                                     w.Write(hlt13_lma.Butylene);
+                                    w.Write(new byte[FlowCal_v8_LiquidMassAnalysis.Unused_Size]);
                                 }
                                 // The counter moves after both lookups so that the two blocks stay
                                 // paired with this record.
@@ -3020,6 +3030,7 @@ namespace GallaTia
                                     w.Write(hlt13_lva.Ethylene);
                                     w.Write(hlt13_lva.Propylene);
                                     w.Write(hlt13_lva.Butylene);
+                                    w.Write(new byte[FlowCal_v8_LiquidVolumeAnalysis.Unused_Size]);
                                 }
                                 if (flowCal_data.AlternateFlowDataHistory.LiquidMassPresent &&
                                     flowCal_data.AlternateFlowDataHistory.HistoryLiquidType13Records.Count ==
@@ -3054,6 +3065,7 @@ namespace GallaTia
                                     w.Write(hlt13_lma.Ethylene);
                                     w.Write(hlt13_lma.Propylene);
                                     w.Write(hlt13_lma.Butylene);
+                                    w.Write(new byte[FlowCal_v8_LiquidMassAnalysis.Unused_Size]);
                                 }
                                 // The counter advances after both lookups so that record i stays
                                 // paired with analysis i.

@@ -40,7 +40,7 @@ namespace GallaTia
                 flowCal_data.Terminator.SnapshotMask = binaryReader.ReadInt16();
                 for (int i = 0; i < 2; i++)
                 {
-                    flowCal_data.Terminator.Unused12.Add(binaryReader.ReadInt32());
+                    flowCal_data.Terminator.Unused12[i] = binaryReader.ReadInt32();
                 }
                 #endregion
 
@@ -140,7 +140,7 @@ namespace GallaTia
 
                     for (int i = 0; i < 10; i++)
                     {
-                        flowCal_data.Configuration.UserDefinedFields.Add(Encoding.UTF8.GetString(binaryReader.ReadBytes(10)));
+                        flowCal_data.Configuration.UserDefinedFields[i] = Encoding.UTF8.GetString(binaryReader.ReadBytes(10));
                     }
 
                     flowCal_data.Configuration.RatioOfSpecificHeats = binaryReader.ReadSingle();
@@ -328,14 +328,12 @@ namespace GallaTia
                                             flowCal_v5_HistoryType1.LiquidMass = binaryReader.ReadSingle();
                                             break;
                                         case 'M':
-                                            break;
                                         case 'N':
-                                            break;
                                         case 'Q':
-                                            break;
                                         case 'R':
-                                            break;
                                         case 'S':
+                                        default:
+                                            binaryReader.ReadSingle();
                                             break;
                                     }
                                     flowCal_v5_HistoryType1.AveragePressure = binaryReader.ReadSingle();
@@ -363,14 +361,13 @@ namespace GallaTia
                                             flowCal_v5_HistoryType1.LiquidEnergy = binaryReader.ReadSingle();
                                             break;
                                         case 'M':
-                                            break;
                                         case 'N':
-                                            break;
                                         case 'Q':
-                                            break;
                                         case 'R':
-                                            break;
                                         case 'S':
+                                        default:
+                                            binaryReader.ReadSingle();
+                                            binaryReader.ReadSingle();
                                             break;
                                     }
                                     flowCal_v5_HistoryType1.TotalVolume = binaryReader.ReadSingle();
@@ -387,18 +384,18 @@ namespace GallaTia
                                     }
 
                                     flowCal_v5_HistoryType1.AverageFpv = binaryReader.ReadSingle();
-                                    flowCal_v5_HistoryType1.RawVolumeIndexStart = binaryReader.ReadInt32();
-                                    flowCal_v5_HistoryType1.RawVolumeIndexEnd = binaryReader.ReadInt32();
-                                    flowCal_v5_HistoryType1.VolumeIndexStart = binaryReader.ReadInt32();
-                                    flowCal_v5_HistoryType1.VolumeIndexEnd = binaryReader.ReadInt32();
+                                    flowCal_v5_HistoryType1.RawVolumeIndexStart = binaryReader.ReadSingle();
+                                    flowCal_v5_HistoryType1.RawVolumeIndexEnd = binaryReader.ReadSingle();
+                                    flowCal_v5_HistoryType1.VolumeIndexStart = binaryReader.ReadSingle();
+                                    flowCal_v5_HistoryType1.VolumeIndexEnd = binaryReader.ReadSingle();
 
                                     for (int j = 0; j < 8; j++)
                                     {
-                                        flowCal_v5_HistoryType1.UserDefinedField1.Add(binaryReader.ReadSingle());
+                                        flowCal_v5_HistoryType1.UserDefinedField1[j] = binaryReader.ReadSingle();
                                     }
                                     for (int j = 0; j < 2; j++)
                                     {
-                                        flowCal_v5_HistoryType1.UserDefinedField2.Add(Encoding.UTF8.GetString(binaryReader.ReadBytes(10)));
+                                        flowCal_v5_HistoryType1.UserDefinedField2[j] = Encoding.UTF8.GetString(binaryReader.ReadBytes(10));
                                     }
 
                                     flowCal_data.History.HistoryType1Records.Add(flowCal_v5_HistoryType1);
@@ -424,14 +421,12 @@ namespace GallaTia
                                             flowCal_v5_HistoryType2.LiquidMass = binaryReader.ReadSingle();
                                             break;
                                         case 'M':
-                                            break;
                                         case 'N':
-                                            break;
                                         case 'Q':
-                                            break;
                                         case 'R':
-                                            break;
                                         case 'S':
+                                        default:
+                                            binaryReader.ReadSingle();
                                             break;
                                     }
 
@@ -460,14 +455,13 @@ namespace GallaTia
                                             flowCal_v5_HistoryType2.LiquidEnergy = binaryReader.ReadSingle();
                                             break;
                                         case 'M':
-                                            break;
                                         case 'N':
-                                            break;
                                         case 'Q':
-                                            break;
                                         case 'R':
-                                            break;
                                         case 'S':
+                                        default:
+                                            binaryReader.ReadSingle();
+                                            binaryReader.ReadSingle();
                                             break;
                                     }
 
@@ -485,18 +479,18 @@ namespace GallaTia
                                     }
 
                                     flowCal_v5_HistoryType2.AverageFpv = binaryReader.ReadSingle();
-                                    flowCal_v5_HistoryType2.RawVolumeIndexStart = binaryReader.ReadInt32();
-                                    flowCal_v5_HistoryType2.RawVolumeIndexEnd = binaryReader.ReadInt32();
-                                    flowCal_v5_HistoryType2.VolumeIndexStart = binaryReader.ReadInt32();
-                                    flowCal_v5_HistoryType2.VolumeIndexEnd = binaryReader.ReadInt32();
+                                    flowCal_v5_HistoryType2.RawVolumeIndexStart = binaryReader.ReadSingle();
+                                    flowCal_v5_HistoryType2.RawVolumeIndexEnd = binaryReader.ReadSingle();
+                                    flowCal_v5_HistoryType2.VolumeIndexStart = binaryReader.ReadSingle();
+                                    flowCal_v5_HistoryType2.VolumeIndexEnd = binaryReader.ReadSingle();
 
                                     for (int j = 0; j < 8; j++)
                                     {
-                                        flowCal_v5_HistoryType2.UserDefinedField1.Add(binaryReader.ReadSingle());
+                                        flowCal_v5_HistoryType2.UserDefinedField1[j] = binaryReader.ReadSingle();
                                     }
                                     for (int j = 0; j < 2; j++)
                                     {
-                                        flowCal_v5_HistoryType2.UserDefinedField2.Add(Encoding.UTF8.GetString(binaryReader.ReadBytes(10)));
+                                        flowCal_v5_HistoryType2.UserDefinedField2[j] = Encoding.UTF8.GetString(binaryReader.ReadBytes(10));
                                     }
 
                                     flowCal_v5_HistoryType2.AverageBTU = binaryReader.ReadSingle();
@@ -527,14 +521,12 @@ namespace GallaTia
                                             flowCal_v5_HistoryType3.LiquidMass = binaryReader.ReadSingle();
                                             break;
                                         case 'M':
-                                            break;
                                         case 'N':
-                                            break;
                                         case 'Q':
-                                            break;
                                         case 'R':
-                                            break;
                                         case 'S':
+                                        default:
+                                            binaryReader.ReadSingle();
                                             break;
                                     }
 
@@ -563,14 +555,13 @@ namespace GallaTia
                                             flowCal_v5_HistoryType3.LiquidEnergy = binaryReader.ReadSingle();
                                             break;
                                         case 'M':
-                                            break;
                                         case 'N':
-                                            break;
                                         case 'Q':
-                                            break;
                                         case 'R':
-                                            break;
                                         case 'S':
+                                        default:
+                                            binaryReader.ReadSingle();
+                                            binaryReader.ReadSingle();
                                             break;
                                     }
 
@@ -588,18 +579,18 @@ namespace GallaTia
                                     }
 
                                     flowCal_v5_HistoryType3.AverageFpv = binaryReader.ReadSingle();
-                                    flowCal_v5_HistoryType3.RawVolumeIndexStart = binaryReader.ReadInt32();
-                                    flowCal_v5_HistoryType3.RawVolumeIndexEnd = binaryReader.ReadInt32();
-                                    flowCal_v5_HistoryType3.VolumeIndexStart = binaryReader.ReadInt32();
-                                    flowCal_v5_HistoryType3.VolumeIndexEnd = binaryReader.ReadInt32();
+                                    flowCal_v5_HistoryType3.RawVolumeIndexStart = binaryReader.ReadSingle();
+                                    flowCal_v5_HistoryType3.RawVolumeIndexEnd = binaryReader.ReadSingle();
+                                    flowCal_v5_HistoryType3.VolumeIndexStart = binaryReader.ReadSingle();
+                                    flowCal_v5_HistoryType3.VolumeIndexEnd = binaryReader.ReadSingle();
 
                                     for (int j = 0; j < 8; j++)
                                     {
-                                        flowCal_v5_HistoryType3.UserDefinedField1.Add(binaryReader.ReadSingle());
+                                        flowCal_v5_HistoryType3.UserDefinedField1[j] = binaryReader.ReadSingle();
                                     }
                                     for (int j = 0; j < 2; j++)
                                     {
-                                        flowCal_v5_HistoryType3.UserDefinedField2.Add(Encoding.UTF8.GetString(binaryReader.ReadBytes(10)));
+                                        flowCal_v5_HistoryType3.UserDefinedField2[j] = Encoding.UTF8.GetString(binaryReader.ReadBytes(10));
                                     }
 
                                     flowCal_v5_HistoryType3.AverageHeatingValue = binaryReader.ReadSingle();
@@ -648,14 +639,12 @@ namespace GallaTia
                                             flowCal_v5_HistoryType4.LiquidMass = binaryReader.ReadSingle();
                                             break;
                                         case 'M':
-                                            break;
                                         case 'N':
-                                            break;
                                         case 'Q':
-                                            break;
                                         case 'R':
-                                            break;
                                         case 'S':
+                                        default:
+                                            binaryReader.ReadSingle();
                                             break;
                                     }
 
@@ -684,14 +673,13 @@ namespace GallaTia
                                             flowCal_v5_HistoryType4.LiquidEnergy = binaryReader.ReadSingle();
                                             break;
                                         case 'M':
-                                            break;
                                         case 'N':
-                                            break;
                                         case 'Q':
-                                            break;
                                         case 'R':
-                                            break;
                                         case 'S':
+                                        default:
+                                            binaryReader.ReadSingle();
+                                            binaryReader.ReadSingle();
                                             break;
                                     }
 
@@ -709,18 +697,18 @@ namespace GallaTia
                                     }
 
                                     flowCal_v5_HistoryType4.AverageFpv = binaryReader.ReadSingle();
-                                    flowCal_v5_HistoryType4.RawVolumeIndexStart = binaryReader.ReadInt32();
-                                    flowCal_v5_HistoryType4.RawVolumeIndexEnd = binaryReader.ReadInt32();
-                                    flowCal_v5_HistoryType4.VolumeIndexStart = binaryReader.ReadInt32();
-                                    flowCal_v5_HistoryType4.VolumeIndexEnd = binaryReader.ReadInt32();
+                                    flowCal_v5_HistoryType4.RawVolumeIndexStart = binaryReader.ReadSingle();
+                                    flowCal_v5_HistoryType4.RawVolumeIndexEnd = binaryReader.ReadSingle();
+                                    flowCal_v5_HistoryType4.VolumeIndexStart = binaryReader.ReadSingle();
+                                    flowCal_v5_HistoryType4.VolumeIndexEnd = binaryReader.ReadSingle();
 
                                     for (int j = 0; j < 8; j++)
                                     {
-                                        flowCal_v5_HistoryType4.UserDefinedField1.Add(binaryReader.ReadSingle());
+                                        flowCal_v5_HistoryType4.UserDefinedField1[j] = binaryReader.ReadSingle();
                                     }
                                     for (int j = 0; j < 2; j++)
                                     {
-                                        flowCal_v5_HistoryType4.UserDefinedField2.Add(Encoding.UTF8.GetString(binaryReader.ReadBytes(10)));
+                                        flowCal_v5_HistoryType4.UserDefinedField2[j] = Encoding.UTF8.GetString(binaryReader.ReadBytes(10));
                                     }
 
                                     flowCal_v5_HistoryType4.AverageHeatingValue = binaryReader.ReadSingle();
@@ -2237,6 +2225,8 @@ namespace GallaTia
                 {
                     binaryReader.BaseStream.Seek(flowCal_data.Terminator.MeterPeriodicHistoryStart, SeekOrigin.Begin);
                     flowCal_data.PeriodicFlowDataHistory.HistoryType = flowCal_data.Terminator.MeterPeriodicHistoryType;
+                    flowCal_data.PeriodicFlowDataHistory.LiquidVolumePresent = flowCal_data.Terminator.PeriodicHistoryLiquidVolumePresent == 'Y';
+                    flowCal_data.PeriodicFlowDataHistory.LiquidMassPresent = flowCal_data.Terminator.PeriodicHistoryLiquidMassPresent == 'Y';
 
                     for (int i = 0; i < flowCal_data.Terminator.MeterPeriodicHistoryCount; i++)
                     {
@@ -2514,6 +2504,8 @@ namespace GallaTia
                                 flowCal_v8_HistoryLiquidType11.Unused = Encoding.UTF8.GetString(binaryReader.ReadBytes(186));
 
                                 flowCal_data.PeriodicFlowDataHistory.HistoryLiquidType11Records.Add(flowCal_v8_HistoryLiquidType11);
+                                if (flowCal_data.Terminator.PeriodicHistoryLiquidVolumePresent == 'Y') flowCal_data.PeriodicFlowDataHistory.LiquidVolumeAnalysisRecords.Add(ReadLiquidVolumeAnalysis(binaryReader));
+                                if (flowCal_data.Terminator.PeriodicHistoryLiquidMassPresent == 'Y') flowCal_data.PeriodicFlowDataHistory.LiquidMassAnalysisRecords.Add(ReadLiquidMassAnalysis(binaryReader));
                                 break;
                             case 12:
                                 FlowCal_v8_HistoryLiquidType12 flowCal_v8_HistoryLiquidType12 = new FlowCal_v8_HistoryLiquidType12();
@@ -2610,6 +2602,8 @@ namespace GallaTia
                                 flowCal_v8_HistoryLiquidType12.SpecificHeatRatio = binaryReader.ReadSingle();
 
                                 flowCal_data.PeriodicFlowDataHistory.HistoryLiquidType12Records.Add(flowCal_v8_HistoryLiquidType12);
+                                if (flowCal_data.Terminator.PeriodicHistoryLiquidVolumePresent == 'Y') flowCal_data.PeriodicFlowDataHistory.LiquidVolumeAnalysisRecords.Add(ReadLiquidVolumeAnalysis(binaryReader));
+                                if (flowCal_data.Terminator.PeriodicHistoryLiquidMassPresent == 'Y') flowCal_data.PeriodicFlowDataHistory.LiquidMassAnalysisRecords.Add(ReadLiquidMassAnalysis(binaryReader));
                                 break;
                             case 13:
                                 FlowCal_v8_HistoryLiquidType13 flowCal_v8_HistoryLiquidType13 = new FlowCal_v8_HistoryLiquidType13();
@@ -2732,6 +2726,8 @@ namespace GallaTia
                                 flowCal_v8_HistoryLiquidType13.Butylene = binaryReader.ReadSingle();
 
                                 flowCal_data.PeriodicFlowDataHistory.HistoryLiquidType13Records.Add(flowCal_v8_HistoryLiquidType13);
+                                if (flowCal_data.Terminator.PeriodicHistoryLiquidVolumePresent == 'Y') flowCal_data.PeriodicFlowDataHistory.LiquidVolumeAnalysisRecords.Add(ReadLiquidVolumeAnalysis(binaryReader));
+                                if (flowCal_data.Terminator.PeriodicHistoryLiquidMassPresent == 'Y') flowCal_data.PeriodicFlowDataHistory.LiquidMassAnalysisRecords.Add(ReadLiquidMassAnalysis(binaryReader));
                                 break;
                             default:
                                 return false;
@@ -2745,6 +2741,8 @@ namespace GallaTia
                 {
                     binaryReader.BaseStream.Seek(flowCal_data.Terminator.AlternateHistoryStart, SeekOrigin.Begin);
                     flowCal_data.AlternateFlowDataHistory.HistoryType = flowCal_data.Terminator.MeterPeriodicHistoryType;
+                    flowCal_data.AlternateFlowDataHistory.LiquidVolumePresent = flowCal_data.Terminator.AlternateHistoryLiquidVolumePresent == 'Y';
+                    flowCal_data.AlternateFlowDataHistory.LiquidMassPresent = flowCal_data.Terminator.AlternateHistoryLiquidMassPresent == 'Y';
 
                     for (int i = 0; i < flowCal_data.Terminator.AlternateHistoryCount; i++)
                     {
@@ -2999,6 +2997,8 @@ namespace GallaTia
                                 flowCal_v8_HistoryLiquidType13.Butylene = binaryReader.ReadSingle();
 
                                 flowCal_data.AlternateFlowDataHistory.HistoryLiquidType13Records.Add(flowCal_v8_HistoryLiquidType13);
+                                if (flowCal_data.Terminator.AlternateHistoryLiquidVolumePresent == 'Y') flowCal_data.AlternateFlowDataHistory.LiquidVolumeAnalysisRecords.Add(ReadLiquidVolumeAnalysis(binaryReader));
+                                if (flowCal_data.Terminator.AlternateHistoryLiquidMassPresent == 'Y') flowCal_data.AlternateFlowDataHistory.LiquidMassAnalysisRecords.Add(ReadLiquidMassAnalysis(binaryReader));
                                 break;
                             default:
                                 return false;
@@ -3059,6 +3059,70 @@ namespace GallaTia
                 return false;
             }
 
+        }
+
+        private FlowCal_v8_LiquidVolumeAnalysis ReadLiquidVolumeAnalysis(BinaryReader binaryReader)
+        {
+            FlowCal_v8_LiquidVolumeAnalysis liquidVolumeAnalysis = new FlowCal_v8_LiquidVolumeAnalysis();
+            liquidVolumeAnalysis.CarbonDioxide = binaryReader.ReadSingle();
+            liquidVolumeAnalysis.Nitrogen = binaryReader.ReadSingle();
+            liquidVolumeAnalysis.Methane = binaryReader.ReadSingle();
+            liquidVolumeAnalysis.Ethane = binaryReader.ReadSingle();
+            liquidVolumeAnalysis.Propane = binaryReader.ReadSingle();
+            liquidVolumeAnalysis.IsoButane = binaryReader.ReadSingle();
+            liquidVolumeAnalysis.NButane = binaryReader.ReadSingle();
+            liquidVolumeAnalysis.IsoPentane = binaryReader.ReadSingle();
+            liquidVolumeAnalysis.NPentane = binaryReader.ReadSingle();
+            liquidVolumeAnalysis.NeoPentane = binaryReader.ReadSingle();
+            liquidVolumeAnalysis.Hexane = binaryReader.ReadSingle();
+            liquidVolumeAnalysis.Heptane = binaryReader.ReadSingle();
+            liquidVolumeAnalysis.Octane = binaryReader.ReadSingle();
+            liquidVolumeAnalysis.Nonane = binaryReader.ReadSingle();
+            liquidVolumeAnalysis.Decane = binaryReader.ReadSingle();
+            liquidVolumeAnalysis.Oxygen = binaryReader.ReadSingle();
+            liquidVolumeAnalysis.Water = binaryReader.ReadSingle();
+            liquidVolumeAnalysis.HydrogenSulfide = binaryReader.ReadSingle();
+            liquidVolumeAnalysis.Helium = binaryReader.ReadSingle();
+            liquidVolumeAnalysis.Hydrogen = binaryReader.ReadSingle();
+            liquidVolumeAnalysis.CarbonMonoxide = binaryReader.ReadSingle();
+            liquidVolumeAnalysis.Argon = binaryReader.ReadSingle();
+            liquidVolumeAnalysis.Ethylene = binaryReader.ReadSingle();
+            liquidVolumeAnalysis.Propylene = binaryReader.ReadSingle();
+            liquidVolumeAnalysis.Butylene = binaryReader.ReadSingle();
+            binaryReader.ReadBytes(FlowCal_v8_LiquidVolumeAnalysis.Unused_Size);
+            return liquidVolumeAnalysis;
+        }
+
+        private FlowCal_v8_LiquidMassAnalysis ReadLiquidMassAnalysis(BinaryReader binaryReader)
+        {
+            FlowCal_v8_LiquidMassAnalysis liquidMassAnalysis = new FlowCal_v8_LiquidMassAnalysis();
+            liquidMassAnalysis.CarbonDioxide = binaryReader.ReadSingle();
+            liquidMassAnalysis.Nitrogen = binaryReader.ReadSingle();
+            liquidMassAnalysis.Methane = binaryReader.ReadSingle();
+            liquidMassAnalysis.Ethane = binaryReader.ReadSingle();
+            liquidMassAnalysis.Propane = binaryReader.ReadSingle();
+            liquidMassAnalysis.IsoButane = binaryReader.ReadSingle();
+            liquidMassAnalysis.NButane = binaryReader.ReadSingle();
+            liquidMassAnalysis.IsoPentane = binaryReader.ReadSingle();
+            liquidMassAnalysis.NPentane = binaryReader.ReadSingle();
+            liquidMassAnalysis.NeoPentane = binaryReader.ReadSingle();
+            liquidMassAnalysis.Hexane = binaryReader.ReadSingle();
+            liquidMassAnalysis.Heptane = binaryReader.ReadSingle();
+            liquidMassAnalysis.Octane = binaryReader.ReadSingle();
+            liquidMassAnalysis.Nonane = binaryReader.ReadSingle();
+            liquidMassAnalysis.Decane = binaryReader.ReadSingle();
+            liquidMassAnalysis.Oxygen = binaryReader.ReadSingle();
+            liquidMassAnalysis.Water = binaryReader.ReadSingle();
+            liquidMassAnalysis.HydrogenSulfide = binaryReader.ReadSingle();
+            liquidMassAnalysis.Helium = binaryReader.ReadSingle();
+            liquidMassAnalysis.Hydrogen = binaryReader.ReadSingle();
+            liquidMassAnalysis.CarbonMonoxide = binaryReader.ReadSingle();
+            liquidMassAnalysis.Argon = binaryReader.ReadSingle();
+            liquidMassAnalysis.Ethylene = binaryReader.ReadSingle();
+            liquidMassAnalysis.Propylene = binaryReader.ReadSingle();
+            liquidMassAnalysis.Butylene = binaryReader.ReadSingle();
+            binaryReader.ReadBytes(FlowCal_v8_LiquidMassAnalysis.Unused_Size);
+            return liquidMassAnalysis;
         }
     }
 }

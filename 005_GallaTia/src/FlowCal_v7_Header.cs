@@ -28,7 +28,7 @@ namespace GallaTia
             // not zero length.
             Text = string.Empty.PadRight(Text_Size, '\x00'); 
             CtrlZ = '\x1A';
-            Version = 8;
+            Version = 7;
 
         }
 
