@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net.Mail;
 using System.Net;
 using System.IO;
+using System.Configuration;
 
 namespace AFCEmail
 {
@@ -157,7 +158,8 @@ namespace AFCEmail
                             }
                         }
 
-                        mail.From = new MailAddress("notifier@mailer.example", "Mail Notifier");
+                        // The program's config may name another sender (appSettings "SmtpFrom").
+                        mail.From = new MailAddress(ConfigurationManager.AppSettings["SmtpFrom"] ?? "notifier@mailer.example", "Mail Notifier");
                         mail.Subject = newMailInfo.Subject;
                         mail.Body = newMailInfo.Body;
 
@@ -188,12 +190,13 @@ namespace AFCEmail
                         string MailDomain = string.Empty;
 
                         // Port 587 with EnableSsl makes the client upgrade the plain connection
-                        // with STARTTLS before it sends credentials.
-                        SmtpClient smtp = new SmtpClient("smtp.gmail.com");
+                        // with STARTTLS before it sends credentials. The program's config may name
+                        // another server (appSettings "SmtpHost" and "SmtpPort").
+                        SmtpClient smtp = new SmtpClient(ConfigurationManager.AppSettings["SmtpHost"] ?? "smtp.gmail.com");
                         using (smtp)
                         {
                             smtp.EnableSsl = true;
-                            smtp.Port = 587;
+                            smtp.Port = int.Parse(ConfigurationManager.AppSettings["SmtpPort"] ?? "587");
 
                             if (bAuthenticationRequired)
                             {

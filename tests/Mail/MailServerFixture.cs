@@ -1,0 +1,70 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Security;
+using System.Net.Sockets;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using Xunit;
+
+namespace DraroZo.Tests
+{
+    /// <summary>
+    /// Starts the mail server stand-in (stubs/Mail/start-exim.sh: Debian's exim4 with STARTTLS on the snakeoil
+    /// certificate) on the port that tests/App.config names, keeping what it accepts in Mailbox, and stops it
+    /// after the collection. The snakeoil certificate is self-signed, so the tests accept it while the server runs.
+    /// </summary>
+    public sealed class MailServerFixture : IDisposable
+    {
+        public const int Port = 2525;
+        public readonly string Mailbox;
+        private readonly Process server;
+        private readonly RemoteCertificateValidationCallback previousCallback;
+
+        public MailServerFixture()
+        {
+            string dir = TestPaths.NewFolder();
+            Mailbox = Path.Combine(dir, "mailbox");
+            server = Process.Start(new ProcessStartInfo("/bin/sh", "\"" + Script() + "\" \"" + dir + "\" " + Port) { UseShellExecute = false });
+            for (int i = 0; i < 100 && !Listening(); i++) Thread.Sleep(100);
+            previousCallback = ServicePointManager.ServerCertificateValidationCallback;
+            ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) => true;
+        }
+
+        // The script lies in the repository, two folders up from this source file.
+        private static string Script([CallerFilePath] string source = "")
+        {
+            return Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(Path.GetDirectoryName(source))), "stubs", "Mail", "start-exim.sh");
+        }
+
+        private static bool Listening()
+        {
+            try { using (TcpClient c = new TcpClient("127.0.0.1", Port)) return true; }
+            catch (SocketException) { return false; }
+        }
+
+        /// <summary>The mailbox's text once a message with this subject has been delivered to it (or after 15 s).</summary>
+        public string WaitFor(string subject)
+        {
+            string text = string.Empty;
+            for (int i = 0; i < 150; i++)
+            {
+                if (File.Exists(Mailbox) && (text = File.ReadAllText(Mailbox)).Contains("Subject: " + subject)) break;
+                Thread.Sleep(100);
+            }
+            return text;
+        }
+
+        public void Dispose()
+        {
+            ServicePointManager.ServerCertificateValidationCallback = previousCallback;
+            if (server.HasExited) return;
+            server.Kill();
+            server.WaitForExit();
+        }
+    }
+
+    [CollectionDefinition("MailServer")]
+    public class MailServerCollection : ICollectionFixture<MailServerFixture> { }
+}
