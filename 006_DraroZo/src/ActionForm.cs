@@ -95,7 +95,7 @@ namespace DraroZo
                     // from the item value.
                     switch ((OBRITO.ExportConfiguration.eExportData)exportData)
                     {
-                        case OBRITO.ExportConfiguration.eExportData.eExportArchiveHourlyData:
+                        case OBRITO.ExportConfiguration.eExportData.Hourly_Archive:
                             {
                                 Telerik.WinControls.UI.RadCheckedListDataItem lRadCheckedListDataItem = new Telerik.WinControls.UI.RadCheckedListDataItem();
                                 lRadCheckedListDataItem.Text = "Hourly Archive";
@@ -104,7 +104,7 @@ namespace DraroZo
                                 ExportDataRadCheckedDropDownList.Items.Add(lRadCheckedListDataItem);
                             }
                             break;
-                        case OBRITO.ExportConfiguration.eExportData.eExportArchiveDailyData:
+                        case OBRITO.ExportConfiguration.eExportData.Daily_Archive:
                             {
                                 Telerik.WinControls.UI.RadCheckedListDataItem lRadCheckedListDataItem = new Telerik.WinControls.UI.RadCheckedListDataItem();
                                 lRadCheckedListDataItem.Text = "Daily Archive";
@@ -134,7 +134,7 @@ namespace DraroZo
                 // page; every other type shows only the user-defined fields page.
                 switch (_exportConfiguration.exportType)
                 {
-                    case OBRITO.ExportConfiguration.eExportType.eFormatFlowCalCSV:
+                    case OBRITO.ExportConfiguration.eExportType.CSV:
                         {
                             ExportAppendDataRadCheckBox.Visible = true;
                             ExportConsolidateRadCheckBox.Visible = true;
@@ -142,9 +142,9 @@ namespace DraroZo
                             ActionRadPageView.Pages[2].Visibility = Telerik.WinControls.ElementVisibility.Collapsed;
                         }
                         break;
-                    case OBRITO.ExportConfiguration.eExportType.eFormatFlowCalCFX:
-                    case OBRITO.ExportConfiguration.eExportType.eFormatFlowCalCFXv5:
-                    case OBRITO.ExportConfiguration.eExportType.eFormatFlowCalCFXXML:
+                    case OBRITO.ExportConfiguration.eExportType.FlowCalCFX_v5:
+                    case OBRITO.ExportConfiguration.eExportType.FlowCalCFX_v7:
+                    case OBRITO.ExportConfiguration.eExportType.FlowCalCFX_v8:
                         {
                             ExportAppendDataRadCheckBox.Visible = false;
                             ExportConsolidateRadCheckBox.Visible = false;
@@ -228,7 +228,7 @@ namespace DraroZo
                 {
                     switch (exportDataGroup)
                     {
-                        case OBRITO.ExportDataMap.eExportDataGroups.eGasMeterArchiveHourlyDataGroup:
+                        case OBRITO.ExportDataMap.eExportDataGroups.HourlyGas_Archive:
                             {
                                 Telerik.WinControls.UI.RadListDataItem lRadListDataItem = new Telerik.WinControls.UI.RadListDataItem();
                                 lRadListDataItem.Text = "Hourly Gas Meter Archive";
@@ -236,7 +236,7 @@ namespace DraroZo
                                 ExportDataRadDropDownList1.Items.Add(lRadListDataItem);
                             }
                             break;
-                        case OBRITO.ExportDataMap.eExportDataGroups.eLiquidMeterArchiveHourlyDataGroup:
+                        case OBRITO.ExportDataMap.eExportDataGroups.HourlyLiquid_Archive:
                             {
                                 Telerik.WinControls.UI.RadListDataItem lRadListDataItem = new Telerik.WinControls.UI.RadListDataItem();
                                 lRadListDataItem.Text = "Hourly Liquid Meter Archive";
@@ -244,7 +244,7 @@ namespace DraroZo
                                 ExportDataRadDropDownList1.Items.Add(lRadListDataItem);
                             }
                             break;
-                        case OBRITO.ExportDataMap.eExportDataGroups.eGasMeterArchiveDailyDataGroup:
+                        case OBRITO.ExportDataMap.eExportDataGroups.DailyGas_Archive:
                             {
                                 Telerik.WinControls.UI.RadListDataItem lRadListDataItem = new Telerik.WinControls.UI.RadListDataItem();
                                 lRadListDataItem.Text = "Daily Gas Meter Archive";
@@ -252,7 +252,7 @@ namespace DraroZo
                                 ExportDataRadDropDownList1.Items.Add(lRadListDataItem);
                             }
                             break;
-                        case OBRITO.ExportDataMap.eExportDataGroups.eLiquidMeterArchiveDailyDataGroup:
+                        case OBRITO.ExportDataMap.eExportDataGroups.DailyLiquid_Archive:
                             {
                                 Telerik.WinControls.UI.RadListDataItem lRadListDataItem = new Telerik.WinControls.UI.RadListDataItem();
                                 lRadListDataItem.Text = "Daily Liquid Meter Archive";
@@ -262,12 +262,12 @@ namespace DraroZo
                             break;
                         // User-defined groups are edited only on the User Defined Fields page, so
                         // they are left out of the column mapping section list.
-                        case OBRITO.ExportDataMap.eExportDataGroups.eConfigurationUserDefinedGroup:
-                        case OBRITO.ExportDataMap.eExportDataGroups.eHistoryUserDefinedGroup:
-                        case OBRITO.ExportDataMap.eExportDataGroups.eGasMeterArchiveHourlyUserDefinedGroup:
-                        case OBRITO.ExportDataMap.eExportDataGroups.eLiquidMeterArchiveHourlyUserDefinedGroup:
-                        case OBRITO.ExportDataMap.eExportDataGroups.eGasMeterArchiveDailyUserDefinedGroup:
-                        case OBRITO.ExportDataMap.eExportDataGroups.eLiquidMeterArchiveDailyUserDefinedGroup:
+                        case OBRITO.ExportDataMap.eExportDataGroups.ConfigurationUserDefinedField:
+                        case OBRITO.ExportDataMap.eExportDataGroups.HistoryUserDefinedField_Archive:
+                        case OBRITO.ExportDataMap.eExportDataGroups.HourlyUserDefinedFieldGas_Archive:
+                        case OBRITO.ExportDataMap.eExportDataGroups.HourlyUserDefinedFieldLiquid_Archive:
+                        case OBRITO.ExportDataMap.eExportDataGroups.DailyUserDefinedFieldGas_Archive:
+                        case OBRITO.ExportDataMap.eExportDataGroups.DailyUserDefinedFieldLiquid_Archive:
                             break;
                         default:
                             {
@@ -403,13 +403,13 @@ namespace DraroZo
                     }
                 }
                 _exportConfiguration.exportData = lExportData;
-                // Only eFormatFlowCalCFX is checked here. The mask 2^hourly + 2^daily matches only
+                // Only FlowCalCFX_v5 is checked here. The mask 2^hourly + 2^daily matches only
                 // when both archive bits are set, so either one alone passes; other formats accept
                 // both.
-                if (_exportConfiguration.exportType == OBRITO.ExportConfiguration.eExportType.eFormatFlowCalCFX)
+                if (_exportConfiguration.exportType == OBRITO.ExportConfiguration.eExportType.FlowCalCFX_v5)
                 {
-                    UInt16 lExportHistoryData = (UInt16)Math.Pow(2, (Int32)OBRITO.ExportConfiguration.eExportData.eExportArchiveHourlyData);
-                    lExportHistoryData += (UInt16)Math.Pow(2, (Int32)OBRITO.ExportConfiguration.eExportData.eExportArchiveDailyData);
+                    UInt16 lExportHistoryData = (UInt16)Math.Pow(2, (Int32)OBRITO.ExportConfiguration.eExportData.Hourly_Archive);
+                    lExportHistoryData += (UInt16)Math.Pow(2, (Int32)OBRITO.ExportConfiguration.eExportData.Daily_Archive);
                     if ((_exportConfiguration.exportData & lExportHistoryData) == lExportHistoryData)
                     {
                         MessageBox.Show("FlowCal CFX version 5 only supports single history section. Please select either Hourly or Daily archive under Settings.", "Export Settings Data Error");
@@ -425,7 +425,7 @@ namespace DraroZo
                 // to false whatever the hidden checkboxes hold.
                 switch (_exportConfiguration.exportType)
                 {
-                    case OBRITO.ExportConfiguration.eExportType.eFormatFlowCalCSV:
+                    case OBRITO.ExportConfiguration.eExportType.CSV:
                         {
                             _exportConfiguration.exportAppendData = this.ExportAppendDataRadCheckBox.Checked;
                             _exportConfiguration.exportConsolidateData = this.ExportConsolidateRadCheckBox.Checked;
@@ -443,7 +443,7 @@ namespace DraroZo
                 // value as checked.
                 _exportConfiguration.ExportAlarmDetails = (UInt16)(this.ExportAlarmDetailsRadCheckBox.Checked ? 0xFFFF : 0);
                 _exportConfiguration.ExportEventDetails = (UInt16)(this.ExportEventDetailsRadCheckBox.Checked ? 0xFFFF : 0);
-                _exportConfiguration.exportResolution = OBRITO.ExportConfiguration.eExportResolution.eResolutionSeconds;
+                _exportConfiguration.exportResolution = OBRITO.ExportConfiguration.eExportResolution.SingleFile;
                 string lExportFolder = ExportFolderRadBrowseEditor.Value;
                 // The folder must exist when OK is pressed; an empty or null path makes
                 // Directory.Exists return false and is rejected.
@@ -510,9 +510,9 @@ namespace DraroZo
                             return;
                         }
 
-                        if ((_exportConfiguration.exportType == OBRITO.ExportConfiguration.eExportType.eFormatFlowCalCFX)
-                         || (_exportConfiguration.exportType == OBRITO.ExportConfiguration.eExportType.eFormatFlowCalCFXv5)
-                         || (_exportConfiguration.exportType == OBRITO.ExportConfiguration.eExportType.eFormatFlowCalCFXXML))
+                        if ((_exportConfiguration.exportType == OBRITO.ExportConfiguration.eExportType.FlowCalCFX_v5)
+                         || (_exportConfiguration.exportType == OBRITO.ExportConfiguration.eExportType.FlowCalCFX_v7)
+                         || (_exportConfiguration.exportType == OBRITO.ExportConfiguration.eExportType.FlowCalCFX_v8))
                         {
                             // 60 days is 1440 hours. Example: 60 days 0 hours is 1440 and passes;
                             // 59 days 25 hours or 0 days 1441 hours is 1441 and is rejected.
@@ -619,7 +619,7 @@ namespace DraroZo
         /// <summary>
         /// Shows the pages that fit the new type and fills UDFRadDropDownList with that type's
         /// sections; each item's value is a group index into ExportDataGroups. CSV leaves the
-        /// section list untouched because its page is hidden. eFormatFlowCalCFXv5 falls to the
+        /// section list untouched because its page is hidden. FlowCalCFX_v7 falls to the
         /// default branch here and gets the four archive sections.
         /// </summary>
         private void ExportTypeRadDropDownList_SelectedIndexChanged(object sender, Telerik.WinControls.UI.Data.PositionChangedEventArgs e)
@@ -628,7 +628,7 @@ namespace DraroZo
             {
                 switch ((Int32)ExportTypeRadDropDownList.SelectedValue)
                 {
-                    case (int)OBRITO.ExportConfiguration.eExportType.eFormatFlowCalCSV:
+                    case (int)OBRITO.ExportConfiguration.eExportType.CSV:
                         {
                             ExportAppendDataRadCheckBox.Visible = true;
                             ExportConsolidateRadCheckBox.Visible = true;
@@ -636,7 +636,7 @@ namespace DraroZo
                             ActionRadPageView.Pages[2].Visibility = Telerik.WinControls.ElementVisibility.Collapsed;
                         }
                         break;
-                    case (int)OBRITO.ExportConfiguration.eExportType.eFormatFlowCalCFX:
+                    case (int)OBRITO.ExportConfiguration.eExportType.FlowCalCFX_v5:
                         {
                             ExportAppendDataRadCheckBox.Visible = false;
                             ExportConsolidateRadCheckBox.Visible = false;
@@ -647,11 +647,11 @@ namespace DraroZo
                                 UDFRadDropDownList.Items.Clear();
                                 Telerik.WinControls.UI.RadListDataItem lRadListDataItem = new Telerik.WinControls.UI.RadListDataItem();
                                 lRadListDataItem.Text = "Configuration User Defined Fields";
-                                lRadListDataItem.Value = (int)OBRITO.ExportDataMap.eExportDataGroups.eConfigurationUserDefinedGroup;
+                                lRadListDataItem.Value = (int)OBRITO.ExportDataMap.eExportDataGroups.ConfigurationUserDefinedField;
                                 UDFRadDropDownList.Items.Add(lRadListDataItem);
                                 lRadListDataItem = new Telerik.WinControls.UI.RadListDataItem();
                                 lRadListDataItem.Text = "History User Defined Fields";
-                                lRadListDataItem.Value = (int)OBRITO.ExportDataMap.eExportDataGroups.eHistoryUserDefinedGroup;
+                                lRadListDataItem.Value = (int)OBRITO.ExportDataMap.eExportDataGroups.HistoryUserDefinedField_Archive;
                                 UDFRadDropDownList.Items.Add(lRadListDataItem);
                                 // Selecting the first section loads its fields into the grid
                                 // through UDFRadDropDownList_SelectedIndexChanged.
@@ -659,7 +659,7 @@ namespace DraroZo
                             }
                         }
                         break;
-                    case (int)OBRITO.ExportConfiguration.eExportType.eFormatFlowCalCFXXML:
+                    case (int)OBRITO.ExportConfiguration.eExportType.FlowCalCFX_v8:
                     default:
                         {
                             ExportAppendDataRadCheckBox.Visible = false;
@@ -673,19 +673,19 @@ namespace DraroZo
                                 UDFRadDropDownList.Items.Clear();
                                 Telerik.WinControls.UI.RadListDataItem lRadListDataItem = new Telerik.WinControls.UI.RadListDataItem();
                                 lRadListDataItem.Text = "Hourly Gas Archive User Defined Fields";
-                                lRadListDataItem.Value = (int)OBRITO.ExportDataMap.eExportDataGroups.eGasMeterArchiveHourlyUserDefinedGroup;
+                                lRadListDataItem.Value = (int)OBRITO.ExportDataMap.eExportDataGroups.HourlyUserDefinedFieldGas_Archive;
                                 UDFRadDropDownList.Items.Add(lRadListDataItem);
                                 lRadListDataItem = new Telerik.WinControls.UI.RadListDataItem();
                                 lRadListDataItem.Text = "Hourly Liquid Archive User Defined Fields";
-                                lRadListDataItem.Value = (int)OBRITO.ExportDataMap.eExportDataGroups.eLiquidMeterArchiveHourlyUserDefinedGroup;
+                                lRadListDataItem.Value = (int)OBRITO.ExportDataMap.eExportDataGroups.HourlyUserDefinedFieldLiquid_Archive;
                                 UDFRadDropDownList.Items.Add(lRadListDataItem);
                                 lRadListDataItem = new Telerik.WinControls.UI.RadListDataItem();
                                 lRadListDataItem.Text = "Daily Gas Archive User Defined Fields";
-                                lRadListDataItem.Value = (int)OBRITO.ExportDataMap.eExportDataGroups.eGasMeterArchiveDailyUserDefinedGroup;
+                                lRadListDataItem.Value = (int)OBRITO.ExportDataMap.eExportDataGroups.DailyUserDefinedFieldGas_Archive;
                                 UDFRadDropDownList.Items.Add(lRadListDataItem);
                                 lRadListDataItem = new Telerik.WinControls.UI.RadListDataItem();
                                 lRadListDataItem.Text = "Daily Liquid Archive User Defined Fields";
-                                lRadListDataItem.Value = (int)OBRITO.ExportDataMap.eExportDataGroups.eLiquidMeterArchiveDailyUserDefinedGroup;
+                                lRadListDataItem.Value = (int)OBRITO.ExportDataMap.eExportDataGroups.DailyUserDefinedFieldLiquid_Archive;
                                 UDFRadDropDownList.Items.Add(lRadListDataItem);
                                 UDFRadDropDownList.SelectedIndex = 0;
                             }

@@ -110,7 +110,7 @@ namespace DraroZo
                 switch (_exportData)
                 {
                     //dictionary list
-                    case OBRITO.ExportDataMap.eExportDataGroups.dictionarySectionExportData:
+                    case OBRITO.ExportDataMap.eExportDataGroups.Configuration:
                         foreach (OBRITO.DictionarySection dictionarySection in _site.module.dictionary)
                         {
                             // These are the only dictionary sections offered. Scfg and Scaz are
@@ -138,7 +138,7 @@ namespace DraroZo
                         break;
 
                     //alarmLogObject
-                    case OBRITO.ExportDataMap.eExportDataGroups.alarmLogObject:
+                    case OBRITO.ExportDataMap.eExportDataGroups.Alarms:
                         DictionarySectionRadDropDownList.Items.Add("Alarm log");
                         // Log and archive groups show one fixed entry. Index 0 is always selected,
                         // and that fills the grid for the group.
@@ -146,31 +146,31 @@ namespace DraroZo
                         break;
                         
                     //eventLogObject
-                    case OBRITO.ExportDataMap.eExportDataGroups.eventLogObject:
+                    case OBRITO.ExportDataMap.eExportDataGroups.Events:
                         DictionarySectionRadDropDownList.Items.Add("Event log");
                         exportDataGroupItemIndex = 0;
                         break;
                         
                     //hourlygasMeterData
-                    case OBRITO.ExportDataMap.eExportDataGroups.hourlygasMeterData:
+                    case OBRITO.ExportDataMap.eExportDataGroups.HourlyGas_Archive:
                         DictionarySectionRadDropDownList.Items.Add("Hourly Gas Meter Archive");
                         exportDataGroupItemIndex = 0;
                         break;
                         
                     //hourlyliquidMeterData
-                    case OBRITO.ExportDataMap.eExportDataGroups.hourlyliquidMeterData:
+                    case OBRITO.ExportDataMap.eExportDataGroups.HourlyLiquid_Archive:
                         DictionarySectionRadDropDownList.Items.Add("Hourly Liquid Meter Archive");
                         exportDataGroupItemIndex = 0;
                         break;
                         
                     //dailygasMeterData
-                    case OBRITO.ExportDataMap.eExportDataGroups.dailygasMeterData:
+                    case OBRITO.ExportDataMap.eExportDataGroups.DailyGas_Archive:
                         DictionarySectionRadDropDownList.Items.Add("Daily Gas Meter Archive");
                         exportDataGroupItemIndex = 0;
                         break;
                         
                     //dailyliquidMeterData
-                    case OBRITO.ExportDataMap.eExportDataGroups.dailyliquidMeterData:
+                    case OBRITO.ExportDataMap.eExportDataGroups.DailyLiquid_Archive:
                         DictionarySectionRadDropDownList.Items.Add("Daily Liquid Meter Archive");
                         exportDataGroupItemIndex = 0;
                         break;
@@ -304,7 +304,7 @@ namespace DraroZo
                     switch (_exportData)
                     {
                         //dictionary list
-                        case OBRITO.ExportDataMap.eExportDataGroups.dictionarySectionExportData:
+                        case OBRITO.ExportDataMap.eExportDataGroups.Configuration:
                             foreach(OBRITO.DictionarySection dictionarySection in _site.module.dictionary)
                             {
                                 // Both name and description must match, because several dictionary
@@ -379,7 +379,7 @@ namespace DraroZo
                             break;
 
                         //alarmLogObject
-                        case OBRITO.ExportDataMap.eExportDataGroups.alarmLogObject:
+                        case OBRITO.ExportDataMap.eExportDataGroups.Alarms:
                             List<OBRITO.ExportDataGroupItem> exportDataGroupItemList = new List<OBRITO.ExportDataGroupItem>();
                             OBRITO.AlarmFact alarmFact = new OBRITO.AlarmFact();
                             // If the list call returns false, no alarm rows are added and the grid
@@ -404,7 +404,7 @@ namespace DraroZo
                             break;
                         
                         //eventLogObject
-                        case OBRITO.ExportDataMap.eExportDataGroups.eventLogObject:
+                        case OBRITO.ExportDataMap.eExportDataGroups.Events:
                             exportDataGroupItemList = new List<OBRITO.ExportDataGroupItem>();
                             OBRITO.EventFact eventFact = new OBRITO.EventFact();
                             if (eventFact.GetExportDataGroupItemList(out exportDataGroupItemList))
@@ -427,10 +427,10 @@ namespace DraroZo
                         //hourlyliquidMeterData
                         //dailygasMeterData
                         //dailyliquidMeterData
-                        case OBRITO.ExportDataMap.eExportDataGroups.hourlygasMeterData:
-                        case OBRITO.ExportDataMap.eExportDataGroups.hourlyliquidMeterData:
-                        case OBRITO.ExportDataMap.eExportDataGroups.dailygasMeterData:
-                        case OBRITO.ExportDataMap.eExportDataGroups.dailyliquidMeterData:
+                        case OBRITO.ExportDataMap.eExportDataGroups.HourlyGas_Archive:
+                        case OBRITO.ExportDataMap.eExportDataGroups.HourlyLiquid_Archive:
+                        case OBRITO.ExportDataMap.eExportDataGroups.DailyGas_Archive:
+                        case OBRITO.ExportDataMap.eExportDataGroups.DailyLiquid_Archive:
 
                             // All four archive groups show the same ArchiveFact items. The
                             // selected dictionary sections are added after them, so those rows

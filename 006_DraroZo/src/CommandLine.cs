@@ -73,14 +73,14 @@ namespace DraroZo
                 // test string for comm transport
                 if (value == "LOCAL")
                 {
-                    _configuration.siteConfiguration.eSiteTransportType = (int)SiteConfiguration.eTransportType.LOCAL;
+                    _configuration.siteConfiguration.eSiteTransportType = (int)SiteConfiguration.eTransportType.Serial;
                     status = true;
                 }
 
                 // test string for network transport
                 if (value == "REMOTE")
                 {
-                    _configuration.siteConfiguration.eSiteTransportType = (int)SiteConfiguration.eTransportType.NETWORK;
+                    _configuration.siteConfiguration.eSiteTransportType = (int)SiteConfiguration.eTransportType.TCPIP;
                     status = true;
                 }
             }
@@ -110,13 +110,13 @@ namespace DraroZo
                 if (substring.Length == 2)
                 {
                     string sPort = substring[0];
-                    PortConfiguration.eBaudRates eBaud = PortConfiguration.eBaudRates.eBAUD_19200;
-                    PortConfiguration.eParity ePrty = PortConfiguration.eParity.eNONE;
-                    PortConfiguration.eDataBits eDbts = PortConfiguration.eDataBits.eDBTS_8;
-                    PortConfiguration.eStopBits eSbts = PortConfiguration.eStopBits.eSBTS_1;
+                    PortConfiguration.eBaudRates eBaud = PortConfiguration.eBaudRates.BaudRate19200;
+                    PortConfiguration.eParity ePrty = PortConfiguration.eParity.None;
+                    PortConfiguration.eDataBits eDbts = PortConfiguration.eDataBits.Eight;
+                    PortConfiguration.eStopBits eSbts = PortConfiguration.eStopBits.One;
                     // The mode is always stored as RTU here. For ASCII to stick, Module.Mode must
                     // come after Module.Port.
-                    PortConfiguration.eMode eMode = PortConfiguration.eMode.eRTU;
+                    PortConfiguration.eMode eMode = PortConfiguration.eMode.RTU;
 
                     // Parse the Port
                     bool bPort = false;
@@ -146,37 +146,37 @@ namespace DraroZo
                     switch (baud)
                     {
                         case 300:
-                            eBaud = PortConfiguration.eBaudRates.eBAUD_300;
+                            eBaud = PortConfiguration.eBaudRates.BaudRate300;
                             bBaud = true;
                             break;
 
                         case 600:
-                            eBaud = PortConfiguration.eBaudRates.eBAUD_600;
+                            eBaud = PortConfiguration.eBaudRates.BaudRate600;
                             bBaud = true;
                             break;
 
                         case 1200:
-                            eBaud = PortConfiguration.eBaudRates.eBAUD_1200;
+                            eBaud = PortConfiguration.eBaudRates.BaudRate1200;
                             bBaud = true;
                             break;
 
                         case 2400:
-                            eBaud = PortConfiguration.eBaudRates.eBAUD_2400;
+                            eBaud = PortConfiguration.eBaudRates.BaudRate2400;
                             bBaud = true;
                             break;
 
                         case 4800:
-                            eBaud = PortConfiguration.eBaudRates.eBAUD_4800;
+                            eBaud = PortConfiguration.eBaudRates.BaudRate4800;
                             bBaud = true;
                             break;
 
                         case 9600:
-                            eBaud = PortConfiguration.eBaudRates.eBAUD_9600;
+                            eBaud = PortConfiguration.eBaudRates.BaudRate9600;
                             bBaud = true;
                             break;
 
                         case 19200:
-                            eBaud = PortConfiguration.eBaudRates.eBAUD_19200;
+                            eBaud = PortConfiguration.eBaudRates.BaudRate19200;
                             bBaud = true;
                             break;
 
@@ -195,19 +195,19 @@ namespace DraroZo
 
                     if (bitstring[n] == 'N')
                     {
-                        ePrty = PortConfiguration.eParity.eNONE;
+                        ePrty = PortConfiguration.eParity.None;
                         bParity = true;
                     }
 
                     if (bitstring[n] == 'O')
                     {
-                        ePrty = PortConfiguration.eParity.eODD;
+                        ePrty = PortConfiguration.eParity.Odd;
                         bParity = true;
                     }
 
                     if (bitstring[n] == 'E')
                     {
-                        ePrty = PortConfiguration.eParity.eEVEN;
+                        ePrty = PortConfiguration.eParity.Even;
                         bParity = true;
                     }
 
@@ -220,13 +220,13 @@ namespace DraroZo
 
                     if (bitstring[n] == '8')
                     {
-                        eDbts = PortConfiguration.eDataBits.eDBTS_8;
+                        eDbts = PortConfiguration.eDataBits.Eight;
                         bDataBits = true;
                     }
 
                     if (bitstring[n] == '7')
                     {
-                        eDbts = PortConfiguration.eDataBits.eDBTS_7;
+                        eDbts = PortConfiguration.eDataBits.Seven;
                         bDataBits = true;
                     }
 
@@ -245,13 +245,13 @@ namespace DraroZo
                     {
                         if (bitstring[n] == '1')
                         {
-                            eSbts = PortConfiguration.eStopBits.eSBTS_1;
+                            eSbts = PortConfiguration.eStopBits.One;
                             bStopBits = true;
                         }
 
                         if (bitstring[n] == '2')
                         {
-                            eSbts = PortConfiguration.eStopBits.eSBTS_2;
+                            eSbts = PortConfiguration.eStopBits.Two;
                             bStopBits = true;
                         }
                     }
@@ -264,7 +264,7 @@ namespace DraroZo
                             if ((bitstring[n + 1] == '.') &&
                                 (bitstring[n + 2] == '5'))
                             {
-                                eSbts = PortConfiguration.eStopBits.eSBTS_1_5;
+                                eSbts = PortConfiguration.eStopBits.OneAndOneHalf;
                                 bStopBits = true;
                             }
                         }
@@ -277,7 +277,7 @@ namespace DraroZo
                     if (bPort && bBaud && bParity && bDataBits && bStopBits && bEndOfString)
                     {
                         // update global configuration
-                        _configuration.siteConfiguration.eSiteTransportType = (int)SiteConfiguration.eTransportType.LOCAL;
+                        _configuration.siteConfiguration.eSiteTransportType = (int)SiteConfiguration.eTransportType.Serial;
                         _configuration.siteConfiguration.tSitePortConfiguration.sPort = sPort;
                         _configuration.siteConfiguration.tSitePortConfiguration.nPortBaud = (int)eBaud;
                         _configuration.siteConfiguration.tSitePortConfiguration.ePortPrty = (int)ePrty;
@@ -331,7 +331,7 @@ namespace DraroZo
                     if (ipstatus && portstatus)
                     {
                         // update global configuration
-                        _configuration.siteConfiguration.eSiteTransportType = (int)SiteConfiguration.eTransportType.NETWORK;
+                        _configuration.siteConfiguration.eSiteTransportType = (int)SiteConfiguration.eTransportType.TCPIP;
                         // Stores the normalised form from IPAddress, not the text as typed.
                         _configuration.siteConfiguration.tSiteNetworkConfiguration.sIPAddress = validatedIPAddress.ToString();
                         _configuration.siteConfiguration.tSiteNetworkConfiguration.nPortNumber = validatedPort;
@@ -417,14 +417,14 @@ namespace DraroZo
                 // test string for comm transport
                 if (value == "RTU")
                 {
-                    _configuration.siteConfiguration.tSitePortConfiguration.ePortMode = (int)PortConfiguration.eMode.eRTU;
+                    _configuration.siteConfiguration.tSitePortConfiguration.ePortMode = (int)PortConfiguration.eMode.RTU;
                     status = true;
                 }
 
                 // test string for comm transport
                 if (value == "ASCII")
                 {
-                    _configuration.siteConfiguration.tSitePortConfiguration.ePortMode = (int)PortConfiguration.eMode.eASCII;
+                    _configuration.siteConfiguration.tSitePortConfiguration.ePortMode = (int)PortConfiguration.eMode.ASCII;
                     status = true;
                 }
             }
@@ -663,7 +663,7 @@ namespace DraroZo
                 // test string for CSV format
                 if (value == "CSV")
                 {
-                    _configuration.exportConfiguration.exportType = ExportConfiguration.eExportType.Csv;
+                    _configuration.exportConfiguration.exportType = ExportConfiguration.eExportType.CSV;
                     status = true;
                 }
             }
@@ -758,8 +758,8 @@ namespace DraroZo
         }
 
         /// <summary>
-        /// The folder must already exist. It is not created, and the value is not stored here, so
-        /// the export folder keeps whatever the configuration already holds.
+        /// The folder must already exist; it is not created. An existing folder is stored as the
+        /// export folder.
         /// </summary>
         private bool ExportFolder(string value)
         {
@@ -768,6 +768,12 @@ namespace DraroZo
             try
             {
                 status = Directory.Exists(value);
+
+                if (status)
+                {
+                    // update global configuration
+                    _configuration.exportConfiguration.sExportFolder = value;
+                }
             }
             catch (Exception e)
             {

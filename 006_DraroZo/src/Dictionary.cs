@@ -101,9 +101,9 @@ namespace DraroZo
         private const int kDictionarySectionFields = 13;
         private const int kDictionaryTagFields = 20;
 
-        private Module _module = null;
+        private OBRITO.Module _module = null;
 
-        public Module module
+        public OBRITO.Module module
         {
             get
             {
@@ -116,7 +116,7 @@ namespace DraroZo
             _vrsn = 0;
 
             // The placeholder module lets sections be collected even if no "Vrsn" line is seen.
-            _module = new Module();
+            _module = new OBRITO.Module();
         }
 
         private bool GetDictionaryLine(string sLine)
@@ -165,7 +165,7 @@ namespace DraroZo
 
                         // This replaces _module, discarding any sections already loaded. The
                         // "Vrsn" line must therefore come before every "DcSc" line.
-                        _module = new Module(1, "MVI56E-AFC", "AFC for ControlLogix", true, moduleVersion, platform);
+                        _module = new OBRITO.Module(1, "MVI56E-AFC", "AFC for ControlLogix", true, moduleVersion, platform);
                     }
 
                     // Get Dictionary Section

@@ -3,8 +3,6 @@ using System;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
-using VELDANIA.CAL;
-using VELDANIA.BAL;
 
 namespace DraroZo
 {

@@ -7,7 +7,6 @@ using System.Diagnostics;
 using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.UI;
 
-using OBRITO.Configuration;
 using DraroZo.Properties;
 
 namespace DraroZo

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using OBRITO;
-using BELROTIA.FormulaeStrategies;
 using System.Reflection;
 
 namespace DraroZo
@@ -15,8 +14,8 @@ namespace DraroZo
             try
             {
                 
-                ushort swpW = moduleData.MdVf.bSwpW;
-                ushort swpB = moduleData.MdVf.bSwpB;
+                bool swpW = moduleData.MdVf.bSwpW;
+                bool swpB = moduleData.MdVf.bSwpB;
 
             }
             catch (Exception exc)
@@ -33,14 +32,24 @@ namespace DraroZo
             offline = 1
         }
 
+        // Bits of testConfiguration.AlarmClasses: the same bits Test_EventClasses gives the event
+        // classes (1 special, 2 site, 4 meter, 16 prover).
+        enum eTestAlarmClasses : uint
+        {
+            Special = 1,
+            SiteDatum = 2,
+            MeterDatum = 4,
+            ProverDatum = 16
+        }
+
         private static List<AlarmFact> Test_AlarmClass_ProverDatumPoint(Site newSite, ModuleData moduleData, Configuration configuration)
         {
             List<AlarmFact> alarms = new List<AlarmFact>();
             try
             {
 
-                ushort swpW = moduleData.MdVf.bSwpW;
-                ushort swpB = moduleData.MdVf.bSwpB;
+                bool swpW = moduleData.MdVf.bSwpW;
+                bool swpB = moduleData.MdVf.bSwpB;
                 
             }
             catch (Exception exc)

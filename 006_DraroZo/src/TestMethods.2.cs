@@ -50,15 +50,15 @@ namespace DraroZo
                 // ID land at words 4 and 5 and words 8 and 9 stay zero.
                 switch (datumtype)
                 {
-                    case OBRITO.EventFact.eDatumType.kF32bit:       /*! 32 bit (UNSIGNED) integer  */
-                    case OBRITO.EventFact.eDatumType.kF32bitUint:       /*! 32 bit UNSIGNED integer  */
-                    case OBRITO.EventFact.eDatumType.kF32bitSint:       /*! 32 bit SIGNED integer    */
+                    case OBRITO.EventFact.eDatumType.UInt32:       /*! 32 bit (UNSIGNED) integer  */
+                    case OBRITO.EventFact.eDatumType.eEvtProc_Ch_1_UInt32:       /*! 32 bit UNSIGNED integer  */
+                    case OBRITO.EventFact.eDatumType.eEvtProc_Ch_1_UInt12:       /*! 12 bit UNSIGNED integer    */
                         newEvent[idx++] = OBRITO.Util.GetHiWord(bSwapWords, bSwapBytes, Convert.ToUInt32(oldItemValue));
                         newEvent[idx++] = OBRITO.Util.GetLoWord(bSwapWords, bSwapBytes, Convert.ToUInt32(oldItemValue));
                         newEvent[idx++] = OBRITO.Util.GetHiWord(bSwapWords, bSwapBytes, Convert.ToUInt32(newItemValue));
                         newEvent[idx++] = OBRITO.Util.GetLoWord(bSwapWords, bSwapBytes, Convert.ToUInt32(newItemValue));
                         break;
-                    case OBRITO.EventFact.eDatumType.kF_char:       /*! character as ASCII 1 byte  */
+                    case OBRITO.EventFact.eDatumType.Latin1:       /*! character as ASCII 1 byte  */
                         // These are unboxing casts: the boxed value must be exactly a char, or an
                         // InvalidCastException is caught below and the record stops at word 4.
                         newEvent[idx++] = OBRITO.Util.GetHiWord(bSwapWords, bSwapBytes, (char)oldItemValue);
@@ -66,7 +66,7 @@ namespace DraroZo
                         newEvent[idx++] = OBRITO.Util.GetHiWord(bSwapWords, bSwapBytes, (char)newItemValue);
                         newEvent[idx++] = OBRITO.Util.GetLoWord(bSwapWords, bSwapBytes, (char)newItemValue);
                         break;
-                    case OBRITO.EventFact.eDatumType.kF_int16:      /*! 16 bit SIGNED integer        */
+                    case OBRITO.EventFact.eDatumType.Int16:      /*! 16 bit SIGNED integer        */
                         // The boxed values must be exactly Int16; a boxed int with the same
                         // numeric value still fails the unboxing cast.
                         newEvent[idx++] = OBRITO.Util.GetHiWord(bSwapWords, bSwapBytes, (Int16)oldItemValue);
@@ -74,7 +74,7 @@ namespace DraroZo
                         newEvent[idx++] = OBRITO.Util.GetHiWord(bSwapWords, bSwapBytes, (Int16)newItemValue);
                         newEvent[idx++] = OBRITO.Util.GetLoWord(bSwapWords, bSwapBytes, (Int16)newItemValue);
                         break;
-                    case OBRITO.EventFact.eDatumType.kF_int32:      /*! 32 bit SIGNED integer        */
+                    case OBRITO.EventFact.eDatumType.Int32:      /*! 32 bit SIGNED integer        */
                         // The boxed values must be exactly Int32, unlike the Convert path above,
                         // which accepts any numeric type.
                         newEvent[idx++] = OBRITO.Util.GetHiWord(bSwapWords, bSwapBytes, (Int32)oldItemValue);
@@ -82,13 +82,13 @@ namespace DraroZo
                         newEvent[idx++] = OBRITO.Util.GetHiWord(bSwapWords, bSwapBytes, (Int32)newItemValue);
                         newEvent[idx++] = OBRITO.Util.GetLoWord(bSwapWords, bSwapBytes, (Int32)newItemValue);
                         break;
-                    case OBRITO.EventFact.eDatumType.kF_float:
-                    case OBRITO.EventFact.eDatumType.kF_UINT64:
-                    case OBRITO.EventFact.eDatumType.kF_INT64:
-                    case OBRITO.EventFact.eDatumType.khAltgDtyp1:
+                    case OBRITO.EventFact.eDatumType.UInt8:
+                    case OBRITO.EventFact.eDatumType.UInt16:
+                    case OBRITO.EventFact.eDatumType.Boolean:
+                    case OBRITO.EventFact.eDatumType.eEvtProc_Ch_1_UInt8:
                     case (OBRITO.EventFact.eDatumType)khAltgDtyp:
-                    case OBRITO.EventFact.eDatumType.khAltgDtyp2:
-                    case OBRITO.EventFact.eDatumType.khAltgDtyp3:
+                    case OBRITO.EventFact.eDatumType.eEvtProc_Ch_1_UInt16:
+                    case OBRITO.EventFact.eDatumType.UInt16_B12:
                         // Convert.ToUInt32 throws OverflowException for a negative number or one
                         // above UInt32.MaxValue, and rounds a fractional number to the nearest
                         // integer, so 2.5 becomes 2 and 3.5 becomes 4.
@@ -97,7 +97,7 @@ namespace DraroZo
                         newEvent[idx++] = OBRITO.Util.GetHiWord(bSwapWords, bSwapBytes, Convert.ToUInt32(newItemValue));
                         newEvent[idx++] = OBRITO.Util.GetLoWord(bSwapWords, bSwapBytes, Convert.ToUInt32(newItemValue));
                         break;
-                    case OBRITO.EventFact.eDatumType.kF_float2:     /*! float value                  */
+                    case OBRITO.EventFact.eDatumType.eEvtProc_Ch_1_Real:     /*! float value                  */
                         // The float is converted to Single before splitting, so each value takes
                         // two words, like the integer types.
                         newEvent[idx++] = OBRITO.Util.GetHiWord(bSwapWords, bSwapBytes, Convert.ToSingle(oldItemValue));

@@ -37,7 +37,7 @@ namespace DraroZo
                     TestEvents_CreateEvent(
                         bSideWest, bSideBeta,
                         EventFact.eEventClass.SiteDatumPoint,
-                        ProcessorOffline ? eProcessorOfflineCode.eProcessorNotCommissioned: eProcessorOfflineCode.eCommissioned,
+                        ProcessorOffline ? eProcessorOfflineCode.offline: eProcessorOfflineCode.online,
                         0, 0,
                         EventFact.eDatumType.UInt16,
                         0, 0, 0,
@@ -57,7 +57,7 @@ namespace DraroZo
                     TestEvents_CreateEvent(
                         bSideWest, bSideBeta,
                         EventFact.eEventClass.SiteDatumPoint,
-                        ProcessorOffline ? eProcessorOfflineCode.eProcessorNotCommissioned : eProcessorOfflineCode.eCommissioned,
+                        ProcessorOffline ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
                         0, 0,
                         EventFact.eDatumType.UInt16,
                         0, 0, 0,
@@ -74,7 +74,7 @@ namespace DraroZo
                     TestEvents_CreateEvent(
                         bSideWest, bSideBeta,
                         EventFact.eEventClass.SiteDatumPoint,
-                        ProcessorOffline ? eProcessorOfflineCode.eProcessorNotCommissioned : eProcessorOfflineCode.eCommissioned,
+                        ProcessorOffline ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
                         0, 0,
                         EventFact.eDatumType.UInt16,
                         0, 0, 0,
@@ -91,7 +91,7 @@ namespace DraroZo
                     TestEvents_CreateEvent(
                         bSideWest, bSideBeta,
                         EventFact.eEventClass.SiteDatumPoint,
-                        ProcessorOffline ? eProcessorOfflineCode.eProcessorNotCommissioned : eProcessorOfflineCode.eCommissioned,
+                        ProcessorOffline ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
                         0, 0,
                         EventFact.eDatumType.UInt16,
                         0, 0, 0,
@@ -112,7 +112,7 @@ namespace DraroZo
                         TestEvents_CreateEvent(
                             bSideWest, bSideBeta,
                             EventFact.eEventClass.SiteDatumPoint,
-                            ProcessorOffline ? eProcessorOfflineCode.eProcessorNotCommissioned : eProcessorOfflineCode.eCommissioned,
+                            ProcessorOffline ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
                             0, 0,
                             EventFact.eDatumType.UInt16,
                             0, 0, 0,
@@ -134,7 +134,7 @@ namespace DraroZo
                         TestEvents_CreateEvent(
                             bSideWest, bSideBeta,
                             EventFact.eEventClass.SiteDatumPoint,
-                            ProcessorOffline ? eProcessorOfflineCode.eProcessorNotCommissioned : eProcessorOfflineCode.eCommissioned,
+                            ProcessorOffline ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
                             0, 0,
                             EventFact.eDatumType.UInt16,
                             0, 0, 0,
@@ -147,15 +147,15 @@ namespace DraroZo
                     audioPlaySplitter.lostEventCount = 0;
                     selectedObjects.Add(audioPlaySplitter);
                 }
-                // Datum type Float is passed with the 0x01 address and the float pair 13.8f and
+                // Datum type eEvtProc_Ch_1_Real is passed with the 0x01 address and the float pair 13.8f and
                 // 14.696f. The other events pass UInt16 values.
                 var measuredVoltageEvent = new EventFact(newSite, moduleData.MdVf.bSwpW,
                     TestEvents_CreateEvent(
                         bSideWest, bSideBeta,
                         EventFact.eEventClass.SiteDatumPoint,
-                        ProcessorOffline ? eProcessorOfflineCode.eProcessorNotCommissioned : eProcessorOfflineCode.eCommissioned,
+                        ProcessorOffline ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
                         0, 0,
-                        EventFact.eDatumType.Float,
+                        EventFact.eDatumType.eEvtProc_Ch_1_Real,
                         0x01, 0, 0,
                         Util.GetEpoch(DateTime.UtcNow),
                         13.8f, 14.696f,
@@ -180,7 +180,7 @@ namespace DraroZo
                             TestEvents_CreateEvent(
                                 bSideWest, bSideBeta,
                                 EventFact.eEventClass.SiteDatumPoint,
-                                ProcessorOffline ? eProcessorOfflineCode.eProcessorNotCommissioned : eProcessorOfflineCode.eCommissioned,
+                                ProcessorOffline ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
                                 0, 0,
                                 EventFact.eDatumType.UInt16,
                                 8, i, 0,
@@ -206,7 +206,7 @@ namespace DraroZo
                             TestEvents_CreateEvent(
                                 bSideWest, bSideBeta,
                                 EventFact.eEventClass.SiteDatumPoint,
-                                ProcessorOffline ? eProcessorOfflineCode.eProcessorNotCommissioned : eProcessorOfflineCode.eCommissioned,
+                                ProcessorOffline ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
                                 0, 0,
                                 EventFact.eDatumType.UInt16,
                                 8, i, 0,
@@ -230,7 +230,7 @@ namespace DraroZo
                             TestEvents_CreateEvent(
                                 bSideWest, bSideBeta,
                                 EventFact.eEventClass.SiteDatumPoint,
-                                ProcessorOffline ? eProcessorOfflineCode.eProcessorNotCommissioned : eProcessorOfflineCode.eCommissioned,
+                                ProcessorOffline ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
                                 0, 0,
                                 EventFact.eDatumType.UInt8,
                                 9, i, 0,
@@ -251,7 +251,7 @@ namespace DraroZo
                     TestEvents_CreateEvent(
                         bSideWest, bSideBeta,
                         EventFact.eEventClass.SiteDatumPoint,
-                        ProcessorOffline ? eProcessorOfflineCode.eProcessorNotCommissioned : eProcessorOfflineCode.eCommissioned,                        
+                        ProcessorOffline ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,                        
                         0, 0,
                         EventFact.eDatumType.UInt16,
                         0x0e, 0, 0,
@@ -268,7 +268,7 @@ namespace DraroZo
                     TestEvents_CreateEvent(
                         bSideWest, bSideBeta,
                         EventFact.eEventClass.SiteDatumPoint,
-                        ProcessorOffline ? eProcessorOfflineCode.eProcessorNotCommissioned : eProcessorOfflineCode.eCommissioned,
+                        ProcessorOffline ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
                         0, 0,
                         EventFact.eDatumType.UInt16,
                         0x0e, 0, 0,
@@ -287,7 +287,7 @@ namespace DraroZo
                     TestEvents_CreateEvent(
                         bSideWest, bSideBeta,
                         EventFact.eEventClass.SiteDatumPoint,
-                        ProcessorOffline ? eProcessorOfflineCode.eProcessorNotCommissioned : eProcessorOfflineCode.eCommissioned,
+                        ProcessorOffline ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
                         0, 0,
                         EventFact.eDatumType.UInt16,
                         0x0e, 1, 0,

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using OBRITO;
-using OBRITO.Attributes;
 
 namespace DraroZo
 {
@@ -53,41 +52,41 @@ namespace DraroZo
                 // The first two events toggle bit value 1 for item 0 of group 0, from 0 to 1 and
                 // then from 1 to 0. The number after the values is 4 for the setting event and 5
                 // for the clearing one. That holds for every item of this group.
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 1, 4, 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 1, 4, 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow), 1, 0, 5, 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow), 1, 0, 5, 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
 
                 // From here on primaryInput is not set, except for the scaling and subgroup 0 unit
                 // events further down.
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 0, 0, 1, Util.GetEpoch(DateTime.UtcNow), 0, 2, 4, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 0, 0, 1, Util.GetEpoch(DateTime.UtcNow), 0, 2, 4, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 0, 0, 1, Util.GetEpoch(DateTime.UtcNow), 2, 0, 5, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 0, 0, 1, Util.GetEpoch(DateTime.UtcNow), 2, 0, 5, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
                 // This item toggles bit value 4. Items 0 to 3 use the single bits 1, 2, 4 and 8.
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 0, 0, 2, Util.GetEpoch(DateTime.UtcNow), 0, 4, 4, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 0, 0, 2, Util.GetEpoch(DateTime.UtcNow), 0, 4, 4, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 0, 0, 2, Util.GetEpoch(DateTime.UtcNow), 4, 0, 5, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 0, 0, 2, Util.GetEpoch(DateTime.UtcNow), 4, 0, 5, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
                 // Item 3 of group 0 is set here. It and the clear event below are each guarded by
                 // prdG != 0, so they are added or dropped as a pair.
                 if (prdG != 0)
                 {
-                    newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                        meterNumber, 0, EventFact.eDatumType.CharacterByte, 0, 0, 3, Util.GetEpoch(DateTime.UtcNow), 0, 8, 4, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                    newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                        meterNumber, 0, EventFact.eDatumType.UInt16, 0, 0, 3, Util.GetEpoch(DateTime.UtcNow), 0, 8, 4, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
                 }
 
                 // This is the clear counterpart of the item 3 event above, under the same
                 // condition.
                 if (prdG != 0)
                 {
-                    newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                        meterNumber, 0, EventFact.eDatumType.CharacterByte, 0, 0, 3, Util.GetEpoch(DateTime.UtcNow), 8, 0, 5, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                    newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                        meterNumber, 0, EventFact.eDatumType.UInt16, 0, 0, 3, Util.GetEpoch(DateTime.UtcNow), 8, 0, 5, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
                 }
 
                 // Item 4 is left out both when prdG is 0 and when it is 9. With prdG = 9, item 3
@@ -98,8 +97,8 @@ namespace DraroZo
                     case 9:
                         break;
                     default:
-                        newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                            meterNumber, 0, EventFact.eDatumType.CharacterByte, 0, 0, 4, Util.GetEpoch(DateTime.UtcNow), 0, khAltgStm1, 4, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                        newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                            meterNumber, 0, EventFact.eDatumType.UInt16, 0, 0, 4, Util.GetEpoch(DateTime.UtcNow), 0, khAltgStm1, 4, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
                         break;
                 }
 
@@ -111,21 +110,21 @@ namespace DraroZo
                     case 9:
                         break;
                     default:
-                        newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                            meterNumber, 0, EventFact.eDatumType.CharacterByte, 0, 0, 4, Util.GetEpoch(DateTime.UtcNow), khAltgStm1, 0, 5, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                        newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                            meterNumber, 0, EventFact.eDatumType.UInt16, 0, 0, 4, Util.GetEpoch(DateTime.UtcNow), khAltgStm1, 0, 5, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
                         break;
                 }
 
                 // Group 1 toggles single-bit values for subgroup 0, item 0. Each appears both as
                 // set and as clear, and all share the code khAltgOffl, cast to ushort.
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 1, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 1, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), 1, 0, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), 1, 0, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 2, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 2, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
                 // This waits by polling the clock until just over one second has passed: 1 *
                 // TimeSpan.TicksPerSecond = 10,000,000 ticks. Every timestamp taken after the loop
@@ -146,77 +145,77 @@ namespace DraroZo
                     }
                 }
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), 2, 0, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), 2, 0, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 4, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 4, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 8, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 8, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
                 // This event is added only when vrsn is 1029 or more. Below that, six group 1
                 // events are dropped: every one that uses khAltgDtyp as a value.
                 if (vrsn >= 1029)
                 {
-                    newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                        meterNumber, 0, EventFact.eDatumType.CharacterByte, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, khAltgDtyp, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                    newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                        meterNumber, 0, EventFact.eDatumType.UInt16, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, khAltgDtyp, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
                 }
 
                 // This starts the events that move from one bit value straight to another, such as
                 // 4 to 8, without passing through zero.
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), 4, 0, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), 4, 0, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), 4, 8, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), 4, 8, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
                 // This is version-gated like the event at vrsn 1029 above.
                 if (vrsn >= 1029)
                 {
-                    newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                        meterNumber, 0, EventFact.eDatumType.CharacterByte, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), 4, khAltgDtyp, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                    newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                        meterNumber, 0, EventFact.eDatumType.UInt16, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), 4, khAltgDtyp, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
                 }
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), 8, 0, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), 8, 0, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), 8, 4, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), 8, 4, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
                 // This is version-gated like the event at vrsn 1029 above.
                 if (vrsn >= 1029)
                 {
-                    newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                        meterNumber, 0, EventFact.eDatumType.CharacterByte, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), 8, khAltgDtyp, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                    newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                        meterNumber, 0, EventFact.eDatumType.UInt16, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), 8, khAltgDtyp, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
                 }
 
                 // From 143 to 155 the before value is khAltgDtyp. All three events are gated on
                 // vrsn 1029.
                 if (vrsn >= 1029)
                 {
-                    newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                        meterNumber, 0, EventFact.eDatumType.CharacterByte, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), khAltgDtyp, 0, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                    newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                        meterNumber, 0, EventFact.eDatumType.UInt16, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), khAltgDtyp, 0, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
                 }
 
                 if (vrsn >= 1029)
                 {
-                    newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                        meterNumber, 0, EventFact.eDatumType.CharacterByte, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), khAltgDtyp, 4, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                    newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                        meterNumber, 0, EventFact.eDatumType.UInt16, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), khAltgDtyp, 4, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
                 }
 
                 if (vrsn >= 1029)
                 {
-                    newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                        meterNumber, 0, EventFact.eDatumType.CharacterByte, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), khAltgDtyp, 8, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                    newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                        meterNumber, 0, EventFact.eDatumType.UInt16, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), khAltgDtyp, 8, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
                 }
 
                 // These two events toggle khAltgStm1 and are added for every vrsn.
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, khAltgStm1, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, khAltgStm1, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), khAltgStm1, 0, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow), khAltgStm1, 0, (ushort)khAltgOffl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
                 // The nested loops add one event for every ordered pair of distinct eMcls_PrdG
                 // values. For example, four distinct values give 4 * 3 = 12 events. If two enum
@@ -236,8 +235,8 @@ namespace DraroZo
                             // Group 1, subgroup 0, item 1 carries the period changes, with code
                             // khAltgAlcl. Unlike the single-bit events above, both values here are
                             // enum values.
-                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                            meterNumber, 0, EventFact.eDatumType.CharacterByte, 1, 0, 1, Util.GetEpoch(DateTime.UtcNow), valueA, valueB, (ushort)khAltgAlcl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                            meterNumber, 0, EventFact.eDatumType.UInt16, 1, 0, 1, Util.GetEpoch(DateTime.UtcNow), valueA, valueB, (ushort)khAltgAlcl, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
                         }
                     }
                 }
@@ -246,172 +245,172 @@ namespace DraroZo
                 // value is the current value itself. For example, 15.0 gives 14.5 then 15.0. The
                 // two events differ only in subgroup (0 and 1) and in the code that follows the
                 // values (210 and 212).
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.Float, 2, 0, 0, Util.GetEpoch(DateTime.UtcNow), moduleData.McfgList[meterNumber - 1].Mrfc_RefT.Value - 0.5, moduleData.McfgList[meterNumber - 1].Mrfc_RefT.Value, 210, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.eEvtProc_Ch_1_Real, 2, 0, 0, Util.GetEpoch(DateTime.UtcNow), moduleData.McfgList[meterNumber - 1].Mrfc_RefT.Value - 0.5, moduleData.McfgList[meterNumber - 1].Mrfc_RefT.Value, 210, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.Float, 2, 1, 0, Util.GetEpoch(DateTime.UtcNow), moduleData.McfgList[meterNumber - 1].Mrfc_RefT.Value - 0.5, moduleData.McfgList[meterNumber - 1].Mrfc_RefT.Value, 212, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.eEvtProc_Ch_1_Real, 2, 1, 0, Util.GetEpoch(DateTime.UtcNow), moduleData.McfgList[meterNumber - 1].Mrfc_RefT.Value - 0.5, moduleData.McfgList[meterNumber - 1].Mrfc_RefT.Value, 212, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                // Group 3, subgroup 0 toggles single bits as UnsignedLong with code 41, each set
+                // Group 3, subgroup 0 toggles single bits as UInt32 with code 41, each set
                 // and then cleared. The bit positions shown are 0 to 3, 5, 7 to 14, 19, 20 and 28,
                 // plus khAltgStm1. For example, 268435456 is 2^28.
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 1, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 1, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 1, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 1, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 2, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 2, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 2, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 2, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 4, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 4, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 4, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 4, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 8, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 8, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 8, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 8, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, khAltgStm1, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, khAltgStm1, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), khAltgStm1, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), khAltgStm1, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 32, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 32, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 32, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 32, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 128, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 128, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 128, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 128, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 256, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 256, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 256, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 256, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 512, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 512, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 512, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 512, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 1024, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 1024, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 1024, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 1024, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 2048, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 2048, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 2048, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 2048, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 4096, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 4096, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 4096, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 4096, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 8192, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 8192, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 8192, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 8192, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 16384, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 16384, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 16384, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 16384, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 524288, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 524288, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 524288, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 524288, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 1048576, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 1048576, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 1048576, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 1048576, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 268435456, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 268435456, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 268435456, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 3, 0, 0, Util.GetEpoch(DateTime.UtcNow), 268435456, 0, 41, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
                 // Group 3, subgroup 1 toggles single bits with code 43. The bit positions shown
                 // are 0 to 3, 5, 10, 12, 13 and 15, so the largest value is 32768 (2^15).
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 0, 1, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 0, 1, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 1, 0, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 1, 0, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 0, 2, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 0, 2, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 2, 0, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 2, 0, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 0, 4, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 0, 4, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 4, 0, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 4, 0, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 0, 8, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 0, 8, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 8, 0, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 8, 0, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 0, 32, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 0, 32, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 32, 0, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 32, 0, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 0, 1024, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 0, 1024, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 1024, 0, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 1024, 0, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 0, 4096, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 0, 4096, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 4096, 0, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 4096, 0, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 0, 8192, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 0, 8192, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 8192, 0, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 8192, 0, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 0, 32768, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 0, 32768, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 32768, 0, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 3, 1, 0, Util.GetEpoch(DateTime.UtcNow), 32768, 0, 43, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
                 // Every kept subgroup is paired with every item code. Within each subgroup, the
                 // code after the values steps by khAltgStm1, computed as 44 + valueA * khAltgStm1
@@ -435,39 +434,39 @@ namespace DraroZo
                             continue;
                         }
 
-                        // Every item except 6 gets one Float event from 123.456 to 654.321. Item 6
-                        // instead gets eight CharacterByte events that set and clear bits 0, 1, 2
+                        // Every item except 6 gets one real event from 123.456 to 654.321. Item 6
+                        // instead gets eight UInt16 events that set and clear bits 0, 1, 2
                         // and 6 (values 1, 2, 4 and 64).
                         if (valueB != 6)
                         {
-                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                            meterNumber, 0, EventFact.eDatumType.Float, 4, valueA, valueB, Util.GetEpoch(DateTime.UtcNow), 123.456, 654.321, (ushort)(44 + valueA * khAltgStm1), 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
+                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                            meterNumber, 0, EventFact.eDatumType.eEvtProc_Ch_1_Real, 4, valueA, valueB, Util.GetEpoch(DateTime.UtcNow), 123.456, 654.321, (ushort)(44 + valueA * khAltgStm1), 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
                         }
                         else
                         {
-                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                            meterNumber, 0, EventFact.eDatumType.CharacterByte, 4, valueA, valueB, Util.GetEpoch(DateTime.UtcNow), 0, 1, (ushort)(57 + valueA * khAltgStm1), 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
+                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                            meterNumber, 0, EventFact.eDatumType.UInt16, 4, valueA, valueB, Util.GetEpoch(DateTime.UtcNow), 0, 1, (ushort)(57 + valueA * khAltgStm1), 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                            meterNumber, 0, EventFact.eDatumType.CharacterByte, 4, valueA, valueB, Util.GetEpoch(DateTime.UtcNow), 1, 0, (ushort)(57 + valueA * khAltgStm1), 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
+                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                            meterNumber, 0, EventFact.eDatumType.UInt16, 4, valueA, valueB, Util.GetEpoch(DateTime.UtcNow), 1, 0, (ushort)(57 + valueA * khAltgStm1), 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                            meterNumber, 0, EventFact.eDatumType.CharacterByte, 4, valueA, valueB, Util.GetEpoch(DateTime.UtcNow), 0, 2, (ushort)(57 + valueA * khAltgStm1), 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
+                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                            meterNumber, 0, EventFact.eDatumType.UInt16, 4, valueA, valueB, Util.GetEpoch(DateTime.UtcNow), 0, 2, (ushort)(57 + valueA * khAltgStm1), 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                            meterNumber, 0, EventFact.eDatumType.CharacterByte, 4, valueA, valueB, Util.GetEpoch(DateTime.UtcNow), 2, 0, (ushort)(57 + valueA * khAltgStm1), 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
+                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                            meterNumber, 0, EventFact.eDatumType.UInt16, 4, valueA, valueB, Util.GetEpoch(DateTime.UtcNow), 2, 0, (ushort)(57 + valueA * khAltgStm1), 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                            meterNumber, 0, EventFact.eDatumType.CharacterByte, 4, valueA, valueB, Util.GetEpoch(DateTime.UtcNow), 0, 4, (ushort)(57 + valueA * khAltgStm1), 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
+                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                            meterNumber, 0, EventFact.eDatumType.UInt16, 4, valueA, valueB, Util.GetEpoch(DateTime.UtcNow), 0, 4, (ushort)(57 + valueA * khAltgStm1), 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                            meterNumber, 0, EventFact.eDatumType.CharacterByte, 4, valueA, valueB, Util.GetEpoch(DateTime.UtcNow), 4, 0, (ushort)(57 + valueA * khAltgStm1), 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
+                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                            meterNumber, 0, EventFact.eDatumType.UInt16, 4, valueA, valueB, Util.GetEpoch(DateTime.UtcNow), 4, 0, (ushort)(57 + valueA * khAltgStm1), 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                            meterNumber, 0, EventFact.eDatumType.CharacterByte, 4, valueA, valueB, Util.GetEpoch(DateTime.UtcNow), 0, 64, (ushort)(57 + valueA * khAltgStm1), 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
+                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                            meterNumber, 0, EventFact.eDatumType.UInt16, 4, valueA, valueB, Util.GetEpoch(DateTime.UtcNow), 0, 64, (ushort)(57 + valueA * khAltgStm1), 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                            meterNumber, 0, EventFact.eDatumType.CharacterByte, 4, valueA, valueB, Util.GetEpoch(DateTime.UtcNow), 64, 0, (ushort)(57 + valueA * khAltgStm1), 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
+                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                            meterNumber, 0, EventFact.eDatumType.UInt16, 4, valueA, valueB, Util.GetEpoch(DateTime.UtcNow), 64, 0, (ushort)(57 + valueA * khAltgStm1), 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
                         }
                     }
                 }
@@ -478,11 +477,11 @@ namespace DraroZo
                 // 32.
                 for (byte indexB = 0; indexB < 32; indexB++)
                 {
-                    newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 5, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0u, 1u << indexB, 158, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                    newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 5, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0u, 1u << indexB, 158, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                    newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 5, 0, 0, Util.GetEpoch(DateTime.UtcNow), 1u << indexB, 0u, 158, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                    newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 5, 0, 0, Util.GetEpoch(DateTime.UtcNow), 1u << indexB, 0u, 158, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
                 }
 
                 // The unit quantity codes of subgroup 0 use code 30. There is one event for each
@@ -497,8 +496,8 @@ namespace DraroZo
 
                         if (valueA != valueB)
                         {
-                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                            meterNumber, 0, EventFact.eDatumType.UnitConfigurationCodes1, 7, 0, 0, Util.GetEpoch(DateTime.UtcNow), valueA, valueB, 30, 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
+                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                            meterNumber, 0, EventFact.eDatumType.UInt16, 7, 0, 0, Util.GetEpoch(DateTime.UtcNow), valueA, valueB, 30, 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
                         }
                     }
                 }
@@ -506,15 +505,15 @@ namespace DraroZo
                 // Obtain the value of the present Mcfg.UnCf_Pi_Mq value being held.
                 byte valueMqP = (byte)moduleData.McfgList[meterNumber - 1].UnCf_Pi_Mq;
 
-                // Only a present quantity of Pulse, Energy or Voltage adds events here. Any other
+                // Only a present quantity of Mass, Energy or GrossVolume adds events here. Any other
                 // value falls through the switch and adds nothing. Each branch shifts its unit
                 // codes left by 6 and keeps the code 30 used above. For example, unit value 2
                 // becomes 128 and 3 becomes 192.
                 switch (valueMqP)
                 {
-                    // Under Pulse, pairs the eUnCf_Ms values. Each distinct ordered pair gives one
+                    // Under Mass, pairs the eUnCf_Ms values. Each distinct ordered pair gives one
                     // event.
-                    case (byte)Mcfg.eUnCf_Pi_Mq.Pulse:
+                    case (byte)Mcfg.eUnCf_Pi_Mq.Mass:
                         foreach (Mcfg.eUnCf_Ms value1 in Enum.GetValues(typeof(Mcfg.eUnCf_Ms)))
                         {
                             byte valueA = (byte)value1;
@@ -525,14 +524,13 @@ namespace DraroZo
 
                                 if (valueA != valueB)
                                 {
-                                    newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                                    meterNumber, 0, EventFact.eDatumType.UnitConfigurationCodes1, 7, 0, 0, Util.GetEpoch(DateTime.UtcNow), valueA << 6, valueB << 6, 30, 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
+                                    newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                                    meterNumber, 0, EventFact.eDatumType.UInt16, 7, 0, 0, Util.GetEpoch(DateTime.UtcNow), valueA << 6, valueB << 6, 30, 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
                                 }
                             }
                         }
                         break;
-                    // Under Energy, the eUnCf_Eg values are paired the same way. These events are
-                    // sent as CharacterByte, not as unit configuration codes.
+                    // Under Energy, the eUnCf_Eg values are paired the same way, also as UInt16.
                     case (byte)Mcfg.eUnCf_Pi_Mq.Energy:
                         foreach (Mcfg.eUnCf_Eg value1 in Enum.GetValues(typeof(Mcfg.eUnCf_Eg)))
                         {
@@ -544,15 +542,15 @@ namespace DraroZo
 
                                 if (valueA != valueB)
                                 {
-                                    newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 7, 0, 0, Util.GetEpoch(DateTime.UtcNow), valueA << 6, valueB << 6, 30, 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
+                                    newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                                    meterNumber, 0, EventFact.eDatumType.UInt16, 7, 0, 0, Util.GetEpoch(DateTime.UtcNow), valueA << 6, valueB << 6, 30, 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
                                 }
                             }
                         }
                         break;
-                    // Under Voltage, the eUnCf_Vl values are paired the same way, also as
-                    // CharacterByte.
-                    case (byte)Mcfg.eUnCf_Pi_Mq.Voltage:
+                    // Under GrossVolume, the eUnCf_Vl values are paired the same way, also as
+                    // UInt16.
+                    case (byte)Mcfg.eUnCf_Pi_Mq.GrossVolume:
                         foreach (Mcfg.eUnCf_Vl value1 in Enum.GetValues(typeof(Mcfg.eUnCf_Vl)))
                         {
                             byte valueA = (byte)value1;
@@ -563,8 +561,8 @@ namespace DraroZo
 
                                 if (valueA != valueB)
                                 {
-                                    newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 7, 0, 0, Util.GetEpoch(DateTime.UtcNow), valueA << 6, valueB << 6, 30, 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
+                                    newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                                    meterNumber, 0, EventFact.eDatumType.UInt16, 7, 0, 0, Util.GetEpoch(DateTime.UtcNow), valueA << 6, valueB << 6, 30, 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
                                 }
                             }
                         }
@@ -583,8 +581,8 @@ namespace DraroZo
 
                         if (valueA != valueB)
                         {
-                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                            meterNumber, 0, EventFact.eDatumType.UnitConfigurationCodes1, 7, 0, 0, Util.GetEpoch(DateTime.UtcNow), valueA << khAltgDtyp, valueB << khAltgDtyp, 30, 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
+                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                            meterNumber, 0, EventFact.eDatumType.UInt16, 7, 0, 0, Util.GetEpoch(DateTime.UtcNow), valueA << khAltgDtyp, valueB << khAltgDtyp, 30, 3)) { primaryInput = mClass, eventNumber = _eventNumber++, lostEventCount = 0 });
                         }
                     }
                 }
@@ -603,8 +601,8 @@ namespace DraroZo
 
                         if (valueA != valueB)
                         {
-                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                            meterNumber, 0, EventFact.eDatumType.UnitConfigurationCodes1, 7, 1, 0, Util.GetEpoch(DateTime.UtcNow), (int)valueA, (int)valueB, 31, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                            meterNumber, 0, EventFact.eDatumType.UInt16, 7, 1, 0, Util.GetEpoch(DateTime.UtcNow), (int)valueA, (int)valueB, 31, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
                         }
                     }
                 }
@@ -621,8 +619,8 @@ namespace DraroZo
 
                         if (valueA != valueB)
                         {
-                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                            meterNumber, 0, EventFact.eDatumType.UnitConfigurationCodes1, 7, 1, 0, Util.GetEpoch(DateTime.UtcNow), valueA << 6, valueB << 6, 31, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                            meterNumber, 0, EventFact.eDatumType.UInt16, 7, 1, 0, Util.GetEpoch(DateTime.UtcNow), valueA << 6, valueB << 6, 31, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
                         }
                     }
                 }
@@ -637,8 +635,8 @@ namespace DraroZo
 
                         if (valueA != valueB)
                         {
-                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                            meterNumber, 0, EventFact.eDatumType.UnitConfigurationCodes1, 7, 1, 0, Util.GetEpoch(DateTime.UtcNow), valueA << khAltgDtyp, valueB << khAltgDtyp, 31, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                            meterNumber, 0, EventFact.eDatumType.UInt16, 7, 1, 0, Util.GetEpoch(DateTime.UtcNow), valueA << khAltgDtyp, valueB << khAltgDtyp, 31, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
                         }
                     }
                 }
@@ -655,8 +653,8 @@ namespace DraroZo
 
                         if (valueA != valueB)
                         {
-                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                            meterNumber, 0, EventFact.eDatumType.UnitConfigurationCodes1, 7, 2, 0, Util.GetEpoch(DateTime.UtcNow), (int)valueA, (int)valueB, 32, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                            meterNumber, 0, EventFact.eDatumType.UInt16, 7, 2, 0, Util.GetEpoch(DateTime.UtcNow), (int)valueA, (int)valueB, 32, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
                         }
                     }
                 }
@@ -671,8 +669,8 @@ namespace DraroZo
 
                         if (valueA != valueB)
                         {
-                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                            meterNumber, 0, EventFact.eDatumType.UnitConfigurationCodes1, 7, 2, 0, Util.GetEpoch(DateTime.UtcNow), valueA << 6, valueB << 6, 32, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                            meterNumber, 0, EventFact.eDatumType.UInt16, 7, 2, 0, Util.GetEpoch(DateTime.UtcNow), valueA << 6, valueB << 6, 32, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
                         }
                     }
                 }
@@ -687,8 +685,8 @@ namespace DraroZo
 
                         if (valueA != valueB)
                         {
-                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                            meterNumber, 0, EventFact.eDatumType.UnitConfigurationCodes1, 7, 2, 0, Util.GetEpoch(DateTime.UtcNow), valueA << khAltgDtyp, valueB << khAltgDtyp, 32, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                            meterNumber, 0, EventFact.eDatumType.UInt16, 7, 2, 0, Util.GetEpoch(DateTime.UtcNow), valueA << khAltgDtyp, valueB << khAltgDtyp, 32, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
                         }
                     }
                 }
@@ -705,8 +703,8 @@ namespace DraroZo
 
                         if (valueA != valueB)
                         {
-                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                            meterNumber, 0, EventFact.eDatumType.UnitConfigurationCodes1, 7, 3, 0, Util.GetEpoch(DateTime.UtcNow), (int)valueA, (int)valueB, 33, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                            meterNumber, 0, EventFact.eDatumType.UInt16, 7, 3, 0, Util.GetEpoch(DateTime.UtcNow), (int)valueA, (int)valueB, 33, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
                         }
                     }
                 }
@@ -721,8 +719,8 @@ namespace DraroZo
 
                         if (valueA != valueB)
                         {
-                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                            meterNumber, 0, EventFact.eDatumType.UnitConfigurationCodes1, 7, 3, 0, Util.GetEpoch(DateTime.UtcNow), valueA << 6, valueB << 6, 33, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                            meterNumber, 0, EventFact.eDatumType.UInt16, 7, 3, 0, Util.GetEpoch(DateTime.UtcNow), valueA << 6, valueB << 6, 33, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
                         }
                     }
                 }
@@ -737,8 +735,8 @@ namespace DraroZo
 
                         if (valueA != valueB)
                         {
-                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                            meterNumber, 0, EventFact.eDatumType.UnitConfigurationCodes1, 7, 3, 0, Util.GetEpoch(DateTime.UtcNow), valueA << khAltgDtyp, valueB << khAltgDtyp, 33, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                            meterNumber, 0, EventFact.eDatumType.UInt16, 7, 3, 0, Util.GetEpoch(DateTime.UtcNow), valueA << khAltgDtyp, valueB << khAltgDtyp, 33, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
                         }
                     }
                 }
@@ -746,64 +744,64 @@ namespace DraroZo
                 // In group 8, subgroups 0 to 4 move from 10000·k to 100000·k for k = 1 to 5. The
                 // code is 190 + 2·(k − 1), for example subgroup 2 gives 30000 → 300000 with code
                 // 194.
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 8, 0, 0, Util.GetEpoch(DateTime.UtcNow), 10000u, 100000u, 190, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 8, 0, 0, Util.GetEpoch(DateTime.UtcNow), 10000u, 100000u, 190, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 8, 1, 0, Util.GetEpoch(DateTime.UtcNow), 20000u, 200000u, 192, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 8, 1, 0, Util.GetEpoch(DateTime.UtcNow), 20000u, 200000u, 192, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 8, 2, 0, Util.GetEpoch(DateTime.UtcNow), 30000u, 300000u, 194, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 8, 2, 0, Util.GetEpoch(DateTime.UtcNow), 30000u, 300000u, 194, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 8, 3, 0, Util.GetEpoch(DateTime.UtcNow), 40000u, 400000u, 196, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 8, 3, 0, Util.GetEpoch(DateTime.UtcNow), 40000u, 400000u, 196, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.UnsignedLong, 8, 4, 0, Util.GetEpoch(DateTime.UtcNow), 50000u, 500000u, 198, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt32, 8, 4, 0, Util.GetEpoch(DateTime.UtcNow), 50000u, 500000u, 198, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                // Subgroup 5 sends its values cast to ushort under CharacterByte. Item 0 goes from
+                // Subgroup 5 sends its values cast to ushort under UInt16. Item 0 goes from
                 // 100 to 1000 and item 1 from 100 to 10, so both an increase and a decrease are
                 // covered.
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 8, 5, 0, Util.GetEpoch(DateTime.UtcNow), (ushort)100, (ushort)1000, 200, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 8, 5, 0, Util.GetEpoch(DateTime.UtcNow), (ushort)100, (ushort)1000, 200, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 8, 5, 1, Util.GetEpoch(DateTime.UtcNow), (ushort)100, (ushort)10, 201, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 8, 5, 1, Util.GetEpoch(DateTime.UtcNow), (ushort)100, (ushort)10, 201, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                // Group 9 has one Float event per subgroup from 0 to 10. The code is 214 +
+                // Group 9 has one real event per subgroup from 0 to 10. The code is 214 +
                 // 2·subgroup, running up to 234 for subgroup 10.
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.Float, 9, 0, 0, Util.GetEpoch(DateTime.UtcNow), 20.0f, 15.0f, 214, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.eEvtProc_Ch_1_Real, 9, 0, 0, Util.GetEpoch(DateTime.UtcNow), 20.0f, 15.0f, 214, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.Float, 9, 1, 0, Util.GetEpoch(DateTime.UtcNow), 1.25f, 2.5f, 216, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.eEvtProc_Ch_1_Real, 9, 1, 0, Util.GetEpoch(DateTime.UtcNow), 1.25f, 2.5f, 216, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.Float, 9, 2, 0, Util.GetEpoch(DateTime.UtcNow), 14.3f, 16.7f, 218, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.eEvtProc_Ch_1_Real, 9, 2, 0, Util.GetEpoch(DateTime.UtcNow), 14.3f, 16.7f, 218, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.Float, 9, 3, 0, Util.GetEpoch(DateTime.UtcNow), 20.0f, 15.0f, 220, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.eEvtProc_Ch_1_Real, 9, 3, 0, Util.GetEpoch(DateTime.UtcNow), 20.0f, 15.0f, 220, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.Float, 9, 4, 0, Util.GetEpoch(DateTime.UtcNow), 1.25f, 2.5f, 222, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.eEvtProc_Ch_1_Real, 9, 4, 0, Util.GetEpoch(DateTime.UtcNow), 1.25f, 2.5f, 222, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.Float, 9, 5, 0, Util.GetEpoch(DateTime.UtcNow), 14.3f, 16.7f, 224, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.eEvtProc_Ch_1_Real, 9, 5, 0, Util.GetEpoch(DateTime.UtcNow), 14.3f, 16.7f, 224, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.Float, 9, 6, 0, Util.GetEpoch(DateTime.UtcNow), 0.0f, 0.25f, 226, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.eEvtProc_Ch_1_Real, 9, 6, 0, Util.GetEpoch(DateTime.UtcNow), 0.0f, 0.25f, 226, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.Float, 9, 7, 0, Util.GetEpoch(DateTime.UtcNow), 0.1234f, 0.3456f, 228, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.eEvtProc_Ch_1_Real, 9, 7, 0, Util.GetEpoch(DateTime.UtcNow), 0.1234f, 0.3456f, 228, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.Float, 9, 8, 0, Util.GetEpoch(DateTime.UtcNow), 0.1f, 0.2f, 230, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.eEvtProc_Ch_1_Real, 9, 8, 0, Util.GetEpoch(DateTime.UtcNow), 0.1f, 0.2f, 230, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.Float, 9, 9, 0, Util.GetEpoch(DateTime.UtcNow), 0.05f, 0.15f, 232, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.eEvtProc_Ch_1_Real, 9, 9, 0, Util.GetEpoch(DateTime.UtcNow), 0.05f, 0.15f, 232, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.Float, 9, 10, 0, Util.GetEpoch(DateTime.UtcNow), 5.5f, 15.1f, 234, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.eEvtProc_Ch_1_Real, 9, 10, 0, Util.GetEpoch(DateTime.UtcNow), 5.5f, 15.1f, 234, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
                 // Pairs where either side is 0 are excluded. With n distinct non-zero eDmtT
                 // values, this adds n·(n − 1) events with code 161.
@@ -817,81 +815,81 @@ namespace DraroZo
 
                         if (valueA != valueB && valueA != 0 && valueB != 0)
                         {
-                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                            meterNumber, 0, EventFact.eDatumType.CharacterByte, 11, 0, 0, Util.GetEpoch(DateTime.UtcNow), valueA, valueB, 161, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                            meterNumber, 0, EventFact.eDatumType.UInt16, 11, 0, 0, Util.GetEpoch(DateTime.UtcNow), valueA, valueB, 161, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
                         }
                     }
                 }
 
                 // Group 11, subgroup 0 has items 1 to 14, all moving from 12.34 to 43.21. Item 12
                 // is passed as khAltgDtyp cast to byte rather than as a literal.
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.Float, 11, 0, 1, Util.GetEpoch(DateTime.UtcNow), 12.34f, 43.21f, 162, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.eEvtProc_Ch_1_Real, 11, 0, 1, Util.GetEpoch(DateTime.UtcNow), 12.34f, 43.21f, 162, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.Float, 11, 0, 2, Util.GetEpoch(DateTime.UtcNow), 12.34f, 43.21f, 164, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.eEvtProc_Ch_1_Real, 11, 0, 2, Util.GetEpoch(DateTime.UtcNow), 12.34f, 43.21f, 164, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.Float, 11, 0, 3, Util.GetEpoch(DateTime.UtcNow), 12.34f, 43.21f, 166, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.eEvtProc_Ch_1_Real, 11, 0, 3, Util.GetEpoch(DateTime.UtcNow), 12.34f, 43.21f, 166, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
                 // Items 3 and 4 both use code 166. After item 4, the codes continue from 168.
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.Float, 11, 0, 4, Util.GetEpoch(DateTime.UtcNow), 12.34f, 43.21f, 166, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.eEvtProc_Ch_1_Real, 11, 0, 4, Util.GetEpoch(DateTime.UtcNow), 12.34f, 43.21f, 166, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.Float, 11, 0, 5, Util.GetEpoch(DateTime.UtcNow), 12.34f, 43.21f, 168, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.eEvtProc_Ch_1_Real, 11, 0, 5, Util.GetEpoch(DateTime.UtcNow), 12.34f, 43.21f, 168, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.Float, 11, 0, 6, Util.GetEpoch(DateTime.UtcNow), 12.34f, 43.21f, 172, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.eEvtProc_Ch_1_Real, 11, 0, 6, Util.GetEpoch(DateTime.UtcNow), 12.34f, 43.21f, 172, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.Float, 11, 0, 7, Util.GetEpoch(DateTime.UtcNow), 12.34f, 43.21f, 174, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.eEvtProc_Ch_1_Real, 11, 0, 7, Util.GetEpoch(DateTime.UtcNow), 12.34f, 43.21f, 174, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.Float, 11, 0, 8, Util.GetEpoch(DateTime.UtcNow), 12.34f, 43.21f, 176, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.eEvtProc_Ch_1_Real, 11, 0, 8, Util.GetEpoch(DateTime.UtcNow), 12.34f, 43.21f, 176, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.Float, 11, 0, 9, Util.GetEpoch(DateTime.UtcNow), 12.34f, 43.21f, 178, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.eEvtProc_Ch_1_Real, 11, 0, 9, Util.GetEpoch(DateTime.UtcNow), 12.34f, 43.21f, 178, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.Float, 11, 0, 10, Util.GetEpoch(DateTime.UtcNow), 12.34f, 43.21f, 180, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.eEvtProc_Ch_1_Real, 11, 0, 10, Util.GetEpoch(DateTime.UtcNow), 12.34f, 43.21f, 180, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.Float, 11, 0, 11, Util.GetEpoch(DateTime.UtcNow), 12.34f, 43.21f, 182, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.eEvtProc_Ch_1_Real, 11, 0, 11, Util.GetEpoch(DateTime.UtcNow), 12.34f, 43.21f, 182, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.Float, 11, 0, (byte)khAltgDtyp, Util.GetEpoch(DateTime.UtcNow), 12.34f, 43.21f, 184, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.eEvtProc_Ch_1_Real, 11, 0, (byte)khAltgDtyp, Util.GetEpoch(DateTime.UtcNow), 12.34f, 43.21f, 184, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.Float, 11, 0, 13, Util.GetEpoch(DateTime.UtcNow), 12.34f, 43.21f, 186, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.eEvtProc_Ch_1_Real, 11, 0, 13, Util.GetEpoch(DateTime.UtcNow), 12.34f, 43.21f, 186, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
                 // Together with the branch below, this adds exactly one item 14 event whatever the
                 // value of vrsn. Both branches build the same event.
                 if (vrsn >= 1027)
                 {
-                    newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                        meterNumber, 0, EventFact.eDatumType.Float, 11, 0, 14, Util.GetEpoch(DateTime.UtcNow), 12.34f, 43.21f, 188, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                    newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                        meterNumber, 0, EventFact.eDatumType.eEvtProc_Ch_1_Real, 11, 0, 14, Util.GetEpoch(DateTime.UtcNow), 12.34f, 43.21f, 188, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
                 }
 
                 // This is the counterpart of the branch above, with the same arguments.
                 if (vrsn < 1027)
                 {
-                    newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                        meterNumber, 0, EventFact.eDatumType.Float, 11, 0, 14, Util.GetEpoch(DateTime.UtcNow), 12.34f, 43.21f, 188, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                    newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                        meterNumber, 0, EventFact.eDatumType.eEvtProc_Ch_1_Real, 11, 0, 14, Util.GetEpoch(DateTime.UtcNow), 12.34f, 43.21f, 188, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
                 }
 
                 // Group 14 moves item values from 0 to 480 (subgroup 0, code 36) and from 0 to 30
                 // (subgroup 1, code 37).
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 14, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 480, 36, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 14, 0, 0, Util.GetEpoch(DateTime.UtcNow), 0, 480, 36, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 14, 1, 0, Util.GetEpoch(DateTime.UtcNow), 0, 30, 37, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 14, 1, 0, Util.GetEpoch(DateTime.UtcNow), 0, 30, 37, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
                 // The group 15 events follow: subgroup 0 from 5 to 10, then ePhdv pairs, then
                 // subgroups 3 and 4.
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 15, 0, 0, Util.GetEpoch(DateTime.UtcNow), 5, 10, 39, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 15, 0, 0, Util.GetEpoch(DateTime.UtcNow), 5, 10, 39, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
                 // There is one event for each ordered pair of distinct ePhdv values, using group
                 // 15, subgroup 1 and code 209.
@@ -905,33 +903,33 @@ namespace DraroZo
 
                         if (valueA != valueB)
                         {
-                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                            meterNumber, 0, EventFact.eDatumType.CharacterByte, 15, 1, 0, Util.GetEpoch(DateTime.UtcNow), valueA, valueB, 209, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                            newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                            meterNumber, 0, EventFact.eDatumType.UInt16, 15, 1, 0, Util.GetEpoch(DateTime.UtcNow), valueA, valueB, 209, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
                         }
                     }
                 }
 
                 // Subgroup 3 uses code 160. It moves from 0 to 1, from 0 to khAltgStm1, and from
                 // 256 to 512.
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 15, 3, 0, Util.GetEpoch(DateTime.UtcNow), 0, 1, 160, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 15, 3, 0, Util.GetEpoch(DateTime.UtcNow), 0, 1, 160, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 15, 3, 0, Util.GetEpoch(DateTime.UtcNow), 0, khAltgStm1, 160, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 15, 3, 0, Util.GetEpoch(DateTime.UtcNow), 0, khAltgStm1, 160, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 15, 3, 0, Util.GetEpoch(DateTime.UtcNow), 256, 512, 160, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 15, 3, 0, Util.GetEpoch(DateTime.UtcNow), 256, 512, 160, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
                 // Subgroup 4 uses code 10. It moves from 0 to 42, from 64 to 65 and from 0 to 63,
                 // which covers both a one-step increase and a jump from zero.
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 15, 4, 0, Util.GetEpoch(DateTime.UtcNow), 0, 42, 10, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 15, 4, 0, Util.GetEpoch(DateTime.UtcNow), 0, 42, 10, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 15, 4, 0, Util.GetEpoch(DateTime.UtcNow), 64, 65, 10, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 15, 4, 0, Util.GetEpoch(DateTime.UtcNow), 64, 65, 10, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
 
-                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.ProcessorOffline : TestMethods.eProcessorOfflineCode.ProcessorOnline,
-                    meterNumber, 0, EventFact.eDatumType.CharacterByte, 15, 4, 0, Util.GetEpoch(DateTime.UtcNow), 0, 63, 10, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
+                newEventFactList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(tempSwpW, tempSwpB, EventFact.eEventClass.MeterDatumPoint, istt_Offl ? TestMethods.eProcessorOfflineCode.offline : TestMethods.eProcessorOfflineCode.online,
+                    meterNumber, 0, EventFact.eDatumType.UInt16, 15, 4, 0, Util.GetEpoch(DateTime.UtcNow), 0, 63, 10, 3)) { eventNumber = _eventNumber++, lostEventCount = 0 });
             }
             catch (Exception exceptionObj)
             {

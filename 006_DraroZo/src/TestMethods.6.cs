@@ -47,8 +47,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1027 && eventRevisionLevel < 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 						    0, 1, 604, 3)));
 						    // Each event takes the counter's current value, and the post-increment
 						    // then moves _eventNumber on by one. Numbers therefore run on across
@@ -63,8 +63,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1027 && eventRevisionLevel < 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 						    1, 0, 604, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -73,8 +73,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1027 && eventRevisionLevel < 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 						    0, 2, 604, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -83,8 +83,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1027 && eventRevisionLevel < 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 						    2, 0, 604, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -96,8 +96,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1026 && eventRevisionLevel < 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 						    0, 4, 604, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -106,8 +106,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1026 && eventRevisionLevel < 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 						    4, 0, 604, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -118,8 +118,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1026)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 						    0, 8, 604, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -128,8 +128,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1026 && eventRevisionLevel < 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 						    8, 0, 604, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -138,8 +138,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1026)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 						    0, 32, 604, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -148,8 +148,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1026)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 						    32, 0, 604, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -159,60 +159,60 @@ namespace DraroZo
 					    // every revision, including those below 1026. They are the only pulse
 					    // events there.
 					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-					    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-					    EventFact.eDatumType.Pulse, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
+					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+					    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 					    0, 128, 604, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
 					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-					    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-					    EventFact.eDatumType.Pulse, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
+					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+					    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 					    128, 0, 604, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
 					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-					    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-					    EventFact.eDatumType.Pulse, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
+					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+					    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 					    0, 256, 604, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
 					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-					    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-					    EventFact.eDatumType.Pulse, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
+					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+					    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 					    256, 0, 604, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
 					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-					    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-					    EventFact.eDatumType.Pulse, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
+					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+					    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 					    0, 512, 604, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
 
 					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-					    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-					    EventFact.eDatumType.Pulse, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
+					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+					    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 					    512, 0, 604, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
 
 					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-					    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-					    EventFact.eDatumType.Pulse, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
+					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+					    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 					    0, 32768, 604, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
 
 					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-					    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-					    EventFact.eDatumType.Pulse, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
+					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+					    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 					    32768, 0, 604, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -225,8 +225,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    0, 1, 605, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -235,8 +235,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    0, 2, 605, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -245,8 +245,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    0, 3, 605, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -255,8 +255,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    1, 0, 605, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -265,8 +265,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    1, 2, 605, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -275,8 +275,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    1, 3, 605, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -285,8 +285,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    2, 0, 605, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -295,8 +295,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    2, 1, 605, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -305,8 +305,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    2, 3, 605, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -315,8 +315,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    3, 0, 605, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -325,8 +325,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    3, 1, 605, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -335,8 +335,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    3, 2, 605, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -347,8 +347,8 @@ namespace DraroZo
 						    // khAltgStm1 is used as it stands. It takes the place of a fourth
 						    // value in the second set of ordered pairs for register 605.
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    0, khAltgStm1, 605, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -357,8 +357,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    0, 32, 605, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -367,8 +367,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    0, 48, 605, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -377,8 +377,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    khAltgStm1, 0, 605, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -387,8 +387,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    khAltgStm1, 32, 605, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -397,8 +397,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    khAltgStm1, 48, 605, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -407,8 +407,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    32, 0, 605, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -417,8 +417,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    32, khAltgStm1, 605, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -427,8 +427,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    32, 48, 605, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -437,8 +437,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    48, 0, 605, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -447,8 +447,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    48, khAltgStm1, 605, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -457,8 +457,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    48, 32, 605, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -470,8 +470,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 2, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 2, 0, Util.GetEpoch(DateTime.UtcNow),
 						    0, 1, 606, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -480,8 +480,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 2, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 2, 0, Util.GetEpoch(DateTime.UtcNow),
 						    0, 2, 606, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -490,8 +490,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 2, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 2, 0, Util.GetEpoch(DateTime.UtcNow),
 						    1, 0, 606, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -500,8 +500,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 2, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 2, 0, Util.GetEpoch(DateTime.UtcNow),
 						    1, 2, 606, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -510,8 +510,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 2, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 2, 0, Util.GetEpoch(DateTime.UtcNow),
 						    2, 0, 606, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -520,8 +520,8 @@ namespace DraroZo
 					    if(eventRevisionLevel >= 1029)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.Pulse, 0, 2, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.UInt16, 0, 2, 0, Util.GetEpoch(DateTime.UtcNow),
 						    2, 1, 606, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
@@ -529,8 +529,8 @@ namespace DraroZo
 
 					    //================= Analog Configuration Data ==================================================================================
 					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-					    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-					    EventFact.eDatumType.AnalogConfig, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow),
+					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].PrmS_DfRd.Value - 0.5, (float)moduleData.ScfgList[meterNumber - 1].PrmS_DfRd.Value,
 					    620, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
@@ -543,32 +543,32 @@ namespace DraroZo
 					    // datum 2 on it is up, so 10 gives 10.5 and 10. The cast applies to the
 					    // value alone, so the 0.5 is added in double.
 					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-					    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-					    EventFact.eDatumType.AnalogConfig, 1, 1, 0, Util.GetEpoch(DateTime.UtcNow),
+					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 1, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].PrmS_Visc.Value - 0.5, (float)moduleData.ScfgList[meterNumber - 1].PrmS_Visc.Value,
 					    622, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
 					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-					    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-					    EventFact.eDatumType.AnalogConfig, 1, 2, 0, Util.GetEpoch(DateTime.UtcNow),
+					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 1, 2, 0, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].PrmS_IsXp.Value + 0.5, (float)moduleData.ScfgList[meterNumber - 1].PrmS_IsXp.Value,
 					    624, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
 					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-					    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-					    EventFact.eDatumType.AnalogConfig, 1, 3, 0, Util.GetEpoch(DateTime.UtcNow),
+					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 1, 3, 0, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].PrmS_DfFv.Value + 0.5, (float)moduleData.ScfgList[meterNumber - 1].PrmS_DfFv.Value,
 					    626, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
 					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-					    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-					    EventFact.eDatumType.AnalogConfig, 1, 4, 0, Util.GetEpoch(DateTime.UtcNow),
+					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 1, 4, 0, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].PrmS_KMfc.Value + 0.5, (float)moduleData.ScfgList[meterNumber - 1].PrmS_KMfc.Value,
 					    628, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
@@ -576,32 +576,32 @@ namespace DraroZo
 
 
 					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-					    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-					    EventFact.eDatumType.AnalogConfig, 1, 5, 0, Util.GetEpoch(DateTime.UtcNow),
+					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 1, 5, 0, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].PrmS_DfEg.Value + 0.5, (float)moduleData.ScfgList[meterNumber - 1].PrmS_DfEg.Value,
 					    630, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
 					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-					    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-					    EventFact.eDatumType.AnalogConfig, 1, 6, 0, Util.GetEpoch(DateTime.UtcNow),
+					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 1, 6, 0, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].PrmS_DfDn.Value + 0.5, (float)moduleData.ScfgList[meterNumber - 1].PrmS_DfDn.Value,
 					    632, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
 					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-					    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-					    EventFact.eDatumType.AnalogConfig, 1, 7, 0, Util.GetEpoch(DateTime.UtcNow),
+					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 1, 7, 0, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].PrmS_DfVp.Value + 0.5, (float)moduleData.ScfgList[meterNumber - 1].PrmS_DfVp.Value,
 					    634, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
 					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-					    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-					    EventFact.eDatumType.AnalogConfig, 1, 8, 0, Util.GetEpoch(DateTime.UtcNow),
+					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 1, 8, 0, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].PrmS_Saln.Value + 0.5, (float)moduleData.ScfgList[meterNumber - 1].PrmS_Saln.Value,
 					    636, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
@@ -612,16 +612,16 @@ namespace DraroZo
 					    if(eventRevisionLevel < 1030)
 					    {
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.AnalogConfig, 1, 9, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.eEvtProc_Ch_1_Real, 1, 9, 0, Util.GetEpoch(DateTime.UtcNow),
 						    (float)moduleData.ScfgList[meterNumber - 1].PrmS_DfCt.Value + 0.5, (float)moduleData.ScfgList[meterNumber - 1].PrmS_DfCt.Value,
 						    638, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
 
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.AnalogConfig, 1, 10, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.eEvtProc_Ch_1_Real, 1, 10, 0, Util.GetEpoch(DateTime.UtcNow),
 						    (float)moduleData.ScfgList[meterNumber - 1].PrmS_DfCp.Value + 0.5, (float)moduleData.ScfgList[meterNumber - 1].PrmS_DfCp.Value,
 						    640, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
@@ -629,21 +629,21 @@ namespace DraroZo
 					    }
 					    else
 					    {
-						    // From revision 1030 up, these two are GasTable events with stream 0
+						    // From revision 1030 up, these two are stream events with stream 0
 						    // instead of the stream passed in. They carry fixed values that differ
 						    // by 10: 100.15 and 110.15 for datum 9, 105.25 and 115.25 for datum
 						    // 10. They do not read ScfgList at all.
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.GasTable, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, 0,
-						    EventFact.eDatumType.AnalogConfig, 1, 9, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, 0,
+						    EventFact.eDatumType.eEvtProc_Ch_1_Real, 1, 9, 0, Util.GetEpoch(DateTime.UtcNow),
 						    (float)(100.15), (float)(100.15 + 10),
 						    638, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
 
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.GasTable, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, 0,
-						    EventFact.eDatumType.AnalogConfig, 1, 10, 0, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, 0,
+						    EventFact.eDatumType.eEvtProc_Ch_1_Real, 1, 10, 0, Util.GetEpoch(DateTime.UtcNow),
 						    (float)(105.25), (float)(105.25 + 10),
 						    640, 3)));
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
@@ -651,16 +651,16 @@ namespace DraroZo
 					    }
 
 					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-					    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-					    EventFact.eDatumType.AnalogConfig, 1, 11, 0, Util.GetEpoch(DateTime.UtcNow),
+					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 1, 11, 0, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].PrmS_Shrk.Value + 0.5, (float)moduleData.ScfgList[meterNumber - 1].PrmS_Shrk.Value,
 					    642, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
 					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-					    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-					    EventFact.eDatumType.AnalogConfig, 1, (byte)khAltgDtyp, 0, Util.GetEpoch(DateTime.UtcNow),
+					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 1, (byte)khAltgDtyp, 0, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].PrmS_Shrk.Value + 0.5, (float)moduleData.ScfgList[meterNumber - 1].PrmS_Shrk.Value,
 					    644, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
@@ -671,80 +671,80 @@ namespace DraroZo
 					    // register is 660 plus twice the third argument: 660 for the first, 678
 					    // for the last. Every value here is shifted down by 0.5.
 					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-					    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-					    EventFact.eDatumType.AnalogConfig, 2, 0, 0, Util.GetEpoch(DateTime.UtcNow),
+					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 2, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip0_Fctr.Value - 0.5, (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip0_Fctr.Value,
 					    660, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
 					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-					    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-					    EventFact.eDatumType.AnalogConfig, 2, 0, 1, Util.GetEpoch(DateTime.UtcNow),
+					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 2, 0, 1, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip0_Rate.Value - 0.5, (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip0_Rate.Value,
 					    662, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
 					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-					    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-					    EventFact.eDatumType.AnalogConfig, 2, 0, 2, Util.GetEpoch(DateTime.UtcNow),
+					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 2, 0, 2, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip1_Fctr.Value - 0.5, (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip1_Fctr.Value,
 					    664, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
 					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-					    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-					    EventFact.eDatumType.AnalogConfig, 2, 0, 3, Util.GetEpoch(DateTime.UtcNow),
+					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 2, 0, 3, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip1_Rate.Value - 0.5, (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip1_Rate.Value,
 					    666, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
 					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-					    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-					    EventFact.eDatumType.AnalogConfig, 2, 0, 4, Util.GetEpoch(DateTime.UtcNow),
+					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 2, 0, 4, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip2_Fctr.Value - 0.5, (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip2_Fctr.Value,
 					    668, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
 					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-					    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-					    EventFact.eDatumType.AnalogConfig, 2, 0, 5, Util.GetEpoch(DateTime.UtcNow),
+					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 2, 0, 5, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip2_Rate.Value - 0.5, (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip2_Rate.Value,
 					    670, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
 					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-					    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-					    EventFact.eDatumType.AnalogConfig, 2, 0, 6, Util.GetEpoch(DateTime.UtcNow),
+					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 2, 0, 6, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip3_Fctr.Value - 0.5, (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip3_Fctr.Value,
 					    672, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
 					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-					    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-					    EventFact.eDatumType.AnalogConfig, 2, 0, 7, Util.GetEpoch(DateTime.UtcNow),
+					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 2, 0, 7, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip3_Rate.Value - 0.5, (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip3_Rate.Value,
 					    674, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
 					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-					    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-					    EventFact.eDatumType.AnalogConfig, 2, 0, 8, Util.GetEpoch(DateTime.UtcNow),
+					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 2, 0, 8, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip4_Fctr.Value - 0.5, (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip4_Fctr.Value,
 					    676, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
 					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-					    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-					    EventFact.eDatumType.AnalogConfig, 2, 0, 9, Util.GetEpoch(DateTime.UtcNow),
+					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 2, 0, 9, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip4_Rate.Value - 0.5, (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip4_Rate.Value,
 					    678, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
@@ -760,8 +760,8 @@ namespace DraroZo
 						    // called twice, once for the value shifted down by 0.5 and once for
 						    // the value itself.
 						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
-						    EventFact.eEventClass.Datum, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
-						    EventFact.eDatumType.AnalogConfig, 3, 0, index, Util.GetEpoch(DateTime.UtcNow),
+						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
+						    EventFact.eDatumType.eEvtProc_Ch_1_Real, 3, 0, index, Util.GetEpoch(DateTime.UtcNow),
 						    (float)moduleData.ScazList[meterNumber - 1].Molf(index).Value - 0.5, (float)moduleData.ScazList[meterNumber - 1].Molf(index).Value,
 						    (ushort)(700 + (index * 2)), 3)));
 						    // Numbering follows the loop order, so group 3 events take consecutive

@@ -78,31 +78,31 @@ namespace DraroZo
                             Byte primaryInputScalingCode = (Byte)codeRef;
 
                             // This switch decides which scaling codes get events. The three codes
-                            // listed first always get events, Mc600PrimaryInput and UserEntered
+                            // listed first always get events, PrimaryInput and WaterContent
                             // depend on the product group, and any other enum member is skipped by
                             // the default case. A new enum member therefore produces no events
                             // until it is given a case here.
                             switch( primaryInputScalingCode )
                             {
-                                case (Byte)EventFact.eTransmitterCalibration_MeterInputScalingCodes.ActualGravityScalingFactorApplied:
-                                case (Byte)EventFact.eTransmitterCalibration_MeterInputScalingCodes.TransmitterAverageTemperature:
-                                case (Byte)EventFact.eTransmitterCalibration_MeterInputScalingCodes.TransmitterAveragePressure:
+                                case (Byte)EventFact.eTransmitterCalibration_MeterInputScalingCodes.FlowingDensity:
+                                case (Byte)EventFact.eTransmitterCalibration_MeterInputScalingCodes.Temperature:
+                                case (Byte)EventFact.eTransmitterCalibration_MeterInputScalingCodes.Pressure:
                                     break;
 
-                                case (Byte)EventFact.eTransmitterCalibration_MeterInputScalingCodes.Mc600PrimaryInput:
+                                case (Byte)EventFact.eTransmitterCalibration_MeterInputScalingCodes.PrimaryInput:
                                     if( productGroup == 0 )
                                     {
                                         // Inside the switch, continue skips to the next scaling
                                         // code in the foreach. Here it means product group 0 gets
-                                        // no Mc600PrimaryInput events.
+                                        // no PrimaryInput events.
                                         continue;
                                     }
                                     break;
 
-                                case (Byte)EventFact.eTransmitterCalibration_MeterInputScalingCodes.UserEntered:
+                                case (Byte)EventFact.eTransmitterCalibration_MeterInputScalingCodes.WaterContent:
                                     if( (productGroup == 0) || (productGroup == 9) )
                                     {
-                                        // Product groups 0 and 9 get no UserEntered events.
+                                        // Product groups 0 and 9 get no WaterContent events.
                                         continue;
                                     }
                                     break;
@@ -124,8 +124,8 @@ namespace DraroZo
                             // example 100.0 and 100.00001, which gives a small nonzero difference
                             // between them.
                             EventFact temp1 = new EventFact( newSite, moduleData.MdVf.bSwpW, moduleData.MdVf.bSwpB,
-                                                            EventFact.eEventClass.TransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
-                                                            EventFact.eDatumType.TransmitterCalibration_MeterInputScaling, primaryInputScalingCode, 0,
+                                                            EventFact.eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
+                                                            EventFact.eDatumType.UInt16, primaryInputScalingCode, 0,
                                                             TestEvents_CreateTransmitterCalibrationEventSubGroup( altID++, false, true, sessionID ), Util.GetEpoch( DateTime.UtcNow ),
                                                             100.0f, 100.00001f, 65100, 3 );
 
@@ -137,8 +137,8 @@ namespace DraroZo
 
                             //=== transmitter calibration under temperature event
                             EventFact temp2 = new EventFact( newSite, moduleData.MdVf.bSwpW, moduleData.MdVf.bSwpB,
-                                                            EventFact.eEventClass.TransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
-                                                            EventFact.eDatumType.TransmitterCalibration_MeterInputScaling, primaryInputScalingCode, 0,
+                                                            EventFact.eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
+                                                            EventFact.eDatumType.UInt16, primaryInputScalingCode, 0,
                                                             TestEvents_CreateTransmitterCalibrationEventSubGroup( altID++, true, true, sessionID ), Util.GetEpoch( DateTime.UtcNow ),
                                                             200.0f, 200.00002f, 65100, 3 );
 
@@ -146,8 +146,8 @@ namespace DraroZo
 
                             //=== transmitter calibration over temperature event
                             EventFact temp3 = new EventFact( newSite, moduleData.MdVf.bSwpW, moduleData.MdVf.bSwpB,
-                                                            EventFact.eEventClass.TransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
-                                                            EventFact.eDatumType.TransmitterCalibration_MeterInputScaling, primaryInputScalingCode, 0,
+                                                            EventFact.eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
+                                                            EventFact.eDatumType.UInt16, primaryInputScalingCode, 0,
                                                             TestEvents_CreateTransmitterCalibrationEventSubGroup( altID++, true, false, sessionID ), Util.GetEpoch( DateTime.UtcNow ),
                                                             300.0f, 300.0f, 65100, 3 );
 
@@ -155,8 +155,8 @@ namespace DraroZo
 
                             //=== transmitter calibration start event
                             EventFact temp30 = new EventFact( newSite, moduleData.MdVf.bSwpW, moduleData.MdVf.bSwpB,
-                                                            EventFact.eEventClass.TransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
-                                                            EventFact.eDatumType.TransmitterCalibration_MeterInputScaling, primaryInputScalingCode, 0,
+                                                            EventFact.eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
+                                                            EventFact.eDatumType.UInt16, primaryInputScalingCode, 0,
                                                             TestEvents_CreateTransmitterCalibrationEventSubGroup( altID++, false, false, 2 ), Util.GetEpoch( DateTime.UtcNow ),
                                                             0.0f, 0.00001f, 65100, 3 );
 
@@ -164,8 +164,8 @@ namespace DraroZo
 
                             //=== transmitter calibration as found test point error event
                             EventFact temp4 = new EventFact( newSite, moduleData.MdVf.bSwpW, moduleData.MdVf.bSwpB,
-                                                            EventFact.eEventClass.TransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
-                                                            EventFact.eDatumType.TransmitterCalibration_MeterInputScaling, primaryInputScalingCode, 0,
+                                                            EventFact.eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
+                                                            EventFact.eDatumType.UInt16, primaryInputScalingCode, 0,
                                                             TestEvents_CreateTransmitterCalibrationEventSubGroup( altID++, false, false, 3 ), Util.GetEpoch( DateTime.UtcNow ),
                                                             1000.0f, 1000.0f, 65100, 3 );
 
@@ -173,8 +173,8 @@ namespace DraroZo
 
                             //=== transmitter calibration as found average
                             EventFact temp5 = new EventFact( newSite, moduleData.MdVf.bSwpW, moduleData.MdVf.bSwpB,
-                                                            EventFact.eEventClass.TransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
-                                                            EventFact.eDatumType.TransmitterCalibration_MeterInputScaling, primaryInputScalingCode, 0,
+                                                            EventFact.eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
+                                                            EventFact.eDatumType.UInt16, primaryInputScalingCode, 0,
                                                             TestEvents_CreateTransmitterCalibrationEventSubGroup( altID++, false, false, 4 ), Util.GetEpoch( DateTime.UtcNow ),
                                                             10.0f, 10.00001f, 65100, 3 );
 
@@ -182,8 +182,8 @@ namespace DraroZo
 
                             //=== transmitter calibration as left test point error event
                             EventFact temp6 = new EventFact( newSite, moduleData.MdVf.bSwpW, moduleData.MdVf.bSwpB,
-                                                            EventFact.eEventClass.TransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
-                                                            EventFact.eDatumType.TransmitterCalibration_MeterInputScaling, primaryInputScalingCode, 0,
+                                                            EventFact.eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
+                                                            EventFact.eDatumType.UInt16, primaryInputScalingCode, 0,
                                                             TestEvents_CreateTransmitterCalibrationEventSubGroup( altID++, false, false, 5 ), Util.GetEpoch( DateTime.UtcNow ),
                                                             500.0f, 500.0f, 65100, 3 );
 
@@ -191,8 +191,8 @@ namespace DraroZo
 
                             //=== transmitter calibration as left average
                             EventFact temp7 = new EventFact( newSite, moduleData.MdVf.bSwpW, moduleData.MdVf.bSwpB,
-                                                            EventFact.eEventClass.TransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
-                                                            EventFact.eDatumType.TransmitterCalibration_MeterInputScaling, primaryInputScalingCode, 0,
+                                                            EventFact.eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
+                                                            EventFact.eDatumType.UInt16, primaryInputScalingCode, 0,
                                                             TestEvents_CreateTransmitterCalibrationEventSubGroup( altID++, false, false, 6 ), Util.GetEpoch( DateTime.UtcNow ),
                                                             250.0f, 250.00002f, 65100, 3 );
 
@@ -200,8 +200,8 @@ namespace DraroZo
 
                             //=== transmitter calibration as left adjusted test point error event
                             EventFact temp8 = new EventFact( newSite, moduleData.MdVf.bSwpW, moduleData.MdVf.bSwpB,
-                                                            EventFact.eEventClass.TransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
-                                                            EventFact.eDatumType.TransmitterCalibration_MeterInputScaling, primaryInputScalingCode, 0,
+                                                            EventFact.eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
+                                                            EventFact.eDatumType.UInt16, primaryInputScalingCode, 0,
                                                             TestEvents_CreateTransmitterCalibrationEventSubGroup( altID++, false, false, 7 ), Util.GetEpoch( DateTime.UtcNow ),
                                                             750.0f, 750.0f, 65100, 3 );
 
@@ -209,8 +209,8 @@ namespace DraroZo
 
                             //=== transmitter calibration as adjusted found test point error event
                             EventFact temp9 = new EventFact( newSite, moduleData.MdVf.bSwpW, moduleData.MdVf.bSwpB,
-                                                            EventFact.eEventClass.TransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
-                                                            EventFact.eDatumType.TransmitterCalibration_MeterInputScaling, primaryInputScalingCode, 0,
+                                                            EventFact.eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
+                                                            EventFact.eDatumType.UInt16, primaryInputScalingCode, 0,
                                                             TestEvents_CreateTransmitterCalibrationEventSubGroup( altID++, false, false, 10 ), Util.GetEpoch( DateTime.UtcNow ),
                                                             0.0f, 0.00001f, 65100, 3 );
 
@@ -218,8 +218,8 @@ namespace DraroZo
 
                             //=== transmitter calibration as adjusted found average
                             EventFact temp10 = new EventFact( newSite, moduleData.MdVf.bSwpW, moduleData.MdVf.bSwpB,
-                                                            EventFact.eEventClass.TransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
-                                                            EventFact.eDatumType.TransmitterCalibration_MeterInputScaling, primaryInputScalingCode, 0,
+                                                            EventFact.eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
+                                                            EventFact.eDatumType.UInt16, primaryInputScalingCode, 0,
                                                             TestEvents_CreateTransmitterCalibrationEventSubGroup( altID++, false, false, 11 ), Util.GetEpoch( DateTime.UtcNow ),
                                                             0.0f, 0.00001f, 65100, 3 );
 
@@ -228,8 +228,8 @@ namespace DraroZo
                             // Same shape as the events around it, but the sub-group builder is
                             // given the khAltgDtyp constant in place of a literal number.
                             EventFact temp16 = new EventFact( newSite, moduleData.MdVf.bSwpW, moduleData.MdVf.bSwpB,
-                                                            EventFact.eEventClass.TransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
-                                                            EventFact.eDatumType.TransmitterCalibration_MeterInputScaling, primaryInputScalingCode, 0,
+                                                            EventFact.eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
+                                                            EventFact.eDatumType.UInt16, primaryInputScalingCode, 0,
                                                             TestEvents_CreateTransmitterCalibrationEventSubGroup( altID++, false, false, khAltgDtyp ), Util.GetEpoch( DateTime.UtcNow ),
                                                             0.0f, 0.00001f, 65100, 3 );
 
@@ -237,8 +237,8 @@ namespace DraroZo
 
                             //=== transmitter calibration as adjusted left test point error event
                             EventFact temp11 = new EventFact( newSite, moduleData.MdVf.bSwpW, moduleData.MdVf.bSwpB,
-                                                            EventFact.eEventClass.TransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
-                                                            EventFact.eDatumType.TransmitterCalibration_MeterInputScaling, primaryInputScalingCode, 0,
+                                                            EventFact.eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
+                                                            EventFact.eDatumType.UInt16, primaryInputScalingCode, 0,
                                                             TestEvents_CreateTransmitterCalibrationEventSubGroup( altID++, false, false, 0x0D ), Util.GetEpoch( DateTime.UtcNow ),
                                                             0.0f, 0.00001f, 65100, 3 );
 
@@ -246,8 +246,8 @@ namespace DraroZo
 
                             //=== transmitter calibration as adjusted left average
                             EventFact temp12 = new EventFact( newSite, moduleData.MdVf.bSwpW, moduleData.MdVf.bSwpB,
-                                                            EventFact.eEventClass.TransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
-                                                            EventFact.eDatumType.TransmitterCalibration_MeterInputScaling, primaryInputScalingCode, 0,
+                                                            EventFact.eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
+                                                            EventFact.eDatumType.UInt16, primaryInputScalingCode, 0,
                                                             TestEvents_CreateTransmitterCalibrationEventSubGroup( altID++, false, false, 0x0E ), Util.GetEpoch( DateTime.UtcNow ),
                                                             0.0f, 0.00001f, 65100, 3 );
 
@@ -255,8 +255,8 @@ namespace DraroZo
 
                             //=== transmitter calibration session state change event - down branch 0 - 3
                             EventFact temp13 = new EventFact( newSite, moduleData.MdVf.bSwpW, moduleData.MdVf.bSwpB,
-                                                            EventFact.eEventClass.TransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
-                                                            EventFact.eDatumType.TransmitterCalibration_MeterInputScaling, primaryInputScalingCode, 1,
+                                                            EventFact.eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
+                                                            EventFact.eDatumType.UInt16, primaryInputScalingCode, 1,
                                                             0, Util.GetEpoch( DateTime.UtcNow ),
                                                             TestEvents_CreateTransmitterCalibrationSessionStateValue( 0, 0x03 ), TestEvents_CreateTransmitterCalibrationSessionStateValue( 0, 0x04 ), 65100, 3 );
 
@@ -264,8 +264,8 @@ namespace DraroZo
 
                             //=== transmitter calibration session state change event - right to left 0 - 2
                             EventFact temp14 = new EventFact( newSite, moduleData.MdVf.bSwpW, moduleData.MdVf.bSwpB,
-                                                            EventFact.eEventClass.TransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
-                                                            EventFact.eDatumType.TransmitterCalibration_MeterInputScaling, primaryInputScalingCode, 1,
+                                                            EventFact.eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
+                                                            EventFact.eDatumType.UInt16, primaryInputScalingCode, 1,
                                                             0, Util.GetEpoch( DateTime.UtcNow ),
                                                             TestEvents_CreateTransmitterCalibrationSessionStateValue( 0, 0x02 ), TestEvents_CreateTransmitterCalibrationSessionStateValue( 0, 0x01 ), 65100, 3 );
 
@@ -273,8 +273,8 @@ namespace DraroZo
 
                             //=== transmitter calibration session state change event - up 0 - 4
                             EventFact temp15 = new EventFact( newSite, moduleData.MdVf.bSwpW, moduleData.MdVf.bSwpB,
-                                                            EventFact.eEventClass.TransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
-                                                            EventFact.eDatumType.TransmitterCalibration_MeterInputScaling, primaryInputScalingCode, 1,
+                                                            EventFact.eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
+                                                            EventFact.eDatumType.UInt16, primaryInputScalingCode, 1,
                                                             0, Util.GetEpoch( DateTime.UtcNow ),
                                                             TestEvents_CreateTransmitterCalibrationSessionStateValue( 0, 0x04 ), TestEvents_CreateTransmitterCalibrationSessionStateValue( 0, 0x03 ), 65100, 3 );
 
@@ -282,8 +282,8 @@ namespace DraroZo
 
                             //=== transmitter calibration session state change event - 0 to 4
                             EventFact temp17 = new EventFact( newSite, moduleData.MdVf.bSwpW, moduleData.MdVf.bSwpB,
-                                                            EventFact.eEventClass.TransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
-                                                            EventFact.eDatumType.TransmitterCalibration_MeterInputScaling, primaryInputScalingCode, 1,
+                                                            EventFact.eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
+                                                            EventFact.eDatumType.UInt16, primaryInputScalingCode, 1,
                                                             0, Util.GetEpoch( DateTime.UtcNow ),
                                                             TestEvents_CreateTransmitterCalibrationSessionStateValue( 0, 0x00 ), TestEvents_CreateTransmitterCalibrationSessionStateValue( 0, 0x04 ), 65100, 3 );
 
@@ -291,8 +291,8 @@ namespace DraroZo
 
                             //=== transmitter calibration session state change event - 4 to 3
                             EventFact temp18 = new EventFact( newSite, moduleData.MdVf.bSwpW, moduleData.MdVf.bSwpB,
-                                                            EventFact.eEventClass.TransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
-                                                            EventFact.eDatumType.TransmitterCalibration_MeterInputScaling, primaryInputScalingCode, 1,
+                                                            EventFact.eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
+                                                            EventFact.eDatumType.UInt16, primaryInputScalingCode, 1,
                                                             0, Util.GetEpoch( DateTime.UtcNow ),
                                                             TestEvents_CreateTransmitterCalibrationSessionStateValue( 0, 0x04 ), TestEvents_CreateTransmitterCalibrationSessionStateValue( 0, 0x03 ), 65100, 3 );
 
@@ -300,8 +300,8 @@ namespace DraroZo
 
                             //=== transmitter calibration session state change event - 4 to 2
                             EventFact temp19 = new EventFact( newSite, moduleData.MdVf.bSwpW, moduleData.MdVf.bSwpB,
-                                                            EventFact.eEventClass.TransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
-                                                            EventFact.eDatumType.TransmitterCalibration_MeterInputScaling, primaryInputScalingCode, 1,
+                                                            EventFact.eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration, (eProcessorOfflineCode)( currentState ? 1 : 0 ), meterID, 
+                                                            EventFact.eDatumType.UInt16, primaryInputScalingCode, 1,
                                                             0, Util.GetEpoch( DateTime.UtcNow ),
                                                             TestEvents_CreateTransmitterCalibrationSessionStateValue( 0, 0x04 ), TestEvents_CreateTransmitterCalibrationSessionStateValue( 0, 0x02 ), 65100, 3 );
 

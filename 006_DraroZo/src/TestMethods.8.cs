@@ -198,12 +198,11 @@ namespace DraroZo
                 result[ai++] = Util.GetLoWord(bSwapWords, bSwapBytes, previousAlarms);
                 result[ai++] = Util.GetHiWord(bSwapWords, bSwapBytes, newAlarms);
                 result[ai++] = Util.GetLoWord(bSwapWords, bSwapBytes, newAlarms);
-                // Only 32-bit unsigned, enumerated and float values are written. Any other datum
+                // Only 32-bit unsigned and float values are written. Any other datum
                 // type leaves words 8-11 at zero.
                 switch (datumtype)
                 {
-                    case AlarmFact.eDatumType.Unsigned32bit:
-                    case AlarmFact.eDatumType.Enumerated32bit:
+                    case AlarmFact.eDatumType.Ulng:
                         // Convert.ToUInt32 throws on negative or non-numeric input, and the record
                         // is then returned partly filled.
                         result[ai++] = Util.GetHiWord(bSwapWords, bSwapBytes, System.Convert.ToUInt32(rawValue));
@@ -211,7 +210,7 @@ namespace DraroZo
                         result[ai++] = Util.GetHiWord(bSwapWords, bSwapBytes, System.Convert.ToUInt32(saneValue));
                         result[ai++] = Util.GetLoWord(bSwapWords, bSwapBytes, System.Convert.ToUInt32(saneValue));
                         break;
-                    case AlarmFact.eDatumType.FloatingPoint:
+                    case AlarmFact.eDatumType.Flot:
                         result[ai++] = Util.GetHiWord(bSwapWords, bSwapBytes, System.Convert.ToSingle(rawValue));
                         result[ai++] = Util.GetLoWord(bSwapWords, bSwapBytes, System.Convert.ToSingle(rawValue));
                         result[ai++] = Util.GetHiWord(bSwapWords, bSwapBytes, System.Convert.ToSingle(saneValue));
@@ -254,14 +253,13 @@ namespace DraroZo
                 result[ai++] = Util.GetLoWord(bSwapWords, bSwapBytes, newAlarms);
                 switch (datumtype)
                 {
-                    case AlarmFact.eDatumType.Unsigned32bit:
-                    case AlarmFact.eDatumType.Enumerated32bit:
+                    case AlarmFact.eDatumType.Ulng:
                         result[ai++] = Util.GetHiWord(bSwapWords, bSwapBytes, System.Convert.ToUInt32(rawValue));
                         result[ai++] = Util.GetLoWord(bSwapWords, bSwapBytes, System.Convert.ToUInt32(rawValue));
                         result[ai++] = Util.GetHiWord(bSwapWords, bSwapBytes, System.Convert.ToUInt32(saneValue));
                         result[ai++] = Util.GetLoWord(bSwapWords, bSwapBytes, System.Convert.ToUInt32(saneValue));
                         break;
-                    case AlarmFact.eDatumType.FloatingPoint:
+                    case AlarmFact.eDatumType.Flot:
                         result[ai++] = Util.GetHiWord(bSwapWords, bSwapBytes, System.Convert.ToSingle(rawValue));
                         result[ai++] = Util.GetLoWord(bSwapWords, bSwapBytes, System.Convert.ToSingle(rawValue));
                         result[ai++] = Util.GetHiWord(bSwapWords, bSwapBytes, System.Convert.ToSingle(saneValue));
@@ -279,7 +277,7 @@ namespace DraroZo
         }
 
         /// <summary>
-        /// Emits two module-clock special alarms. The first has both alarm-state words at zero. The
+        /// Emits two power-up (clock) special alarms. The first has both alarm-state words at zero. The
         /// second carries the current UTC time in seconds since the epoch as its previous-alarm
         /// value, and its timestamp field is zero.
         /// </summary>
@@ -297,11 +295,11 @@ namespace DraroZo
                 // been applied inside the words.
                 AlarmFact alarmFact1 = new AlarmFact(newSite, moduleData.MdVf.bSwpW, 
                     TestAlarms_CreateAlarm(bSwapWords, bSwapBytes,
-                    AlarmFact.eAlarmClass.Special, isProcessorOffline ? eProcessorOfflineCode.Offline: eProcessorOfflineCode.Running,
+                    AlarmFact.eAlarmClass.Special, isProcessorOffline ? eProcessorOfflineCode.offline: eProcessorOfflineCode.online,
                     0, 0,
-                    AlarmFact.eSpecial_AlarmTags.ModuleClock,
+                    AlarmFact.eSpecial_AlarmTags.PowerUp,
                     0,
-                    AlarmFact.eDatumType.Unsigned32bit,
+                    AlarmFact.eDatumType.Ulng,
                     0, 0,
                     0, 0));
                 // _alarmNumber is not reset in this method, so the numbering carries on from
@@ -311,11 +309,11 @@ namespace DraroZo
                 testAlarms.Add(alarmFact1);
                 AlarmFact alarmFact2 = new AlarmFact(newSite, moduleData.MdVf.bSwpW,
                     TestAlarms_CreateAlarm(bSwapWords, bSwapBytes,
-                    AlarmFact.eAlarmClass.Special, isProcessorOffline ? eProcessorOfflineCode.Offline : eProcessorOfflineCode.Running,
+                    AlarmFact.eAlarmClass.Special, isProcessorOffline ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
                     0, 0,
-                    AlarmFact.eSpecial_AlarmTags.ModuleClock,
+                    AlarmFact.eSpecial_AlarmTags.PowerUp,
                     0,
-                    AlarmFact.eDatumType.Unsigned32bit,
+                    AlarmFact.eDatumType.Ulng,
                     0, 0,
                     Util.GetEpoch(System.DateTime.UtcNow), 0));
                 alarmFact2.alarmNumber = _alarmNumber++;

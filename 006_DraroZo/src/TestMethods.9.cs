@@ -71,10 +71,10 @@ namespace DraroZo
 					//======================
 					//	Process Input Alarms
 					//======================
-					if ( datumGroupCode == (byte)AlarmFact.eMeterDatumPoint_GroupCodes.ProcessInput )
+					if ( datumGroupCode == (byte)AlarmFact.eMeterDatumPoint_GroupCodes.AnalogProcessInputAlarm )
 					{
 						//	Build Meter Datum Point Type
-						AlarmFact.eDatumType datumType = AlarmFact.eDatumType.AnalogProcessInput;
+						AlarmFact.eDatumType datumType = AlarmFact.eDatumType.Flot;
 
 						//	Build Alarms
 						foreach ( AlarmFact.eMeterDatumPoint_AnalogProcessInputAlarm_SubGroupCodes subGroupCode in Enum.GetValues(typeof(AlarmFact.eMeterDatumPoint_AnalogProcessInputAlarm_SubGroupCodes)).Cast<AlarmFact.eMeterDatumPoint_AnalogProcessInputAlarm_SubGroupCodes>() )
@@ -84,7 +84,7 @@ namespace DraroZo
 							//==================
 							//	Analog Inputs
 							//==================
-							if ( datumSubGroupCode == (byte)AlarmFact.eMeterDatumPoint_AnalogProcessInputAlarm_SubGroupCodes.Analog )
+							if ( datumSubGroupCode == (byte)AlarmFact.eMeterDatumPoint_AnalogProcessInputAlarm_SubGroupCodes.PrimaryInput )
 							{
 								//	AlarmValue
 								if ( !meterRun_Device && !meterRun_PrimaryInput )
@@ -142,8 +142,8 @@ namespace DraroZo
 																  moduleData.MdVf.bSwpW,
 																  TestAlarms_CreateAlarm(	setWarning,
 																							setBackup,
-																							AlarmFact.eAlarmClass.Meter,
-																							(isTransactionOffline == true) ? eProcessorOfflineCode.Yes : eProcessorOfflineCode.No,
+																							AlarmFact.eAlarmClass.MeterDatumPoint,
+																							(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																							meterNumber,
 																							badDataCode,
 																							datumType,
@@ -169,8 +169,8 @@ namespace DraroZo
 																			moduleData.MdVf.bSwpW,
 																	  TestAlarms_CreateAlarm(	setWarning,
 																							setBackup,
-																							AlarmFact.eAlarmClass.Meter,
-																							(isTransactionOffline == true) ? eProcessorOfflineCode.Yes : eProcessorOfflineCode.No,
+																							AlarmFact.eAlarmClass.MeterDatumPoint,
+																							(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																							meterNumber,
 																							badDataCode,
 																							datumType,
@@ -213,8 +213,8 @@ namespace DraroZo
 																	  moduleData.MdVf.bSwpW,
 																	  TestAlarms_CreateAlarm(	setWarning,
 																							setBackup,
-																							AlarmFact.eAlarmClass.Meter,
-																							(isTransactionOffline == true) ? eProcessorOfflineCode.Yes : eProcessorOfflineCode.No,
+																							AlarmFact.eAlarmClass.MeterDatumPoint,
+																							(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																							meterNumber,
 																							badDataCode,
 																							datumType,
@@ -236,8 +236,8 @@ namespace DraroZo
 																			moduleData.MdVf.bSwpW,
 																	  TestAlarms_CreateAlarm(	setWarning,
 																							setBackup,
-																							AlarmFact.eAlarmClass.Meter,
-																							(isTransactionOffline == true) ? eProcessorOfflineCode.Yes : eProcessorOfflineCode.No,
+																							AlarmFact.eAlarmClass.MeterDatumPoint,
+																							(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																							meterNumber,
 																							badDataCode,
 																							datumType,
@@ -273,8 +273,8 @@ namespace DraroZo
 																	  moduleData.MdVf.bSwpW,
 																	  TestAlarms_CreateAlarm(	setWarning,
 																							setBackup,
-																							AlarmFact.eAlarmClass.Meter,
-																							(isTransactionOffline == true) ? eProcessorOfflineCode.Yes : eProcessorOfflineCode.No,
+																							AlarmFact.eAlarmClass.MeterDatumPoint,
+																							(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																							meterNumber,
 																							badDataCode,
 																							datumType,
@@ -296,8 +296,8 @@ namespace DraroZo
 																			moduleData.MdVf.bSwpW,
 																	  TestAlarms_CreateAlarm(	setWarning,
 																							setBackup,
-																							AlarmFact.eAlarmClass.Meter,
-																							(isTransactionOffline == true) ? eProcessorOfflineCode.Yes : eProcessorOfflineCode.No,
+																							AlarmFact.eAlarmClass.MeterDatumPoint,
+																							(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																							meterNumber,
 																							badDataCode,
 																							datumType,
@@ -339,8 +339,8 @@ namespace DraroZo
 																		  moduleData.MdVf.bSwpW,
 																		  TestAlarms_CreateAlarm(	setWarning,
 																								setBackup,
-																								AlarmFact.eAlarmClass.Meter,
-																								(isTransactionOffline == true) ? eProcessorOfflineCode.Yes : eProcessorOfflineCode.No,
+																								AlarmFact.eAlarmClass.MeterDatumPoint,
+																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
 																								badDataCode,
 																								datumType,
@@ -362,8 +362,8 @@ namespace DraroZo
 																			  moduleData.MdVf.bSwpW,
 																			  TestAlarms_CreateAlarm(	setWarning,
 																								setBackup,
-																								AlarmFact.eAlarmClass.Meter,
-																								(isTransactionOffline == true) ? eProcessorOfflineCode.Yes : eProcessorOfflineCode.No,
+																								AlarmFact.eAlarmClass.MeterDatumPoint,
+																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
 																								badDataCode,
 																								datumType,
@@ -406,8 +406,8 @@ namespace DraroZo
 																		  moduleData.MdVf.bSwpW,
 																		  TestAlarms_CreateAlarm(	setWarning,
 																								setBackup,
-																								AlarmFact.eAlarmClass.Meter,
-																								(isTransactionOffline == true) ? eProcessorOfflineCode.Yes : eProcessorOfflineCode.No,
+																								AlarmFact.eAlarmClass.MeterDatumPoint,
+																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
 																								badDataCode,
 																								datumType,
@@ -429,8 +429,8 @@ namespace DraroZo
 																			  moduleData.MdVf.bSwpW,
 																			  TestAlarms_CreateAlarm(	setWarning,
 																								setBackup,
-																								AlarmFact.eAlarmClass.Meter,
-																								(isTransactionOffline == true) ? eProcessorOfflineCode.Yes : eProcessorOfflineCode.No,
+																								AlarmFact.eAlarmClass.MeterDatumPoint,
+																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
 																								badDataCode,
 																								datumType,
@@ -454,10 +454,10 @@ namespace DraroZo
 					//====================================
 					//	Process Pulse Count Input Alarms
 					//====================================
-					if ( datumGroupCode == (byte)AlarmFact.eMeterDatumPoint_GroupCodes.ProcessPulseCountInput )
+					if ( datumGroupCode == (byte)AlarmFact.eMeterDatumPoint_GroupCodes.PulseCountProcessInputAlarm )
 					{
 						//	Build Meter Datum Point Type
-						AlarmFact.eDatumType datumType = AlarmFact.eDatumType.ProcessPulseCountInput;
+						AlarmFact.eDatumType datumType = AlarmFact.eDatumType.Ulng;
 
 						//	Build Alarms
 						foreach ( AlarmFact.eMeterDatumPoint_PulseCountProcessInputAlarm_SubGroupCodes subGroupCode in Enum.GetValues(typeof(AlarmFact.eMeterDatumPoint_PulseCountProcessInputAlarm_SubGroupCodes)).Cast<AlarmFact.eMeterDatumPoint_PulseCountProcessInputAlarm_SubGroupCodes>() )
@@ -467,7 +467,7 @@ namespace DraroZo
 							//==================
 							//	Pulse Count
 							//==================
-							if ( datumSubGroupCode == (byte)AlarmFact.eMeterDatumPoint_PulseCountProcessInputAlarm_SubGroupCodes.PulseCount )
+							if ( datumSubGroupCode == (byte)AlarmFact.eMeterDatumPoint_PulseCountProcessInputAlarm_SubGroupCodes.General )
 							{
 								//	AlarmValue	
 								if ( meterRun_Device )
@@ -489,8 +489,8 @@ namespace DraroZo
 																				moduleData.MdVf.bSwpW,
 																				TestAlarms_CreateAlarm(	setWarning,
 																								setBackup,
-																								AlarmFact.eAlarmClass.Meter,
-																								(isTransactionOffline == true) ? eProcessorOfflineCode.Yes : eProcessorOfflineCode.No,
+																								AlarmFact.eAlarmClass.MeterDatumPoint,
+																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
 																								badDataCode,
 																								datumType,
@@ -512,8 +512,8 @@ namespace DraroZo
 																				moduleData.MdVf.bSwpW,
 																				TestAlarms_CreateAlarm(	setWarning,
 																								setBackup,
-																								AlarmFact.eAlarmClass.Meter,
-																								(isTransactionOffline == true) ? eProcessorOfflineCode.Yes : eProcessorOfflineCode.No,
+																								AlarmFact.eAlarmClass.MeterDatumPoint,
+																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
 																								badDataCode,
 																								datumType,
@@ -537,11 +537,11 @@ namespace DraroZo
 					//============================
 					//	Calculation Alarms
 					//============================
-					if ( datumGroupCode == (byte)AlarmFact.eMeterDatumPoint_GroupCodes.Calculation )
+					if ( datumGroupCode == (byte)AlarmFact.eMeterDatumPoint_GroupCodes.CalculationAlarm )
 					{
 						// Calculation alarms carry no datum type of their own, so they are tagged
-						// Undefined.
-						AlarmFact.eDatumType datumType = AlarmFact.eDatumType.Undefined;
+						// None.
+						AlarmFact.eDatumType datumType = AlarmFact.eDatumType.None;
 
 						//	Build Alarms
 						foreach ( AlarmFact.eMeterDatumPoint_CalculationAlarm_SubGroupCodes subGroupCode in Enum.GetValues(typeof(AlarmFact.eMeterDatumPoint_CalculationAlarm_SubGroupCodes)).Cast<AlarmFact.eMeterDatumPoint_CalculationAlarm_SubGroupCodes>() )
@@ -571,8 +571,8 @@ namespace DraroZo
 																			  moduleData.MdVf.bSwpW,
 																			  TestAlarms_CreateAlarm(	setWarning,
 																								setBackup,
-																								AlarmFact.eAlarmClass.Meter,
-																								(isTransactionOffline == true) ? eProcessorOfflineCode.Yes : eProcessorOfflineCode.No,
+																								AlarmFact.eAlarmClass.MeterDatumPoint,
+																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
 																								badDataCode,
 																								datumType,
@@ -594,8 +594,8 @@ namespace DraroZo
 																			  moduleData.MdVf.bSwpW,
 																			  TestAlarms_CreateAlarm(	setWarning,
 																								setBackup,
-																								AlarmFact.eAlarmClass.Meter,
-																								(isTransactionOffline == true) ? eProcessorOfflineCode.Yes : eProcessorOfflineCode.No,
+																								AlarmFact.eAlarmClass.MeterDatumPoint,
+																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
 																								badDataCode,
 																								datumType,
@@ -618,12 +618,12 @@ namespace DraroZo
 
 
 					// The acknowledge group repeats the process input logic under its own subgroup
-					// and alarm enums. The datum type is still AnalogProcessInput, so only the
+					// and alarm enums. The datum type is still Flot, so only the
 					// group code tells these records apart from the earlier ones.
-					if ( datumGroupCode == (byte)AlarmFact.eMeterDatumPoint_GroupCodes.ProcessInputAcknowledge )
+					if ( datumGroupCode == (byte)AlarmFact.eMeterDatumPoint_GroupCodes.AnalogProcessInputAcknowledge )
 					{
 						//	Build Meter Datum Point Type
-						AlarmFact.eDatumType datumType = AlarmFact.eDatumType.AnalogProcessInput;
+						AlarmFact.eDatumType datumType = AlarmFact.eDatumType.Flot;
 
 						//	Build Alarms
 						foreach ( AlarmFact.eMeterDatumPoint_AnalogProcessInputAcknowledge_SubGroupCodes subGroupCode in Enum.GetValues(typeof(AlarmFact.eMeterDatumPoint_AnalogProcessInputAcknowledge_SubGroupCodes)).Cast<AlarmFact.eMeterDatumPoint_AnalogProcessInputAcknowledge_SubGroupCodes>() )
@@ -633,7 +633,7 @@ namespace DraroZo
 							//==================
 							//	Analog Inputs
 							//==================
-							if ( datumSubGroupCode == (byte)AlarmFact.eMeterDatumPoint_AnalogProcessInputAcknowledge_SubGroupCodes.Analog )
+							if ( datumSubGroupCode == (byte)AlarmFact.eMeterDatumPoint_AnalogProcessInputAcknowledge_SubGroupCodes.PrimaryInput )
 							{
 								//	AlarmValue
 								if ( !meterRun_Device && !meterRun_PrimaryInput )
@@ -680,8 +680,8 @@ namespace DraroZo
 																			  moduleData.MdVf.bSwpW,
 																			  TestAlarms_CreateAlarm(	setWarning,
 																								setBackup,
-																								AlarmFact.eAlarmClass.Meter,
-																								(isTransactionOffline == true) ? eProcessorOfflineCode.Yes : eProcessorOfflineCode.No,
+																								AlarmFact.eAlarmClass.MeterDatumPoint,
+																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
 																								badDataCode,
 																								datumType,
@@ -704,8 +704,8 @@ namespace DraroZo
 																			moduleData.MdVf.bSwpW,
 																			TestAlarms_CreateAlarm(	setWarning,
 																							setBackup,
-																							AlarmFact.eAlarmClass.Meter,
-																							(isTransactionOffline == true) ? eProcessorOfflineCode.Yes : eProcessorOfflineCode.No,
+																							AlarmFact.eAlarmClass.MeterDatumPoint,
+																							(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																							meterNumber,
 																							badDataCode,
 																							datumType,
@@ -746,8 +746,8 @@ namespace DraroZo
 																	  moduleData.MdVf.bSwpW,
 																	  TestAlarms_CreateAlarm(	setWarning,
 																							setBackup,
-																							AlarmFact.eAlarmClass.Meter,
-																							(isTransactionOffline == true) ? eProcessorOfflineCode.Yes : eProcessorOfflineCode.No,
+																							AlarmFact.eAlarmClass.MeterDatumPoint,
+																							(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																							meterNumber,
 																							badDataCode,
 																							datumType,
@@ -769,8 +769,8 @@ namespace DraroZo
 																			moduleData.MdVf.bSwpW,
 																			TestAlarms_CreateAlarm(	setWarning,
 																							setBackup,
-																							AlarmFact.eAlarmClass.Meter,
-																							(isTransactionOffline == true) ? eProcessorOfflineCode.Yes : eProcessorOfflineCode.No,
+																							AlarmFact.eAlarmClass.MeterDatumPoint,
+																							(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																							meterNumber,
 																							badDataCode,
 																							datumType,
@@ -806,8 +806,8 @@ namespace DraroZo
 																	  moduleData.MdVf.bSwpW,
 																	  TestAlarms_CreateAlarm(	setWarning,
 																							setBackup,
-																							AlarmFact.eAlarmClass.Meter,
-																							(isTransactionOffline == true) ? eProcessorOfflineCode.Yes : eProcessorOfflineCode.No,
+																							AlarmFact.eAlarmClass.MeterDatumPoint,
+																							(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																							meterNumber,
 																							badDataCode,
 																							datumType,
@@ -829,8 +829,8 @@ namespace DraroZo
 																			moduleData.MdVf.bSwpW,
 																			TestAlarms_CreateAlarm(	setWarning,
 																							setBackup,
-																							AlarmFact.eAlarmClass.Meter,
-																							(isTransactionOffline == true) ? eProcessorOfflineCode.Yes : eProcessorOfflineCode.No,
+																							AlarmFact.eAlarmClass.MeterDatumPoint,
+																							(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																							meterNumber,
 																							badDataCode,
 																							datumType,
@@ -871,8 +871,8 @@ namespace DraroZo
 																		  moduleData.MdVf.bSwpW,
 																		  TestAlarms_CreateAlarm(	setWarning,
 																								setBackup,
-																								AlarmFact.eAlarmClass.Meter,
-																								(isTransactionOffline == true) ? eProcessorOfflineCode.Yes : eProcessorOfflineCode.No,
+																								AlarmFact.eAlarmClass.MeterDatumPoint,
+																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
 																								badDataCode,
 																								datumType,
@@ -894,8 +894,8 @@ namespace DraroZo
 																			  moduleData.MdVf.bSwpW,
 																			  TestAlarms_CreateAlarm(	setWarning,
 																								setBackup,
-																								AlarmFact.eAlarmClass.Meter,
-																								(isTransactionOffline == true) ? eProcessorOfflineCode.Yes : eProcessorOfflineCode.No,
+																								AlarmFact.eAlarmClass.MeterDatumPoint,
+																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
 																								badDataCode,
 																								datumType,
@@ -937,8 +937,8 @@ namespace DraroZo
 																		  moduleData.MdVf.bSwpW,
 																		  TestAlarms_CreateAlarm(	setWarning,
 																								setBackup,
-																								AlarmFact.eAlarmClass.Meter,
-																								(isTransactionOffline == true) ? eProcessorOfflineCode.Yes : eProcessorOfflineCode.No,
+																								AlarmFact.eAlarmClass.MeterDatumPoint,
+																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
 																								badDataCode,
 																								datumType,
@@ -960,8 +960,8 @@ namespace DraroZo
 																			  moduleData.MdVf.bSwpW,
 																			  TestAlarms_CreateAlarm(	setWarning,
 																								setBackup,
-																								AlarmFact.eAlarmClass.Meter,
-																								(isTransactionOffline == true) ? eProcessorOfflineCode.Yes : eProcessorOfflineCode.No,
+																								AlarmFact.eAlarmClass.MeterDatumPoint,
+																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
 																								badDataCode,
 																								datumType,
@@ -986,10 +986,10 @@ namespace DraroZo
 					//============================
 					//	Process Pulse Count Input Alarms
 					//============================
-					if ( datumGroupCode == (byte)AlarmFact.eMeterDatumPoint_GroupCodes.ProcessPulseCountInputAcknowledge )
+					if ( datumGroupCode == (byte)AlarmFact.eMeterDatumPoint_GroupCodes.PulseCountProcessInputAcknowledge )
 					{
 						//	Build Meter Datum Point Type
-						AlarmFact.eDatumType datumType = AlarmFact.eDatumType.ProcessPulseCountInput;
+						AlarmFact.eDatumType datumType = AlarmFact.eDatumType.Ulng;
 
 						//	Build Alarms
 						foreach ( AlarmFact.eMeterDatumPoint_PulseCountProcessInputAcknowledge_SubGroupCodes subGroupCode in Enum.GetValues(typeof(AlarmFact.eMeterDatumPoint_PulseCountProcessInputAcknowledge_SubGroupCodes)).Cast<AlarmFact.eMeterDatumPoint_PulseCountProcessInputAcknowledge_SubGroupCodes>() )
@@ -999,7 +999,7 @@ namespace DraroZo
 							//===================
 							//	Pulse Count
 							//===================
-							if ( datumSubGroupCode == (byte)AlarmFact.eMeterDatumPoint_PulseCountProcessInputAcknowledge_SubGroupCodes.PulseCount )
+							if ( datumSubGroupCode == (byte)AlarmFact.eMeterDatumPoint_PulseCountProcessInputAcknowledge_SubGroupCodes.General )
 							{
 								//	AlarmValue 
 								if ( meterRun_Device )
@@ -1017,8 +1017,8 @@ namespace DraroZo
 																				moduleData.MdVf.bSwpW,
 																				TestAlarms_CreateAlarm(	setWarning,
 																								setBackup,
-																								AlarmFact.eAlarmClass.Meter,
-																								(isTransactionOffline == true) ? eProcessorOfflineCode.Yes : eProcessorOfflineCode.No,
+																								AlarmFact.eAlarmClass.MeterDatumPoint,
+																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
 																								badDataCode,
 																								datumType,
@@ -1040,8 +1040,8 @@ namespace DraroZo
 																				moduleData.MdVf.bSwpW,
 																				TestAlarms_CreateAlarm(	setWarning,
 																								setBackup,
-																								AlarmFact.eAlarmClass.Meter,
-																								(isTransactionOffline == true) ? eProcessorOfflineCode.Yes : eProcessorOfflineCode.No,
+																								AlarmFact.eAlarmClass.MeterDatumPoint,
+																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
 																								badDataCode,
 																								datumType,
@@ -1067,8 +1067,8 @@ namespace DraroZo
 					//============================
 					if ( datumGroupCode == (byte)AlarmFact.eMeterDatumPoint_GroupCodes.CalculationAcknowledge )
 					{
-						// These are tagged Undefined, as in the calculation group above.
-						AlarmFact.eDatumType datumType = AlarmFact.eDatumType.Undefined;
+						// These are tagged None, as in the calculation group above.
+						AlarmFact.eDatumType datumType = AlarmFact.eDatumType.None;
 
 						//	Build Alarms
 						foreach ( AlarmFact.eMeterDatumPoint_CalculationAcknowledge_SubGroupCodes subGroupCode in Enum.GetValues(typeof(AlarmFact.eMeterDatumPoint_CalculationAcknowledge_SubGroupCodes)).Cast<AlarmFact.eMeterDatumPoint_CalculationAcknowledge_SubGroupCodes>() )
@@ -1094,8 +1094,8 @@ namespace DraroZo
 																			  moduleData.MdVf.bSwpW,
 																			  TestAlarms_CreateAlarm(	setWarning,
 																								setBackup,
-																								AlarmFact.eAlarmClass.Meter,
-																								(isTransactionOffline == true) ? eProcessorOfflineCode.Yes : eProcessorOfflineCode.No,
+																								AlarmFact.eAlarmClass.MeterDatumPoint,
+																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
 																								badDataCode,
 																								datumType,
@@ -1117,8 +1117,8 @@ namespace DraroZo
 																			  moduleData.MdVf.bSwpW,
 																			  TestAlarms_CreateAlarm(	setWarning,
 																								setBackup,
-																								AlarmFact.eAlarmClass.Meter,
-																								(isTransactionOffline == true) ? eProcessorOfflineCode.Yes : eProcessorOfflineCode.No,
+																								AlarmFact.eAlarmClass.MeterDatumPoint,
+																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
 																								badDataCode,
 																								datumType,

@@ -263,9 +263,9 @@ namespace DraroZo
                 #region EVENT ITEM VALUES
                 switch (datumtype)
                 {
-                    case EventFact.eDatumType.kuInt32:
-                    case EventFact.eDatumType.kDuInt32:
-                    case EventFact.eDatumType.kDnInt32:
+                    case EventFact.eDatumType.UInt32:
+                    case EventFact.eDatumType.eEvtProc_Ch_1_UInt32:
+                    case EventFact.eDatumType.eEvtProc_Ch_1_UInt12:
                         {
                             // Convert.ToUInt32 accepts any convertible numeric type. A negative
                             // value or one above UInt32.MaxValue throws OverflowException, so
@@ -275,7 +275,7 @@ namespace DraroZo
                             regs[index++] = Util.GetHiWord(bSwapWords, bSwapBytes, Convert.ToUInt32(newItemValue));
                             regs[index++] = Util.GetLoWord(bSwapWords, bSwapBytes, Convert.ToUInt32(newItemValue));
                         } break;
-                    case EventFact.eDatumType.kUInt16:
+                    case EventFact.eDatumType.Latin1:
                         {
                             // A direct cast only unboxes a boxed char. A boxed ushort or int here
                             // throws InvalidCastException. The catch then shows a message box and
@@ -285,7 +285,7 @@ namespace DraroZo
                             regs[index++] = Util.GetHiWord(bSwapWords, bSwapBytes, (char)newItemValue);
                             regs[index++] = Util.GetLoWord(bSwapWords, bSwapBytes, (char)newItemValue);
                         } break;
-                    case EventFact.eDatumType.kInt16:
+                    case EventFact.eDatumType.Int16:
                         {
                             // The unbox needs the object to be a boxed Int16 exactly. Any other
                             // boxed type throws, and the block comes back with only the identifier
@@ -295,7 +295,7 @@ namespace DraroZo
                             regs[index++] = Util.GetHiWord(bSwapWords, bSwapBytes, (Int16)newItemValue);
                             regs[index++] = Util.GetLoWord(bSwapWords, bSwapBytes, (Int16)newItemValue);
                         } break;
-                    case EventFact.eDatumType.kInt32:
+                    case EventFact.eDatumType.Int32:
                         {
                             // The unbox needs a boxed Int32 exactly. A boxed long or uint throws
                             // here instead of being converted.
@@ -304,26 +304,26 @@ namespace DraroZo
                             regs[index++] = Util.GetHiWord(bSwapWords, bSwapBytes, (Int32)newItemValue);
                             regs[index++] = Util.GetLoWord(bSwapWords, bSwapBytes, (Int32)newItemValue);
                         } break;
-                    case EventFact.eDatumType.kduFixdpt1:
-                    case EventFact.eDatumType.kduFixdpt2:
-                    case EventFact.eDatumType.kdnFixdpt1:
-                    case EventFact.eDatumType.kdnFixdpt2:
-                    case EventFact.eDatumType.kuFixdpt2:
+                    case EventFact.eDatumType.UInt8:
+                    case EventFact.eDatumType.UInt16:
+                    case EventFact.eDatumType.eEvtProc_Ch_1_UInt8:
+                    case EventFact.eDatumType.eEvtProc_Ch_1_UInt16:
+                    case EventFact.eDatumType.UInt16_B12:
                         {
                             regs[index++] = Util.GetHiWord(bSwapWords, bSwapBytes, Convert.ToUInt32(oldItemValue));
                             regs[index++] = Util.GetLoWord(bSwapWords, bSwapBytes, Convert.ToUInt32(oldItemValue));
                             regs[index++] = Util.GetHiWord(bSwapWords, bSwapBytes, Convert.ToUInt32(newItemValue));
                             regs[index++] = Util.GetLoWord(bSwapWords, bSwapBytes, Convert.ToUInt32(newItemValue));
                         } break;
-                    case EventFact.eDatumType.kduFixdpt3:
-                    case EventFact.eDatumType.kdnFixdpt3:
+                    case EventFact.eDatumType.UInt16_B16:
+                    case EventFact.eDatumType.Boolean:
                         {
                             regs[index++] = Util.GetHiWord(bSwapWords, bSwapBytes, Convert.ToUInt32(oldItemValue));
                             regs[index++] = Util.GetLoWord(bSwapWords, bSwapBytes, Convert.ToUInt32(oldItemValue));
                             regs[index++] = Util.GetHiWord(bSwapWords, bSwapBytes, Convert.ToUInt32(newItemValue));
                             regs[index++] = Util.GetLoWord(bSwapWords, bSwapBytes, Convert.ToUInt32(newItemValue));
                         } break;
-                    case EventFact.eDatumType.kdudevaltn:
+                    case EventFact.eDatumType.eEvtProc_Ch_1_Real:
                         {
                             // The float is handed to GetHiWord and GetLoWord as a Single, so its
                             // words come from that overload rather than from an integer conversion
@@ -405,56 +405,56 @@ namespace DraroZo
                 #region EVENT ITEM VALUES
                 switch (datumtype)
                 {
-                    case EventFact.eDatumType.kuInt32:
-                    case EventFact.eDatumType.kDuInt32:
-                    case EventFact.eDatumType.kDnInt32:
+                    case EventFact.eDatumType.UInt32:
+                    case EventFact.eDatumType.eEvtProc_Ch_1_UInt32:
+                    case EventFact.eDatumType.eEvtProc_Ch_1_UInt12:
                         {
                             regs[index++] = Util.GetHiWord( bSwapWords, bSwapBytes, Convert.ToUInt32(oldItemValue));
                             regs[index++] = Util.GetLoWord( bSwapWords, bSwapBytes, Convert.ToUInt32(oldItemValue));
                             regs[index++] = Util.GetHiWord( bSwapWords, bSwapBytes, Convert.ToUInt32(newItemValue));
                             regs[index++] = Util.GetLoWord( bSwapWords, bSwapBytes, Convert.ToUInt32(newItemValue));
                         } break;
-                    case EventFact.eDatumType.kUInt16:
+                    case EventFact.eDatumType.Latin1:
                         {
                             regs[index++] = Util.GetHiWord(bSwapWords, bSwapBytes, (char) oldItemValue);
                             regs[index++] = Util.GetLoWord(bSwapWords, bSwapBytes, (char) oldItemValue);
                             regs[index++] = Util.GetHiWord(bSwapWords, bSwapBytes, (char) newItemValue);
                             regs[index++] = Util.GetLoWord(bSwapWords, bSwapBytes, (char) newItemValue);
                         } break;
-                    case EventFact.eDatumType.kInt16:
+                    case EventFact.eDatumType.Int16:
                         {
                             regs[index++] = Util.GetHiWord(bSwapWords, bSwapBytes, (Int16) oldItemValue);
                             regs[index++] = Util.GetLoWord(bSwapWords, bSwapBytes, (Int16) oldItemValue);
                             regs[index++] = Util.GetHiWord(bSwapWords, bSwapBytes, (Int16) newItemValue);
                             regs[index++] = Util.GetLoWord(bSwapWords, bSwapBytes, (Int16) newItemValue);
                         } break;
-                    case EventFact.eDatumType.kInt32:
+                    case EventFact.eDatumType.Int32:
                         {
                             regs[index++] = Util.GetHiWord(bSwapWords, bSwapBytes, (Int32) oldItemValue);
                             regs[index++] = Util.GetLoWord(bSwapWords, bSwapBytes, (Int32) oldItemValue);
                             regs[index++] = Util.GetHiWord(bSwapWords, bSwapBytes, (Int32) newItemValue);
                             regs[index++] = Util.GetLoWord(bSwapWords, bSwapBytes, (Int32) newItemValue);
                         } break;
-                    case EventFact.eDatumType.kduFixdpt1:
-                    case EventFact.eDatumType.kduFixdpt2:
-                    case EventFact.eDatumType.kdnFixdpt1:
-                    case EventFact.eDatumType.kdnFixdpt2:
-                    case EventFact.eDatumType.kuFixdpt2:
+                    case EventFact.eDatumType.UInt8:
+                    case EventFact.eDatumType.UInt16:
+                    case EventFact.eDatumType.eEvtProc_Ch_1_UInt8:
+                    case EventFact.eDatumType.eEvtProc_Ch_1_UInt16:
+                    case EventFact.eDatumType.UInt16_B12:
                         {
                             regs[index++] = Util.GetHiWord(bSwapWords, bSwapBytes, Convert.ToUInt32(oldItemValue));
                             regs[index++] = Util.GetLoWord(bSwapWords, bSwapBytes, Convert.ToUInt32(oldItemValue));
                             regs[index++] = Util.GetHiWord(bSwapWords, bSwapBytes, Convert.ToUInt32(newItemValue));
                             regs[index++] = Util.GetLoWord(bSwapWords, bSwapBytes, Convert.ToUInt32(newItemValue));
                         } break;
-                    case EventFact.eDatumType.kduFixdpt3:
-                    case EventFact.eDatumType.kdnFixdpt3:
+                    case EventFact.eDatumType.UInt16_B16:
+                    case EventFact.eDatumType.Boolean:
                         {
                             regs[index++] = Util.GetHiWord(bSwapWords, bSwapBytes, Convert.ToUInt32(oldItemValue));
                             regs[index++] = Util.GetLoWord(bSwapWords, bSwapBytes, Convert.ToUInt32(oldItemValue));
                             regs[index++] = Util.GetHiWord(bSwapWords, bSwapBytes, Convert.ToUInt32(newItemValue));
                             regs[index++] = Util.GetLoWord(bSwapWords, bSwapBytes, Convert.ToUInt32(newItemValue));
                         } break;
-                    case EventFact.eDatumType.kdudevaltn:
+                    case EventFact.eDatumType.eEvtProc_Ch_1_Real:
                         {
                             regs[index++] = Util.GetHiWord(bSwapWords, bSwapBytes, Convert.ToSingle(oldItemValue));
                             regs[index++] = Util.GetLoWord(bSwapWords, bSwapBytes, Convert.ToSingle(oldItemValue));

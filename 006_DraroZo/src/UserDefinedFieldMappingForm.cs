@@ -84,27 +84,27 @@ namespace DraroZo
                 // none, so no selection is made and the grid stays empty.
                 switch (_exportData)
                 {
-                    case ExportDataMap.eExportDataGroups.HourlyGasData:
+                    case ExportDataMap.eExportDataGroups.HourlyUserDefinedFieldGas_Archive:
                         DictionarySectionRadDropDownList.Items.Add("Hourly Gas Archive Fields");
                         idxDefaultList = 0;
                         break;
-                    case ExportDataMap.eExportDataGroups.HourlyLiquidData:
+                    case ExportDataMap.eExportDataGroups.HourlyUserDefinedFieldLiquid_Archive:
                         DictionarySectionRadDropDownList.Items.Add("Hourly Liquid Archive Fields");
                         idxDefaultList = 0;
                         break;
-                    case ExportDataMap.eExportDataGroups.DailyGasData:
+                    case ExportDataMap.eExportDataGroups.DailyUserDefinedFieldGas_Archive:
                         DictionarySectionRadDropDownList.Items.Add("Daily Gas Archive Fields");
                         idxDefaultList = 0;
                         break;
-                    case ExportDataMap.eExportDataGroups.DailyLiquidData:
+                    case ExportDataMap.eExportDataGroups.DailyUserDefinedFieldLiquid_Archive:
                         DictionarySectionRadDropDownList.Items.Add("Daily Liquid Archive Fields");
                         idxDefaultList = 0;
                         break;
-                    case ExportDataMap.eExportDataGroups.HistoryData:
+                    case ExportDataMap.eExportDataGroups.HistoryUserDefinedField_Archive:
                         DictionarySectionRadDropDownList.Items.Add("History Archive Fields");
                         idxDefaultList = 0;
                         break;
-                    case ExportDataMap.eExportDataGroups.ConfigurationData:
+                    case ExportDataMap.eExportDataGroups.ConfigurationUserDefinedField:
                         DictionarySectionRadDropDownList.Items.Add("Configuration Fields");
                         idxDefaultList = 0;
                         break;
@@ -199,7 +199,7 @@ namespace DraroZo
                     switch (_exportData)
                     {
                         // Configuration Source
-                        case ExportDataMap.eExportDataGroups.ConfigurationData:
+                        case ExportDataMap.eExportDataGroups.ConfigurationUserDefinedField:
                             foreach (DictionarySection dictionarySection in _site.module.dictionary)
                             {
                                 foreach (DictionaryTag dictionaryTag in dictionarySection.dictionaryTagList)
@@ -218,11 +218,11 @@ namespace DraroZo
                             }
                             break;
                         // Gas & Liquid Data
-                        case ExportDataMap.eExportDataGroups.HourlyGasData:
-                        case ExportDataMap.eExportDataGroups.HourlyLiquidData:
-                        case ExportDataMap.eExportDataGroups.DailyGasData:
-                        case ExportDataMap.eExportDataGroups.DailyLiquidData:
-                        case ExportDataMap.eExportDataGroups.HistoryData:
+                        case ExportDataMap.eExportDataGroups.HourlyUserDefinedFieldGas_Archive:
+                        case ExportDataMap.eExportDataGroups.HourlyUserDefinedFieldLiquid_Archive:
+                        case ExportDataMap.eExportDataGroups.DailyUserDefinedFieldGas_Archive:
+                        case ExportDataMap.eExportDataGroups.DailyUserDefinedFieldLiquid_Archive:
+                        case ExportDataMap.eExportDataGroups.HistoryUserDefinedField_Archive:
                             // Add hourly/daily/history fields
                             // Load Archive Data fact items
                             List<ExportDataGroupItem> exportDataGroupItemList = new List<ExportDataGroupItem>();

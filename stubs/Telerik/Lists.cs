@@ -100,6 +100,13 @@ namespace Telerik.WinControls.UI
 
         public new RadListDataItemCollection Items { get { return _items; } }
 
+        /// <summary>An index past the items selects nothing (ActionForm selects 0 in a list a CSV export leaves empty).</summary>
+        public override int SelectedIndex
+        {
+            get { return base.SelectedIndex; }
+            set { base.SelectedIndex = value < _items.Count ? value : -1; }
+        }
+
         public new RadListDataItem SelectedItem
         {
             get { return SelectedIndex >= 0 && SelectedIndex < _items.Count ? _items[SelectedIndex] : null; }

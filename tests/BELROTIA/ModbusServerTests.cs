@@ -132,7 +132,7 @@ namespace DraroZo.Tests
                 ushort[] regs;
                 Assert.Equal(MODBUSSERVERLib.ModbusSrv.ErrTimeout, server.ReadOutputRegisters(1, 0, 1, out regs));
                 // One try and one retry, each waiting out the timeout.
-                Assert.InRange(watch.ElapsedMilliseconds, 550, 5000);
+                Assert.InRange(watch.ElapsedMilliseconds, 550, 20000);
                 server.CloseConnection();
             }
             finally

@@ -76,7 +76,7 @@ namespace DraroZo.Tests
         {
             Customer customer = NewCustomer();
             Site site = NewSite(customer);
-            Meter meter = new Meter(site, 0, "Meter 1", "meter", true, new MeterConfiguration(), new List<Stream>());
+            Meter meter = new Meter(site, 0, "Meter 1", "meter", true, new OBRITO.MeterConfiguration(), new List<Stream>());
             Assert.True(meter.Add());
             Stream stream = new Stream(meter, 0, "Stream 1", "stream", true, new StreamConfiguration());
             Assert.True(stream.Add());
