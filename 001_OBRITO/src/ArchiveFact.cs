@@ -654,8 +654,7 @@ namespace OBRITO
         }
 
         /// <summary>
-        /// This method queries CalendarDays exactly as GetCalendarDays does and reads the same
-        /// newDateTime column, so both return the same list.
+        /// This method queries CalendarMonths and reads its newDateTime column.
         /// </summary>
         public bool GetCalendarMonths(long SiteID, long MeterID, int TypeID, out List<DateTime> newArchiveDateTimeList)
         {
@@ -666,7 +665,7 @@ namespace OBRITO
             {
                 WELBERIA.ArchiveFact dal_archiveFact = new WELBERIA.ArchiveFact();
 
-                DataTable datatable_ = dal_archiveFact.CalendarDays(SiteID, MeterID, TypeID);
+                DataTable datatable_ = dal_archiveFact.CalendarMonths(SiteID, MeterID, TypeID);
                 if (datatable_ == null)
                 {
                     return false;

@@ -14,7 +14,9 @@ namespace DraroZo.Tests
     /// <summary>
     /// Each dialog is opened through its own ShowDialog and driven as a user would: controls are
     /// set and OK or Cancel is pressed, then the settings it hands back are checked. Run under Xvfb.
+    /// The SQL Server stand-in serves the dictionary a site without one loads.
     /// </summary>
+    [Collection("SqlServer")]
     public class DialogTests
     {
         #region Site dialog
@@ -324,6 +326,35 @@ namespace DraroZo.Tests
             Assert.Equal(pickedTag, Items(config, group)[2].tag);
             Assert.Equal(pickedTag, Items(config, group)[2].name);
             Assert.Equal(string.Empty, Items(config, group)[0].tag);
+        }
+
+        [Fact]
+        public void UserDefinedFieldMapping_LoadsTheDictionaryFromTheDatabaseWhenTheSiteHasNone()
+        {
+            string firmware = Guid.NewGuid().ToString("N").Substring(0, 8);
+            OBRITO.Module imported = new OBRITO.Module(0, "Module " + firmware, "module", true, firmware, new Platform());
+            DictionarySection section = new DictionarySection(imported, 1, "Mcfg", "meter configuration", 10, 1, 2, 3, 4, 5, 0);
+            section.dictionaryTagList.Add(new DictionaryTag(imported, section, "Flow", "flow rate", 0, 0, 3, 100, 0, 0, 1, 4, 0, 0, 0));
+            imported.dictionary.Add(section);
+            Assert.True(imported.Import());
+
+            Site site = new Site();
+            Assert.True(site.module.Get(imported.moduleID));
+            Assert.False(site.module.isDictionaryLoaded);
+            ExportDataGroupItem item = new ExportDataGroupItem("Mcfg.Flow", "Mcfg.Flow");
+            string shown = null;
+            DialogResult result = DialogResult.None;
+            Driver driver = Run(d => d.Then<UserDefinedFieldMappingForm>(f =>
+            {
+                shown = Field<RadGridView>(f, "DictionaryTagRadGridView").CurrentRow.Cells[0].Value.ToString();
+                Field<RadButton>(f, "ActionOKRadButton").PerformClick();
+            }), () => result = new UserDefinedFieldMappingForm().ShowDialog(site, ExportDataMap.eExportDataGroups.ConfigurationUserDefinedField, ref item));
+
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Empty(driver.Messages);
+            Assert.True(site.module.isDictionaryLoaded);
+            Assert.Equal("Mcfg.Flow", shown);
+            Assert.Equal("flow rate", item.description);
         }
 
         [Fact]
