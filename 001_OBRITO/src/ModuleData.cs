@@ -87,56 +87,56 @@ namespace OBRITO
                 {
                     // Index 0 passes this check but reads element -1, and an index past the list's
                     // fill throws; both are caught below and give false.
-                    if (index >= 0 && index < 16)
+                    if (index >= 0 && index <= 16)
                     {
                         bRv = MrslList[index - 1].GetValue(tag, out s);
                     }
                 }
                 if (section == "Macm")
                 {
-                    if (index >= 0 && index < 16)
+                    if (index >= 0 && index <= 16)
                     {
                         bRv = MacmList[index - 1].GetValue(tag, out s);
                     }
                 }
                 if (section == "Mcfg")
                 {
-                    if (index >= 0 && index < 16)
+                    if (index >= 0 && index <= 16)
                     {
                         bRv = McfgList[index - 1].GetValue(tag, out s);
                     }
                 }
                 if (section == "Musr")
                 {
-                    if (index >= 0 && index < 16)
+                    if (index >= 0 && index <= 16)
                     {
                         bRv = MusrList[index - 1].GetValue(tag, out s);
                     }
                 }
                 if (section == "Tlzr")
                 {
-                    if (index >= 0 && index < 16)
+                    if (index >= 0 && index <= 16)
                     {
                         bRv = TlzrList[index - 1].GetValue(tag, out s);
                     }
                 }
                 if (section == "MasR")
                 {
-                    if (index >= 0 && index < 16)
+                    if (index >= 0 && index <= 16)
                     {
                         bRv = MasRList[index - 1].GetValue(tag, out s);
                     }
                 }
                 if (section == "Scfg")
                 {
-                    if (index >= 0 && index < 16)
+                    if (index >= 0 && index <= 16)
                     {
                         bRv = ScfgList[index - 1].GetValue(tag, out s);
                     }
                 }
                 if (section == "Scaz")
                 {
-                    if (index >= 0 && index < 16)
+                    if (index >= 0 && index <= 16)
                     {
                         bRv = ScazList[index - 1].GetValue(tag, out s);
                     }

@@ -138,13 +138,13 @@ namespace DraroZo.Tests
             return md;
         }
 
-        private static string Run(ExportConfiguration.eExportType type, ushort exportData, ModuleData md)
+        private static string Run(ExportConfiguration.eExportType type, ushort exportData, ModuleData md, byte meterID = 1)
         {
             string dir = TestPaths.NewFolder();
             ExportConfiguration configuration = new ExportConfiguration { exportType = type, exportData = exportData };
             configuration.exportDataMap.CreateDefaultExportDataGroups();
             string error;
-            Assert.True(new Export().ExportData(new Module(), Path.Combine(dir, "Run1_"), configuration, true, 1, md, out error), error);
+            Assert.True(new Export().ExportData(new Module(), Path.Combine(dir, "Run1_"), configuration, true, meterID, md, out error), error);
             return dir;
         }
 
@@ -183,6 +183,14 @@ namespace DraroZo.Tests
 
             // Bit 2 alone selects only the alarm file.
             Assert.Equal(new[] { "Run1_Alarms.csv" }, Directory.GetFiles(Run(ExportConfiguration.eExportType.CSV, 0x04, md)).Select(Path.GetFileName).ToArray());
+        }
+
+        [Fact]
+        public void CsvConfigurationOfTheLastMeterHasItsValues()
+        {
+            string dir = Run(ExportConfiguration.eExportType.CSV, 0x01, Module(), 16);
+
+            Assert.Equal(new[] { "FT-1016" }, Row(dir, "Configuration", "Tag"));
         }
 
         [Theory]
