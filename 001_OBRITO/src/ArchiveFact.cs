@@ -202,9 +202,8 @@ namespace OBRITO
             
             // Register words 0 and 1 hold the closing timestamp, so item slot n comes from
             // register n+2. For example, regValues of length 10 fills item slots 0..7 and leaves
-            // slots 8..97 null. The loop stops at ArchiveItemSize, so only 98 registers past the
-            // timestamp are copied and item slots 98 and 99 keep whatever value they had before.
-            for (int nIndex = 2; nIndex < ArchiveItemSize; nIndex++)
+            // slots 8..99 null.
+            for (int nIndex = 2; nIndex < ArchiveItemSize + 2; nIndex++)
             {
                 _ArchiveItem[nIndex - 2] = null;
                 if (regValues.Count() > nIndex)

@@ -569,7 +569,7 @@ namespace OBRITO
 						case (int)Mcfg.eUnCf_Vl.M3: if((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= cubic_meters_to_cubic_feet; break;
 						case (int)Mcfg.eUnCf_Vl.E1M3: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 10.0f*cubic_meters_to_cubic_feet; else fTemp1 *= 10.0f; break;
 						case (int)Mcfg.eUnCf_Vl.E2M3: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 100.0f*cubic_meters_to_cubic_feet; else fTemp1 *= 100.0f; break;
-						case (int)Mcfg.eUnCf_Vl.E3M3: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 1000.0f*cubic_meters_to_cubic_feet; else fTemp1 *= liters_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.E3M3: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 1000.0f*cubic_meters_to_cubic_feet; else fTemp1 *= 1000.0f; break;
 						case (int)Mcfg.eUnCf_Vl.CF: if((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 1.0f; else fTemp1 *= cubic_feet_to_cubic_meters; break;
 						case (int)Mcfg.eUnCf_Vl.E1CF: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 10.0f; else fTemp1 *= 10.0f * cubic_feet_to_cubic_meters; break;
 						case (int)Mcfg.eUnCf_Vl.CCF: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 100.0f; else fTemp1 *= 100.0f * cubic_feet_to_cubic_meters; break;

@@ -243,7 +243,7 @@ namespace OBRITO
                             break;
                         case 8:
                             _Port1_Dly1 = Util.GetLoByte(regValues[index]);
-                            _Port1_Dly0 = Util.GetLoByte(regValues[index]);
+                            _Port1_Dly0 = Util.GetHiByte(regValues[index]);
                             break;
                         case 9:
                             // _Port1_PwAu is stored only from version 0x300 on, and it comes from

@@ -78,8 +78,8 @@ namespace OBRITO
 			set { _MopA = value; }
 		}
 		/// <summary>
-		/// Each flag reads one bit of MopA and is null while MopA is null. Bit positions 6, 9, 16
-		/// to 18 and 21 to 24 have no property here.
+		/// Each flag reads one bit of MopA and is null while MopA is null. Bit positions 6, 16 to 18
+		/// and 21 to 24 have no property here.
 		/// </summary>
 		public bool? MopA_DsSp { get { return !MopA.HasValue ? null : (bool?)Util.GetBIT(MopA.Value, 0); } }
 		public bool? MopA_TapC { get { return !MopA.HasValue ? null : (bool?)Util.GetBIT(MopA.Value, 1); } }
@@ -89,7 +89,7 @@ namespace OBRITO
 		public bool? MopA_IsoC { get { return !MopA.HasValue ? null : (bool?)Util.GetBIT(MopA.Value, 5); } }
 		public bool? MopA_IgnD { get { return !MopA.HasValue ? null : (bool?)Util.GetBIT(MopA.Value, 7); } }
 		public bool? MopA_DnsC { get { return !MopA.HasValue ? null : (bool?)Util.GetBIT(MopA.Value, 8); } }
-		public bool? MopA_HydC { get { return !MopA.HasValue ? null : (bool?)Util.GetBIT(MopA.Value, 10); } }
+		public bool? MopA_HydC { get { return !MopA.HasValue ? null : (bool?)Util.GetBIT(MopA.Value, 9); } }
 		public bool? MopA_TmpC { get { return !MopA.HasValue ? null : (bool?)Util.GetBIT(MopA.Value, 10); } }
 		public bool? MopA_PrsC { get { return !MopA.HasValue ? null : (bool?)Util.GetBIT(MopA.Value, 11); } }
 		public bool? MopA_Vprs { get { return !MopA.HasValue ? null : (bool?)Util.GetBIT(MopA.Value, 12); } }

@@ -143,7 +143,7 @@ namespace OBRITO
 				}
 				else
 				{
-					return Util.GetBIT(this.IscM_Wtrc_Opts.Value, 1);
+					return Util.GetBIT(this.IscM_Wtrc_Opts.Value, 6);
 				}
 			}
 		}

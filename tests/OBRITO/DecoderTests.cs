@@ -128,6 +128,56 @@ namespace DraroZo.Tests
             Assert.True(mcfg.Cmap31);
         }
         [Fact]
+        public void Mcfg_OptionFlagsReadTheirOwnBits()
+        {
+            // Water-cut option word: bit 6 (calibration) alone, as in the other inputs' words;
+            // analysis options: bit 9 (hydrometer correction) alone.
+            ushort[] regs = new ushort[300];
+            Put32(regs, 120, 1u << 6, false);
+            Put32(regs, 40, 1u << 9, false);
+
+            Mcfg mcfg = new Mcfg();
+            mcfg.meterID = 1;
+            Assert.True(mcfg.Parse(false, false, 1030, 8000, regs));
+
+            Assert.True(mcfg.IscM_Wtrc_Opts_ClbP);
+            Assert.False(mcfg.IscM_Wtrc_Opts_ThrH);
+            Assert.True(mcfg.MopA_HydC);
+            Assert.False(mcfg.MopA_TmpC);
+        }
+
+        [Fact]
+        public void Icfg_Parse_SplitsBothPortDelayBytes()
+        {
+            ushort[] regs = new ushort[Icfg.IcfgSize];
+            regs[4] = 0x0302;                                   // port 0: Dly1 2 (low), Dly0 3 (high)
+            regs[8] = 0x0504;                                   // port 1: Dly1 4, Dly0 5
+
+            Icfg icfg = new Icfg();
+            Assert.True(icfg.Parse(false, false, 1029, Icfg.IcfgStartAddress, regs));
+
+            Assert.Equal(new byte?[] { 2, 3, 4, 5 }, new[] { icfg.Port0_Dly1, icfg.Port0_Dly0, icfg.Port1_Dly1, icfg.Port1_Dly0 });
+        }
+
+        [Fact]
+        public void ArchiveFact_TryParse_KeepsAllHundredItems()
+        {
+            // Closing timestamp, then 100 items valued 1..100.
+            ushort[] regs = new ushort[2 + ArchiveFact.ArchiveItemSize];
+            Put32(regs, 0, 1614834000, false);
+            for (int i = 0; i < ArchiveFact.ArchiveItemSize; i++)
+                regs[2 + i] = (ushort)(i + 1);
+
+            ArchiveFact fact = new ArchiveFact();
+            Assert.True(fact.TryParse(new Site(), false, 1, ArchiveFact.eArchiveType.hourly, regs));
+
+            Assert.Equal(new DateTime(2021, 3, 4, 5, 0, 0), fact.ClosingTimestamp);
+            Assert.Equal((ushort)1, fact.ArchiveItem(0));
+            Assert.Equal((ushort)99, fact.ArchiveItem(98));
+            Assert.Equal((ushort)100, fact.ArchiveItem(99));
+        }
+
+        [Fact]
         public void ExportData_FlowCal_DatesTheRunInFlowCalEpoch()
         {
             // FlowCal counts seconds from 1969-12-31 18:00, so an alarm at 2021-03-04 05:06:07
