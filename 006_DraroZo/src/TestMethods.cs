@@ -69,9 +69,8 @@ namespace DraroZo
                 // 0x20000000 + 0x10000000 + 0x01000000 + 0x00030000 + 5 = 0x31030005.
                 eventId = ((UInt32)eventClass & kmAltgAlcl) << khAltgAlcl;
                 eventId += ((UInt32)plcOffline & 0x00000001) << khAltgOffl;
-                // Meter is masked to 4 bits even though kmAltgMtr1 allows 5, so meters 16 and
-                // above wrap. For example, meter 17 is stored as 1.
-                eventId += ((UInt32)meterNumber & 0x0000000F) << khAltgMtr1;
+                // Meter is masked to the 5 bits of kmAltgMtr1, so meters 1 to 16 all keep their number.
+                eventId += ((UInt32)meterNumber & kmAltgMtr1) << khAltgMtr1;
                 // Stream is masked to 6 bits against the 7-bit kmAltgStm1, so only streams 0-63
                 // survive unchanged.
                 eventId += ((UInt32)streamNumber & 0x0000003F) << khAltgStm1;
@@ -108,7 +107,7 @@ namespace DraroZo
                 // of 0x2134.
                 eventId = ((UInt32)eventClass & kmAltgAlcl) << khAltgAlcl;
                 eventId += ((UInt32)plcOffline & 0x00000001) << khAltgOffl;
-                eventId += ((UInt32)meterNumber & 0x0000000F) << khAltgMtr1;
+                eventId += ((UInt32)meterNumber & kmAltgMtr1) << khAltgMtr1;
                 eventId += ((UInt32)streamNumber & 0x0000003F) << khAltgStm1;
                 eventId += ((UInt32)datumtype & kmAltgDtyp) << khAltgDtyp;
                 eventId += ((UInt32)groupCode & kmAltgGrup) << khAltgGrup;
@@ -144,7 +143,7 @@ namespace DraroZo
             {
                 eventId = ((UInt32)eventClass & kmAltgAlcl) << khAltgAlcl;
                 eventId += ((UInt32)plcOffline & 0x00000001) << khAltgOffl;
-                eventId += ((UInt32)meterNumber & 0x0000000F) << khAltgMtr1;
+                eventId += ((UInt32)meterNumber & kmAltgMtr1) << khAltgMtr1;
                 // This layout puts the scaling code in bits 20-22, so it takes the stream field's
                 // place. The group sits in bits 16-19 and the subgroup word in bits 0-15. Meter is
                 // still in bits 23-26, so no fields overlap.
