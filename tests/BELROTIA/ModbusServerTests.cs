@@ -126,13 +126,13 @@ namespace DraroZo.Tests
             int port = ((IPEndPoint)silent.LocalEndpoint).Port;
             try
             {
-                ModbusServer server = ConnectTcp(port, 300);
+                ModbusServer server = ConnectTcp(port, 1000);
                 Assert.True(server.Connect());
                 Stopwatch watch = Stopwatch.StartNew();
                 ushort[] regs;
                 Assert.Equal(MODBUSSERVERLib.ModbusSrv.ErrTimeout, server.ReadOutputRegisters(1, 0, 1, out regs));
                 // One try and one retry, each waiting out the timeout.
-                Assert.InRange(watch.ElapsedMilliseconds, 550, 20000);
+                Assert.InRange(watch.ElapsedMilliseconds, 1900, 30000);
                 server.CloseConnection();
             }
             finally
