@@ -83,11 +83,16 @@ namespace MODBUSSERVERLib
             {
                 if (_type == 2)
                 {
-                    _tcp = new TcpClient();
-                    IAsyncResult ar = _tcp.BeginConnect(Host, TcpPort, null, null);
-                    if (!ar.AsyncWaitHandle.WaitOne(TimeOut))
+                    // The connect runs on a thread of its own, so a busy thread pool cannot delay it.
+                    TcpClient tcp = _tcp = new TcpClient();
+                    Exception refused = null;
+                    Thread connect = new Thread(() => { try { tcp.Connect(Host, TcpPort); } catch (Exception ex) { refused = ex; } });
+                    connect.IsBackground = true;
+                    connect.Start();
+                    if (!connect.Join(TimeOut))
                         throw new TimeoutException("No connection to " + Host + ":" + TcpPort);
-                    _tcp.EndConnect(ar);
+                    if (refused != null)
+                        throw refused;
                     _tcp.NoDelay = true;
                     _net = _tcp.GetStream();
                 }
