@@ -1,8 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Net.Sockets;
-using System.Threading;
 using Xunit;
 
 namespace DraroZo.Tests
@@ -18,25 +16,16 @@ namespace DraroZo.Tests
 
         public SqlServerFixture()
         {
-            if (Listening()) return;
+            if (TestServers.Listening(Port)) return;
             // CodeBase, not Location: the runner may shadow-copy the test assembly without its neighbours.
             string exe = Path.Combine(Path.GetDirectoryName(new Uri(typeof(SqlServerFixture).Assembly.CodeBase).LocalPath), "SqlServer.exe");
             bool mono = Type.GetType("Mono.Runtime") != null;
-            server = Process.Start(new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + Port) { UseShellExecute = false, RedirectStandardOutput = true });
-            for (int i = 0; i < 100 && !Listening(); i++) Thread.Sleep(100);
-        }
-
-        private static bool Listening()
-        {
-            try { using (TcpClient c = new TcpClient("127.0.0.1", Port)) return true; }
-            catch (SocketException) { return false; }
+            server = TestServers.Start(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + Port, Port);
         }
 
         public void Dispose()
         {
-            if (server == null || server.HasExited) return;
-            server.Kill();
-            server.WaitForExit();
+            TestServers.Stop(server);
         }
     }
 

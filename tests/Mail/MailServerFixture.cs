@@ -3,8 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Security;
-using System.Net.Sockets;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using Xunit;
 
@@ -26,22 +24,9 @@ namespace DraroZo.Tests
         {
             string dir = TestPaths.NewFolder();
             Mailbox = Path.Combine(dir, "mailbox");
-            server = Process.Start(new ProcessStartInfo("/bin/sh", "\"" + Script() + "\" \"" + dir + "\" " + Port) { UseShellExecute = false });
-            for (int i = 0; i < 100 && !Listening(); i++) Thread.Sleep(100);
+            server = TestServers.Start("/bin/sh", "\"" + TestServers.Script("Mail", "start-exim.sh") + "\" \"" + dir + "\" " + Port, Port);
             previousCallback = ServicePointManager.ServerCertificateValidationCallback;
             ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) => true;
-        }
-
-        // The script lies in the repository, two folders up from this source file.
-        private static string Script([CallerFilePath] string source = "")
-        {
-            return Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(Path.GetDirectoryName(source))), "stubs", "Mail", "start-exim.sh");
-        }
-
-        private static bool Listening()
-        {
-            try { using (TcpClient c = new TcpClient("127.0.0.1", Port)) return true; }
-            catch (SocketException) { return false; }
         }
 
         /// <summary>The mailbox's text once a message with this subject has been delivered to it (or after 15 s).</summary>
@@ -59,9 +44,7 @@ namespace DraroZo.Tests
         public void Dispose()
         {
             ServicePointManager.ServerCertificateValidationCallback = previousCallback;
-            if (server.HasExited) return;
-            server.Kill();
-            server.WaitForExit();
+            TestServers.Stop(server);
         }
     }
 

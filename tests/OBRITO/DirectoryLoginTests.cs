@@ -1,10 +1,6 @@
 using System;
 using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Net.Sockets;
-using System.Runtime.CompilerServices;
-using System.Threading;
 using OBRITO;
 using Xunit;
 
@@ -22,28 +18,13 @@ namespace DraroZo.Tests
 
         public DirectoryServerFixture()
         {
-            if (Listening()) return;
-            server = Process.Start(new ProcessStartInfo("/bin/sh", "\"" + Script() + "\" \"" + TestPaths.NewFolder() + "\" " + Port) { UseShellExecute = false });
-            for (int i = 0; i < 100 && !Listening(); i++) Thread.Sleep(100);
-        }
-
-        // The script lies in the repository, two folders up from this source file.
-        private static string Script([CallerFilePath] string source = "")
-        {
-            return Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(Path.GetDirectoryName(source))), "stubs", "ldap", "start-slapd.sh");
-        }
-
-        private static bool Listening()
-        {
-            try { using (TcpClient c = new TcpClient("127.0.0.1", Port)) return true; }
-            catch (SocketException) { return false; }
+            if (TestServers.Listening(Port)) return;
+            server = TestServers.Start("/bin/sh", "\"" + TestServers.Script("ldap", "start-slapd.sh") + "\" \"" + TestPaths.NewFolder() + "\" " + Port, Port);
         }
 
         public void Dispose()
         {
-            if (server == null || server.HasExited) return;
-            server.Kill();
-            server.WaitForExit();
+            TestServers.Stop(server);
         }
     }
 
