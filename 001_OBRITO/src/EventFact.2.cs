@@ -11,7 +11,7 @@ namespace OBRITO
         /// subGroupCode narrow the choice, and subGroupItemCode picks the item whose enum
         /// description is returned. Each level is tested against its own enum before the next level
         /// is read. The property keeps no state: it recomputes on every read and assigns no field.
-        /// Example: a meter event with group Units, subgroup Mass and item MassUnit returns the
+        /// Example: a meter event with group Units, subgroup Mass and item 0 returns the
         /// description of eMeterDatumPoint_Units_Mass_SubGroupItemCodes.SubGroupItem0.
         /// </summary>
         public string subGroupItemCodeDescription
@@ -19,7 +19,7 @@ namespace OBRITO
             get
             {
                 // Nothing below sets a fallback text. Any path that finds no matching branch
-                // returns this empty string: the Program class, a code outside its enum, or a
+                // returns this empty string: the Prover class, a code outside its enum, or a
                 // defined code with no case.
                 string description = string.Empty;
 
@@ -34,7 +34,7 @@ namespace OBRITO
                     // another branch, or into none.
                     switch (this.eventClass)
                     {
-                        // Program events get no description from this property, so the result
+                        // Prover events get no description from this property, so the result
                         // stays empty for them.
                         case (int)eEventClass.ProverDatumPoint:
                             break;
@@ -730,10 +730,6 @@ namespace OBRITO
                                         {
                                             switch (this.subGroupCode)
                                             {
-                                                // The OrificePlateMeasuredTemperature subgroup is
-                                                // checked against an enum named
-                                                // OrificePlateMeasurementTemperature. The two names
-                                                // differ, and the pairing is kept as written.
                                                 case (byte)eMeterDatumPoint_MeterParameterValue_SubGroupCodes.OrificePlateMeasurementTemperature:
                                                     if (Enum.IsDefined(typeof(eMeterDatumPoint_MeterParameterValue_OrificePlateMeasurementTemperature_SubGroupItemCodes), (int)this.subGroupItemCode)
                                                         && this.subGroupItemCode != null

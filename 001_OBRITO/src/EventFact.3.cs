@@ -171,8 +171,8 @@ namespace OBRITO
 				{
 					if (transmitterCalibrationEventGroup == (int)eTransmitterCalibration_EventGroups.SessionActionRecorded)
 					{
-						// Bits 8-15 hold the entry index only for the datum point group; the
-						// session action group reuses the same byte for file flags.
+						// Bits 8-15 hold the entry index only for the session action group; the
+						// session state group reuses the same byte for file flags.
 						Result = (byte)((this._eventID >> 8) & 0xFF);
 					}
 				}
@@ -197,7 +197,7 @@ namespace OBRITO
 						if (transmitterCalibrationEntryAction == (byte)eTransmitterCalibration_SessionActionRecorded_CalibrationEntryActions.Verify)
 						{
 							// The as-left flag is bit 7 of the event ID; it is read only for a
-							// Verify entry action in the datum point group, and is null otherwise.
+							// Verify entry action in the session action group, and is null otherwise.
 							Result = ((byte)((this._eventID >> 7) & 0x01) == (byte)1);
 						}
 					}
@@ -246,8 +246,8 @@ namespace OBRITO
 				{
 					if (transmitterCalibrationEventGroup == (int)eTransmitterCalibration_EventGroups.SessionActionRecorded)
 					{
-						// Only meaningful for the datum point group; the low bits of the same ID
-						// carry the session state in the session action group, so this getter
+						// Only meaningful for the session action group; the low bits of the same ID
+						// carry the session state in the session state group, so this getter
 						// returns null for any other group.
 						Result = (byte)(this._eventID & kmEvtgXcea);
 					}
@@ -291,7 +291,7 @@ namespace OBRITO
 				{
 					if (transmitterCalibrationEventGroup == (int)eTransmitterCalibration_EventGroups.SessionStateChange)
 					{
-						// Same bits 8-15 as the datum point entry index, read here as file flags
+						// Same bits 8-15 as the session action entry index, read here as file flags
 						// because the group differs.
 						Result = (byte)((this._eventID >> 8) & 0xFF);
 					}
@@ -315,7 +315,7 @@ namespace OBRITO
 					if (transmitterCalibrationEventGroup == (int)eTransmitterCalibration_EventGroups.SessionStateChange)
 					{
 						// The session state shares the low byte with the calibration subgroup, so
-						// both getters return the same number for a session action event.
+						// both getters return the same number for a session state event.
 						Result = (byte)(this._eventID & 0xFF);
 					}
 				}
@@ -363,14 +363,14 @@ namespace OBRITO
 					return Result;
 				}
 
-				// alarm 
+				// datum point
 				if (this.eventClass == (byte)eEventClass.SiteDatumPoint ||
 					this.eventClass == (byte)eEventClass.MeterDatumPoint ||
 					this.eventClass == (byte)eEventClass.StreamDatumPoint ||
 					this.eventClass == (byte)eEventClass.ProverDatumPoint)
 				{
 					// Each part is trimmed as it is added, so empty group, subgroup or item
-					// descriptions leave no stray spaces in the alarm text.
+					// descriptions leave no stray spaces.
 					Result = this.eventClassDescription;
 					Result = Result + " " + this.groupCodeDescription;
 					Result = Result.Trim();
@@ -384,7 +384,7 @@ namespace OBRITO
 				// transmitter calibration event
 				if (this.eventClass == (byte)eEventClass.MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration)
 				{
-					// datum point
+					// session action recorded
 					if (this.transmitterCalibrationEventGroup == (byte)eTransmitterCalibration_EventGroups.SessionActionRecorded)
 					{
 						// dp/sp transmitter
@@ -450,7 +450,7 @@ namespace OBRITO
 						}
 
 						// Summary events end with " xmtr " and the group name, which marks them
-						// apart from datum point lines that end with the entry action.
+						// apart from session action lines that end with the entry action.
 						Result = Result + " xmtr " + Util.GetEnumDescription((eTransmitterCalibration_EventGroups)this.transmitterCalibrationEventGroup, string.Empty);
 						return Result;
 					}

@@ -42,7 +42,7 @@ namespace OBRITO
                                     // neither detail line is added.
                                     if (Enum.IsDefined(typeof(eTransmitterCalibration_SessionActionRecorded_CalibrationEntryActions), (Int32)transmitterCalibrationEntryAction))
                                     {
-                                        // For the As_Left action, each value is shown only when
+                                        // For the Verify action, each value is shown only when
                                         // its as-found or as-left flag is true, and is otherwise
                                         // an empty string.
                                         if (transmitterCalibrationEntryAction == (byte)eTransmitterCalibration_SessionActionRecorded_CalibrationEntryActions.Verify)
@@ -55,7 +55,7 @@ namespace OBRITO
                                             psEvent = _eventNumber.ToString().PadLeft(4, '0');
                                             // A nonzero meter number labels the line with the
                                             // meter scaling code, or with the primary input when
-                                            // the code is Not_Used. Meter number zero uses the
+                                            // the code is PrimaryInput. Meter number zero uses the
                                             // prover scaling codes instead.
                                             if (meterNumber > 0)
                                             {

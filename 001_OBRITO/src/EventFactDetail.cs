@@ -30,15 +30,15 @@ namespace OBRITO
                     {
                         case (byte)eSiteDatumPoint_GroupCodes.SiteOptions:
                             {
-                                // The Misc group packs several options as bits of one value, so
+                                // The SiteOptions group packs several options as bits of one value, so
                                 // each option bit is compared separately and only changed bits
                                 // yield entries.
                                 if (this.subGroupCode == 0 && this.subGroupItemCode == 0)
                                 {
                                     // bit enum
                                     byte bitNum = 0;
-                                    // Only the IsLockable and PressureUnit bits are checked;
-                                    // changes to other bits of the same value produce nothing.
+                                    // Only the EventLogLockable and BarometricPressureInUSUnits bits are
+                                    // checked; changes to other bits of the same value produce nothing.
                                     bitNum = (byte)eSiteDataPoint_SiteOptions_Events.EventLogLockable;
                                     // The stored values are converted to UInt16, so anything
                                     // outside 0 to 65535 throws and ends processing in the catch

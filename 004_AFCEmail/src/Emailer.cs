@@ -158,8 +158,7 @@ namespace AFCEmail
                             }
                         }
 
-                        // The program's config may name another sender (appSettings "SmtpFrom").
-                        mail.From = new MailAddress(ConfigurationManager.AppSettings["SmtpFrom"] ?? "notifier@mailer.example", "Mail Notifier");
+                        mail.From = new MailAddress("notifier@mailer.example", "Mail Notifier");
                         mail.Subject = newMailInfo.Subject;
                         mail.Body = newMailInfo.Body;
 

@@ -32,7 +32,7 @@ namespace DraroZo.Tests
 
             string mailbox = server.WaitFor(subject);
             Assert.Contains("Subject: " + subject, mailbox);
-            Assert.Contains("From: \"Mail Notifier\" <notifier@drarozo.test>", mailbox);
+            Assert.Contains("From: \"Mail Notifier\" <notifier@mailer.example>", mailbox);
             Assert.Contains("To: operator@drarozo.test", mailbox);
             Assert.Contains("Cc: office@drarozo.test", mailbox);
             Assert.Contains("Envelope-to: office@drarozo.test", mailbox);
