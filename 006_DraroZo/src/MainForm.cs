@@ -531,7 +531,7 @@ namespace DraroZo
         private void DownloadAlarms(ModuleData moduleData)
         {
             foreach (ushort[] record in ReadLog(Window(moduleData.Icfg.SwCf_Aldw_LocV), AlarmFact.alarm_length, ConfigurationConstants.knMaxEvrc, _configuration.siteConfiguration.bAlarmActiveHost))
-                moduleData.AlarmFactList.Add(new AlarmFact(_site, _site.bSwapW, record));
+                moduleData.AlarmFactList.Add(new AlarmFact(_site, _site.bSwapW, record) { alarmNumber = (ushort)moduleData.AlarmFactList.Count });
             if (_configuration.testConfiguration.AlarmClasses != 0)
                 moduleData.AlarmFactList = TestMethods.Test_AlarmClasses(_site, moduleData, _configuration);
         }
@@ -564,7 +564,7 @@ namespace DraroZo
         private void DownloadEvents(ModuleData moduleData)
         {
             foreach (ushort[] record in ReadLog(Window(moduleData.Icfg.SwCf_Eldw_LocV), EventFact.event_length, ConfigurationConstants.knMaxEvrc, _configuration.siteConfiguration.bEventActiveHost))
-                moduleData.EventFactList.Add(new EventFact(_site, _site.bSwapW, record));
+                moduleData.EventFactList.Add(new EventFact(_site, _site.bSwapW, record) { eventNumber = (ushort)moduleData.EventFactList.Count });
             if (_configuration.testConfiguration.EventClasses != 0)
                 moduleData.EventFactList = TestMethods.Test_EventClasses(_site, moduleData, _configuration);
         }
@@ -577,8 +577,9 @@ namespace DraroZo
 
         /// <summary>
         /// Keeps the records inside the date range, then exports each downloaded meter the export
-        /// selects: CSV to "Meter01_&lt;group&gt;.csv", FlowCal to "Meter01.cfx", in the export folder
-        /// (the program's folder when none is set). Site events go with the first meter.
+        /// selects: CSV to "Meter01_&lt;group&gt;.csv", or with consolidate set every meter to
+        /// "&lt;group&gt;.csv"; FlowCal to "Meter01.cfx"; in the export folder (the program's folder
+        /// when none is set). Site events go with the first meter.
         /// </summary>
         private void ExportMeters(ModuleData moduleData)
         {
@@ -602,7 +603,9 @@ namespace DraroZo
             {
                 if ((exportConfiguration.meterEnable & (1 << (meter - 1))) == 0)
                     continue;
-                string fileName = Path.Combine(folder, "Meter" + meter.ToString("00") + ((exportConfiguration.exportType == ExportConfiguration.eExportType.CSV) ? "_" : ".cfx"));
+                bool csv = exportConfiguration.exportType == ExportConfiguration.eExportType.CSV;
+                string fileName = (csv && exportConfiguration.exportConsolidateData) ? folder + Path.DirectorySeparatorChar
+                    : Path.Combine(folder, "Meter" + meter.ToString("00") + (csv ? "_" : ".cfx"));
                 string errorMessage;
                 if (!export.ExportData(_site.module, fileName, exportConfiguration, exportSiteData, meter, moduleData, out errorMessage))
                     throw new IOException("meter " + meter + ": " + errorMessage);

@@ -79,7 +79,7 @@ namespace DraroZo.Tests
         }
 
         [Fact]
-        public void Unattended_Csv_WritesEachMetersFilesFromTheModule()
+        public void Unattended_Csv_WritesEachMetersFilesOrOneConsolidatedSet()
         {
             string folder = TestPaths.NewFolder();
             string output;
@@ -91,12 +91,21 @@ namespace DraroZo.Tests
             Assert.Equal(4, hourly.Length);
             Assert.StartsWith("1,Hourly,2024/05/01 01:00:00,3600,3600,3540,3600,1001,0.25,,,501,", hourly[1]);
             Assert.Contains("2003", File.ReadAllLines(Path.Combine(folder, "Meter02_Hourly Gas Archive.csv"))[3]);
-            // site events go with the first meter; operator names come from the operator list
+            // site events go with the first meter; operator names come from the operator list;
+            // events and alarms are numbered in download order
             string events = File.ReadAllText(Path.Combine(folder, "Meter01_Events.csv"));
-            Assert.Contains("Power-Up", events);
-            Assert.Contains("Alice Example", events);
+            Assert.Contains(",0,0x00000002,Power-Up,", events);
+            Assert.Contains("1,1,0x40801000,0001 M 01 calib mode primary input from 5 to 6,2024-05-01 01:00:00,5,6,Alice Example", events);
             Assert.DoesNotContain("Power-Up", File.ReadAllText(Path.Combine(folder, "Meter02_Events.csv")));
-            Assert.Contains("0x40803000", File.ReadAllText(Path.Combine(folder, "Meter01_Alarms.csv")));
+            Assert.Contains("1,1,0x40803000", File.ReadAllText(Path.Combine(folder, "Meter01_Alarms.csv")));
+
+            // consolidated: one file a group, holding both meters' rows
+            folder = TestPaths.NewFolder();
+            Assert.True(RunDraroZo(out output, Arguments(folder, "CSV").Concat(new[] { "Export.Consolidate=true" }).ToArray()) == 0, output);
+            Assert.Equal(new[] { "Alarms.csv", "Configuration.csv", "Events.csv", "Hourly Gas Archive.csv" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(f => f).ToArray());
+            hourly = File.ReadAllLines(Path.Combine(folder, "Hourly Gas Archive.csv"));
+            Assert.Equal(new[] { "Meter", "1", "1", "1", "2", "2", "2" }, hourly.Select(l => l.Split(',')[0]).ToArray());
+            Assert.Contains("2,2,0x41001000", File.ReadAllText(Path.Combine(folder, "Events.csv")));
         }
 
         [Fact]
