@@ -145,7 +145,7 @@ namespace WELBERIA
                 SqlCommand cmd = new SqlCommand();
 
                 cmd.Connection = conn;
-                cmd.CommandText = @"dbo.udp_UserCondfiguration_Upsert";
+                cmd.CommandText = @"dbo.udp_UserConfiguration_Upsert";
                 cmd.CommandType = CommandType.StoredProcedure;
 
                 SqlParameter p1 = new SqlParameter("@UserID", SqlDbType.BigInt);
@@ -287,7 +287,7 @@ namespace WELBERIA
                 SqlCommand cmd = new SqlCommand();
 
                 cmd.Connection = conn;
-                cmd.CommandText = @"dbo.udp_UserCondfiguration_Delete";
+                cmd.CommandText = @"dbo.udp_UserConfiguration_Delete";
                 cmd.CommandType = CommandType.StoredProcedure;
 
                 SqlParameter p1 = new SqlParameter("@UserID", SqlDbType.BigInt);

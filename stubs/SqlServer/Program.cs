@@ -3,7 +3,9 @@
 // any server's code. It speaks the part of TDS 7.4 that Mono's SqlClient uses (pre-login without
 // encryption, login, RPC, SQL batch, transaction-manager requests, attention) and carries out every
 // dbo.udp_<Entity>_<Action> generically on one in-memory table per entity, whose columns are named by
-// the parameters without '@'. Usage: mono SqlServer.exe <port>   (listens on 127.0.0.1).
+// the parameters without '@'; the fact tables' calendar and contract-day queries and the module-by-platform
+// query are computed from those rows, and the Platform table begins with the platforms the program knows.
+// Usage: mono SqlServer.exe <port>   (listens on 127.0.0.1).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -45,6 +47,16 @@ namespace SqlServerStandIn
     {
         public static readonly object Lock = new object();
         public static Dictionary<string, Table> Tables = new Dictionary<string, Table>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>The database begins with its reference rows: the platforms the program knows (OBRITO's MdVf.ePtfm).</summary>
+        static Db()
+        {
+            Table t = new Table();
+            t.AddCol("PlatformID", 'L'); t.AddCol("PlatformName", 'S'); t.AddCol("PlatformDesc", 'S'); t.AddCol("PlatformEnable", 'B');
+            foreach (object[] v in new[] { new object[] { 101L, "MVI56E", "ControlLogix" }, new object[] { 102L, "MVI69E", "CompactLogix" } })
+                t.Rows.Add(new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase) { { "PlatformID", v[0] }, { "PlatformName", v[1] }, { "PlatformDesc", v[2] }, { "PlatformEnable", true } });
+            Tables["Platform"] = t;
+        }
 
         /// <summary>
         /// Runs one procedure. Returns the result rows (or null), the rows affected and the row written. Inside a
@@ -110,7 +122,36 @@ namespace SqlServerStandIn
                 return null;
             }
 
+            // The calendar procedures compute their rows: one a calendar day (a month, a contract day beginning at
+            // @Time_SecondOfDay) that holds facts, its start in newDateTime. ListByContractDate gives the facts of
+            // the one contract day that begins on @StartDateID at @SecondOfDay.
+            if (entity.EndsWith("Fact") && StartsWith(action, "Calendar", "ContractDays", "ListByContractDate"))
+            {
+                Param second = inputs.FirstOrDefault(p => p.Name.EndsWith("SecondOfDay")), start = inputs.FirstOrDefault(p => Same(p.Name, "StartDateID"));
+                int s = second == null ? 0 : Convert.ToInt32(second.Value);
+                Func<Dictionary<string, object>, DateTime> day = r =>
+                {
+                    DateTime at = DateOf(r["DateID"]).AddSeconds(Convert.ToInt32(r["SecondOfDay"]));
+                    return Same(action, "CalendarMonths") ? new DateTime(at.Year, at.Month, 1) : at.AddSeconds(-s).Date.AddSeconds(s);
+                };
+                List<Param> filter = inputs.Where(p => p != second && p != start).ToList();
+                List<Dictionary<string, object>> facts = t.Rows.Where(r => Matches(t, r, filter)).ToList();
+                if (start != null)
+                    facts = facts.Where(r => day(r) == DateOf(start.Value).AddSeconds(s)).ToList();
+                else
+                {
+                    table = new Table(); table.AddCol("newDateTime", 'D');
+                    facts = facts.Select(day).Distinct().OrderBy(d => d).Select(d => new Dictionary<string, object> { { "newDateTime", d } }).ToList();
+                }
+                affected = facts.Count;
+                return facts;
+            }
+
             List<Dictionary<string, object>> match = t.Rows.Where(r => Matches(t, r, inputs)).ToList();
+            // A module is found by its platform's name: through the Platform row of that name.
+            Param platform = inputs.FirstOrDefault(p => Same(p.Name, "PlatformName"));
+            if (Same(entity, "Module") && platform != null)
+                match = match.Where(r => Tables["Platform"].Rows.Any(p => Equal(p["PlatformID"], Get(r, "PlatformID")) && Equal(p["PlatformName"], platform.Value))).ToList();
             if (StartsWith(action, "Delete", "Remove"))
             {
                 // A delete whose parameters name no column of the table removes nothing.
@@ -164,6 +205,7 @@ namespace SqlServerStandIn
             return Convert.ToDouble(a).CompareTo(Convert.ToDouble(b));
         }
 
+        static DateTime DateOf(object dateId) { long d = Convert.ToInt64(dateId); return new DateTime((int)(d / 10000), (int)(d / 100 % 100), (int)(d % 100)); }
         static object Get(Dictionary<string, object> r, string c) { object v; return r.TryGetValue(c, out v) ? v : null; }
         static bool Equal(object a, object b) { return a != null && b != null && Compare(a, b) == 0; }
         static bool Same(string a, string b) { return string.Equals(a, b, StringComparison.OrdinalIgnoreCase); }

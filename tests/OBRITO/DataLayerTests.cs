@@ -101,10 +101,10 @@ namespace DraroZo.Tests
         }
 
         [Fact]
-        public void ModuleDictionaryImportedAndLoaded()
+        public void ModuleDictionaryImportedAndLoadedAndFoundByPlatform()
         {
             string firmware = Guid.NewGuid().ToString("N").Substring(0, 8);
-            Module module = new Module(0, "Module " + firmware, "module", true, firmware, new Platform());
+            Module module = new Module(0, "Module " + firmware, "module", true, firmware, new Platform(102, "MVI69E", "CompactLogix", true));
             DictionarySection section = new DictionarySection(module, 7, "Mrsl", "meter results", 10, 1, 2, 3, 4, 5, 0);
             section.dictionaryTagList.Add(new DictionaryTag(module, section, "Tstp", "timestamp", 0, 0, 3, 100, 0, 0, 1, 4, 0, 0, 0));
             module.dictionary.Add(section);
@@ -116,6 +116,7 @@ namespace DraroZo.Tests
 
             Module read = new Module();
             Assert.True(read.Get(module.moduleID));
+            Assert.Equal("MVI69E", read.platform.platformName);
             Assert.True(read.LoadDictionary());
             DictionarySection readSection = Assert.Single(read.dictionary);
             Assert.Equal("Mrsl", readSection.dictionarySectionName);
@@ -130,10 +131,15 @@ namespace DraroZo.Tests
             Assert.True(again.Get(module.moduleID));
             Assert.True(again.LoadDictionary());
             Assert.Single(Assert.Single(again.dictionary).dictionaryTagList);
+
+            Module found = new Module();
+            Assert.True(found.Get("MVI69E", firmware));
+            Assert.Equal(module.moduleID, found.moduleID);
+            Assert.False(new Module().Get("MVI56E", firmware));
         }
 
         [Fact]
-        public void UserWithRoleAndPermissionsAuthenticates()
+        public void UserWithRoleAndPermissionsAuthenticatesAndKeepsSettings()
         {
             Customer customer = NewCustomer();
             Permission permission = new Permission(0, new Category(), "Export", "may export", true);
@@ -157,6 +163,12 @@ namespace DraroZo.Tests
             Assert.False(wrong.Authenticate());
             User nobody = new User(customer, new Role(), "nobody", "", "", true, User.eAuthenticationTypes.Local, "secret", null);
             Assert.False(nobody.Authenticate());
+
+            UserConfiguration setting = new UserConfiguration(user, (long)UserConfiguration.eComponents.View, (long)UserConfiguration.eParameters.ShowDisabledSites, "True");
+            setting.Add();
+            Assert.Equal("True", new UserConfiguration().Get(user.userID, UserConfiguration.eComponents.View, UserConfiguration.eParameters.ShowDisabledSites));
+            Assert.True(setting.Remove());
+            Assert.Equal(String.Empty, new UserConfiguration().Get(user.userID, UserConfiguration.eComponents.View, UserConfiguration.eParameters.ShowDisabledSites));
         }
 
         [Fact]
@@ -189,7 +201,7 @@ namespace DraroZo.Tests
         }
 
         [Fact]
-        public void ArchiveFactsAddedAndReadBackByDay()
+        public void ArchiveFactsAddedAndReadBackByDayAndContractDay()
         {
             Customer customer = NewCustomer();
             Site site = NewSite(customer);
@@ -213,6 +225,17 @@ namespace DraroZo.Tests
             // A day without facts gives an empty list.
             Assert.True(new ArchiveFact().GetAll(site.siteID, 1, (int)ArchiveFact.eArchiveType.hourly, 20240307, out facts));
             Assert.Empty(facts);
+
+            List<DateTime> days;
+            Assert.True(new ArchiveFact().GetCalendarDays(site.siteID, 1, (int)ArchiveFact.eArchiveType.hourly, out days));
+            Assert.Equal(new[] { day, day.AddDays(1) }, days);
+            Assert.True(new ArchiveFact().GetCalendarMonths(site.siteID, 1, (int)ArchiveFact.eArchiveType.hourly, out days));
+            Assert.Equal(new[] { new DateTime(2024, 3, 1) }, days);
+            // A contract day beginning at 02:00 holds the facts until 02:00 the next day.
+            Assert.True(new ArchiveFact().GetContractDays(site.siteID, 1, (int)ArchiveFact.eArchiveType.hourly, 7200, out days));
+            Assert.Equal(new[] { day.AddDays(-1).AddHours(2), day.AddHours(2) }, days);
+            Assert.True(new ArchiveFact().GetAll(site.siteID, 1, (int)ArchiveFact.eArchiveType.hourly, 20240305, 7200, out facts));
+            Assert.Equal(new[] { day.AddHours(2), day.AddDays(1).AddHours(1) }, facts.Select(f => f.ArchiveFactDateTime));
         }
 
         [Fact]
