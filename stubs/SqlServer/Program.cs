@@ -3,7 +3,7 @@
 // any server's code. It speaks the part of TDS 7.4 that Mono's SqlClient uses (pre-login without
 // encryption, login, RPC, SQL batch, transaction-manager requests, attention) and carries out every
 // dbo.udp_<Entity>_<Action> generically on one in-memory table per entity, whose columns are named by
-// the parameters without '@'; the fact tables' calendar and contract-day queries and the module-by-platform
+// the parameters without '@'; the archive facts' calendar and contract-day queries and the module-by-platform
 // query are computed from those rows, and the Platform table begins with the platforms the program knows.
 // Usage: mono SqlServer.exe <port>   (listens on 127.0.0.1).
 using System;
@@ -125,7 +125,7 @@ namespace SqlServerStandIn
             // The calendar procedures compute their rows: one a calendar day (a month, a contract day beginning at
             // @Time_SecondOfDay) that holds facts, its start in newDateTime. ListByContractDate gives the facts of
             // the one contract day that begins on @StartDateID at @SecondOfDay.
-            if (entity.EndsWith("Fact") && StartsWith(action, "Calendar", "ContractDays", "ListByContractDate"))
+            if (Same(entity, "ArchiveFact") && StartsWith(action, "Calendar", "ContractDays", "ListByContractDate"))
             {
                 Param second = inputs.FirstOrDefault(p => p.Name.EndsWith("SecondOfDay")), start = inputs.FirstOrDefault(p => Same(p.Name, "StartDateID"));
                 int s = second == null ? 0 : Convert.ToInt32(second.Value);
