@@ -30,7 +30,8 @@ namespace DraroZo.Tests
             Assert.True(new Emailer().SendMail(info, out error), error);
             Assert.Equal("Success", error);
 
-            string mailbox = server.WaitFor(subject);
+            // exim appends one copy a recipient: wait for the Cc copy too
+            string mailbox = server.WaitFor("Envelope-to: office@drarozo.test");
             Assert.Contains("Subject: " + subject, mailbox);
             Assert.Contains("From: \"Mail Notifier\" <notifier@mailer.example>", mailbox);
             Assert.Contains("To: operator@drarozo.test", mailbox);

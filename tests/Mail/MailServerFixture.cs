@@ -29,13 +29,13 @@ namespace DraroZo.Tests
             ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) => true;
         }
 
-        /// <summary>The mailbox's text once a message with this subject has been delivered to it (or after 15 s).</summary>
-        public string WaitFor(string subject)
+        /// <summary>The mailbox's text once it holds this line (or after 15 s).</summary>
+        public string WaitFor(string line)
         {
             string text = string.Empty;
             for (int i = 0; i < 150; i++)
             {
-                if (File.Exists(Mailbox) && (text = File.ReadAllText(Mailbox)).Contains("Subject: " + subject)) break;
+                if (File.Exists(Mailbox) && (text = File.ReadAllText(Mailbox)).Contains(line)) break;
                 Thread.Sleep(100);
             }
             return text;
