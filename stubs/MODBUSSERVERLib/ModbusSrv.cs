@@ -1,6 +1,7 @@
 // Stands in for MODBUSSERVERLib.ModbusSrv, the Modbus master COM component behind BELROTIA.ModbusServer,
 // which cannot be had here. Written from ModbusServer's calls and the comments of IModbusSrv only.
-// OpenConnection picks the transport (1 = local serial RTU, 2 = remote Modbus TCP), Connect opens it; every
+// OpenConnection picks the transport (1 = local serial, RTU or ASCII by TransmissionMode 0 or 1, 2 = remote
+// Modbus TCP), Connect opens it; every
 // request returns 0 on success, the exception code of a Modbus exception reply (1..255), or one of the
 // negative codes below. Times (TimeOut, SilentInterval, Delay) are in milliseconds.
 using System;
@@ -8,6 +9,7 @@ using System.IO;
 using System.IO.Ports;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
+using System.Text;
 using System.Threading;
 
 namespace MODBUSSERVERLib
@@ -16,7 +18,7 @@ namespace MODBUSSERVERLib
     {
         /// <summary>No answer within TimeOut, after every retry.</summary>
         public const int ErrTimeout = -2;
-        /// <summary>An answer that is not the reply to the request (CRC, unit, function, length).</summary>
+        /// <summary>An answer that is not the reply to the request (CRC or LRC, unit, function, length).</summary>
         public const int ErrBadFrame = -3;
         /// <summary>No open connection, or it broke.</summary>
         public const int ErrNotConnected = -4;
@@ -98,8 +100,8 @@ namespace MODBUSSERVERLib
                 }
                 else
                 {
-                    if (TransmissionMode != 0)
-                        throw new NotSupportedException("Only RTU transmission mode is served");
+                    if (TransmissionMode != 0 && TransmissionMode != 1)
+                        throw new NotSupportedException("Only RTU and ASCII transmission modes are served");
                     OpenSerial(ComPort > 0 ? "COM" + ComPort : _name);
                 }
                 return true;
@@ -308,7 +310,8 @@ namespace MODBUSSERVERLib
                     Thread.Sleep(Delay);
                 try
                 {
-                    status = _net != null ? TransactTcp((byte)addr, pdu, out reply) : TransactRtu((byte)addr, pdu, out reply);
+                    status = _net != null ? TransactTcp((byte)addr, pdu, out reply)
+                        : TransmissionMode == 1 ? TransactAscii((byte)addr, pdu, out reply) : TransactRtu((byte)addr, pdu, out reply);
                 }
                 catch (IOException)
                 {
@@ -388,15 +391,7 @@ namespace MODBUSSERVERLib
             frame[frame.Length - 1] = (byte)(crc >> 8);
             // The silent interval before a frame marks its start; what came before it is dropped.
             Thread.Sleep(Math.Max(SilentInterval, 0));
-            byte[] junk = new byte[256];
-            while (ReadSerial(junk, 0, junk.Length, 0) > 0) { }
-            if (_serial != null)
-                _serial.Write(frame, 0, frame.Length);
-            else
-            {
-                _tty.Write(frame, 0, frame.Length);
-                _tty.Flush();
-            }
+            WriteSerial(frame);
             DateTime deadline = DateTime.UtcNow.AddMilliseconds(TimeOut);
             byte[] answer = new byte[256];
             int have = 0;
@@ -426,6 +421,60 @@ namespace MODBUSSERVERLib
             reply = new byte[need - 3];
             Buffer.BlockCopy(answer, 1, reply, 0, reply.Length);
             return 0;
+        }
+
+        /// <summary>
+        /// Modbus ASCII: ':', then unit, PDU and LRC as upper-case hex pairs, then CR LF. The reply is read up to
+        /// its LF; what comes before its ':' is dropped.
+        /// </summary>
+        private int TransactAscii(byte unit, byte[] pdu, out byte[] reply)
+        {
+            reply = null;
+            byte[] bytes = new byte[pdu.Length + 2];
+            bytes[0] = unit;
+            Buffer.BlockCopy(pdu, 0, bytes, 1, pdu.Length);
+            bytes[bytes.Length - 1] = Lrc(bytes, bytes.Length - 1);
+            WriteSerial(Encoding.ASCII.GetBytes(":" + BitConverter.ToString(bytes).Replace("-", "") + "\r\n"));
+            DateTime deadline = DateTime.UtcNow.AddMilliseconds(TimeOut);
+            StringBuilder line = null;
+            byte[] one = new byte[1];
+            while (line == null || line.Length == 0 || line[line.Length - 1] != '\n')
+            {
+                int left = (int)(deadline - DateTime.UtcNow).TotalMilliseconds;
+                if (left <= 0 || ReadSerial(one, 0, 1, left) == 0)
+                    return ErrTimeout;
+                if (one[0] == ':')
+                    line = new StringBuilder();
+                else if (line != null)
+                    line.Append((char)one[0]);
+            }
+            // Hex pairs, then CR LF: at least unit, function and LRC.
+            int pairs = (line.Length - 2) / 2;
+            if (line.Length % 2 != 0 || line[line.Length - 2] != '\r' || pairs < 3)
+                return ErrBadFrame;
+            byte[] answer = new byte[pairs];
+            for (int i = 0; i < pairs; i++)
+                if (!byte.TryParse(line.ToString(2 * i, 2), System.Globalization.NumberStyles.AllowHexSpecifier, null, out answer[i]))
+                    return ErrBadFrame;
+            if (Lrc(answer, pairs) != 0 || answer[0] != unit || (answer[1] & 0x7F) != pdu[0])
+                return ErrBadFrame;
+            reply = new byte[pairs - 2];
+            Buffer.BlockCopy(answer, 1, reply, 0, reply.Length);
+            return 0;
+        }
+
+        /// <summary>Sends a frame on the serial line, after dropping what came in unasked.</summary>
+        private void WriteSerial(byte[] frame)
+        {
+            byte[] junk = new byte[256];
+            while (ReadSerial(junk, 0, junk.Length, 0) > 0) { }
+            if (_serial != null)
+                _serial.Write(frame, 0, frame.Length);
+            else
+            {
+                _tty.Write(frame, 0, frame.Length);
+                _tty.Flush();
+            }
         }
 
         /// <summary>Reads what has come, waiting up to timeoutMs for the first byte; 0 on timeout.</summary>
@@ -473,6 +522,15 @@ namespace MODBUSSERVERLib
                     crc = (crc & 1) != 0 ? (ushort)(crc >> 1 ^ 0xA001) : (ushort)(crc >> 1);
             }
             return crc;
+        }
+
+        /// <summary>Modbus LRC: the two's complement of the byte sum; over a whole frame, LRC included, it is 0.</summary>
+        private static byte Lrc(byte[] data, int length)
+        {
+            byte sum = 0;
+            for (int i = 0; i < length; i++)
+                sum += data[i];
+            return (byte)-sum;
         }
 
         /// <summary>With RaiseError set a failure throws, as the component raised an error; else the code is returned.</summary>

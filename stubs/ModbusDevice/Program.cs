@@ -6,9 +6,11 @@
 //   mono ModbusDevice.exe <port> <image-file>          Modbus TCP on 127.0.0.1:<port> (0 = any free port)
 //   mono ModbusDevice.exe <serial-device> <image-file> Modbus RTU on a serial device (9600 8N1), e.g. one end
 //                                                      of `socat -d -d pty,raw,echo=0 pty,raw,echo=0`
+//   mono ModbusDevice.exe <serial-device> <image-file> ascii
+//                                                      Modbus ASCII on a serial device, the same way
 //
-// It prints "listening on 127.0.0.1:<port>" (or "serving RTU on <device>") once it answers, and runs until
-// killed. Any unit id is answered.
+// It prints "listening on 127.0.0.1:<port>" (or "serving RTU on <device>", "serving ASCII on <device>") once it
+// answers, and runs until killed. Any unit id is answered.
 //
 // Image file: one entry a line, '#' starts a comment, blank lines are skipped:
 //   H <address> <value> [<value> ...]   holding registers (function 3, written by 6 and 16)
@@ -26,6 +28,7 @@ using System.IO;
 using System.IO.Ports;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 
 namespace ModbusDevice
@@ -38,9 +41,9 @@ namespace ModbusDevice
 
         public static int Main(string[] args)
         {
-            if (args.Length != 2)
+            if (args.Length != 2 && (args.Length != 3 || args[2] != "ascii"))
             {
-                Console.Error.WriteLine("usage: ModbusDevice.exe <port | serial-device> <image-file>");
+                Console.Error.WriteLine("usage: ModbusDevice.exe <port | serial-device> <image-file> [ascii]");
                 return 2;
             }
             try
@@ -55,6 +58,8 @@ namespace ModbusDevice
             int port;
             if (int.TryParse(args[0], out port))
                 ServeTcp(port);
+            else if (args.Length == 3)
+                ServeAscii(args[0]);
             else
                 ServeRtu(args[0]);
             return 0;
@@ -280,20 +285,24 @@ namespace ModbusDevice
         #endregion
 
         #region Modbus RTU
-        static void ServeRtu(string device)
+        static Stream OpenSerial(string device)
         {
-            Stream stream;
             try
             {
                 SerialPort serial = new SerialPort(device, 9600, Parity.None, 8, StopBits.One);
                 serial.Open();
-                stream = serial.BaseStream;
+                return serial.BaseStream;
             }
             catch (IOException) when (device.StartsWith("/"))
             {
                 // Mono cannot open a pseudo-terminal as a SerialPort; use it as a plain file.
-                stream = new FileStream(device, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+                return new FileStream(device, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
             }
+        }
+
+        static void ServeRtu(string device)
+        {
+            Stream stream = OpenSerial(device);
             Console.WriteLine("serving RTU on " + device);
             Console.Out.Flush();
             List<byte> frame = new List<byte>();
@@ -343,6 +352,69 @@ namespace ModbusDevice
                     crc = (crc & 1) != 0 ? (ushort)(crc >> 1 ^ 0xA001) : (ushort)(crc >> 1);
             }
             return crc;
+        }
+        #endregion
+
+        #region Modbus ASCII
+        /// <summary>
+        /// Frames are ':', then unit, PDU and LRC as hex pairs, then CR LF; one with a bad LRC is not answered.
+        /// </summary>
+        static void ServeAscii(string device)
+        {
+            Stream stream = OpenSerial(device);
+            Console.WriteLine("serving ASCII on " + device);
+            Console.Out.Flush();
+            StringBuilder line = null;
+            byte[] buffer = new byte[256];
+            while (true)
+            {
+                int n = stream.Read(buffer, 0, buffer.Length);
+                for (int i = 0; i < n; i++)
+                {
+                    if (buffer[i] == ':')
+                        line = new StringBuilder();
+                    else if (line != null && buffer[i] != '\n')
+                        line.Append((char)buffer[i]);
+                    else if (line != null)
+                    {
+                        byte[] request = FromHex(line.ToString());
+                        line = null;
+                        if (request == null || request.Length < 3 || Lrc(request, request.Length) != 0)
+                            continue;
+                        byte[] pdu = new byte[request.Length - 2];
+                        Buffer.BlockCopy(request, 1, pdu, 0, pdu.Length);
+                        byte[] reply = Answer(pdu);
+                        byte[] answer = new byte[reply.Length + 2];
+                        answer[0] = request[0];
+                        Buffer.BlockCopy(reply, 0, answer, 1, reply.Length);
+                        answer[answer.Length - 1] = Lrc(answer, answer.Length - 1);
+                        byte[] frame = Encoding.ASCII.GetBytes(":" + BitConverter.ToString(answer).Replace("-", "") + "\r\n");
+                        stream.Write(frame, 0, frame.Length);
+                        stream.Flush();
+                    }
+                }
+            }
+        }
+
+        /// <summary>The bytes of hex pairs ending in CR; null when the text is not that.</summary>
+        static byte[] FromHex(string text)
+        {
+            if (!text.EndsWith("\r") || text.Length % 2 != 1)
+                return null;
+            byte[] bytes = new byte[text.Length / 2];
+            for (int i = 0; i < bytes.Length; i++)
+                if (!byte.TryParse(text.Substring(2 * i, 2), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out bytes[i]))
+                    return null;
+            return bytes;
+        }
+
+        /// <summary>The two's complement of the byte sum; over a whole frame, LRC included, it is 0.</summary>
+        static byte Lrc(byte[] data, int length)
+        {
+            byte sum = 0;
+            for (int i = 0; i < length; i++)
+                sum += data[i];
+            return (byte)-sum;
         }
         #endregion
     }

@@ -31,11 +31,11 @@ namespace DraroZo.Tests
             Port = int.Parse(ready.Substring(ready.LastIndexOf(':') + 1));
         }
 
-        /// <summary>Starts `mono ModbusDevice.exe target image` and waits for its ready line.</summary>
-        public static Process StartDevice(string target, string image, out string ready)
+        /// <summary>Starts `mono ModbusDevice.exe target image [mode]` and waits for its ready line.</summary>
+        public static Process StartDevice(string target, string image, out string ready, string mode = "")
         {
             string exe = typeof(ModbusDevice.Program).Assembly.Location;
-            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + exe + "\" \"" + target + "\" \"" + image + "\"");
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + exe + "\" \"" + target + "\" \"" + image + "\" " + mode);
             info.UseShellExecute = false;
             info.RedirectStandardOutput = true;
             Process device = Process.Start(info);
@@ -161,23 +161,30 @@ namespace DraroZo.Tests
                     if (at >= 0)
                         ptys[found++] = line.Substring(at + 7).Trim();
                 }
-                string ready;
-                device = ModbusDeviceFixture.StartDevice(ptys[0], _device.ImagePath, out ready);
+                // The same requests in RTU and then in ASCII mode, each against a device started in that mode.
+                foreach (ModbusServer.eTransmissionMode mode in new[] { ModbusServer.eTransmissionMode.mbMODE_RTU, ModbusServer.eTransmissionMode.mbMODE_ASCII })
+                {
+                    string ready;
+                    device = ModbusDeviceFixture.StartDevice(ptys[0], _device.ImagePath, out ready, mode == ModbusServer.eTransmissionMode.mbMODE_ASCII ? "ascii" : "");
 
-                ModbusServer server = new ModbusServer();
-                server.BaudRate = 9600;
-                server.TimeOut = 2000;
-                server.TransmissionMode = (short)ModbusServer.eTransmissionMode.mbMODE_RTU;
-                Assert.True(server.OpenConnection(ptys[1], ModbusServer.eTransportType.mbLOCAL));
-                Assert.True(server.Connect());
+                    ModbusServer server = new ModbusServer();
+                    server.BaudRate = 9600;
+                    server.TimeOut = 2000;
+                    server.TransmissionMode = (short)mode;
+                    Assert.True(server.OpenConnection(ptys[1], ModbusServer.eTransportType.mbLOCAL));
+                    Assert.True(server.Connect(), mode + " does not connect");
 
-                ushort[] regs;
-                Assert.Equal(0, server.PresetSingleRegister(7, 2, 4321));
-                Assert.Equal(0, server.ReadOutputRegisters(7, 0, 3, out regs));
-                Assert.Equal(new ushort[] { 10, 20, 4321 }, regs);
-                // Input registers end at 2.
-                Assert.Equal(2, server.ReadInputRegisters(7, 0, 4, out regs));
-                server.CloseConnection();
+                    ushort[] regs;
+                    Assert.Equal(0, server.PresetSingleRegister(7, 2, 4321));
+                    Assert.Equal(0, server.ReadOutputRegisters(7, 0, 3, out regs));
+                    Assert.Equal(new ushort[] { 10, 20, 4321 }, regs);
+                    // Input registers end at 2.
+                    Assert.Equal(2, server.ReadInputRegisters(7, 0, 4, out regs));
+                    server.CloseConnection();
+                    device.Kill();
+                    device.WaitForExit();
+                    device = null;
+                }
             }
             finally
             {
