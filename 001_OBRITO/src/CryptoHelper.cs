@@ -152,8 +152,10 @@ namespace OBRITO
                     // Decrypt and write to temp file
                     ICryptoTransform fsEncrypt = crypt.CreateDecryptor();
                     CryptoStream cs = new CryptoStream(fs, fsEncrypt, CryptoStreamMode.Read);
-                    StreamWriter sw = new StreamWriter(sTempFile);
-                    sw.Write(new StreamReader(cs).ReadToEnd());
+                    FileStream sw = new FileStream(sTempFile, FileMode.Create, FileAccess.Write);
+                    byte[] buf = new byte[4096];
+                    int n;
+                    while ((n = cs.Read(buf, 0, buf.Length)) > 0) sw.Write(buf, 0, n);
                     sw.Flush();
                     sw.Close();
                     fs.Close();
