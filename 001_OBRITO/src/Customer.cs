@@ -771,13 +771,12 @@ namespace OBRITO
 
                 Int64 tempCustomerID;
                 // The identifier is taken only when the data layer returns 0. Any other return
-                // code leaves customerID at its old value, yet this method still reports true.
+                // code leaves customerID at its old value, and this method reports false.
                 if (dalCustomer.AddCustomer(this.customerName, this.customerDescription, this.customerEnable, xmlConfiguration, out tempCustomerID) == 0)
                 {
                     this._customerID = tempCustomerID;
+                    bStatus = true;
                 }
-
-                bStatus = true;
             }
             catch (Exception ex)
             {
@@ -803,9 +802,9 @@ namespace OBRITO
             try
             {
                 // The customer must be inserted first so that the roles and the user can refer to
-                // its identifier. The result of Add is not checked, so the roles are created even
-                // if the insert fails.
-                Add();
+                // its identifier. If the insert fails, no roles or user are created.
+                if (Add() == false)
+                    return false;
 
                 Role roleGuest = new Role();
                 roleGuest.customer = this;
@@ -931,16 +930,18 @@ namespace OBRITO
             Boolean bStatus = false;
             try
             {
-                // Each loop overwrites bStatus, and the value is replaced by true below, so a
-                // failed child removal does not change the result.
+                // A failed child removal stops the removal and returns false, so the customer
+                // row is kept.
                 foreach (Job job in jobList)
                 {
-                    bStatus = job.Remove();
+                    if (job.Remove() == false)
+                        return false;
                 }
 
                 foreach (Site site in siteList)
                 {
-                    bStatus = site.Remove();
+                    if (site.Remove() == false)
+                        return false;
                 }
 
                 // Users are removed before roles because each user refers to a role.
@@ -949,7 +950,8 @@ namespace OBRITO
                 userModel.GetAll(this, out userList);
                 foreach (User user in userList)
                 {
-                    bStatus = user.Remove();
+                    if (user.Remove() == false)
+                        return false;
                 }
 
                 List<Role> roleList = new List<Role>();
@@ -957,11 +959,13 @@ namespace OBRITO
                 roleModel.GetAll(this, out roleList);
                 foreach (Role role in roleList)
                 {
-                    bStatus = role.REMOVE();
+                    if (role.REMOVE() == false)
+                        return false;
                 }
 
                 // The customer row is deleted last, after every record that refers to it.
-                Remove();
+                if (Remove() == false)
+                    return false;
 
                 bStatus = true;
             }
