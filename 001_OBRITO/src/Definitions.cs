@@ -125,6 +125,8 @@ namespace OBRITO
                 if (ExportRelativeDateRangeEnable != testConfiguration.ExportRelativeDateRangeEnable)    { return false; }
                 if (ExportRelativeDateRangeRecentDays != testConfiguration.ExportRelativeDateRangeRecentDays)    { return false; }
                 if (ExportRelativeDateRangeRecentHours != testConfiguration.ExportRelativeDateRangeRecentHours)    { return false; }
+                if (ExportAlarmDetails != testConfiguration.ExportAlarmDetails)    { return false; }
+                if (ExportEventDetails != testConfiguration.ExportEventDetails)    { return false; }
             }
             catch (Exception e)
             {
