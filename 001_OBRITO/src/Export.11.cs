@@ -236,7 +236,7 @@ namespace OBRITO
 
                 // i need tag, and convert to user tag 1..8 
 
-                if (exportDataMap.ExportDataGroups.Count >= 8)
+                if (exportDataMap.ExportDataGroups.Count > 8)
                 {
                     // Group 8 must hold at least 10 items. Items 0 to 7 feed the float fields
                     // UserDefined01 to UserDefined08, and items 8 and 9 feed the string fields
