@@ -297,7 +297,7 @@ namespace OBRITO
                                     _flowCal_v7_Configuration_CalculationMethod = 'A';
                                 }
                                 else if ((moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == true) &&// Mcls_Mtyp_Dvce = 1
-                                         moduleData.McfgList[_meterID - 1].UnCf_Pi_Mq == 2)           // UnCf_Pi_Mq = 2
+                                         moduleData.McfgList[_meterID - 1].UnCf_Pi_Mq == 0)           // UnCf_Pi_Mq = 0
                                 {
                                     _flowCal_v7_Configuration_CalculationMethod = 'D';
                                 }
@@ -2414,7 +2414,7 @@ namespace OBRITO
                                 case 24:
                                     _flowCal_v7_Configuration_UnitForLiquidGrossVolume = 'b';
                                     break;
-                                case 10:
+                                case 3:
                                     _flowCal_v7_Configuration_UnitForLiquidGrossVolume = 'q';
                                     break;
 
