@@ -823,7 +823,7 @@ namespace OBRITO
 
                     int iWarmStartDate = -32000;
                     if (moduleData.Iopr.TsWs != null)
-                        iWarmStartDate = (int)(moduleData.Iopr.TsWs - 21600u);
+                        iWarmStartDate = (int)(moduleData.Iopr.TsWs + 21600u);
                     _flowCal_v8.Configuration.WarmStartDate = iWarmStartDate;
 
                     char cHasRTD = '\0';
