@@ -542,11 +542,11 @@ namespace OBRITO
 
                 newFlowCalHistoryType.TotalVolume = totalVolume;
 
-                // The index values are floored to whole numbers. Convert.ToInt32 throws if a value
-                // exceeds the Int32 range, and that failure makes the whole record return false.
-                newFlowCalHistoryType.VolumeIndexStart = (float)Convert.ToInt32(Math.Floor(volumeIndexStart));
+                // The index values are floored to whole numbers. Convert.ToInt64 throws if a value
+                // exceeds the Int64 range, and that failure makes the whole record return false.
+                newFlowCalHistoryType.VolumeIndexStart = (float)Convert.ToInt64(Math.Floor(volumeIndexStart));
 
-                newFlowCalHistoryType.VolumeIndexEnd = (float)Convert.ToInt32(Math.Floor(volumeIndexEnd));
+                newFlowCalHistoryType.VolumeIndexEnd = (float)Convert.ToInt64(Math.Floor(volumeIndexEnd));
 
                 float totalEnergy = -32000;
                 float energyEnergyStart = -32000;
