@@ -259,7 +259,7 @@ namespace OBRITO
                         // The tag is split at the first dot. A tag with no dot, or with a dot as
                         // its last character, is skipped and keeps the NUL default. For example,
                         // "Archive.X" gives the object "Archive" and the member "X".
-                        szMem = exportDataMap.ExportDataGroups[iSelector].tExportDataGroupItem[i].tag; // Selector about user defined custom tags
+                        szMem = exportDataMap.ExportDataGroups[iSelector].tExportDataGroupItem[i + 8].tag; // Selector about user defined custom tags
                         iPointPos = szMem.IndexOf(".");
                         if (iPointPos >= 0 && iPointPos < szMem.Length - 1)
                         {
@@ -582,7 +582,7 @@ namespace OBRITO
                         // The tag is split at the first dot. A tag with no dot, or with a dot as
                         // its last character, is skipped and keeps the NUL default. For example,
                         // "Archive.X" gives the object "Archive" and the member "X".
-                        szMem = exportDataMap.ExportDataGroups[iSelector].tExportDataGroupItem[i].tag; // Selector about user defined custom tags
+                        szMem = exportDataMap.ExportDataGroups[iSelector].tExportDataGroupItem[i + 8].tag; // Selector about user defined custom tags
                         iPointPos = szMem.IndexOf(".");
                         if (iPointPos >= 0 && iPointPos < szMem.Length - 1)
                         {
