@@ -243,10 +243,10 @@ namespace OBRITO
 						}
 					}
 
-					// The text fields also read items 0 and 1 of the same group.
+					// The text fields read items 8 and 9 of the same group.
 					for (int i = 0; i < 2; i++)
 					{
-						sTagValue2 = exportDataMap.ExportDataGroups[iExportDataGroupHistNumeric].tExportDataGroupItem[i].tag;
+						sTagValue2 = exportDataMap.ExportDataGroups[iExportDataGroupHistNumeric].tExportDataGroupItem[i + 8].tag;
 
 						// Only tags with a dot that is not the last character are used. The text
 						// before the first dot picks the source, and the rest names the value.
