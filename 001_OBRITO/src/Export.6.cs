@@ -1578,9 +1578,9 @@ namespace OBRITO
                                             uUnitForPipeReferenceTemperature = 'F';
                                             uUnitForOrificeDiameter = 'I';
                                             uUnitForPipeDiameter = 'I';
-                                            // `.Value` throws when the version is null. The catch
-                                            // then ends the whole method with false.
-                                            if (moduleData.MdVf.Vrsn.Value >= 0x0402) // v4.02
+                                            // A null version compares false and is treated as
+                                            // older than 4.02.
+                                            if (moduleData.MdVf.Vrsn >= 0x0402) // v4.02
                                             {
                                                 // The heating value unit is set only when
                                                 // energy-based values are on. When they are off, the
@@ -1599,7 +1599,7 @@ namespace OBRITO
                                             // 'l' is used here and 'k' in the other unit system,
                                             // as the trailing note shows.
                                             uUnitForMassKFactor = 'l'; // k = Lb, l = Klb
-                                            if (moduleData.MdVf.Vrsn.Value >= 0x0402) // v4.02
+                                            if (moduleData.MdVf.Vrsn >= 0x0402) // v4.02
                                             {
                                                 if (moduleData.ScfgList[this._meterID - 1].Sopt_EgVl != null)
                                                 {
@@ -1684,7 +1684,7 @@ namespace OBRITO
                                             uUnitForPipeReferenceTemperature = 'C';
                                             uUnitForOrificeDiameter = 'M';
                                             uUnitForPipeDiameter = 'M';
-                                            if (moduleData.MdVf.Vrsn.Value >= 0x0402) // v4.02
+                                            if (moduleData.MdVf.Vrsn >= 0x0402) // v4.02
                                             {
                                                 if (moduleData.ScfgList[this._meterID - 1].Sopt_EgVl != null)
                                                 {
@@ -1697,7 +1697,7 @@ namespace OBRITO
                                             uUnitForViscosity = 'Y';
 
                                             uUnitForMassKFactor = 'k';
-                                            if (moduleData.MdVf.Vrsn.Value >= 0x0402) // v4.02
+                                            if (moduleData.MdVf.Vrsn >= 0x0402) // v4.02
                                             {
                                                 if (moduleData.ScfgList[this._meterID - 1].Sopt_EgVl != null)
                                                 {
