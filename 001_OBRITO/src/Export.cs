@@ -50,7 +50,8 @@ namespace OBRITO
 
         /// <summary>
         /// Writes one configuration row for meterID from the given column map, with a header row
-        /// first when the file is new. Returns false with the exception message on any failure.
+        /// first when the file is new or rewritten. Returns false with the exception message on
+        /// any failure.
         /// </summary>
         private bool CSV_Configuration(string fileName, bool bAppend, bool bConsolidateData, int meterID, ExportDataGroup dataMap, ModuleData moduleData, out string errorMessage)
         {
@@ -65,7 +66,7 @@ namespace OBRITO
             try
             {
                 // check whether we need to add the header line
-                if (File.Exists(fileName) == false)
+                if (File.Exists(fileName) == false || (bAppend == false && bConsolidateData == false))
                 {
                     bEOF = true;
                 }
@@ -104,8 +105,8 @@ namespace OBRITO
                             // header string
                             if (bEOF)
                             {
-                                // The header is built only when the file did not exist before
-                                // opening. Existing files keep their first row.
+                                // The header is built only when the file is new or rewritten.
+                                // Files appended to keep their first row.
                                 if (nDelim > 0)
                                 {
                                     sHeader += ",";
