@@ -499,21 +499,22 @@ namespace OBRITO
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Water Volume End", "Mrsl.FpAc.Wt"));
             ExportDataGroups.Add(group);
 
-            // Daily gas archive, 54 columns. It has the same labels and tags, in the same order,
-            // as the hourly gas group; only the group name and title differ.
+            // Daily gas archive, 54 columns. It has the same labels, in the same order, as the
+            // hourly gas group, reading the daily record and accumulator tags in place of the
+            // hourly ones.
             group = new ExportDataGroup("DailyGas", "Daily Gas Archive");
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Meter", "Archive.Meter"));
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Type", "Archive.Type"));
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Timestamp", "Archive.ClosingTimestamp"));
-            group.tExportDataGroupItem.Add(new ExportDataGroupItem("AcSm", "MrkS.RkvS.Hr.RkvI.AcSm"));
-            group.tExportDataGroupItem.Add(new ExportDataGroupItem("StSm", "MrkS.RkvS.Hr.RkvI.StSm"));
-            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Flowing period", "MrkS.RkvS.Hr.RkvI.Flsc"));
-            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Duration", "MrkS.RkvS.Hr.RkvI.Durn"));
-            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Archive Total", "Macm.AcmK.Hr.Totl"));
-            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Archive Residue", "Macm.AcmK.Hr.Rsdu"));
+            group.tExportDataGroupItem.Add(new ExportDataGroupItem("AcSm", "MrkS.RkvS.Dy.RkvI.AcSm"));
+            group.tExportDataGroupItem.Add(new ExportDataGroupItem("StSm", "MrkS.RkvS.Dy.RkvI.StSm"));
+            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Flowing period", "MrkS.RkvS.Dy.RkvI.Flsc"));
+            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Duration", "MrkS.RkvS.Dy.RkvI.Durn"));
+            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Archive Total", "Macm.AcmK.Dy.Totl"));
+            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Archive Residue", "Macm.AcmK.Dy.Rsdu"));
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Meter Alarms", "Mrsl.Malm"));
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Differential Pressure", "Mrsl.InSc.DifP"));
-            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Archive Pulse Count", "Macm.PlsK.Hr"));
+            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Archive Pulse Count", "Macm.PlsK.Dy"));
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Flow Rate", "Mrsl.InSc.Frat"));
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Pulse Frequency", "Mrsl.InSc.Pfrq"));
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Temperature", "Mrsl.InSc.Temp"));
@@ -527,13 +528,13 @@ namespace OBRITO
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("AGA 3 Coefficient of Discharge Cd", "Mrsl.I3cd"));
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Meter Factor", "Mrsl.Mfac"));
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("AGA 3 Expansion Factor Y", "Mrsl.I3yy"));
-            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Mass Start", "MrkS.RkvS.Hr.RkvI.FpAO.Ms"));
+            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Mass Start", "MrkS.RkvS.Dy.RkvI.FpAO.Ms"));
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Mass End", "Mrsl.FpAc.Ms"));
-            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Energy Start", "MrkS.RkvS.Hr.RkvI.FpAO.Eg"));
+            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Energy Start", "MrkS.RkvS.Dy.RkvI.FpAO.Eg"));
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Energy End", "Mrsl.FpAc.Eg"));
-            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Net Volume Start", "MrkS.RkvS.Hr.RkvI.FpAO.Nt"));
+            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Net Volume Start", "MrkS.RkvS.Dy.RkvI.FpAO.Nt"));
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Net Volume End", "Mrsl.FpAc.Nt"));
-            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Gross Volume Start", "MrkS.RkvS.Hr.RkvI.FpAO.Gr"));
+            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Gross Volume Start", "MrkS.RkvS.Dy.RkvI.FpAO.Gr"));
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Gross Volume End", "Mrsl.FpAc.Gr"));
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Methane", "Scaz.Molf[00]"));
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Nitrogen", "Scaz.Molf[01]"));
@@ -558,21 +559,22 @@ namespace OBRITO
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Argon", "Scaz.Molf[20]"));
             ExportDataGroups.Add(group);
 
-            // Daily liquid archive, 36 columns. It has the same labels and tags, in the same
-            // order, as the hourly liquid group; only the group name and title differ.
+            // Daily liquid archive, 36 columns. It has the same labels, in the same order, as the
+            // hourly liquid group, reading the daily record and accumulator tags in place of the
+            // hourly ones.
             group = new ExportDataGroup("DailyLiquid", "Daily Liquid Archive");
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Meter", "Archive.Meter"));
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Type", "Archive.Type"));
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Timestamp", "Archive.ClosingTimestamp"));
-            group.tExportDataGroupItem.Add(new ExportDataGroupItem("AcSm", "MrkS.RkvS.Hr.RkvI.AcSm"));
-            group.tExportDataGroupItem.Add(new ExportDataGroupItem("StSm", "MrkS.RkvS.Hr.RkvI.StSm"));
-            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Flowing period", "MrkS.RkvS.Hr.RkvI.Flsc"));
-            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Duration", "MrkS.RkvS.Hr.RkvI.Durn"));
-            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Archive Total", "Macm.AcmK.Hr.Totl"));
-            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Archive Residue", "Macm.AcmK.Hr.Rsdu"));
+            group.tExportDataGroupItem.Add(new ExportDataGroupItem("AcSm", "MrkS.RkvS.Dy.RkvI.AcSm"));
+            group.tExportDataGroupItem.Add(new ExportDataGroupItem("StSm", "MrkS.RkvS.Dy.RkvI.StSm"));
+            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Flowing period", "MrkS.RkvS.Dy.RkvI.Flsc"));
+            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Duration", "MrkS.RkvS.Dy.RkvI.Durn"));
+            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Archive Total", "Macm.AcmK.Dy.Totl"));
+            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Archive Residue", "Macm.AcmK.Dy.Rsdu"));
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Meter Alarms", "Mrsl.Malm"));
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Differential Pressure", "Mrsl.InSc.DifP"));
-            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Archive Pulse Count", "Macm.PlsK.Hr"));
+            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Archive Pulse Count", "Macm.PlsK.Dy"));
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Flow Rate", "Mrsl.InSc.Frat"));
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Pulse Frequency", "Mrsl.InSc.Pfrq"));
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Temperature", "Mrsl.InSc.Temp"));
@@ -587,15 +589,15 @@ namespace OBRITO
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("AGA 3 Coefficient of Discharge Cd", "Mrsl.I3cd"));
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("AGA 3 Expansion Factor Y", "Mrsl.I3yy"));
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Vapor Pressure absolute", "Mrsl.VpsA"));
-            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Mass Start", "MrkS.RkvS.Hr.RkvI.FpAO.Ms"));
+            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Mass Start", "MrkS.RkvS.Dy.RkvI.FpAO.Ms"));
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Mass End", "Mrsl.FpAc.Ms"));
-            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Net Volume Start", "MrkS.RkvS.Hr.RkvI.FpAO.Nt"));
+            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Net Volume Start", "MrkS.RkvS.Dy.RkvI.FpAO.Nt"));
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Net Volume End", "Mrsl.FpAc.Nt"));
-            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Gross Volume Start", "MrkS.RkvS.Hr.RkvI.FpAO.Gr"));
+            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Gross Volume Start", "MrkS.RkvS.Dy.RkvI.FpAO.Gr"));
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Gross Volume End", "Mrsl.FpAc.Gr"));
-            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Gross Standard Volume Start", "MrkS.RkvS.Hr.RkvI.FpAO.St"));
+            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Gross Standard Volume Start", "MrkS.RkvS.Dy.RkvI.FpAO.St"));
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Gross Standard Volume End", "Mrsl.FpAc.St"));
-            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Water Volume Start", "MrkS.RkvS.Hr.RkvI.FpAO.Wt"));
+            group.tExportDataGroupItem.Add(new ExportDataGroupItem("Water Volume Start", "MrkS.RkvS.Dy.RkvI.FpAO.Wt"));
             group.tExportDataGroupItem.Add(new ExportDataGroupItem("Water Volume End", "Mrsl.FpAc.Wt"));
             // DailyLiquid is added at index 6, right before the user-defined groups start at index
             // 7.
