@@ -677,34 +677,34 @@ namespace OBRITO
                     bResult = true;
                     return bResult;
                 }
-                // MsCf.Site is matched with a dot. Its four sub-tags are matched in exactly the
-                // form written below: MsCf_Site, then a dot, then the name. A caller must send
-                // that exact text; MsCf.Site.Iopt matches no branch and returns false.
+                // MsCf.Site is matched with a dot. Its four sub-tags are matched in the form
+                // written below, MsCf_Site, then a dot, then the name, and also with the dotted
+                // MsCf.Site prefix, so MsCf.Site.Iopt and MsCf_Site.Iopt read the same setting.
                 if (tag=="MsCf.Site")
                 {
                     value = this.MsCf_Site.HasValue ? this.MsCf_Site.ToString() : string.Empty;
                     bResult = true;
                     return bResult;
                 }
-                if (tag=="MsCf_Site.Iopt")
+                if (tag=="MsCf_Site.Iopt" || tag=="MsCf.Site.Iopt")
                 {
                     value = this.MsCf_Site_Iopt.HasValue ? this.MsCf_Site_Iopt.ToString() : string.Empty;
                     bResult = true;
                     return bResult;
                 }
-                if (tag=="MsCf_Site.Prml")
+                if (tag=="MsCf_Site.Prml" || tag=="MsCf.Site.Prml")
                 {
                     value = this.MsCf_Site_Prml.HasValue ? this.MsCf_Site_Prml.ToString() : string.Empty;
                     bResult = true;
                     return bResult;
                 }
-                if (tag=="MsCf_Site.EvAb")
+                if (tag=="MsCf_Site.EvAb" || tag=="MsCf.Site.EvAb")
                 {
                     value = this.MsCf_Site_EvAb.HasValue ? this.MsCf_Site_EvAb.ToString() : string.Empty;
                     bResult = true;
                     return bResult;
                 }
-                if (tag=="MsCf_Site.Eopd")
+                if (tag=="MsCf_Site.Eopd" || tag=="MsCf.Site.Eopd")
                 {
                     value = this.MsCf_Site_Eopd.HasValue ? this.MsCf_Site_Eopd.ToString() : string.Empty;
                     bResult = true;
@@ -2087,10 +2087,15 @@ namespace OBRITO
                 // Stream tags carry a two-digit index from 00 to 63: sixty-four streams of five
                 // tags each, 320 tags in all, half of the chain. The stream entry itself is
                 // matched as MsCf.Strm[NN]. Its four sub-tags, Sopt, PrmS, Mfit and Molf, are
-                // matched in exactly the form written below, starting with MMsCf.Strm[NN]. A
-                // caller sending MsCf.Strm[00].Sopt gets false. The sub-tags still read the
+                // written below starting with MMsCf.Strm[NN]. A sub-tag sent as
+                // MsCf.Strm[NN].Name is given the leading M first, so both forms match. The
+                // sub-tags still read the
                 // MsCf_StrmNN_Name properties. The stream 00 entry is comparison 319, and stream
                 // NN starts at comparison 319 + 5 × NN.
+                if (tag!=null && tag.StartsWith("MsCf.Strm[", StringComparison.Ordinal) && tag.Length>"MsCf.Strm[00]".Length)
+                {
+                    tag = "M" + tag;
+                }
                 if (tag=="MsCf.Strm[00]")
                 {
                     value = this.MsCf_Strm00.HasValue ? this.MsCf_Strm00.ToString() : string.Empty;
