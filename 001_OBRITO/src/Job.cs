@@ -291,8 +291,7 @@ namespace OBRITO
                 if (this.jobType != testJob.jobType)
                     return false;
 
-                // Only tasks up to the length of testJob's list are checked. For example, if this
-                // job has 3 tasks and testJob has the first 2 of them, the jobs compare as equal.
+                // Tasks are compared in order, and both task lists must have the same length.
                 int index = 0;
                 foreach (JobTask task in testJob.taskList)
                 {
@@ -304,6 +303,9 @@ namespace OBRITO
 
                     index++;
                 }
+
+                if (this.taskList.Count != index)
+                    return false;
             }
             catch (Exception ex)
             {
