@@ -300,6 +300,11 @@ namespace OBRITO
                         {
                             return false;
                         }
+                        if (triggerList.Count != testJobTask.triggerList.Count ||
+                            actionList.Count != testJobTask.actionList.Count)
+                        {
+                            return false;
+                        }
                         int index = 0;
                         // Walks the other task's list and indexes into this one. If this list is
                         // shorter, the comparison ends with false instead of an index exception.
@@ -697,8 +702,8 @@ namespace OBRITO
             /// <summary>
             /// Inserts the task row, then every trigger and action, on one connection and in one
             /// transaction. The task row goes first so that _jobTaskID holds the new ID before the
-            /// children are added. The per-item results are overwritten, and success depends only
-            /// on reaching Commit without an exception.
+            /// children are added. A failed trigger or action insert rolls the transaction back,
+            /// and success requires reaching Commit without an exception.
             /// </summary>
             public bool ADD()
             {
@@ -726,27 +731,38 @@ namespace OBRITO
                     // Set before Commit, so the instance keeps the new ID even if a later child
                     // insert fails and the transaction is rolled back.
                     _jobTaskID = tempJobTaskID;
+                    bool childrenAdded = true;
                     foreach (TaskTrigger trigger in triggerList)
                     {
                         retValue = trigger.Add(sqlcnn, sqlTrans);
+                        childrenAdded = childrenAdded && retValue;
                     }
                     foreach (TaskAction action in actionList)
                     {
                         retValue = action.Add(sqlcnn, sqlTrans);
+                        childrenAdded = childrenAdded && retValue;
                     }
-                    sqlTrans.Commit();
-                    retValue = true;
+                    if (childrenAdded)
+                    {
+                        sqlTrans.Commit();
+                        retValue = true;
+                    }
+                    else
+                    {
+                        sqlTrans.Rollback();
+                        retValue = false;
+                    }
                 }
                 catch (SqlException ex)
                 {
                     // Only SqlException paths roll back explicitly. For other exceptions, the
                     // uncommitted transaction is abandoned when the connection is closed in the
-                    // finally block. In the SqlException branch, retValue keeps whatever value it
-                    // last had.
+                    // finally block. The SqlException branch also reports failure.
                     if (sqlTrans != null)
                     {
                         sqlTrans.Rollback();
                     }
+                    retValue = false;
                     string methodName = "OBRITO.JobTask.ADD("
                                             + job.jobID.ToString() + ", "
                                             + jobTaskName + ", "
@@ -870,9 +886,6 @@ namespace OBRITO
                                                 xmldocConfiguration,
                                                 jobTaskLastRunDateTime,
                                                 (int?)jobTaskLastRunErrorCode);
-                    // The commit happens before the trigger and action updates below, which then
-                    // run on the already committed transaction object.
-                    sqlTrans.Commit();
                     foreach (TaskTrigger trigger in triggerList)
                     {
                         retValue = trigger.Update(sqlcnn, sqlTrans);
@@ -881,6 +894,9 @@ namespace OBRITO
                     {
                         retValue = action.Update(sqlcnn, sqlTrans);
                     }
+                    // The commit happens after the trigger and action updates, so they run in the
+                    // same transaction as the task row.
+                    sqlTrans.Commit();
                     retValue = true;
                 }
                 catch (SqlException ex)
@@ -889,6 +905,7 @@ namespace OBRITO
                     {
                         sqlTrans.Rollback();
                     }
+                    retValue = false;
                     string methodName = "OBRITO.JobTask.UPDATE("
                                             + jobTaskID.ToString() + ", "
                                             + job.jobID.ToString() + ", "
@@ -947,8 +964,9 @@ namespace OBRITO
             }
             /// <summary>
             /// Removes the triggers and actions before the task row, all in one transaction, so
-            /// child rows go before the row they belong to. The per-item results are overwritten,
-            /// and success depends only on there being no exception.
+            /// child rows go before the row they belong to. A failed trigger or action removal
+            /// rolls the transaction back and returns false; otherwise success depends on there
+            /// being no exception.
             /// </summary>
             public bool REMOVE()
             {
@@ -960,13 +978,21 @@ namespace OBRITO
                     sqlcnn = new SqlConnection(Configuration.SQLDatabaseConnection);
                     sqlcnn.Open();
                     sqlTrans = sqlcnn.BeginTransaction();
+                    bool childrenRemoved = true;
                     foreach (TaskTrigger trigger in triggerList)
                     {
                         retValue = trigger.Remove(sqlcnn, sqlTrans);
+                        childrenRemoved = childrenRemoved && retValue;
                     }
                     foreach (TaskAction action in actionList)
                     {
                         retValue = action.Remove(sqlcnn, sqlTrans);
+                        childrenRemoved = childrenRemoved && retValue;
+                    }
+                    if (!childrenRemoved)
+                    {
+                        sqlTrans.Rollback();
+                        return false;
                     }
                     new WELBERIA.JobTask().Remove(sqlcnn, sqlTrans, jobTaskID);
                     // Set before Commit, so a SqlException from Commit still leaves this true,
