@@ -1390,23 +1390,37 @@ namespace OBRITO
                             _Acma_Wt_Rsdu = _fn._FLOAT(bSwapW, regValues[i], regValues[i + 1]); ;
                             break;
 
-                        // Only the Rsac totals are decoded here. There are no cases for the Rsac
-                        // residue offsets 36, 40, 44 and 48, so those residues keep whatever value
-                        // they had before Parse.
+                        // The Rsac totals and residues are decoded here, at offsets 34 to 48.
                         case (int)Macm.eMacm.aAcma_Rsac0_Totl:
                             _Acma_Rsac0_Totl = _fn._FLOAT(bSwapW, regValues[i], regValues[i + 1]); ;
+                            break;
+
+                        case (int)Macm.eMacm.aAcma_Rsac0_Rsdu:
+                            _Acma_Rsac0_Rsdu = _fn._FLOAT(bSwapW, regValues[i], regValues[i + 1]); ;
                             break;
 
                         case (int)Macm.eMacm.aAcma_Rsac1_Totl:
                             _Acma_Rsac1_Totl = _fn._FLOAT(bSwapW, regValues[i], regValues[i + 1]); ;
                             break;
 
+                        case (int)Macm.eMacm.aAcma_Rsac1_Rsdu:
+                            _Acma_Rsac1_Rsdu = _fn._FLOAT(bSwapW, regValues[i], regValues[i + 1]); ;
+                            break;
+
                         case (int)Macm.eMacm.aAcma_Rsac2_Totl:
                             _Acma_Rsac2_Totl = _fn._FLOAT(bSwapW, regValues[i], regValues[i + 1]); ;
                             break;
 
+                        case (int)Macm.eMacm.aAcma_Rsac2_Rsdu:
+                            _Acma_Rsac2_Rsdu = _fn._FLOAT(bSwapW, regValues[i], regValues[i + 1]); ;
+                            break;
+
                         case (int)Macm.eMacm.aAcma_Rsac3_Totl:
                             _Acma_Rsac3_Totl = _fn._FLOAT(bSwapW, regValues[i], regValues[i + 1]); ;
+                            break;
+
+                        case (int)Macm.eMacm.aAcma_Rsac3_Rsdu:
+                            _Acma_Rsac3_Rsdu = _fn._FLOAT(bSwapW, regValues[i], regValues[i + 1]); ;
                             break;
 
                         case (int)Macm.eMacm.aAcmK_Dy_Totl:

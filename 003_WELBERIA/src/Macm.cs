@@ -122,8 +122,11 @@ namespace WELBERIA
             }
             finally
             {
-                sqlConnection.Close();
-                sqlConnection.Dispose();
+                if (sqlConnection != null)
+                {
+                    sqlConnection.Close();
+                    sqlConnection.Dispose();
+                }
             }
 
             return dataTable;
@@ -405,8 +408,11 @@ namespace WELBERIA
             }
             finally
             {
-                sqlConnection.Close();
-                sqlConnection.Dispose();
+                if (sqlConnection != null)
+                {
+                    sqlConnection.Close();
+                    sqlConnection.Dispose();
+                }
             }
 
             return id;        
@@ -462,8 +468,11 @@ namespace WELBERIA
             }
             finally
             {
-                sqlConnection.Close();
-                sqlConnection.Dispose();
+                if (sqlConnection != null)
+                {
+                    sqlConnection.Close();
+                    sqlConnection.Dispose();
+                }
             }
 
             return rowsAffected;
