@@ -66,10 +66,10 @@ namespace OBRITO
                         case 16: _LgAl_Pres = regValues[j]; break;
                         case 17: _LgAl_DnsF = regValues[j]; break;
                         case 18: _LgAl_Wtrc = regValues[j]; break;
-                        // Text of c registers starting here, read only when the register after the
-                        // last one is also in the block. A field that ends exactly at the end of
-                        // the block is therefore skipped.
-                        case 20: c = 8; if ((j + c) < regValues.Count()) _Mtag = Util.GetString(_Vrsn, bSwapB, c, j, regValues); break;
+                        // Text of c registers starting here, read only when all c registers are
+                        // in the block. A field that runs past the end of the block is therefore
+                        // skipped.
+                        case 20: c = 8; if ((j + c) <= regValues.Count()) _Mtag = Util.GetString(_Vrsn, bSwapB, c, j, regValues); break;
                         case 28: _Mcls_Mtyp = regValues[j]; break;
                         case 29: _Mcls_PrdG = Util.GetLoByte(regValues[j]); break;
                         case 30: _UnCf_Pi = regValues[j]; break;
@@ -143,10 +143,10 @@ namespace OBRITO
                         // Eight registers unpacked high byte first into 16 bytes, so register
                         // value 0x1234 gives bytes 0x12, 0x34. The array is replaced, not merged,
                         // on each read.
-                        case 130: c = 8; if ((j + c) < regValues.Count()) { _SmAl = new byte[16]; for (i = 0; i < c; i++) { _SmAl[i * 2] = Util.GetHiByte(regValues[j + i]); _SmAl[i * 2 + 1] = Util.GetLoByte(regValues[j + i]); } } break;
+                        case 130: c = 8; if ((j + c) <= regValues.Count()) { _SmAl = new byte[16]; for (i = 0; i < c; i++) { _SmAl[i * 2] = Util.GetHiByte(regValues[j + i]); _SmAl[i * 2 + 1] = Util.GetLoByte(regValues[j + i]); } } break;
                         // Sixteen registers give 32 bytes, high byte first. This ends at offset
                         // 155, and the next case starts at 157.
-                        case 140: c = 16; if ((j + c) < regValues.Count()) { _CmAl = new byte[32]; for (i = 0; i < c; i++) { _CmAl[i * 2] = Util.GetHiByte(regValues[j + i]); _CmAl[i * 2 + 1] = Util.GetLoByte(regValues[j + i]); } } break;
+                        case 140: c = 16; if ((j + c) <= regValues.Count()) { _CmAl = new byte[32]; for (i = 0; i < c; i++) { _CmAl[i * 2] = Util.GetHiByte(regValues[j + i]); _CmAl[i * 2 + 1] = Util.GetLoByte(regValues[j + i]); } } break;
                         // _CmAl[32]/Nmet/Cmap[3]/Masc/DmtT/DmtC
                         case 157: _Nmet = regValues[j]; break;
                         // Unlike the other 32-bit reads, this one also passes bSwapB, so the byte
@@ -226,15 +226,15 @@ namespace OBRITO
                             } break;
 
                         // DVID
-                        case 260: c = 5; if ((j + c) < regValues.Count()) _DvId_Kind = Util.GetString(_Vrsn, bSwapB, c, j, regValues); break;
-                        case 265: c = 10; if ((j + c) < regValues.Count()) _DvId_Makr = Util.GetString(_Vrsn, bSwapB, c, j, regValues); break;
-                        case 275: c = 5; if ((j + c) < regValues.Count()) _DvId_Modl = Util.GetString(_Vrsn, bSwapB, c, j, regValues); break;
-                        case 280: c = 5; if ((j + c) < regValues.Count()) _DvId_SrlN = Util.GetString(_Vrsn, bSwapB, c, j, regValues); break;
-                        case 285: c = 5; if ((j + c) < regValues.Count()) _DvId_Size = Util.GetString(_Vrsn, bSwapB, c, j, regValues); break;
+                        case 260: c = 5; if ((j + c) <= regValues.Count()) _DvId_Kind = Util.GetString(_Vrsn, bSwapB, c, j, regValues); break;
+                        case 265: c = 10; if ((j + c) <= regValues.Count()) _DvId_Makr = Util.GetString(_Vrsn, bSwapB, c, j, regValues); break;
+                        case 275: c = 5; if ((j + c) <= regValues.Count()) _DvId_Modl = Util.GetString(_Vrsn, bSwapB, c, j, regValues); break;
+                        case 280: c = 5; if ((j + c) <= regValues.Count()) _DvId_SrlN = Util.GetString(_Vrsn, bSwapB, c, j, regValues); break;
+                        case 285: c = 5; if ((j + c) <= regValues.Count()) _DvId_Size = Util.GetString(_Vrsn, bSwapB, c, j, regValues); break;
                         // NKfc[5] 14-04-07
-                        case 290: c = 5; if ((j + c) < regValues.Count()) _NKfc = Util.GetString(_Vrsn, bSwapB, c, j, regValues); break;
+                        case 290: c = 5; if ((j + c) <= regValues.Count()) _NKfc = Util.GetString(_Vrsn, bSwapB, c, j, regValues); break;
                         // Atag[5] 14-05-04
-                        case 295: c = 5; if ((j + c) < regValues.Count()) _Atag = Util.GetString(_Vrsn, bSwapB, c, j, regValues); break;
+                        case 295: c = 5; if ((j + c) <= regValues.Count()) _Atag = Util.GetString(_Vrsn, bSwapB, c, j, regValues); break;
                         #endregion
                     }
                 }
