@@ -663,7 +663,7 @@ namespace OBRITO
 
                     return this.SAtr_Swap_SwpB.Value;
                 }
-                else if (this.Vrsn.GetValueOrDefault() >= 1027)   //Network_General V2.11 0x0401, V2.03 0x00403
+                else if (this.Vrsn.GetValueOrDefault() >= 1025)   //Network_General V2.11 0x0401, V2.03 0x00403
                 {
                     if (!this.CnAt.HasValue) return false;
 
@@ -1631,16 +1631,15 @@ namespace OBRITO
                                     break;
                                 case (int)eMdVf.aOtag:
                                     #region Otag
-                                    // Eight registers are read from the name start. The check
-                                    // requires ctrl + 8 to still be within the array, which is one
-                                    // more element than the eight that are read.
+                                    // Eight registers are read from the name start, when all
+                                    // eight are in the array.
                                     int ucount = 8;
-                                    if ((ctrl + ucount) < regValues.Count<ushort>())
+                                    if ((ctrl + ucount) <= regValues.Count<ushort>())
                                     {
-                                        // Bit 0 of element 20 selects the byte swap for strings.
-                                        // This is a different bit from the one used for the 32-bit
-                                        // values.
-                                        bool ByteSwap = (regValues[20] & 1) > 0;
+                                        // Bit 0 of element 20, or of CnAt in a shorter run, selects
+                                        // the byte swap for strings. This is a different bit from
+                                        // the one used for the 32-bit values.
+                                        bool ByteSwap = (regValues.Count() > 20) ? (regValues[20] & 1) > 0 : (this._CnAt.GetValueOrDefault() & 1) > 0;
 
                                         // _Vrsn.Value is known to be non-null here because it is
                                         // checked in the enclosing branch.
@@ -1670,9 +1669,9 @@ namespace OBRITO
                                     // The name is read as 15 registers starting at address 33,
                                     // which ends at 47.
                                     int Ocount = 15;
-                                    if ((ctrl + Ocount) < regValues.Count<ushort>())
+                                    if ((ctrl + Ocount) <= regValues.Count<ushort>())
                                     {
-                                        bool ByteSwap = (regValues[20] & 1) > 0;
+                                        bool ByteSwap = (regValues.Count() > 20) ? (regValues[20] & 1) > 0 : (this._CnAt.GetValueOrDefault() & 1) > 0;
 
                                         this._Onam = Util.GetString(this._Vrsn.Value, ByteSwap, Ocount, ctrl, regValues);
                                     }
