@@ -339,6 +339,7 @@ namespace OBRITO
             SqlConnection myConnection = null;
             SqlTransaction myTransaction = null;
             bool ret = false;
+            long originalModuleID = _moduleID;
 
             try
             {
@@ -360,8 +361,8 @@ namespace OBRITO
                 {
                     // Add a new module
                     WELBERIA.Module m = new WELBERIA.Module();
-                    // Writes the new ID straight into _moduleID, so the object keeps that ID even
-                    // if the transaction is not committed.
+                    // Writes the new ID straight into _moduleID; the earlier ID is put back if the
+                    // transaction is not committed.
                     m.Add(myConnection, myTransaction, _moduleName, _moduleDescription, _moduleEnable, _platform.platformID, _firmwareVersion, out _moduleID);
                 }
                 // A zero ID means the insert produced no module, so nothing further is written.
@@ -426,6 +427,10 @@ namespace OBRITO
             }
             finally
             {
+                if (!ret)
+                {
+                    _moduleID = originalModuleID;
+                }
                 if (myConnection != null)
                 {
                     myConnection.Close();
