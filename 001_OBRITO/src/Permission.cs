@@ -253,8 +253,8 @@ namespace OBRITO
         }
 
         /// <summary>
-        /// Returns true whenever the data layer does not throw; PermissionID is set only when the
-        /// data layer returns 0.
+        /// Returns true and sets PermissionID only when the data layer returns 0 without
+        /// throwing.
         /// </summary>
         public bool Add()
         {
@@ -265,9 +265,10 @@ namespace OBRITO
                 long newPermissionID = 0;
 
                 if (new WELBERIA.Permission().Add(category.categoryID, PermissionName, PermissionDescription, PermissionEnable, out newPermissionID) == 0)
+                {
                     _PermissionID = newPermissionID;
-
-                retVal = true;
+                    retVal = true;
+                }
             }
             catch (Exception ex)
             {
