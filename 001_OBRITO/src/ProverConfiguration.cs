@@ -100,8 +100,8 @@ namespace OBRITO
         public List<Int64> nPrvrPlcA { get; set; }
         
         /// <summary>
-        /// Five input scaling slots, which is one more than the meter uses. The constructor and
-        /// Equals both depend on the count of 5.
+        /// Five input scaling slots, which is one more than the meter uses. The constructor creates
+        /// 5 and Equals compares every entry present.
         /// </summary>
         [XmlElement("tPrvrIscl")]
         public List<InputScalingConfiguration> tPrvrIscl { get; set; }
@@ -144,8 +144,7 @@ namespace OBRITO
             // A single location entry, since Equals compares only index 0.
             for (Int32 i = 0; i < 1; i++) nPrvrPlcA.Add(0);
             tPrvrIscl = new List<InputScalingConfiguration>();                  // Input Scaling Configuration.
-            // Five input scaling slots, each a separate new instance, matching the five compared
-            // in Equals.
+            // Five input scaling slots, each a separate new instance, each compared in Equals.
             for (Int32 i = 0; i < 5; i++)
             {
                 InputScalingConfiguration tNewInputScaling = new InputScalingConfiguration();
@@ -216,7 +215,8 @@ namespace OBRITO
                 {
                     if (this.nPrvrPlcA[i] != testConfiguration.nPrvrPlcA[i]) return false;
                 }
-                for (Int32 i = 0; i < 5; i++)
+                if (this.tPrvrIscl.Count != testConfiguration.tPrvrIscl.Count) return false;
+                for (Int32 i = 0; i < this.tPrvrIscl.Count; i++)
                 {
                     if (!this.tPrvrIscl[i].Equals(testConfiguration.tPrvrIscl[i])) return false;
                 }
