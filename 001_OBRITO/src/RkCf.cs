@@ -253,13 +253,14 @@ namespace OBRITO
             {
                 int i;
                 UInt16 RkCfStartAddress = Convert.ToUInt16((((UInt16)_meterID - 1) * 1000) + 8000 + RkCf.RkCfStartAddress);
-                if (RkCfStartAddress != startAddress) RkCfStartAddress = startAddress;
                 if (startAddress < RkCfStartAddress || startAddress >= (RkCfStartAddress + RkCfSize)) return false;
+                // Each read holds one layout from its first word, TAOp, so the daily layout in the
+                // second 100 words parses into an RkCf of its own.
+                if (RkCfStartAddress != startAddress) RkCfStartAddress = startAddress;
 
                 for (int regIndex = 0; regIndex < regValues.Count(); regIndex++)
                 {
-                    // The switch uses the absolute word offset within the block, so a read that
-                    // starts partway through still lands each word in its right field.
+                    // The switch uses the word offset from the start of the read.
                     switch (startAddress - RkCfStartAddress + regIndex)
                     {
                         // <Begin OpMode Parse>
