@@ -184,12 +184,11 @@ namespace OBRITO
                 if (PermissionList.Count != testRole.PermissionList.Count)
                     return false;
 
-                // Both indexes walk the same list, so this loop never returns false: permission
-                // links are compared by count only.
+                // Permission links are compared in order by their IDs.
                 int i = 0;
                 foreach (RolePermissionAssoc tempRolePermissionAssoc in PermissionList)
                 {
-                    if (PermissionList[i].rolePermissionID != tempRolePermissionAssoc.rolePermissionID)
+                    if (testRole.PermissionList[i].rolePermissionID != tempRolePermissionAssoc.rolePermissionID)
                         return false;
 
                     i++;
@@ -320,9 +319,10 @@ namespace OBRITO
                 long newRoleID = 0;
 
                 if (new WELBERIA.Role().Add(customer.customerID, RoleName, RoleDescription, RoleEnable, out newRoleID) == 0)
+                {
                     _RoleID = newRoleID;
-
-                retVal = true;
+                    retVal = true;
+                }
             }
             catch (Exception ex)
             {
@@ -354,16 +354,23 @@ namespace OBRITO
 
                 long newRoleID = 0;
 
-                // The data layer's return code is ignored here, unlike in Add.
-                new WELBERIA.Role().Add(conn, transaction, customer.customerID, RoleName, RoleDescription, RoleEnable, out newRoleID);
+                // A nonzero return code from the data layer means the insert failed, as in Add.
+                if (new WELBERIA.Role().Add(conn, transaction, customer.customerID, RoleName, RoleDescription, RoleEnable, out newRoleID) != 0)
+                {
+                    transaction.Rollback();
+                    return false;
+                }
                 _RoleID = newRoleID;
 
                 foreach (RolePermissionAssoc tempRolePermissionAssoc in PermissionList)
                 {
-                    // Add on a link catches its own exceptions, so a failed link does not reach
-                    // the catch blocks and does not roll back; the transaction still commits and
-                    // the final result is true.
-                    retVal = tempRolePermissionAssoc.Add(conn, transaction);
+                    // Add on a link catches its own exceptions, so a failed link is detected by
+                    // its result and rolls back the transaction.
+                    if (!tempRolePermissionAssoc.Add(conn, transaction))
+                    {
+                        transaction.Rollback();
+                        return false;
+                    }
                 }
 
                 transaction.Commit();
@@ -371,10 +378,10 @@ namespace OBRITO
             }
             catch (SqlException sqlex)
             {
-                // If Open or BeginTransaction throws, transaction is still null and Rollback
-                // throws NullReferenceException out of the handler. This method has no finally, so
-                // the connection is not closed.
-                transaction.Rollback();
+                // If Open or BeginTransaction throws, transaction is still null and there is
+                // nothing to roll back. The connection is closed in finally.
+                if (transaction != null)
+                    transaction.Rollback();
                 string strFunctionName = "OBRITO.Role.ADD(" + customer.customerID.ToString() + ", " + RoleName + ", " + RoleDescription + ", " + RoleEnable.ToString() + ")";
                 ExceptionLog.AddExceptionLog(sqlex, strFunctionName);
             }
@@ -383,6 +390,14 @@ namespace OBRITO
                 string strFunctionName = "OBRITO.Role.ADD(" + customer.customerID.ToString() + ", " + RoleName + ", " + RoleDescription + ", " + RoleEnable.ToString() + ")";
                 ExceptionLog.AddExceptionLog(ex, strFunctionName);
                 retVal = false;
+            }
+            finally
+            {
+                if (conn != null)
+                {
+                    conn.Close();
+                    conn.Dispose();
+                }
             }
 
             return retVal;
@@ -457,10 +472,10 @@ namespace OBRITO
             }
             catch (SqlException sqlex)
             {
-                // A SqlException from Update rolls back all link changes; the return stays true,
-                // since retVal was set before the update finished failing only if Update succeeded
-                // first.
-                transaction.Rollback();
+                // A SqlException rolls back all link changes and the method reports failure.
+                if (transaction != null)
+                    transaction.Rollback();
+                retVal = false;
                 string strFunctionName = "OBRITO.Role.UPDATE(" + RoleID.ToString() + ", " + RoleName + ", " + RoleDescription + ", " + RoleEnable.ToString() + ")";
                 ExceptionLog.AddExceptionLog(sqlex, strFunctionName);
             }
@@ -534,7 +549,9 @@ namespace OBRITO
             }
             catch (SqlException sqlex)
             {
-                transaction.Rollback();
+                if (transaction != null)
+                    transaction.Rollback();
+                retVal = false;
                 string strFunctionName = "OBRITO.Role.REMOVE(" + RoleID.ToString() + ")";
                 ExceptionLog.AddExceptionLog(sqlex, strFunctionName);
             }
