@@ -99,7 +99,6 @@ namespace OBRITO
             {
                 int i;
                 UInt16 ScazStartAddress = Convert.ToUInt16((((UInt16)_meterID - 1) * 1000) + 8000 + Scaz.ScazStartAddress);
-                if (ScazStartAddress != startAddress) ScazStartAddress = startAddress;
                 if (startAddress < ScazStartAddress || startAddress >= (ScazStartAddress + ScazSize)) return false;
 
                 _Vrsn = Vrsn;
