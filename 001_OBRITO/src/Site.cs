@@ -224,6 +224,7 @@ namespace OBRITO
         /// </summary>
         public Site(Site newSite)
         {
+            this._customer = newSite.customer;
             this._siteID = newSite.siteID;
             this._siteName = newSite.siteName;
             this._siteDescription = newSite.siteDescription;
