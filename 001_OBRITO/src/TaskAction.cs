@@ -429,7 +429,7 @@ namespace OBRITO
 					this._taskActionID = iTaskActionID;
 				}
 				
-				ReturnValue = true;
+				ReturnValue = (iResult == 0);
 			}
 			catch (Exception ex)
 			{
@@ -477,7 +477,7 @@ namespace OBRITO
 					this._taskActionID = iTaskActionID;
 				}
 				
-				ReturnValue = true;
+				ReturnValue = (iResult == 0);
 			}
 			catch (Exception ex)
 			{
