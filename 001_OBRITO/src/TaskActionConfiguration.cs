@@ -18,6 +18,9 @@ namespace OBRITO
         public TaskActionConfiguration(TaskActionConfiguration newTaskActionConfiguration)
         {
             bValid = newTaskActionConfiguration.bValid;
+            SitePollConfiguration = newTaskActionConfiguration.SitePollConfiguration;
+            ExportConfiguration = newTaskActionConfiguration.ExportConfiguration;
+            EmailConfiguration = newTaskActionConfiguration.EmailConfiguration;
         }
 
         public TaskActionConfiguration Clone()
