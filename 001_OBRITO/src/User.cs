@@ -523,9 +523,8 @@ namespace OBRITO
                                             ,out nUserID          ) == 0 )
                 {
                     _userID = nUserID;
+                    bSuccess = true;
                 }
-
-                bSuccess = true;
             }
             catch (Exception e)
             {
