@@ -120,11 +120,9 @@ namespace BELROTIA
                     return success = false;
                 }
             }
-            // Only the top is extended. A point below element 0 still uses element 0 as the
-            // bottom.
+            // Both ends are extended. A point below element 0 becomes the new bottom.
             ushort top = (ushort)((newDataPoint.ModbusDataTableOffset>_dataPointList[_dataPointList.Count - 1].ModbusDataTableOffset ? newDataPoint.ModbusDataTableOffset : _dataPointList[_dataPointList.Count - 1].ModbusDataTableOffset));
-            ushort bottom = (ushort)(_dataPointList[0].ModbusDataTableOffset);
-            // Unsigned subtraction. A new point below the bottom wraps around to a large value.
+            ushort bottom = (ushort)((newDataPoint.ModbusDataTableOffset<_dataPointList[0].ModbusDataTableOffset ? newDataPoint.ModbusDataTableOffset : _dataPointList[0].ModbusDataTableOffset));
             ushort quantity = (ushort)(top-bottom);
             switch((_dataPointList[0].ModbusDataTable))
             {
@@ -184,6 +182,10 @@ namespace BELROTIA
                     dpl++;
                 }
                 _dataPointList.Insert(dpl, newDataPoint);
+                if(dpl==0)
+                {
+                    _startAddress=(ushort)newDataPoint.ModbusDataTableOffset;
+                }
             }
             #endregion
             #region closure
