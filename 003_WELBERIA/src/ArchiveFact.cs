@@ -81,10 +81,10 @@ namespace WELBERIA
 			finally
 			{
 				//Release DB resources
-				SQLConnectionDB.Close();
+				if (SQLConnectionDB != null) SQLConnectionDB.Close();
 				// Dispose follows Close here. Both calls run on success and on logged failure
 				// alike.
-				SQLConnectionDB.Dispose();
+				if (SQLConnectionDB != null) SQLConnectionDB.Dispose();
 			}
 
 			// The result is null when the failure happened before the table was created, and
@@ -147,8 +147,8 @@ namespace WELBERIA
 			finally
 			{
 				//Release DB resources
-				SQLConnectionDB.Close();
-				SQLConnectionDB.Dispose();
+				if (SQLConnectionDB != null) SQLConnectionDB.Close();
+				if (SQLConnectionDB != null) SQLConnectionDB.Dispose();
 			}
 
 			return RetrievedDataTable;
@@ -220,8 +220,8 @@ namespace WELBERIA
 			finally
 			{
 				//Release DB resources
-				SQLConnectionDB.Close();
-				SQLConnectionDB.Dispose();
+				if (SQLConnectionDB != null) SQLConnectionDB.Close();
+				if (SQLConnectionDB != null) SQLConnectionDB.Dispose();
 			}
 
 			return RetrievedDataTable;
@@ -286,8 +286,8 @@ namespace WELBERIA
 			finally
 			{
 				//Release DB resources
-				SQLConnectionDB.Close();
-				SQLConnectionDB.Dispose();
+				if (SQLConnectionDB != null) SQLConnectionDB.Close();
+				if (SQLConnectionDB != null) SQLConnectionDB.Dispose();
 			}
 
 			return RetrievedDataTable;
@@ -348,8 +348,8 @@ namespace WELBERIA
 			finally
 			{
 				//Release DB resources
-				SQLConnectionDB.Close();
-				SQLConnectionDB.Dispose();
+				if (SQLConnectionDB != null) SQLConnectionDB.Close();
+				if (SQLConnectionDB != null) SQLConnectionDB.Dispose();
 			}
 
 			return RetrievedDataTable;
@@ -421,8 +421,8 @@ namespace WELBERIA
 			finally
 			{
 				//Release DB resources
-				SQLConnectionDB.Close();
-				SQLConnectionDB.Dispose();
+				if (SQLConnectionDB != null) SQLConnectionDB.Close();
+				if (SQLConnectionDB != null) SQLConnectionDB.Dispose();
 			}
 
 			return RetrievedDataTable;
@@ -502,8 +502,8 @@ namespace WELBERIA
             finally
             {
                 //Release DB resources
-                SQLConnectionDB.Close();
-				SQLConnectionDB.Dispose();
+                if (SQLConnectionDB != null) SQLConnectionDB.Close();
+				if (SQLConnectionDB != null) SQLConnectionDB.Dispose();
             }
 
             return RetrievedDataTable;
@@ -580,8 +580,8 @@ namespace WELBERIA
 			finally
 			{
 				//Release DB resources
-				SQLConnectionDB.Close();
-				SQLConnectionDB.Dispose();
+				if (SQLConnectionDB != null) SQLConnectionDB.Close();
+				if (SQLConnectionDB != null) SQLConnectionDB.Dispose();
 			}
 
 			return RetrievedDataTable;
@@ -650,31 +650,30 @@ namespace WELBERIA
 						{Direction = ParameterDirection.Input, IsNullable = false, Value = QualityID};
 				SQLCommandInsert.Parameters.Add(SQLParameterQualityID);
 
-                // CustomerID and the other nullable IDs are placed directly in Value, so a null
-                // argument becomes a null parameter value.
+                // CustomerID and the other nullable IDs send a null argument as DBNull.Value.
                 SqlParameter SQLParameterCustomerID =
                     new SqlParameter("@CustomerID", SqlDbType.BigInt)
-                        {Direction = ParameterDirection.Input, IsNullable = true, Value = CustomerID};
+                        {Direction = ParameterDirection.Input, IsNullable = true, Value = (object)CustomerID ?? DBNull.Value};
                 SQLCommandInsert.Parameters.Add(SQLParameterCustomerID);
 
                 SqlParameter SQLParameterSiteID =
 					new SqlParameter("@SiteID", SqlDbType.BigInt)
-						{Direction = ParameterDirection.Input, IsNullable = true, Value = SiteID};
+						{Direction = ParameterDirection.Input, IsNullable = true, Value = (object)SiteID ?? DBNull.Value};
 				SQLCommandInsert.Parameters.Add(SQLParameterSiteID);
 
                 SqlParameter SQLParameterMeterID =
 					new SqlParameter("@MeterID", SqlDbType.BigInt)
-						{Direction = ParameterDirection.Input, IsNullable = true, Value = MeterID};
+						{Direction = ParameterDirection.Input, IsNullable = true, Value = (object)MeterID ?? DBNull.Value};
 				SQLCommandInsert.Parameters.Add(SQLParameterMeterID);
 
                 SqlParameter SQLParameterStreamID =
 					new SqlParameter("@StreamID", SqlDbType.BigInt)
-						{Direction = ParameterDirection.Input, IsNullable = true, Value = StreamID};
+						{Direction = ParameterDirection.Input, IsNullable = true, Value = (object)StreamID ?? DBNull.Value};
 				SQLCommandInsert.Parameters.Add(SQLParameterStreamID);
 
                 SqlParameter SQLParameterProverID =
 					new SqlParameter("@ProverID", SqlDbType.BigInt)
-						{Direction = ParameterDirection.Input, IsNullable = true, Value = ProverID};
+						{Direction = ParameterDirection.Input, IsNullable = true, Value = (object)ProverID ?? DBNull.Value};
 				SQLCommandInsert.Parameters.Add(SQLParameterProverID);
 
 				SqlParameter SQLParameterTypeID =
@@ -682,10 +681,10 @@ namespace WELBERIA
 						{Direction = ParameterDirection.Input, IsNullable = false, Value = TypeID};
 				SQLCommandInsert.Parameters.Add(SQLParameterTypeID);
 
-				// A null ClosingTimestamp is passed as a null parameter value in the same way.
+				// A null ClosingTimestamp is sent as DBNull.Value in the same way.
 				SqlParameter SQLParameterClosingTimestamp =
 					new SqlParameter("@ClosingTimestamp", SqlDbType.DateTime)
-						{Direction = ParameterDirection.Input, IsNullable = true, Value = ClosingTimestamp};
+						{Direction = ParameterDirection.Input, IsNullable = true, Value = (object)ClosingTimestamp ?? DBNull.Value};
 				SQLCommandInsert.Parameters.Add(SQLParameterClosingTimestamp);
 
 				// Exactly ArchiveSize item parameters are always sent, so ArchiveItem must hold at
@@ -701,9 +700,8 @@ namespace WELBERIA
 					SqlParameter SQLParameterArchiveItem = new SqlParameter("ArchiveItem" + index.ToString("00"), SqlDbType.Float);
 					SQLParameterArchiveItem.Direction = ParameterDirection.Input;
 					SQLParameterArchiveItem.IsNullable = true;
-					// A null entry in the list is passed as a null parameter value, because
-					// IsNullable is set above.
-					SQLParameterArchiveItem.Value = ArchiveItem[index];
+					// A null entry in the list is passed as DBNull.Value.
+					SQLParameterArchiveItem.Value = (object)ArchiveItem[index] ?? DBNull.Value;
 					SQLCommandInsert.Parameters.Add(SQLParameterArchiveItem);
 				}
 
@@ -738,8 +736,8 @@ namespace WELBERIA
 			finally
 			{
 				//Release DB resources
-				SQLConnectionDB.Close();
-				SQLConnectionDB.Dispose();
+				if (SQLConnectionDB != null) SQLConnectionDB.Close();
+				if (SQLConnectionDB != null) SQLConnectionDB.Dispose();
 			}
 
 			return InsertedArchiveFactID;
@@ -802,8 +800,8 @@ namespace WELBERIA
             finally
             {
                 //Release DB resources
-                SQLConnectionDB.Close();
-                SQLConnectionDB.Dispose();
+                if (SQLConnectionDB != null) SQLConnectionDB.Close();
+                if (SQLConnectionDB != null) SQLConnectionDB.Dispose();
             }
 
             return RowsAffected;
