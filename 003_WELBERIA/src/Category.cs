@@ -35,6 +35,7 @@ namespace WELBERIA
 				dAdapter.Fill(dTable);
 			} catch (Exception ex) {
 				ExceptionLog.AddExceptionLog(ex, sqlCmd);
+				dTable = null;
 			} finally {
 			    if (sqlConn != null) {
 			        sqlConn.Close();
@@ -69,9 +70,12 @@ namespace WELBERIA
 				dAdapter.Fill(dTable);
 			} catch (Exception ex) {
 				ExceptionLog.AddExceptionLog(ex, sqlCmd);
+				dTable = null;
 			} finally {
-				sqlConn.Close();
-				sqlConn.Dispose();
+				if (sqlConn != null) {
+					sqlConn.Close();
+					sqlConn.Dispose();
+				}
 			}
 			return dTable;
 		}
