@@ -42,11 +42,12 @@ namespace WELBERIA
                 SqlDataAdapter da = new SqlDataAdapter(cmd);
                 // The table name is set only here. Code that looks tables up by name in a DataSet
                 // depends on it.
-                DictionarySections = new DataTable("DictionarySections");
+                DataTable filledSections = new DataTable("DictionarySections");
 
                 // The fill uses the connection that is already open, so it leaves that connection
                 // open. The finally block closes it.
-                da.Fill(DictionarySections);
+                da.Fill(filledSections);
+                DictionarySections = filledSections;
             }
             catch (Exception ex)
             {
