@@ -324,40 +324,40 @@ namespace WELBERIA
 
                 System.Data.SqlClient.SqlParameter paramCustomerID = new System.Data.SqlClient.SqlParameter("@CustomerID", System.Data.SqlDbType.BigInt);
                 paramCustomerID.Direction = System.Data.ParameterDirection.Input;
-                // Each nullable ID is passed straight through from the caller, so an absent ID
-                // travels as an empty nullable rather than as zero.
+                // Each nullable ID is passed through from the caller, so an absent ID
+                // travels as SQL NULL rather than as zero.
                 paramCustomerID.IsNullable = true;
-                paramCustomerID.Value = CustomerID;
+                paramCustomerID.Value = (object)CustomerID ?? System.DBNull.Value;
                 cmd.Parameters.Add(paramCustomerID);
 
                 System.Data.SqlClient.SqlParameter paramSiteID = new System.Data.SqlClient.SqlParameter("@SiteID", System.Data.SqlDbType.BigInt);
                 paramSiteID.Direction = System.Data.ParameterDirection.Input;
                 paramSiteID.IsNullable = true;
-                paramSiteID.Value = SiteID;
+                paramSiteID.Value = (object)SiteID ?? System.DBNull.Value;
                 cmd.Parameters.Add(paramSiteID);
 
                 System.Data.SqlClient.SqlParameter paramMeterID = new System.Data.SqlClient.SqlParameter("@MeterID", System.Data.SqlDbType.BigInt);
                 paramMeterID.Direction = System.Data.ParameterDirection.Input;
                 paramMeterID.IsNullable = true;
-                paramMeterID.Value = MeterID;
+                paramMeterID.Value = (object)MeterID ?? System.DBNull.Value;
                 cmd.Parameters.Add(paramMeterID);
 
                 System.Data.SqlClient.SqlParameter paramStreamID = new System.Data.SqlClient.SqlParameter("@StreamID", System.Data.SqlDbType.BigInt);
                 paramStreamID.Direction = System.Data.ParameterDirection.Input;
                 paramStreamID.IsNullable = true;
-                paramStreamID.Value = StreamID;
+                paramStreamID.Value = (object)StreamID ?? System.DBNull.Value;
                 cmd.Parameters.Add(paramStreamID);
 
                 System.Data.SqlClient.SqlParameter paramProverID = new System.Data.SqlClient.SqlParameter("@ProverID", System.Data.SqlDbType.BigInt);
                 paramProverID.Direction = System.Data.ParameterDirection.Input;
                 paramProverID.IsNullable = true;
-                paramProverID.Value = ProverID;
+                paramProverID.Value = (object)ProverID ?? System.DBNull.Value;
                 cmd.Parameters.Add(paramProverID);
 
                 System.Data.SqlClient.SqlParameter paramOperatorID = new System.Data.SqlClient.SqlParameter("@OperatorID", System.Data.SqlDbType.BigInt);
                 paramOperatorID.Direction = System.Data.ParameterDirection.Input;
                 paramOperatorID.IsNullable = true;
-                paramOperatorID.Value = OperatorID;
+                paramOperatorID.Value = (object)OperatorID ?? System.DBNull.Value;
                 cmd.Parameters.Add(paramOperatorID);
 
                 // No Size is set on the NVarChar parameters, so SqlClient sizes each one from the
@@ -365,13 +365,13 @@ namespace WELBERIA
                 System.Data.SqlClient.SqlParameter paramOperatorTag = new System.Data.SqlClient.SqlParameter("@OperatorTag", System.Data.SqlDbType.NVarChar);
                 paramOperatorTag.Direction = System.Data.ParameterDirection.Input;
                 paramOperatorTag.IsNullable = true;
-                paramOperatorTag.Value = OperatorTag;
+                paramOperatorTag.Value = (object)OperatorTag ?? System.DBNull.Value;
                 cmd.Parameters.Add(paramOperatorTag);
 
                 System.Data.SqlClient.SqlParameter paramOperatorName = new System.Data.SqlClient.SqlParameter("@OperatorName", System.Data.SqlDbType.NVarChar);
                 paramOperatorName.Direction = System.Data.ParameterDirection.Input;
                 paramOperatorName.IsNullable = true;
-                paramOperatorName.Value = OperatorName;
+                paramOperatorName.Value = (object)OperatorName ?? System.DBNull.Value;
                 cmd.Parameters.Add(paramOperatorName);
 
                 System.Data.SqlClient.SqlParameter paramEventID = new System.Data.SqlClient.SqlParameter("@EventID", System.Data.SqlDbType.Int);
@@ -401,25 +401,25 @@ namespace WELBERIA
                 System.Data.SqlClient.SqlParameter paramSpecialCode = new System.Data.SqlClient.SqlParameter("@SpecialCode", System.Data.SqlDbType.Int);
                 paramSpecialCode.Direction = System.Data.ParameterDirection.Input;
                 paramSpecialCode.IsNullable = true;
-                paramSpecialCode.Value = SpecialCode;
+                paramSpecialCode.Value = (object)SpecialCode ?? System.DBNull.Value;
                 cmd.Parameters.Add(paramSpecialCode);
 
                 System.Data.SqlClient.SqlParameter paramGroupCode = new System.Data.SqlClient.SqlParameter("@GroupCode", System.Data.SqlDbType.Int);
                 paramGroupCode.Direction = System.Data.ParameterDirection.Input;
                 paramGroupCode.IsNullable = true;
-                paramGroupCode.Value = GroupCode;
+                paramGroupCode.Value = (object)GroupCode ?? System.DBNull.Value;
                 cmd.Parameters.Add(paramGroupCode);
 
                 System.Data.SqlClient.SqlParameter paramSubGroupCode = new System.Data.SqlClient.SqlParameter("@SubGroupCode", System.Data.SqlDbType.Int);
                 paramSubGroupCode.Direction = System.Data.ParameterDirection.Input;
                 paramSubGroupCode.IsNullable = true;
-                paramSubGroupCode.Value = SubGroupCode;
+                paramSubGroupCode.Value = (object)SubGroupCode ?? System.DBNull.Value;
                 cmd.Parameters.Add(paramSubGroupCode);
 
                 System.Data.SqlClient.SqlParameter paramSubGroupItemCode = new System.Data.SqlClient.SqlParameter("@SubGroupItemCode", System.Data.SqlDbType.Int);
                 paramSubGroupItemCode.Direction = System.Data.ParameterDirection.Input;
                 paramSubGroupItemCode.IsNullable = true;
-                paramSubGroupItemCode.Value = SubGroupItemCode;
+                paramSubGroupItemCode.Value = (object)SubGroupItemCode ?? System.DBNull.Value;
                 cmd.Parameters.Add(paramSubGroupItemCode);
 
                 // ModbusAddress is a ushort on the C# side but is sent as SQL Int. Its full range
@@ -428,7 +428,7 @@ namespace WELBERIA
                 System.Data.SqlClient.SqlParameter paramModbusAddress = new System.Data.SqlClient.SqlParameter("@ModbusAddress", System.Data.SqlDbType.Int);
                 paramModbusAddress.Direction = System.Data.ParameterDirection.Input;
                 paramModbusAddress.IsNullable = true;
-                paramModbusAddress.Value = ModbusAddress;
+                paramModbusAddress.Value = (object)ModbusAddress ?? System.DBNull.Value;
                 cmd.Parameters.Add(paramModbusAddress);
 
                 System.Data.SqlClient.SqlParameter paramEventDataType = new System.Data.SqlClient.SqlParameter("@EventDataType", System.Data.SqlDbType.Int);
@@ -440,73 +440,73 @@ namespace WELBERIA
                 System.Data.SqlClient.SqlParameter paramdtOldValue = new System.Data.SqlClient.SqlParameter("@dtOldValue", System.Data.SqlDbType.DateTime);
                 paramdtOldValue.Direction = System.Data.ParameterDirection.Input;
                 paramdtOldValue.IsNullable = true;
-                paramdtOldValue.Value = dtOldValue;
+                paramdtOldValue.Value = (object)dtOldValue ?? System.DBNull.Value;
                 cmd.Parameters.Add(paramdtOldValue);
 
                 System.Data.SqlClient.SqlParameter paramdtNewValue = new System.Data.SqlClient.SqlParameter("@dtNewValue", System.Data.SqlDbType.DateTime);
                 paramdtNewValue.Direction = System.Data.ParameterDirection.Input;
                 paramdtNewValue.IsNullable = true;
-                paramdtNewValue.Value = dtNewValue;
+                paramdtNewValue.Value = (object)dtNewValue ?? System.DBNull.Value;
                 cmd.Parameters.Add(paramdtNewValue);
 
                 System.Data.SqlClient.SqlParameter parambOldValue = new System.Data.SqlClient.SqlParameter("@bOldValue", System.Data.SqlDbType.Bit);
                 parambOldValue.Direction = System.Data.ParameterDirection.Input;
                 parambOldValue.IsNullable = true;
-                parambOldValue.Value = bOldValue;
+                parambOldValue.Value = (object)bOldValue ?? System.DBNull.Value;
                 cmd.Parameters.Add(parambOldValue);
 
                 System.Data.SqlClient.SqlParameter parambNewValue = new System.Data.SqlClient.SqlParameter("@bNewValue", System.Data.SqlDbType.Bit);
                 parambNewValue.Direction = System.Data.ParameterDirection.Input;
                 parambNewValue.IsNullable = true;
-                parambNewValue.Value = bNewValue;
+                parambNewValue.Value = (object)bNewValue ?? System.DBNull.Value;
                 cmd.Parameters.Add(parambNewValue);
 
                 System.Data.SqlClient.SqlParameter paramnOldValue = new System.Data.SqlClient.SqlParameter("@nOldValue", System.Data.SqlDbType.Int);
                 paramnOldValue.Direction = System.Data.ParameterDirection.Input;
                 paramnOldValue.IsNullable = true;
-                paramnOldValue.Value = nOldValue;
+                paramnOldValue.Value = (object)nOldValue ?? System.DBNull.Value;
                 cmd.Parameters.Add(paramnOldValue);
 
                 System.Data.SqlClient.SqlParameter paramnNewValue = new System.Data.SqlClient.SqlParameter("@nNewValue", System.Data.SqlDbType.Int);
                 paramnNewValue.Direction = System.Data.ParameterDirection.Input;
                 paramnNewValue.IsNullable = true;
-                paramnNewValue.Value = nNewValue;
+                paramnNewValue.Value = (object)nNewValue ?? System.DBNull.Value;
                 cmd.Parameters.Add(paramnNewValue);
 
                 System.Data.SqlClient.SqlParameter paramlOldValue = new System.Data.SqlClient.SqlParameter("@lOldValue", System.Data.SqlDbType.BigInt);
                 paramlOldValue.Direction = System.Data.ParameterDirection.Input;
                 paramlOldValue.IsNullable = true;
-                paramlOldValue.Value = lOldValue;
+                paramlOldValue.Value = (object)lOldValue ?? System.DBNull.Value;
                 cmd.Parameters.Add(paramlOldValue);
 
                 System.Data.SqlClient.SqlParameter paramlNewValue = new System.Data.SqlClient.SqlParameter("@lNewValue", System.Data.SqlDbType.BigInt);
                 paramlNewValue.Direction = System.Data.ParameterDirection.Input;
                 paramlNewValue.IsNullable = true;
-                paramlNewValue.Value = lNewValue;
+                paramlNewValue.Value = (object)lNewValue ?? System.DBNull.Value;
                 cmd.Parameters.Add(paramlNewValue);
 
                 System.Data.SqlClient.SqlParameter paramdblOldValue = new System.Data.SqlClient.SqlParameter("@dblOldValue", System.Data.SqlDbType.Float);
                 paramdblOldValue.Direction = System.Data.ParameterDirection.Input;
                 paramdblOldValue.IsNullable = true;
-                paramdblOldValue.Value = dblOldValue;
+                paramdblOldValue.Value = (object)dblOldValue ?? System.DBNull.Value;
                 cmd.Parameters.Add(paramdblOldValue);
 
                 System.Data.SqlClient.SqlParameter paramdblNewValue = new System.Data.SqlClient.SqlParameter("@dblNewValue", System.Data.SqlDbType.Float);
                 paramdblNewValue.Direction = System.Data.ParameterDirection.Input;
                 paramdblNewValue.IsNullable = true;
-                paramdblNewValue.Value = dblNewValue;
+                paramdblNewValue.Value = (object)dblNewValue ?? System.DBNull.Value;
                 cmd.Parameters.Add(paramdblNewValue);
 
                 System.Data.SqlClient.SqlParameter paramsOldValue = new System.Data.SqlClient.SqlParameter("@sOldValue", System.Data.SqlDbType.NVarChar);
                 paramsOldValue.Direction = System.Data.ParameterDirection.Input;
                 paramsOldValue.IsNullable = true;
-                paramsOldValue.Value = sOldValue;
+                paramsOldValue.Value = (object)sOldValue ?? System.DBNull.Value;
                 cmd.Parameters.Add(paramsOldValue);
 
                 System.Data.SqlClient.SqlParameter paramsNewValue = new System.Data.SqlClient.SqlParameter("@sNewValue", System.Data.SqlDbType.NVarChar);
                 paramsNewValue.Direction = System.Data.ParameterDirection.Input;
                 paramsNewValue.IsNullable = true;
-                paramsNewValue.Value = sNewValue;
+                paramsNewValue.Value = (object)sNewValue ?? System.DBNull.Value;
                 cmd.Parameters.Add(paramsNewValue);
 
                 // InsertedID is declared as Output, so the procedure must declare a matching
