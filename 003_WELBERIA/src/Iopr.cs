@@ -38,6 +38,7 @@ namespace WELBERIA
 			}
 			catch (Exception ex)
 			{
+				dt = null;
 				// The site id is logged in the location text so a failure can be traced to the
 				// call that caused it.
 				string exLocation = "WELBERIA.Iopr.Get(" + SiteID.ToString() + ")";
@@ -89,6 +90,7 @@ namespace WELBERIA
 			}
 			catch (Exception ex)
 			{
+				dt = null;
 				// The time is formatted with a 24-hour clock so the logged call shows the exact
 				// instant that was requested.
 				string exLocation = "WELBERIA.Iopr.Get(" + SiteID.ToString() + ", " + IoprDateTime.ToString("yyyy/MM/dd HH:mm:ss") + ")";
