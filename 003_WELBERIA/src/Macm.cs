@@ -64,8 +64,11 @@ namespace WELBERIA
             {
                 // Runs on success and after the catch has logged. The connection is closed and
                 // disposed on every path that got as far as creating it.
-                sqlConnection.Close();
-                sqlConnection.Dispose();
+                if (sqlConnection != null)
+                {
+                    sqlConnection.Close();
+                    sqlConnection.Dispose();
+                }
             }
 
             return dataTable;            
