@@ -884,6 +884,15 @@ namespace WELBERIA
                 parNKfc.Value = NKfc;
                 cmd.Parameters.Add(parNKfc);
 
+                // Values that are still null are sent as DBNull so the procedure receives NULL.
+                foreach (SqlParameter par in cmd.Parameters)
+                {
+                    if (par.Value == null)
+                    {
+                        par.Value = DBNull.Value;
+                    }
+                }
+
                 // Create a output parameter for the return value of
                 // the stored procedure.
                 SqlParameter parSynchronisationID = cmd.Parameters.Add("@ReturnValue", SqlDbType.BigInt);
