@@ -1099,6 +1099,15 @@ namespace WELBERIA
                 prmRate_Wt.Value = Rate_Wt;
                 cmd.Parameters.Add(prmRate_Wt);
 
+                // An absent value is sent as SQL NULL rather than left out of the call.
+                foreach (SqlParameter prm in cmd.Parameters)
+                {
+                    if (prm.Value == null)
+                    {
+                        prm.Value = DBNull.Value;
+                    }
+                }
+
                 // The stored procedure's RETURN value comes back through this parameter, and it
                 // becomes Merge's result on success. Its name is not matched against the
                 // procedure, because a return-value parameter is bound by direction, not by name.
