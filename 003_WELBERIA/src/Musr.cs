@@ -237,28 +237,28 @@ namespace WELBERIA
                 Param5.IsNullable = true;
                 // Each average is optional, and HasValue decides whether the log below shows the
                 // number or NULL.
-                Param5.Value = Favg00;
+                Param5.Value = Favg00.HasValue ? (object)Favg00.Value : DBNull.Value;
                 command.Parameters.Add(Param5);
 
                 // specify the stored procedure parameters
                 SqlParameter Param6 = new SqlParameter("@Favg01", SqlDbType.Float);
                 Param6.Direction = ParameterDirection.Input;
                 Param6.IsNullable = true;
-                Param6.Value = Favg01;
+                Param6.Value = Favg01.HasValue ? (object)Favg01.Value : DBNull.Value;
                 command.Parameters.Add(Param6);
 
                 // specify the stored procedure parameters
                 SqlParameter Param7 = new SqlParameter("@Favg02", SqlDbType.Float);
                 Param7.Direction = ParameterDirection.Input;
                 Param7.IsNullable = true;
-                Param7.Value = Favg02;
+                Param7.Value = Favg02.HasValue ? (object)Favg02.Value : DBNull.Value;
                 command.Parameters.Add(Param7);
 
                 // specify the stored procedure parameters
                 SqlParameter Param8 = new SqlParameter("@Favg03", SqlDbType.Float);
                 Param8.Direction = ParameterDirection.Input;
                 Param8.IsNullable = true;
-                Param8.Value = Favg03;
+                Param8.Value = Favg03.HasValue ? (object)Favg03.Value : DBNull.Value;
                 command.Parameters.Add(Param8);
 
                 // return the stored procedure return value
