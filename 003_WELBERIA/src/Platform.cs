@@ -50,8 +50,11 @@ namespace WELBERIA
             {
                 // This runs on every path, including failure, so each call leaves no connection
                 // open.
-                conn.Close();
-                conn.Dispose();
+                if (conn != null)
+                {
+                    conn.Close();
+                    conn.Dispose();
+                }
             }
             return dt;
         }
@@ -95,8 +98,11 @@ namespace WELBERIA
             }
             finally
             {
-                conn.Close();
-                conn.Dispose();
+                if (conn != null)
+                {
+                    conn.Close();
+                    conn.Dispose();
+                }
             }
             return dt;
         }
