@@ -229,13 +229,13 @@ namespace WELBERIA
                 Parameter = new SqlParameter("@TAOp", System.Data.SqlDbType.Int);
                 Parameter.Direction  = ParameterDirection.Input;
                 Parameter.IsNullable = true;
-                Parameter.Value      = TAOp;
+                Parameter.Value      = (object)TAOp ?? DBNull.Value;
                 SQLCommand.Parameters.Add(Parameter);
 
                 Parameter = new SqlParameter("@Xsiz", System.Data.SqlDbType.Int);
                 Parameter.Direction  = ParameterDirection.Input;
                 Parameter.IsNullable = true;
-                Parameter.Value      = Xsiz;
+                Parameter.Value      = (object)Xsiz ?? DBNull.Value;
                 SQLCommand.Parameters.Add(Parameter);
 
                 // Sends exactly RiAdSize values by position. A list with fewer than 100 entries
@@ -248,7 +248,7 @@ namespace WELBERIA
                     Parameter = new SqlParameter("RiAd" + RiAdIdx.ToString("00"), System.Data.SqlDbType.Int);
                     Parameter.Direction  = ParameterDirection.Input;
                     Parameter.IsNullable = true;
-                    Parameter.Value      = RiAd[RiAdIdx];
+                    Parameter.Value      = (object)RiAd[RiAdIdx] ?? DBNull.Value;
                     SQLCommand.Parameters.Add(Parameter);
                 }
 
