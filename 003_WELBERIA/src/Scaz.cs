@@ -220,7 +220,7 @@ namespace WELBERIA
                     // Single values are sent as SQL float, and a null entry is allowed here
                     // because each value is nullable.
                     Parameter.IsNullable = true;
-                    Parameter.Value      = Molf[ChaIdx];
+                    Parameter.Value      = (object)Molf[ChaIdx] ?? DBNull.Value;
                     SQLCommand.Parameters.Add(Parameter);
                 }
 
