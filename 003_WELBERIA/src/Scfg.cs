@@ -50,6 +50,7 @@ namespace WELBERIA
             }
             catch (Exception ex)
             {
+                Scfg = null;
                 // The site and meter ids go into the log text so the failing lookup can be traced.
                 string exMsg = "WELBERIA.Scfg.Get(" + SiteID.ToString() + ", " + MeterID.ToString() + ")";
                 ExceptionLog.AddExceptionLog(ex, exMsg);
@@ -105,6 +106,7 @@ namespace WELBERIA
             }
             catch (Exception ex)
             {
+                Scfg = null;
                 // The timestamp is written with a 24-hour clock. For example, 2:05 pm on 3 March
                 // appears as "yyyy/03/03 14:05:00".
                 string exMsg = "WELBERIA.Scfg.Get(" + SiteID.ToString() + ", " + MeterID.ToString() + ", " + ScfgDateTime.ToString("yyyy/MM/dd HH:mm:ss") + ")";
@@ -172,31 +174,31 @@ namespace WELBERIA
 
 
 
-                // From here on, each nullable argument is passed straight through, with IsNullable
+                // From here on, each nullable argument goes as DBNull when it is null, with IsNullable
                 // set. The type of each parameter must match the column it feeds: Int for the
                 // Int32? settings, NVarChar for the text, and Float for the float? values.
                 SqlParameter parameter4 = new SqlParameter("CkAS", SqlDbType.Int);
                 parameter4.Direction = ParameterDirection.Input;
                 parameter4.IsNullable = true;
-                parameter4.Value = CkAS;
+                parameter4.Value = (object)CkAS ?? DBNull.Value;
                 cmd.Parameters.Add(parameter4);
 
                 SqlParameter parameter5 = new SqlParameter("Sopt", SqlDbType.Int);
                 parameter5.Direction = ParameterDirection.Input;
                 parameter5.IsNullable = true;
-                parameter5.Value = Sopt;
+                parameter5.Value = (object)Sopt ?? DBNull.Value;
                 cmd.Parameters.Add(parameter5);
 
                 SqlParameter parameter6 = new SqlParameter("CaSl", SqlDbType.Int);
                 parameter6.Direction = ParameterDirection.Input;
                 parameter6.IsNullable = true;
-                parameter6.Value = CaSl;
+                parameter6.Value = (object)CaSl ?? DBNull.Value;
                 cmd.Parameters.Add(parameter6);
 
                 SqlParameter parameter7 = new SqlParameter("Pdsc", SqlDbType.NVarChar);
                 parameter7.Direction = ParameterDirection.Input;
                 parameter7.IsNullable = true;
-                parameter7.Value = Pdsc;
+                parameter7.Value = (object)Pdsc ?? DBNull.Value;
                 cmd.Parameters.Add(parameter7);
 
                 // float? values are widened to SQL float, which is double precision. The stored
@@ -205,37 +207,37 @@ namespace WELBERIA
                 SqlParameter parameter8 = new SqlParameter("PrmS_DfRd", SqlDbType.Float);
                 parameter8.Direction = ParameterDirection.Input;
                 parameter8.IsNullable = true;
-                parameter8.Value = PrmS_DfRd;
+                parameter8.Value = (object)PrmS_DfRd ?? DBNull.Value;
                 cmd.Parameters.Add(parameter8);
 
                 SqlParameter parameter9 = new SqlParameter("PrmS_Visc", SqlDbType.Float);
                 parameter9.Direction = ParameterDirection.Input;
                 parameter9.IsNullable = true;
-                parameter9.Value = PrmS_Visc;
+                parameter9.Value = (object)PrmS_Visc ?? DBNull.Value;
                 cmd.Parameters.Add(parameter9);
 
                 SqlParameter parameter10 = new SqlParameter("PrmS_IsXp", SqlDbType.Float);
                 parameter10.Direction = ParameterDirection.Input;
                 parameter10.IsNullable = true;
-                parameter10.Value = PrmS_IsXp;
+                parameter10.Value = (object)PrmS_IsXp ?? DBNull.Value;
                 cmd.Parameters.Add(parameter10);
 
                 SqlParameter parameter11 = new SqlParameter("PrmS_DfFv", SqlDbType.Float);
                 parameter11.Direction = ParameterDirection.Input;
                 parameter11.IsNullable = true;
-                parameter11.Value = PrmS_DfFv;
+                parameter11.Value = (object)PrmS_DfFv ?? DBNull.Value;
                 cmd.Parameters.Add(parameter11);
 
                 SqlParameter parameter12 = new SqlParameter("PrmS_KMfc", SqlDbType.Float);
                 parameter12.Direction = ParameterDirection.Input;
                 parameter12.IsNullable = true;
-                parameter12.Value = PrmS_KMfc;
+                parameter12.Value = (object)PrmS_KMfc ?? DBNull.Value;
                 cmd.Parameters.Add(parameter12);
 
                 SqlParameter parameter13 = new SqlParameter("PrmS_DfEg", SqlDbType.Float);
                 parameter13.Direction = ParameterDirection.Input;
                 parameter13.IsNullable = true;
-                parameter13.Value = PrmS_DfEg;
+                parameter13.Value = (object)PrmS_DfEg ?? DBNull.Value;
                 cmd.Parameters.Add(parameter13);
 
 
@@ -243,49 +245,49 @@ namespace WELBERIA
                 SqlParameter parameter14 = new SqlParameter("PrmS_DfDn", SqlDbType.Float);
                 parameter14.Direction = ParameterDirection.Input;
                 parameter14.IsNullable = true;
-                parameter14.Value = PrmS_DfDn;
+                parameter14.Value = (object)PrmS_DfDn ?? DBNull.Value;
                 cmd.Parameters.Add(parameter14);
 
                 SqlParameter parameter15 = new SqlParameter("PrmS_DfVp", SqlDbType.Float);
                 parameter15.Direction = ParameterDirection.Input;
                 parameter15.IsNullable = true;
-                parameter15.Value = PrmS_DfVp;
+                parameter15.Value = (object)PrmS_DfVp ?? DBNull.Value;
                 cmd.Parameters.Add(parameter15);
 
                 SqlParameter parameter16 = new SqlParameter("PrmS_BrnD", SqlDbType.Float);
                 parameter16.Direction = ParameterDirection.Input;
                 parameter16.IsNullable = true;
-                parameter16.Value = PrmS_BrnD;
+                parameter16.Value = (object)PrmS_BrnD ?? DBNull.Value;
                 cmd.Parameters.Add(parameter16);
 
                 SqlParameter parameter17 = new SqlParameter("PrmS_Saln", SqlDbType.Float);
                 parameter17.Direction = ParameterDirection.Input;
                 parameter17.IsNullable = true;
-                parameter17.Value = PrmS_Saln;
+                parameter17.Value = (object)PrmS_Saln ?? DBNull.Value;
                 cmd.Parameters.Add(parameter17);
 
                 SqlParameter parameter18 = new SqlParameter("PrmS_DfCt", SqlDbType.Float);
                 parameter18.Direction = ParameterDirection.Input;
                 parameter18.IsNullable = true;
-                parameter18.Value = PrmS_DfCt;
+                parameter18.Value = (object)PrmS_DfCt ?? DBNull.Value;
                 cmd.Parameters.Add(parameter18);
 
                 SqlParameter parameter19 = new SqlParameter("PrmS_DfCp", SqlDbType.Float);
                 parameter19.Direction = ParameterDirection.Input;
                 parameter19.IsNullable = true;
-                parameter19.Value = PrmS_DfCp;
+                parameter19.Value = (object)PrmS_DfCp ?? DBNull.Value;
                 cmd.Parameters.Add(parameter19);
 
                 SqlParameter parameter20 = new SqlParameter("PrmS_Shrk", SqlDbType.Float);
                 parameter20.Direction = ParameterDirection.Input;
                 parameter20.IsNullable = true;
-                parameter20.Value = PrmS_Shrk;
+                parameter20.Value = (object)PrmS_Shrk ?? DBNull.Value;
                 cmd.Parameters.Add(parameter20);
 
                 SqlParameter parameter21 = new SqlParameter("PrmS_Alfa", SqlDbType.Float);
                 parameter21.Direction = ParameterDirection.Input;
                 parameter21.IsNullable = true;
-                parameter21.Value = PrmS_Alfa;
+                parameter21.Value = (object)PrmS_Alfa ?? DBNull.Value;
                 cmd.Parameters.Add(parameter21);
 
                 // The five Mfia_Mfip pairs, 0 to 4, each carry a factor and a rate. They are sent
@@ -293,61 +295,61 @@ namespace WELBERIA
                 SqlParameter parameter22 = new SqlParameter("Mfia_Mfip0_Fctr", SqlDbType.Float);
                 parameter22.Direction = ParameterDirection.Input;
                 parameter22.IsNullable = true;
-                parameter22.Value = Mfia_Mfip0_Fctr;
+                parameter22.Value = (object)Mfia_Mfip0_Fctr ?? DBNull.Value;
                 cmd.Parameters.Add(parameter22);
 
                 SqlParameter parameter23 = new SqlParameter("Mfia_Mfip0_Rate", SqlDbType.Float);
                 parameter23.Direction = ParameterDirection.Input;
                 parameter23.IsNullable = true;
-                parameter23.Value = Mfia_Mfip0_Rate;
+                parameter23.Value = (object)Mfia_Mfip0_Rate ?? DBNull.Value;
                 cmd.Parameters.Add(parameter23);
 
                 SqlParameter parameter24 = new SqlParameter("Mfia_Mfip1_Fctr", SqlDbType.Float);
                 parameter24.Direction = ParameterDirection.Input;
                 parameter24.IsNullable = true;
-                parameter24.Value = Mfia_Mfip1_Fctr;
+                parameter24.Value = (object)Mfia_Mfip1_Fctr ?? DBNull.Value;
                 cmd.Parameters.Add(parameter24);
 
                 SqlParameter parameter25 = new SqlParameter("Mfia_Mfip1_Rate", SqlDbType.Float);
                 parameter25.Direction = ParameterDirection.Input;
                 parameter25.IsNullable = true;
-                parameter25.Value = Mfia_Mfip1_Rate;
+                parameter25.Value = (object)Mfia_Mfip1_Rate ?? DBNull.Value;
                 cmd.Parameters.Add(parameter25);
 
                 SqlParameter parameter26 = new SqlParameter("Mfia_Mfip2_Fctr", SqlDbType.Float);
                 parameter26.Direction = ParameterDirection.Input;
                 parameter26.IsNullable = true;
-                parameter26.Value = Mfia_Mfip2_Fctr;
+                parameter26.Value = (object)Mfia_Mfip2_Fctr ?? DBNull.Value;
                 cmd.Parameters.Add(parameter26);
 
                 SqlParameter parameter27 = new SqlParameter("Mfia_Mfip2_Rate", SqlDbType.Float);
                 parameter27.Direction = ParameterDirection.Input;
                 parameter27.IsNullable = true;
-                parameter27.Value = Mfia_Mfip2_Rate;
+                parameter27.Value = (object)Mfia_Mfip2_Rate ?? DBNull.Value;
                 cmd.Parameters.Add(parameter27);
 
                 SqlParameter parameter28 = new SqlParameter("Mfia_Mfip3_Fctr", SqlDbType.Float);
                 parameter28.Direction = ParameterDirection.Input;
                 parameter28.IsNullable = true;
-                parameter28.Value = Mfia_Mfip3_Fctr;
+                parameter28.Value = (object)Mfia_Mfip3_Fctr ?? DBNull.Value;
                 cmd.Parameters.Add(parameter28);
 
                 SqlParameter parameter29 = new SqlParameter("Mfia_Mfip3_Rate", SqlDbType.Float);
                 parameter29.Direction = ParameterDirection.Input;
                 parameter29.IsNullable = true;
-                parameter29.Value = Mfia_Mfip3_Rate;
+                parameter29.Value = (object)Mfia_Mfip3_Rate ?? DBNull.Value;
                 cmd.Parameters.Add(parameter29);
 
                 SqlParameter parameter30 = new SqlParameter("Mfia_Mfip4_Fctr", SqlDbType.Float);
                 parameter30.Direction = ParameterDirection.Input;
                 parameter30.IsNullable = true;
-                parameter30.Value = Mfia_Mfip4_Fctr;
+                parameter30.Value = (object)Mfia_Mfip4_Fctr ?? DBNull.Value;
                 cmd.Parameters.Add(parameter30);
 
                 SqlParameter parameter31 = new SqlParameter("Mfia_Mfip4_Rate", SqlDbType.Float);
                 parameter31.Direction = ParameterDirection.Input;
                 parameter31.IsNullable = true;
-                parameter31.Value = Mfia_Mfip4_Rate;
+                parameter31.Value = (object)Mfia_Mfip4_Rate ?? DBNull.Value;
                 cmd.Parameters.Add(parameter31);
 
                 // The procedure's RETURN code becomes the method result, so the caller's reading
