@@ -245,7 +245,7 @@ namespace WELBERIA
                 SqlParameter parConfig = new SqlParameter("@StreamConfiguration", SqlDbType.Xml);
                 parConfig.Direction = ParameterDirection.Input;
                 // OuterXml is read before anything is sent, so a null StreamConfiguration throws
-                // here. The catch block then reads OuterXml again to build the log text.
+                // here. The catch block then logs an empty text in its place.
                 parConfig.Value = StreamConfiguration.OuterXml;
                 cmd.Parameters.Add(parConfig);
 
@@ -281,7 +281,7 @@ namespace WELBERIA
                     StreamName + ", " +
                     StreamDesc + ", " + 
                     StreamEnable.ToString() + ", " +
-                    StreamConfiguration.OuterXml + ")";
+                    (StreamConfiguration == null ? "" : StreamConfiguration.OuterXml) + ")";
                 ExceptionLog.AddExceptionLog(ex, extraInfo);
             }
             finally
@@ -384,7 +384,7 @@ namespace WELBERIA
                     StreamName + ", " +
                     StreamDesc + ", " +
                     StreamEnable.ToString() + ", " +
-                    StreamConfiguration.OuterXml + ")";
+                    (StreamConfiguration == null ? "" : StreamConfiguration.OuterXml) + ")";
                 ExceptionLog.AddExceptionLog(ex, extraInfo);
             }
             finally
