@@ -48,6 +48,7 @@ namespace WELBERIA
 			}
 			catch(Exception ex)
 			{
+				dt = null;
 				string args = "WELBERIA.TaskAction.GetAll(" + JobTaskID.ToString() + ")";
 				WELBERIA.ExceptionLog.AddExceptionLog(ex, args);
 			}
@@ -96,6 +97,7 @@ namespace WELBERIA
 			}
 			catch(Exception ex)
 			{
+				dt = null;
 				string args = "WELBERIA.TaskAction.Get(" + TaskActionID.ToString() + ")";
 				WELBERIA.ExceptionLog.AddExceptionLog(ex, args);
 			}
