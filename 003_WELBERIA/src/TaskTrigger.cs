@@ -311,11 +311,11 @@ namespace WELBERIA
                 myCommand.Parameters.Add(Param24);
                 SqlParameter Param25 = new SqlParameter("@TaskTriggerStopDateTime", SqlDbType.DateTime);
                 Param25.Direction = ParameterDirection.Input;
-                Param25.Value = TaskTriggerStopDateTime;
+                Param25.Value = (object)TaskTriggerStopDateTime ?? DBNull.Value;
                 myCommand.Parameters.Add(Param25);
                 SqlParameter Param26 = new SqlParameter("@TaskTriggerLastRunDateTime", SqlDbType.DateTime);
                 Param26.Direction = ParameterDirection.Input;
-                Param26.Value = TaskTriggerLastRunDateTime;
+                Param26.Value = (object)TaskTriggerLastRunDateTime ?? DBNull.Value;
                 myCommand.Parameters.Add(Param26);
 
                 // Return Value
@@ -533,11 +533,11 @@ namespace WELBERIA
                 myCommand.Parameters.Add(Param41);
                 SqlParameter Param42 = new SqlParameter("@TaskTriggerStopDateTime", SqlDbType.DateTime);
                 Param42.Direction = ParameterDirection.Input;
-                Param42.Value = TaskTriggerStopDateTime;
+                Param42.Value = (object)TaskTriggerStopDateTime ?? DBNull.Value;
                 myCommand.Parameters.Add(Param42);
                 SqlParameter Param43 = new SqlParameter("@TaskTriggerLastRunDateTime", SqlDbType.DateTime);
                 Param43.Direction = ParameterDirection.Input;
-                Param43.Value = TaskTriggerLastRunDateTime;
+                Param43.Value = (object)TaskTriggerLastRunDateTime ?? DBNull.Value;
                 myCommand.Parameters.Add(Param43);
 
                 // Return Value
@@ -617,7 +617,7 @@ namespace WELBERIA
                 myCommand.Parameters.Add(Param40);
                 SqlParameter Param41 = new SqlParameter("@TaskTriggerLastRunDateTime", SqlDbType.DateTime);
                 Param41.Direction = ParameterDirection.Input;
-                Param41.Value = TaskTriggerLastRunDateTime;
+                Param41.Value = (object)TaskTriggerLastRunDateTime ?? DBNull.Value;
                 myCommand.Parameters.Add(Param41);
 
                 // Return Value
