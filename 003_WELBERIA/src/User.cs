@@ -255,13 +255,13 @@ namespace WELBERIA
 				// The description, domain, password and last-login values may be null; these flags
 				// mark them as nullable on the parameter.
 				eParam.IsNullable = true;
-				eParam.Value = UserDesc;
+				eParam.Value = (object)UserDesc ?? DBNull.Value;
 				cmd.Parameters.Add(eParam);
 
 				SqlParameter fParam = new SqlParameter("@UserDomain", SqlDbType.NVarChar);
 				fParam.Direction = ParameterDirection.Input;
 				fParam.IsNullable = true;
-				fParam.Value = UserDomain;
+				fParam.Value = (object)UserDomain ?? DBNull.Value;
 				cmd.Parameters.Add(fParam);
 
 				SqlParameter hParam = new SqlParameter("@UserEnable", SqlDbType.Bit);
@@ -277,13 +277,13 @@ namespace WELBERIA
 				SqlParameter jParam = new SqlParameter("@UserPassword", SqlDbType.NVarChar);
 				jParam.Direction = ParameterDirection.Input;
 				jParam.IsNullable = true;
-				jParam.Value = UserPassword;
+				jParam.Value = (object)UserPassword ?? DBNull.Value;
 				cmd.Parameters.Add(jParam);
 
 				SqlParameter kParam = new SqlParameter("@LastLoginDateTime", SqlDbType.DateTime);
 				kParam.Direction = ParameterDirection.Input;
 				kParam.IsNullable = true;
-				kParam.Value = LastLoginDateTime;
+				kParam.Value = (object)LastLoginDateTime ?? DBNull.Value;
 				cmd.Parameters.Add(kParam);
 
 				// The output parameter receives the key the procedure assigns to the new row.
@@ -365,13 +365,13 @@ namespace WELBERIA
 				SqlParameter eParam = new SqlParameter("@UserDesc", SqlDbType.NVarChar);
 				eParam.Direction = ParameterDirection.Input;
 				eParam.IsNullable = true;
-				eParam.Value = UserDesc;
+				eParam.Value = (object)UserDesc ?? DBNull.Value;
 				cmd.Parameters.Add(eParam);
 
 				SqlParameter fParam = new SqlParameter("@UserDomain", SqlDbType.NVarChar);
 				fParam.Direction = ParameterDirection.Input;
 				fParam.IsNullable = true;
-				fParam.Value = UserDomain;
+				fParam.Value = (object)UserDomain ?? DBNull.Value;
 				cmd.Parameters.Add(fParam);
 
 				SqlParameter hParam = new SqlParameter("@UserEnable", SqlDbType.Bit);
@@ -387,13 +387,13 @@ namespace WELBERIA
 				SqlParameter jParam = new SqlParameter("@UserPassword", SqlDbType.NVarChar);
 				jParam.Direction = ParameterDirection.Input;
 				jParam.IsNullable = true;
-				jParam.Value = UserPassword;
+				jParam.Value = (object)UserPassword ?? DBNull.Value;
 				cmd.Parameters.Add(jParam);
 
 				SqlParameter kParam = new SqlParameter("@LastLoginDateTime", SqlDbType.DateTime);
 				kParam.Direction = ParameterDirection.Input;
 				kParam.IsNullable = true;
-				kParam.Value = LastLoginDateTime;
+				kParam.Value = (object)LastLoginDateTime ?? DBNull.Value;
 				cmd.Parameters.Add(kParam);
 
 				// The upsert declares this output, so it is supplied here too even though Update
