@@ -84,7 +84,7 @@ namespace AFCEmail
                         }
                     }
 
-                    if (bRet)
+                    if (bRet && (null != newMailInfo.Cc))
                     {
                         foreach (string strOneEmailCc in newMailInfo.Cc)
                         {
@@ -98,7 +98,7 @@ namespace AFCEmail
                         }
                     }
 
-                    if (bRet)
+                    if (bRet && (null != newMailInfo.Bcc))
                     {
                         foreach (string strOneEmailBcc in newMailInfo.Bcc)
                         {
