@@ -12,7 +12,7 @@ namespace GallaTia
 
             try
             {
-                using (BinaryReader binaryReader = new BinaryReader(File.Open(filename, FileMode.Open)))
+                using (BinaryReader binaryReader = new BinaryReader(File.Open(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
                 {
                 #region read header
                 flowCal_data.Header.Text = Encoding.UTF8.GetString(binaryReader.ReadBytes(77));
@@ -766,7 +766,7 @@ namespace GallaTia
 
             try
             {
-                using (BinaryReader binaryReader = new BinaryReader(File.Open(filename, FileMode.Open)))
+                using (BinaryReader binaryReader = new BinaryReader(File.Open(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
                 {
                 #region read header
                 flowCal_data.Header.Text = Encoding.UTF8.GetString(binaryReader.ReadBytes(77));
@@ -1898,7 +1898,7 @@ namespace GallaTia
 
             try
             {
-                using (BinaryReader binaryReader = new BinaryReader(File.Open(filename, FileMode.Open)))
+                using (BinaryReader binaryReader = new BinaryReader(File.Open(filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
                 {
                 #region read header
                 flowCal_data.Header.Text = Encoding.UTF8.GetString(binaryReader.ReadBytes(77));
