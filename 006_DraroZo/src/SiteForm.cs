@@ -180,7 +180,7 @@ namespace DraroZo
             {
                 SerialPortRadDropDownList.SelectedIndex = index;
             }
-            else
+            else if( SerialPortRadDropDownList.Items.Count > 0 )
             {
                 SerialPortRadDropDownList.SelectedIndex = 0;
             }
