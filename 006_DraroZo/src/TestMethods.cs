@@ -276,13 +276,13 @@ namespace DraroZo
                         } break;
                     case EventFact.eDatumType.Latin1:
                         {
-                            // A direct cast only unboxes a boxed char. A boxed ushort or int here
-                            // throws InvalidCastException. The catch then shows a message box and
-                            // returns the block with only words 0-3 filled.
-                            regs[index++] = Util.GetHiWord(bSwapWords, bSwapBytes, (char) oldItemValue);
-                            regs[index++] = Util.GetLoWord(bSwapWords, bSwapBytes, (char)oldItemValue);
-                            regs[index++] = Util.GetHiWord(bSwapWords, bSwapBytes, (char)newItemValue);
-                            regs[index++] = Util.GetLoWord(bSwapWords, bSwapBytes, (char)newItemValue);
+                            // Convert.ToChar accepts a boxed char, ushort or other integer in
+                            // range. A value outside 0-65535 throws OverflowException. The catch
+                            // then shows a message box and returns the block with only words 0-3 filled.
+                            regs[index++] = Util.GetHiWord(bSwapWords, bSwapBytes, Convert.ToChar(oldItemValue));
+                            regs[index++] = Util.GetLoWord(bSwapWords, bSwapBytes, Convert.ToChar(oldItemValue));
+                            regs[index++] = Util.GetHiWord(bSwapWords, bSwapBytes, Convert.ToChar(newItemValue));
+                            regs[index++] = Util.GetLoWord(bSwapWords, bSwapBytes, Convert.ToChar(newItemValue));
                         } break;
                     case EventFact.eDatumType.Int16:
                         {
@@ -415,10 +415,10 @@ namespace DraroZo
                         } break;
                     case EventFact.eDatumType.Latin1:
                         {
-                            regs[index++] = Util.GetHiWord(bSwapWords, bSwapBytes, (char) oldItemValue);
-                            regs[index++] = Util.GetLoWord(bSwapWords, bSwapBytes, (char) oldItemValue);
-                            regs[index++] = Util.GetHiWord(bSwapWords, bSwapBytes, (char) newItemValue);
-                            regs[index++] = Util.GetLoWord(bSwapWords, bSwapBytes, (char) newItemValue);
+                            regs[index++] = Util.GetHiWord(bSwapWords, bSwapBytes, Convert.ToChar(oldItemValue));
+                            regs[index++] = Util.GetLoWord(bSwapWords, bSwapBytes, Convert.ToChar(oldItemValue));
+                            regs[index++] = Util.GetHiWord(bSwapWords, bSwapBytes, Convert.ToChar(newItemValue));
+                            regs[index++] = Util.GetLoWord(bSwapWords, bSwapBytes, Convert.ToChar(newItemValue));
                         } break;
                     case EventFact.eDatumType.Int16:
                         {
