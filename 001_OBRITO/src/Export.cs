@@ -185,7 +185,7 @@ namespace OBRITO
                 ExportDataGroup dataMap = exportConfiguration.exportDataMap.ExportDataGroups[1];
 
                 // check whether we need to add the header line
-                if (File.Exists(fileName) == false)
+                if (File.Exists(fileName) == false || (bAppend == false && bConsolidateData == false))
                 {
                     bEOF = true;
                 }
@@ -482,7 +482,7 @@ namespace OBRITO
                 ExportDataGroup dataMap = exportConfiguration.exportDataMap.ExportDataGroups[2];
 
                 // check whether we need to add the header line
-                if (File.Exists(fileName) == false)
+                if (File.Exists(fileName) == false || (bAppend == false && bConsolidateData == false))
                 {
                     bEOF = true;
                 }
@@ -712,7 +712,7 @@ namespace OBRITO
             try
             {
                 // check whether we need to add the header line
-                if (File.Exists(fileName) == false)
+                if (File.Exists(fileName) == false || (bAppend == false && bConsolidateData == false))
                 {
                     bEOF = true;
                 }
@@ -875,7 +875,7 @@ namespace OBRITO
             try
             {
                 // check whether we need to add the header line
-                if (File.Exists(fileName) == false)
+                if (File.Exists(fileName) == false || (bAppend == false && bConsolidateData == false))
                 {
                     bEOF = true;
                 }
