@@ -185,10 +185,9 @@ namespace OBRITO
 
                 newFlowCalHistoryType.TotalVolume = fTotalVolume;
                 // Indexes are floored, not rounded: 12345.7 becomes 12345, and -32000 stays
-                // -32000. Convert.ToInt32 throws OverflowException for values outside the int
-                // range, and the catch below then returns false.
-                newFlowCalHistoryType.VolumeIndexStart = Convert.ToInt32(Math.Floor(fStartTotVolume));
-                newFlowCalHistoryType.VolumeIndexEnd = Convert.ToInt32(Math.Floor(fEndTotVolume));
+                // -32000.
+                newFlowCalHistoryType.VolumeIndexStart = Convert.ToInt64(Math.Floor(fStartTotVolume));
+                newFlowCalHistoryType.VolumeIndexEnd = Convert.ToInt64(Math.Floor(fEndTotVolume));
 
                 // Energy totals
                 float fStartTotEnergy = -32000;
@@ -508,10 +507,9 @@ namespace OBRITO
 
                 newFlowCalHistoryType.TotalVolume = fTotalVolume;
                 // Indexes are floored, not rounded: 12345.7 becomes 12345, and -32000 stays
-                // -32000. Convert.ToInt32 throws OverflowException for values outside the int
-                // range, and the catch below then returns false.
-                newFlowCalHistoryType.VolumeIndexStart = Convert.ToInt32(Math.Floor(fStartTotVolume));
-                newFlowCalHistoryType.VolumeIndexEnd = Convert.ToInt32(Math.Floor(fEndTotVolume));
+                // -32000.
+                newFlowCalHistoryType.VolumeIndexStart = Convert.ToInt64(Math.Floor(fStartTotVolume));
+                newFlowCalHistoryType.VolumeIndexEnd = Convert.ToInt64(Math.Floor(fEndTotVolume));
 
                 // Energy totals
                 float fStartTotEnergy = -32000;
