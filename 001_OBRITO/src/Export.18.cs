@@ -1359,7 +1359,7 @@ namespace OBRITO
                                     case 17: cUnitForLiquidGrossVolume = 'g'; break;
                                     case 20: cUnitForLiquidGrossVolume = 'n'; break;
                                     case 24: cUnitForLiquidGrossVolume = 'b'; break;
-                                    case 10: cUnitForLiquidGrossVolume = 'q'; break;
+                                    case 3: cUnitForLiquidGrossVolume = 'q'; break;
                                     case 0: cUnitForLiquidGrossVolume = 'l'; break;
                                     default: break;
                                 }
