@@ -106,7 +106,7 @@ namespace OBRITO
                 _meterID = meterID;
                 // The version word is shown as high byte, then low byte. For example 0x0203 gives
                 // "2.3".
-                string regversion = _fn.HIBYTE(moduleData.MdVf.Vrsn.Value).ToString() + "." + _fn.LOBYTE(moduleData.MdVf.Vrsn.Value).ToString();
+                string regversion = _fn.HIBYTE(moduleData.MdVf.Vrsn.GetValueOrDefault()).ToString() + "." + _fn.LOBYTE(moduleData.MdVf.Vrsn.GetValueOrDefault()).ToString();
 
                 // Export data group(s) and map to FlowCal object for native .cfx output
                 switch (exportType)
