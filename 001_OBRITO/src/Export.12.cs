@@ -633,7 +633,7 @@ namespace OBRITO
                     {
                         // The heating-value basis is read only from firmware 1029 onward. Earlier
                         // firmware and unknown HvBs codes leave it as NUL.
-                        if ((ushort)moduleData.MdVf.Vrsn >= 1029)
+                        if (moduleData.MdVf.Vrsn >= 1029)
                         {
                             switch ((byte)moduleData.ScfgList[_meterID - 1].HvBs)                  // HvBs
                             {
