@@ -337,7 +337,7 @@ namespace OBRITO
                         // Heating-value saturation comes from the stream configuration only for
                         // firmware 1029 and later. HvBs.Value throws if HvBs is null, and the
                         // catch then fails the whole record.
-                        if (moduleData.MdVf.Vrsn.Value >= 1029)
+                        if (moduleData.MdVf.Vrsn >= 1029)
                         {
                             switch (moduleData.ScfgList[_meterID - 1].HvBs.Value)
                             {
