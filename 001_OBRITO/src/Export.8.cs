@@ -511,9 +511,7 @@ namespace OBRITO
                     // skipped when the read fails, so -32000 is never scaled.
                     if (newMcfg.Mcls_Mtyp_Msys == true)
                     {
-                        // This comparison uses Vrsn.Value, so Vrsn must have a value at this
-                        // point; if it does not, the exception makes the method return false.
-                        if (newMdVf.Vrsn.Value < (ushort)(ClassMdvf.eVersion.Version1029))
+                        if (newMdVf.Vrsn < (ushort)(ClassMdvf.eVersion.Version1029))
                         {
                             fHeatingValue = fHeatingValue * 1000;
                         }
