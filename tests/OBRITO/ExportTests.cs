@@ -47,7 +47,9 @@ namespace DraroZo.Tests
 
         private static ArchiveFact Archive(ArchiveFact.eArchiveType type, uint flowTime, float difP, float pres, float temp)
         {
-            ushort[] regs = Words(Util.GetEpoch(Closing)).Concat(new ushort[] { 0, 0, (ushort)flowTime, (ushort)flowTime, 3600, 3600 })
+            // The record's own period (Hr or Dy) holds the flow time; the other period's slot is 0.
+            bool daily = type == ArchiveFact.eArchiveType.daily;
+            ushort[] regs = Words(Util.GetEpoch(Closing)).Concat(new ushort[] { 0, 0, (ushort)(daily ? 0 : flowTime), (ushort)(daily ? flowTime : 0), 3600, 3600 })
                 .Concat(Floats(difP, pres, temp)).ToArray();
             ArchiveFact fact = new ArchiveFact();
             Assert.True(fact.TryParse(new Site(), false, 1, type, regs));
@@ -91,8 +93,8 @@ namespace DraroZo.Tests
                 ushort[] mcfg = new ushort[600];
                 mcfg[0] = (ushort)m;
                 Text(mcfg, 20, "FT-10" + m);
-                mcfg[29] = 0;             // gas
-                mcfg[33] = 7;             // volume in cf
+                mcfg[29] = (ushort)(m == 2 ? 1 : 0);  // gas; meter 2 liquid
+                mcfg[33] = (ushort)(m == 2 ? 3 : 7);  // volume in cf; meter 2 in m3
                 Text(mcfg, 280, "SN42");
                 Mcfg meter = new Mcfg { meterID = m };
                 Assert.True(meter.Parse(false, false, Vrsn, baseAddress, mcfg));
@@ -138,11 +140,14 @@ namespace DraroZo.Tests
             return md;
         }
 
-        private static string Run(ExportConfiguration.eExportType type, ushort exportData, ModuleData md, byte meterID = 1)
+        private static string Run(ExportConfiguration.eExportType type, ushort exportData, ModuleData md, byte meterID = 1, string dir = null)
         {
-            string dir = TestPaths.NewFolder();
+            dir = dir ?? TestPaths.NewFolder();
             ExportConfiguration configuration = new ExportConfiguration { exportType = type, exportData = exportData };
             configuration.exportDataMap.CreateDefaultExportDataGroups();
+            // Hourly gas user fields: temperature as the first number, pressure as the first text.
+            configuration.exportDataMap.ExportDataGroups[7].tExportDataGroupItem[0].tag = "Mrsl.InSc.Temp";
+            configuration.exportDataMap.ExportDataGroups[7].tExportDataGroupItem[8].tag = "Mrsl.InSc.Pres";
             string error;
             Assert.True(new Export().ExportData(new Module(), Path.Combine(dir, "Run1_"), configuration, true, meterID, md, out error), error);
             return dir;
@@ -181,6 +186,11 @@ namespace DraroZo.Tests
             Assert.Equal(new[] { "7000" }, Row(dir, "Daily Gas Archive", "Flowing period"));
             Assert.Equal(new[] { "11.5" }, Row(dir, "Daily Gas Archive", "Differential Pressure"));
 
+            // A second run into the same files rewrites each of them whole, header included.
+            string[] written = Directory.GetFiles(dir).OrderBy(f => f).Select(File.ReadAllText).ToArray();
+            Run(ExportConfiguration.eExportType.CSV, 0x1F, md, 1, dir);
+            Assert.Equal(written, Directory.GetFiles(dir).OrderBy(f => f).Select(File.ReadAllText).ToArray());
+
             // Bit 2 alone selects only the alarm file.
             Assert.Equal(new[] { "Run1_Alarms.csv" }, Directory.GetFiles(Run(ExportConfiguration.eExportType.CSV, 0x04, md)).Select(Path.GetFileName).ToArray());
         }
@@ -215,6 +225,7 @@ namespace DraroZo.Tests
                 header = run.Header.Text; version = run.Header.Version; meterName = run.Configuration.MeterName;
                 events = run.Events; alarms = run.Alarms;
                 Assert.Equal("SN42", run.Configuration.MeterSerialNumber.TrimEnd('\0'));
+                Assert.Equal(new[] { "350", "" }, run.History.HistoryType4Records[0].UserDefinedField2.Select(f => f.TrimEnd('\0')).ToArray());
                 // v5 keeps flow time in minutes.
                 history = run.History.HistoryType4Records.SelectMany(r => new double[] { r.FlowTime * 60, r.AverageDifferentialPressure, r.AveragePressure, r.AverageTemperature }).ToArray();
             }
@@ -258,6 +269,30 @@ namespace DraroZo.Tests
             Assert.EndsWith(" 0x00000000 0x00000001 40", alarms[1].strValue.TrimEnd('\0'));
 
             Assert.Equal(new double[] { 3000, 12.5, 350, 15.25, 7000, 11.5, 340, 14.5 }, history.Select(v => Math.Round(v, 3)).ToArray());
+        }
+
+        [Theory]
+        [InlineData(ExportConfiguration.eExportType.FlowCalCFX_v7)]
+        [InlineData(ExportConfiguration.eExportType.FlowCalCFX_v8)]
+        public void FlowCalConfigurationOfALiquidMeterInCubicMetersHasThatUnit(ExportConfiguration.eExportType type)
+        {
+            string file = Path.Combine(Run(type, 0x01, Module(), 2), "Run1_");
+            FlowCal_Import import = new FlowCal_Import();
+            char unit;
+            if (type == ExportConfiguration.eExportType.FlowCalCFX_v7)
+            {
+                FlowCal_v7 run;
+                Assert.True(import.Import(file, out run));
+                unit = run.Configuration.UnitForLiquidGrossVolume;
+            }
+            else
+            {
+                FlowCal_v8 run;
+                Assert.True(import.Import(file, out run));
+                unit = run.Configuration.UnitForLiquidGrossVolume;
+            }
+
+            Assert.Equal('q', unit);
         }
 
         [Theory]
