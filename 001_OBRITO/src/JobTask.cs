@@ -656,8 +656,8 @@ namespace OBRITO
             }
             /// <summary>
             /// Inserts only the task row, without triggers or actions and without a transaction.
-            /// The new ID is stored only when the data layer returns 0. The method returns true
-            /// whenever no exception was thrown, even if the ID was not assigned.
+            /// The new ID is stored, and the method returns true, only when the data layer
+            /// returns 0.
             /// </summary>
             public bool Add()
             {
@@ -679,9 +679,8 @@ namespace OBRITO
                                                  (int?)jobTaskLastRunErrorCode, out tempJobTaskID) == 0)
                     {
                         _jobTaskID = tempJobTaskID;
+                        retValue = true;
                     }
-
-                    retValue = true;
                 }
                 catch (Exception ex)
                 {
@@ -721,13 +720,17 @@ namespace OBRITO
                     xmlser.Serialize(twConfiguration, jobTaskConfiguration);
                     XmlDocument xmldocConfiguration = new XmlDocument();
                     xmldocConfiguration.LoadXml(twConfiguration.ToString());
-                    new WELBERIA.JobTask().Add(sqlcnn,
+                    if (new WELBERIA.JobTask().Add(sqlcnn,
                                              sqlTrans,
                                              job.jobID, jobTaskName, jobTaskDescription, 
                                              jobTaskEnable, (int)jobTaskType, 
                                              xmldocConfiguration,
                                              jobTaskLastRunDateTime,
-                                             (int?)jobTaskLastRunErrorCode, out tempJobTaskID);
+                                             (int?)jobTaskLastRunErrorCode, out tempJobTaskID) != 0)
+                    {
+                        sqlTrans.Rollback();
+                        return false;
+                    }
                     // Set before Commit, so the instance keeps the new ID even if a later child
                     // insert fails and the transaction is rolled back.
                     _jobTaskID = tempJobTaskID;
