@@ -503,8 +503,8 @@ namespace OBRITO
         #region "Modification"
 
         /// <summary>
-        /// Stores the module ID rather than the module itself. The new site ID is taken only when
-        /// AddSite returns 0, and the result is true whenever no exception is thrown.
+        /// Stores the module ID rather than the module itself. The new site ID is taken, and the
+        /// result is true, only when AddSite returns 0.
         /// </summary>
         public bool Add()
         {
@@ -530,9 +530,8 @@ namespace OBRITO
                     out lngSiteID) == 0)
                 {
                     this._siteID = lngSiteID;
+                    blnAdd = true;
                 }
-
-                blnAdd = true;
             }
             catch (Exception e)
             {
