@@ -468,13 +468,13 @@ namespace OBRITO
                 newMeterConfigurationData.LoadXml(writer.ToString());
 
                 long meterID;
-                // The new ID is taken only when the data layer returns 0, yet the method still
-                // reports true for other return codes, leaving meterID at its old value.
+                // The new ID is taken, and the method reports true, only when the data layer
+                // returns 0.
                 if (new WELBERIA.Meter().AddMeter(site.siteID, meterName, meterDescription, meterEnable, newMeterConfigurationData, out meterID) == 0)
                 {
                     _meterID = meterID;
+                    ret = true;
                 }
-                ret = true;
             }
             catch (Exception e)
             {
