@@ -414,9 +414,8 @@ namespace OBRITO
         #region "Modification"
 
         /// <summary>
-        /// The configuration is serialized to XML before the insert. The new ID is taken only when
-        /// AddProver returns 0. The result is true whenever no exception occurs, whatever value
-        /// AddProver returns.
+        /// The configuration is serialized to XML before the insert. The new ID is taken, and the
+        /// result is true, only when AddProver returns 0.
         /// </summary>
         public bool Add()
         {
@@ -440,9 +439,8 @@ namespace OBRITO
                     out lngProverID) == 0)
                 {
                     this._proverID = lngProverID;
+                    blnAdd = true;
                 }
-
-                blnAdd = true;
             }
             catch (Exception e)
             {
