@@ -456,9 +456,8 @@ namespace OBRITO
 		}
 
 		/// <summary>
-		/// The configuration is serialized to XML before the insert. The new ID is taken only when
-		/// the data layer returns 0. Any other return value still yields true and keeps the current
-		/// ID.
+		/// The configuration is serialized to XML before the insert. The new ID is taken, and the
+		/// result is true, only when the data layer returns 0.
 		/// </summary>
 		public Boolean Add()
 		{
@@ -477,9 +476,8 @@ namespace OBRITO
 							meter.meterID, streamName, streamDescription, streamEnable, xmlStreamConfiguration, out newStreamID) == 0)
 				{
 					_streamID = newStreamID;
+					bIsSuccessful = true;
 				}
-
-				bIsSuccessful = true;
 			}
 			catch (Exception ex)
 			{
