@@ -205,8 +205,8 @@ namespace OBRITO
         }
 
         /// <summary>
-        /// Returns true whenever the data layer does not throw. The new key is stored only when the
-        /// data layer returns 0, so a true result can still leave rolePermissionID at 0.
+        /// Returns true and stores the new key only when the data layer returns 0 without
+        /// throwing.
         /// </summary>
         public bool Add()
         {
@@ -217,9 +217,10 @@ namespace OBRITO
                 long newRolePermissionID = 0;
 
                 if (new WELBERIA.RolePermissionAssoc().Add(role.RoleID, permission.PermissionID, out newRolePermissionID) == 0)
+                {
                     _rolePermissionID = newRolePermissionID;
-
-                retVal = true;
+                    retVal = true;
+                }
             }
             catch (Exception ex)
             {
@@ -245,9 +246,10 @@ namespace OBRITO
                 long newRolePermissionID = 0;
 
                 if (new WELBERIA.RolePermissionAssoc().Add(conn, transaction, role.RoleID, permission.PermissionID, out newRolePermissionID) == 0)
+                {
                     _rolePermissionID = newRolePermissionID;
-
-                retVal = true;
+                    retVal = true;
+                }
             }
             catch (Exception ex)
             {
