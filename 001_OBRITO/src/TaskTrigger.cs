@@ -935,7 +935,8 @@ namespace OBRITO
             return ( returnValue );
         }
         /// <summary>
-        /// The new database ID is copied into this trigger only when the data layer returns 0.
+        /// The new database ID is copied into this trigger, and true returned, only when the data
+        /// layer returns 0.
         /// </summary>
         public bool Add()
         {
@@ -952,7 +953,7 @@ namespace OBRITO
                 if (result == 0)
                     this._taskTriggerID = newTaskTriggerID;
 
-                returnValue = true;
+                returnValue = (result == 0);
             }
             catch (Exception Ex)
             {
@@ -995,7 +996,7 @@ namespace OBRITO
                 if (result == 0)
                     this._taskTriggerID = newTaskTriggerID;
 
-                returnValue = true;
+                returnValue = (result == 0);
             }
             catch (Exception Ex)
             {
