@@ -96,6 +96,14 @@ namespace DraroZo.Tests
             Assert.True(new Prover().GetAll(read, out provers));
             Assert.Equal("Prover 1", Assert.Single(provers).proverName);
 
+            // An edited copy of a site is saved under the site's customer.
+            Site copy = read.Clone();
+            copy.siteDescription = "copied";
+            Assert.True(copy.Update());
+            Site saved = new Site();
+            Assert.True(saved.Get(site.siteID));
+            Assert.Equal("copied", saved.siteDescription);
+
             Assert.True(read.Remove());
             Assert.False(new Site().Get(site.siteID));
         }
