@@ -128,8 +128,8 @@ namespace OBRITO
 
         /// <summary>
         /// Equality covers the customer ID, the scalar fields, the configuration and the module.
-        /// Operators are compared position by position, walking testSite's list. A null argument or
-        /// null member is logged and gives false.
+        /// Operators are compared position by position, and both lists must have the same length.
+        /// A null argument or null member is logged and gives false.
         /// </summary>
         public bool Equals(Site testSite)
         {
@@ -151,6 +151,7 @@ namespace OBRITO
                     if (!siteOperatorList[iOperator].Equals(opr)) { return false; }
                     iOperator++;
                 }
+                if (siteOperatorList.Count != iOperator) { return false; }
             }
             catch (Exception e)
             {
