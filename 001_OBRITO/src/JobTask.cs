@@ -998,8 +998,6 @@ namespace OBRITO
                         return false;
                     }
                     new WELBERIA.JobTask().Remove(sqlcnn, sqlTrans, jobTaskID);
-                    // Set before Commit, so a SqlException from Commit still leaves this true,
-                    // because that handler does not reset it.
                     retValue = true;
                     sqlTrans.Commit();
                 }
@@ -1009,6 +1007,7 @@ namespace OBRITO
                     {
                         sqlTrans.Rollback();
                     }
+                    retValue = false;
                     string methodName = "OBRITO.JobTask.REMOVE(" + jobTaskID.ToString() + ")";
                     ExceptionLog.AddExceptionLog(ex, methodName);
                 }
