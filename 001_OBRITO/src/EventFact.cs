@@ -551,6 +551,11 @@ namespace OBRITO
                                         case eStreamDatumPoint_GroupCodes.StreamParameterValue:
                                             {
                                                 sSubGroupCode = Util.GetEnumDescription((eStreamDatumPoint_StreamParameterValue_SubGroupCodes)(subGroupCode ?? 0));
+                                                // From _Vrsn 1030 codes 9 and 10 are the oil density parameters, as for their items.
+                                                if (_Vrsn >= 1030 && (subGroupCode == 9 || subGroupCode == 10))
+                                                {
+                                                    sSubGroupCode = ((System.ComponentModel.DescriptionAttribute)typeof(eStreamDatumPoint_StreamParameterValue_SubGroupCodes).GetField(subGroupCode == 9 ? "OilDensitySample" : "OilDensityLabFlash").GetCustomAttributes(typeof(System.ComponentModel.DescriptionAttribute), false)[0]).Description;
+                                                }
                                                 break;
                                             }
                                         case eStreamDatumPoint_GroupCodes.MeterFactorCurve:
