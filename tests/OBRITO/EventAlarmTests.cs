@@ -82,6 +82,12 @@ namespace DraroZo.Tests
             Assert.True(stream.valid);
             Assert.Equal("M 01 S 02", stream.eventClassDescription);
 
+            // Stream parameter code 9 is default ctl before version 1030 and oil density sample from it.
+            Assert.Equal("default ctl", Event(false, DatumID(3, 1, 2, 15, 1, 9, 0), 0, 0).subGroupCodeDescription);
+            Site v1030 = new Site();
+            v1030.nVrsn = 1030;
+            Assert.Equal("oil dns smp", new EventFact(v1030, false, Regs(false, DatumID(3, 1, 2, 15, 1, 9, 0), Epoch, 0, 0, 65100u << 16)).subGroupCodeDescription);
+
             // Prover events decode but give no detail lines.
             EventFact prover = Event(false, DatumID(4, 0, 0, 3, 0, 0, 0), 1, 2);
             Assert.True(prover.valid);
