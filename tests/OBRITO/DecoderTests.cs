@@ -79,7 +79,7 @@ namespace DraroZo.Tests
         public void MdVf_Parse_ReadsTextThatFillsItsRegisters()
         {
             ushort[] regs = new ushort[MdVf.MdVfSize];
-            regs[2] = 0x0403;                                   // bSwpB is read from 1027 on
+            regs[2] = 0x0403;                                   // bSwpB is read from 1025 on
             regs[20] = 1;                                       // CnAt: bit 0 swaps bytes
             PutText(regs, 22, "ABCDEFGHIJKLMNOP", true);       // 8 registers, no NUL
 
@@ -89,6 +89,39 @@ namespace DraroZo.Tests
             Assert.True(mdvf.bSwpB);
             Assert.Equal("ABCDEFGHIJKLMNOP", mdvf.Otag);
             Assert.Equal(string.Empty, mdvf.Onam);
+        }
+
+        [Fact]
+        public void MdVf_Parse_ReadsTheTagAlone()
+        {
+            ushort[] regs = new ushort[MdVf.MdVfSize];
+            regs[2] = 0x0401;                                   // 1025: CnAt at 20
+            regs[20] = 1;                                       // CnAt: bit 0 swaps bytes
+            MdVf mdvf = new MdVf();
+            Assert.True(mdvf.Parse(0, regs));
+            Assert.True(mdvf.bSwpB);
+
+            // A later read of just the tag's eight registers, bytes swapped as CnAt says.
+            ushort[] tag = new ushort[8];
+            PutText(tag, 0, "TAG-0001", true);
+            Assert.True(mdvf.Parse((int)MdVf.eMdVf.aOtag, tag));
+            Assert.Equal("TAG-0001", mdvf.Otag);
+        }
+
+        [Fact]
+        public void Macm_Parse_AddsEachResidueToItsTotal()
+        {
+            ushort[] regs = new ushort[Macm.MacmSize];
+            for (int k = 0; k < 4; k++)
+            {
+                PutFloat(regs, 34 + 4 * k, 1000f * (k + 1), false);  // Rsac k total
+                PutFloat(regs, 36 + 4 * k, 0.25f, false);             // Rsac k residue
+            }
+            Macm macm = new Macm();
+            macm.meterID = 2;
+            Assert.True(macm.Parse(false, false, 1030, Macm.nMofs + Macm.MacmStartAddress, regs));
+
+            Assert.Equal(new double?[] { 1000.25, 2000.25, 3000.25, 4000.25 }, new[] { macm.Acma_Rsac0, macm.Acma_Rsac1, macm.Acma_Rsac2, macm.Acma_Rsac3 });
         }
 
         [Theory]
@@ -105,6 +138,7 @@ namespace DraroZo.Tests
             PutFloat(regs, 46, -40.5f, swapW);
             Put32(regs, 158, 0x80000001, swapW, swapB);         // the one pair read with swapB too
             PutText(regs, 265, "Maker", swapB);
+            PutText(regs, 295, "AT-10-0001", swapB);          // ends the block exactly
 
             Mcfg mcfg = new Mcfg();
             mcfg.meterID = 1;
@@ -118,6 +152,7 @@ namespace DraroZo.Tests
             Assert.True(mcfg.MSgl_MaRa);
             Assert.Equal("FT-101", mcfg.Mtag);
             Assert.Equal("Maker", mcfg.DvId_Makr);
+            Assert.Equal("AT-10-0001", mcfg.Atag);
             Assert.True(mcfg.Mcls_Mtyp_Dvce);
             Assert.False(mcfg.Mcls_Mtyp_Msys);
             Assert.Equal((byte)3, mcfg.Mcls_Mtyp_DnsU);
