@@ -377,12 +377,10 @@ namespace OBRITO
                         case 68:
                             nSize = 2;
                             // A string is parsed only when the read starts exactly at its first
-                            // register, and only when index + nSize is still inside the array.
-                            // That means at least one register past the string must be present.
-                            // For example, the station name at offset 70 needs regValues.Count() >
-                            // index + 30. A read that ends on the string's last register leaves
-                            // the old text in place.
-                            if (_Vrsn >= 0x403 && (index + nSize) < regValues.Count())
+                            // register, and only when all nSize registers are inside the array.
+                            // For example, the station name at offset 70 needs regValues.Count()
+                            // >= index + 30.
+                            if (_Vrsn >= 0x403 && (index + nSize) <= regValues.Count())
                             {
                                 // The tag prefix is read only from version 0x403 on. On older
                                 // firmware _TgPf keeps its earlier value, which is the empty
@@ -392,14 +390,14 @@ namespace OBRITO
                             break;
                         case 70:
                             nSize = 30;
-                            if ((index + nSize) < regValues.Count())
+                            if ((index + nSize) <= regValues.Count())
                             {
                                 _Snam = Util.GetString(_Vrsn, bSwapB, nSize, index, regValues);
                             }
                             break;
                         case 100:
                             nSize = 10;
-                            if ((index + nSize) < regValues.Count())
+                            if ((index + nSize) <= regValues.Count())
                             {
                                 _Pjct = Util.GetString(_Vrsn, bSwapB, nSize, index, regValues);
                             }
