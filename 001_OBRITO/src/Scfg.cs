@@ -782,11 +782,11 @@ namespace OBRITO
                             break;
                         case (int)Scfg.eScfg.aPdsc:
                             // The text field spans PdscSize (10) registers from offset 10. It is
-                            // decoded only when at least 11 registers remain from i, e.g. a slice
-                            // starting at offset 10 needs 11 or more values. Otherwise _Pdsc keeps
-                            // its last value.
+                            // decoded only when all 10 remain from i, e.g. a slice starting at
+                            // offset 10 needs 10 or more values. Otherwise _Pdsc keeps its last
+                            // value.
                             const int pdscSl = Scfg.PdscSize;
-                            if ((i + pdscSl) >= regValues.Count())
+                            if ((i + pdscSl) > regValues.Count())
                                 break;
                             // The version is passed so the string decoder can apply its own
                             // version rules.
