@@ -718,7 +718,7 @@ namespace OBRITO
         #region Parse
         /// <summary>
         /// Decodes a slice of the configuration block into the fields and returns true, or logs and
-        /// returns false if any step throws. regValues[0] is taken as block offset 0. Fields that
+        /// returns false if any step throws. regValues[0] is the register at startAddress. Fields that
         /// no case writes keep their earlier values, so parsing the block in several calls builds
         /// it up piece by piece. A later call only overwrites the fields it covers. bSwapW and
         /// bSwapB are passed through unchanged to the Util decoders.
@@ -732,13 +732,6 @@ namespace OBRITO
                 // 1000 + 8000 + 600 = 9600. The cast to ushort wraps, so meterIDs above 58
                 // overflow 16 bits.
                 ushort iStart = (ushort)(((ushort)_meterID - 1) * 1000 + 8000 + Scfg.ScfgStartAddress);
-                // Whenever the address differs it takes the caller's startAddress, so offsets
-                // below always count from startAddress and the range check that follows compares
-                // it with itself.
-                if (iStart != startAddress)
-                {
-                    iStart = startAddress;
-                }
                 if (!(startAddress >= iStart && startAddress < iStart + Scfg.ScfgSize))
                     return (false);
                 // The version must be stored before the loop, because the version-gated cases
