@@ -55,6 +55,7 @@ namespace WELBERIA
             }
             catch (Exception ex)
             {
+                dataTable = null;
                 // The source string records the method and its arguments, so the log entry says
                 // which lookup failed.
                 string sSource = "WELBERIA.Macm.Get(" + SiteID.ToString() + "," + MeterID.ToString() + ")";
@@ -118,6 +119,7 @@ namespace WELBERIA
             }
             catch (Exception ex)
             {
+                dataTable = null;
                 // The timestamp is written in a fixed 24-hour pattern, for example 2 PM becomes
                 // 14:00:00, so log entries from different machines read the same way.
                 string sSource = "WELBERIA.Macm.Get(" + SiteID.ToString() + "," + MeterID.ToString() + "," + MacmDateTime.ToString("yyyy/MM/dd HH:mm:ss") + ")";
@@ -139,8 +141,7 @@ namespace WELBERIA
         /// Saves one accumulated record through the upsert procedure and returns that procedure's
         /// RETURN value, or -1 when anything throws. A caller can tell failure apart from success
         /// only by the -1, so the stored procedure must never return -1 itself. Every nullable
-        /// argument left without a value is bound as a parameter with no value rather than as a
-        /// number.
+        /// argument left without a value is sent as NULL rather than as a number.
         /// </summary>
         public Int64 Merge(Int64 SiteID, Int64 MeterID, DateTime MacmDateTime, Int64 QualityID, Single? PlsK_Dy, Single? PlsK_Hr, UInt16? PlsQ, Single? PlsO, Single? PlsM,
             Single? Acma_Ms_Totl, Single? Acma_Ms_Rsdu, Single? Acma_Eg_Totl, Single? Acma_Eg_Rsdu, Single? Acma_Nt_Totl, Single? Acma_Nt_Rsdu, Single? Acma_Gr_Totl, Single? Acma_Gr_Rsdu, Single? Acma_St_Totl, Single? Acma_St_Rsdu, Single? Acma_Wt_Totl, Single? Acma_Wt_Rsdu,
@@ -372,6 +373,15 @@ namespace WELBERIA
                 sqlParameter_PlsZ.IsNullable = true;
                 sqlParameter_PlsZ.Value = PlsZ;
                 sqlCommand_Upsert.Parameters.Add(sqlParameter_PlsZ);                
+
+                // Values that are still null are sent as DBNull so the procedure receives NULL.
+                foreach (SqlParameter par in sqlCommand_Upsert.Parameters)
+                {
+                    if (par.Value == null)
+                    {
+                        par.Value = DBNull.Value;
+                    }
+                }
 
                 // This parameter must stay Direction ReturnValue. ADO.NET fills it with the
                 // procedure's RETURN status, which is a SQL int, and it holds that value only
