@@ -59,8 +59,8 @@ namespace WELBERIA
             }
             finally
             {
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
 
             return DictionarySections;
