@@ -39,6 +39,7 @@ namespace WELBERIA
             }
             catch (System.Exception ex)
             {
+                dt = null;
                 // The logged text records the method and its arguments, not the SQL itself, so the
                 // log shows which site the failing read was for.
                 string strSQL ="WELBERIA.EventFact.Get(" + SiteID.ToString() + ")";
@@ -49,8 +50,8 @@ namespace WELBERIA
             {
                 // Close and Dispose run on every path, so each call opens and releases its own
                 // connection. Pooling in SqlClient keeps this cheap.
-                cn.Close();
-                cn.Dispose();
+                if (cn != null) cn.Close();
+                if (cn != null) cn.Dispose();
             }
         
             // Returns null when the read failed and a table, possibly with zero rows, when it
@@ -96,8 +97,8 @@ namespace WELBERIA
             }
             finally
             {
-                cn.Close();
-                cn.Dispose();
+                if (cn != null) cn.Close();
+                if (cn != null) cn.Dispose();
             }
         
             return dt;
@@ -147,8 +148,8 @@ namespace WELBERIA
             }
             finally
             {
-                cn.Close();
-                cn.Dispose();
+                if (cn != null) cn.Close();
+                if (cn != null) cn.Dispose();
             }
         
             return dt;
@@ -206,8 +207,8 @@ namespace WELBERIA
             }
             finally
             {
-                cn.Close();
-                cn.Dispose();
+                if (cn != null) cn.Close();
+                if (cn != null) cn.Dispose();
             }
         
             return dt;
@@ -264,8 +265,8 @@ namespace WELBERIA
             }
             finally
             {
-                cn.Close();
-                cn.Dispose();
+                if (cn != null) cn.Close();
+                if (cn != null) cn.Dispose();
             }
         
             return dt;
@@ -542,8 +543,8 @@ namespace WELBERIA
             }
             finally
             {
-                cn.Close();
-                cn.Dispose();
+                if (cn != null) cn.Close();
+                if (cn != null) cn.Dispose();
             }
     
             return returnValue;
@@ -598,8 +599,8 @@ namespace WELBERIA
             }
             finally
             {
-                cn.Close();
-                cn.Dispose();
+                if (cn != null) cn.Close();
+                if (cn != null) cn.Dispose();
             }
     
             return returnValue;
