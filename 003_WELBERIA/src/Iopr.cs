@@ -48,8 +48,8 @@ namespace WELBERIA
 			{
 				// The connection is closed in finally so it goes back to the pool whether the
 				// query succeeded or failed.
-				cn.Close();
-				cn.Dispose();
+				if (cn != null) cn.Close();
+				if (cn != null) cn.Dispose();
 			}
 			return dt;
 		}
@@ -98,8 +98,8 @@ namespace WELBERIA
 			}
 			finally
 			{
-				cn.Close();
-				cn.Dispose();
+				if (cn != null) cn.Close();
+				if (cn != null) cn.Dispose();
 			}
 			return dt;
 		}
@@ -238,6 +238,15 @@ namespace WELBERIA
 				parmAuTs.Value = AuTs;
 				cmd.Parameters.Add(parmAuTs);
 
+				// Values that are still null are sent as DBNull so the procedure receives NULL.
+				foreach (SqlParameter par in cmd.Parameters)
+				{
+					if (par.Value == null)
+					{
+						par.Value = DBNull.Value;
+					}
+				}
+
 				// The ReturnValue parameter picks up the procedure's RETURN status. It is read
 				// only after ExecuteNonQuery, because ADO.NET fills output and return parameters
 				// once the command completes.
@@ -275,8 +284,8 @@ namespace WELBERIA
 			}
 			finally
 			{
-				cn.Close();
-				cn.Dispose();
+				if (cn != null) cn.Close();
+				if (cn != null) cn.Dispose();
 			}
 			return retVal;
 		}
@@ -320,8 +329,8 @@ namespace WELBERIA
 			}
 			finally
 			{
-				cn.Close();
-				cn.Dispose();
+				if (cn != null) cn.Close();
+				if (cn != null) cn.Dispose();
 			}
 			return retVal;
 		}
