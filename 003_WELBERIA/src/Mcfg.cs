@@ -62,8 +62,8 @@ namespace WELBERIA
             }
             finally
             {
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
             return dt;
         }
@@ -115,8 +115,8 @@ namespace WELBERIA
             }
             finally
             {
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
             return dt;
         }
@@ -1032,8 +1032,8 @@ namespace WELBERIA
             }
             finally
             {
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
             return intSynchronisationID;
         }
@@ -1079,8 +1079,8 @@ namespace WELBERIA
             }
             finally
             {
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
             return intSynchronisationID;
         }
