@@ -54,6 +54,7 @@ namespace WELBERIA
             }
             catch (Exception err)
             {
+                dt = null;
                 // The arguments are written into the log entry so that a failed lookup can be
                 // repeated by hand.
                 string DebugInfo = "WELBERIA.Mrsl.Get(" + SiteID + "," + MeterID.ToString() + ")";
@@ -61,8 +62,8 @@ namespace WELBERIA
             }
             finally
             {
-                sqlCon.Close();
-                sqlCon.Dispose();
+                if (sqlCon != null) sqlCon.Close();
+                if (sqlCon != null) sqlCon.Dispose();
             }
 
             return dt;
@@ -111,6 +112,7 @@ namespace WELBERIA
             }
             catch (Exception err)
             {
+                dt = null;
                 // The timestamp is logged to the second with a 24-hour clock, for example
                 // 2000/01/02 13:04:05.
                 string DebugInfo = "WELBERIA.Mrsl.Get(" + SiteID.ToString() + "," + MeterID.ToString() + "," + MrslDateTime.ToString("yyyy/MM/dd HH:mm:ss") + ")";
@@ -118,8 +120,8 @@ namespace WELBERIA
             }
             finally
             {
-                sqlCon.Close();
-                sqlCon.Dispose();
+                if (sqlCon != null) sqlCon.Close();
+                if (sqlCon != null) sqlCon.Dispose();
             }
 
             return dt;
@@ -1414,8 +1416,8 @@ namespace WELBERIA
             }
             finally
             {
-                sqlCon.Close();
-                sqlCon.Dispose();
+                if (sqlCon != null) sqlCon.Close();
+                if (sqlCon != null) sqlCon.Dispose();
             }
 
             return ReturnValue;
@@ -1463,8 +1465,8 @@ namespace WELBERIA
             }
             finally
             {
-                sqlCon.Close();
-                sqlCon.Dispose();
+                if (sqlCon != null) sqlCon.Close();
+                if (sqlCon != null) sqlCon.Dispose();
             }
 
             return ReturnValue;
