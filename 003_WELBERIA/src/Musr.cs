@@ -80,8 +80,8 @@ namespace WELBERIA
             finally
             {
                 // close the connection
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
 
             // return the data to the calling method
@@ -152,8 +152,8 @@ namespace WELBERIA
             finally
             {
                 // close the connection
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
 
             // return the datatable to the caller
@@ -289,8 +289,8 @@ namespace WELBERIA
             finally
             {
                 // close the connection
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
 
             // return database procedure execution status return value
@@ -354,8 +354,8 @@ namespace WELBERIA
             finally
             {
                 // close the connection
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
 
             // return the database procedure return status
