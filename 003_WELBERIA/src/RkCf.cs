@@ -86,8 +86,8 @@ namespace WELBERIA
             }
             finally
             {
-                SQLConnection.Close();
-                SQLConnection.Dispose();
+                if (SQLConnection != null) SQLConnection.Close();
+                if (SQLConnection != null) SQLConnection.Dispose();
             }
             return (Result);
         }
@@ -158,8 +158,8 @@ namespace WELBERIA
             }
             finally
             {
-                SQLConnection.Close();
-                SQLConnection.Dispose();
+                if (SQLConnection != null) SQLConnection.Close();
+                if (SQLConnection != null) SQLConnection.Dispose();
             }
             return (Result);
         }
@@ -275,8 +275,8 @@ namespace WELBERIA
             }
             finally
             {
-                SQLConnection.Close();
-                SQLConnection.Dispose();
+                if (SQLConnection != null) SQLConnection.Close();
+                if (SQLConnection != null) SQLConnection.Dispose();
             }
             return (Result);
         }
@@ -329,8 +329,8 @@ namespace WELBERIA
             }
             finally
             {
-                SQLConnection.Close();
-                SQLConnection.Dispose();
+                if (SQLConnection != null) SQLConnection.Close();
+                if (SQLConnection != null) SQLConnection.Dispose();
             }
             return (Result);
         }
