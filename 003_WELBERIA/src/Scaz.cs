@@ -83,8 +83,8 @@ namespace WELBERIA
             }
             finally
             {
-                SQLConnection.Close();
-                SQLConnection.Dispose();
+                if (SQLConnection != null) SQLConnection.Close();
+                if (SQLConnection != null) SQLConnection.Dispose();
             }
             return (Result);
         }
@@ -149,8 +149,8 @@ namespace WELBERIA
             }
             finally
             {
-                SQLConnection.Close();
-                SQLConnection.Dispose();
+                if (SQLConnection != null) SQLConnection.Close();
+                if (SQLConnection != null) SQLConnection.Dispose();
             }
             return (Result);
         }
@@ -249,8 +249,8 @@ namespace WELBERIA
             }
             finally
             {
-                SQLConnection.Close();
-                SQLConnection.Dispose();
+                if (SQLConnection != null) SQLConnection.Close();
+                if (SQLConnection != null) SQLConnection.Dispose();
             }
             return (Result);
         }
@@ -301,8 +301,8 @@ namespace WELBERIA
             }
             finally
             {
-                SQLConnection.Close();
-                SQLConnection.Dispose();
+                if (SQLConnection != null) SQLConnection.Close();
+                if (SQLConnection != null) SQLConnection.Dispose();
             }
             return (Result);
         }
