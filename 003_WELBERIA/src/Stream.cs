@@ -50,6 +50,7 @@ namespace WELBERIA
             }
             catch (Exception ex)
             {
+                Streams = null;
                 // Only the meter ID goes into the log text. The exception itself is passed on to
                 // ExceptionLog separately.
                 string extraInfo= "WELBERIA.Stream.GetAllStreams(" + MeterID.ToString() + ")";
@@ -58,10 +59,9 @@ namespace WELBERIA
             finally
             {
                 // This runs even when the constructor or Open failed. If the SqlConnection
-                // constructor threw, cn is still null and this line throws, which replaces the
-                // exception that was just logged.
-                cn.Close();
-                cn.Dispose();
+                // constructor threw, cn is still null.
+                if (cn != null) cn.Close();
+                if (cn != null) cn.Dispose();
             }
 
             // The result is null whenever the query failed, so callers must tell null (error)
@@ -105,13 +105,14 @@ namespace WELBERIA
             }
             catch (Exception ex)
             {
+                Streams = null;
                 string extraInfo = "WELBERIA.Stream.GetStream(" + StreamID.ToString() + ")";
                 ExceptionLog.AddExceptionLog(ex, extraInfo);
             }
             finally
             {
-                cn.Close();
-                cn.Dispose();
+                if (cn != null) cn.Close();
+                if (cn != null) cn.Dispose();
             }
 
             // The result is null if the lookup failed, and an empty table if no stream has that
@@ -164,6 +165,7 @@ namespace WELBERIA
             }
             catch (Exception ex)
             {
+                Streams = null;
                 // A null StreamName shows up as nothing between the comma and the closing
                 // parenthesis in the log text.
                 string extraInfo = "WELBERIA.Stream.Find(" + MeterID.ToString() + ", " + StreamName + ")";
@@ -171,8 +173,8 @@ namespace WELBERIA
             }
             finally
             {
-                cn.Close();
-                cn.Dispose();
+                if (cn != null) cn.Close();
+                if (cn != null) cn.Dispose();
             }
 
             // The result is null on failure, and an empty table when nothing matches.
@@ -286,8 +288,8 @@ namespace WELBERIA
             }
             finally
             {
-                cn.Close();
-                cn.Dispose();
+                if (cn != null) cn.Close();
+                if (cn != null) cn.Dispose();
             }
 
             return retVal;
@@ -389,8 +391,8 @@ namespace WELBERIA
             }
             finally
             {
-                cn.Close();
-                cn.Dispose();
+                if (cn != null) cn.Close();
+                if (cn != null) cn.Dispose();
             }
 
             return retVal;
@@ -440,8 +442,8 @@ namespace WELBERIA
             }
             finally
             {
-                cn.Close();
-                cn.Dispose();
+                if (cn != null) cn.Close();
+                if (cn != null) cn.Dispose();
             }
             
             return retVal;
