@@ -54,8 +54,8 @@ namespace WELBERIA
 			}
 			finally
 			{
-				sqlConn.Close();
-				sqlConn.Dispose();
+				if (sqlConn != null) sqlConn.Close();
+				if (sqlConn != null) sqlConn.Dispose();
 			}
 
 			return dt;
@@ -103,8 +103,8 @@ namespace WELBERIA
 			}
 			finally
 			{
-				sqlConn.Close();
-				sqlConn.Dispose();
+				if (sqlConn != null) sqlConn.Close();
+				if (sqlConn != null) sqlConn.Dispose();
 			}
 
 			return dt;
@@ -171,7 +171,7 @@ namespace WELBERIA
 					TaskActionDesc + ", " + 
 					TaskActionEnable.ToString() + ", " + 
 					TaskActionType.ToString() + ", " +
-					TaskActionConfiguration.OuterXml + ")";
+					(TaskActionConfiguration == null ? "" : TaskActionConfiguration.OuterXml) + ")";
 
                 WELBERIA.ExceptionLog.AddExceptionLog(ex, args);
 			}
@@ -185,14 +185,14 @@ namespace WELBERIA
 					TaskActionDesc + ", " + 
 					TaskActionEnable.ToString() + ", " + 
 					TaskActionType.ToString() + ", " +
-					TaskActionConfiguration.OuterXml + ")";
+					(TaskActionConfiguration == null ? "" : TaskActionConfiguration.OuterXml) + ")";
 
 				WELBERIA.ExceptionLog.AddExceptionLog(ex, args);
 			}
 			finally
 			{
-				conn.Close();
-				conn.Dispose();
+				if (conn != null) conn.Close();
+				if (conn != null) conn.Dispose();
 			}
 			return retVal;
 		}
@@ -291,7 +291,7 @@ namespace WELBERIA
 					TaskActionDesc + ", " + 
 					TaskActionEnable.ToString() + ", " + 
 					TaskActionType.ToString() + ", " +
-					TaskActionConfiguration.OuterXml + ")";
+					(TaskActionConfiguration == null ? "" : TaskActionConfiguration.OuterXml) + ")";
 
 				WELBERIA.ExceptionLog.AddExceptionLog(ex, args);
 			}
@@ -356,7 +356,7 @@ namespace WELBERIA
 					TaskActionDesc + ", " + 
 					TaskActionEnable.ToString() + ", " + 
 					TaskActionType.ToString() + ", " +
-					TaskActionConfiguration.OuterXml + ")";
+					(TaskActionConfiguration == null ? "" : TaskActionConfiguration.OuterXml) + ")";
 
                 WELBERIA.ExceptionLog.AddExceptionLog(ex, args);
 			}
@@ -371,14 +371,14 @@ namespace WELBERIA
 					TaskActionDesc + ", " + 
 					TaskActionEnable.ToString() + ", " + 
 					TaskActionType.ToString() + ", " +
-					TaskActionConfiguration.OuterXml + ")";
+					(TaskActionConfiguration == null ? "" : TaskActionConfiguration.OuterXml) + ")";
 
 				WELBERIA.ExceptionLog.AddExceptionLog(ex, args);
 			}
 			finally
 			{
-				conn.Close();
-				conn.Dispose();
+				if (conn != null) conn.Close();
+				if (conn != null) conn.Dispose();
 			}
 			return retVal;
 		}
@@ -470,7 +470,7 @@ namespace WELBERIA
 					TaskActionDesc + ", " + 
 					TaskActionEnable.ToString() + ", " + 
 					TaskActionType.ToString() + ", " +
-					TaskActionConfiguration.OuterXml + ")";
+					(TaskActionConfiguration == null ? "" : TaskActionConfiguration.OuterXml) + ")";
 
 				WELBERIA.ExceptionLog.AddExceptionLog(ex, args);
 			}
@@ -528,8 +528,8 @@ namespace WELBERIA
 			}
 			finally
 			{
-				conn.Close();
-				conn.Dispose();
+				if (conn != null) conn.Close();
+				if (conn != null) conn.Dispose();
 			}
 			return retVal;
 		}
