@@ -62,8 +62,8 @@ namespace WELBERIA
             finally
             {
                 // Close the connection
-                myConnection.Close();
-                myConnection.Dispose();
+                if (myConnection != null) myConnection.Close();
+                if (myConnection != null) myConnection.Dispose();
             }
             // Return
             return results;
@@ -111,8 +111,8 @@ namespace WELBERIA
             finally
             {
                 // Close the connection
-                myConnection.Close();
-                myConnection.Dispose();
+                if (myConnection != null) myConnection.Close();
+                if (myConnection != null) myConnection.Dispose();
             }
             // Return
             return results;
@@ -197,8 +197,8 @@ namespace WELBERIA
             finally
             {
                 // Close Connection.
-                myConnection.Close();
-                myConnection.Dispose();
+                if (myConnection != null) myConnection.Close();
+                if (myConnection != null) myConnection.Dispose();
             }
 
             // Results
@@ -429,8 +429,8 @@ namespace WELBERIA
             finally
             {
                 // Close Connection.
-                myConnection.Close();
-                myConnection.Dispose();
+                if (myConnection != null) myConnection.Close();
+                if (myConnection != null) myConnection.Dispose();
             }
 
             // Results
@@ -652,8 +652,8 @@ namespace WELBERIA
             finally
             {
                 // Close Connection.
-                myConnection.Close();
-                myConnection.Dispose();
+                if (myConnection != null) myConnection.Close();
+                if (myConnection != null) myConnection.Dispose();
             }
 
             // Results
@@ -709,8 +709,8 @@ namespace WELBERIA
             finally
             {
                 // Close Connection.
-                myConnection.Close();
-                myConnection.Dispose();
+                if (myConnection != null) myConnection.Close();
+                if (myConnection != null) myConnection.Dispose();
             }
 
             // Results
