@@ -46,6 +46,7 @@ namespace WELBERIA
 			}
 			catch (Exception ex)
 			{
+                resultTable = null;
                 // Only the key is logged, so the entry can be traced back to the customer whose
                 // list failed.
                 string strErrMsg = "WELBERIA.User.GetAll(" + CustomerID.ToString() + ")";
@@ -53,8 +54,8 @@ namespace WELBERIA
 			}
 			finally
 			{
-				conn.Close();
-				conn.Dispose();
+				if (conn != null) conn.Close();
+				if (conn != null) conn.Dispose();
 			}
 			
 			return resultTable;
@@ -102,6 +103,7 @@ namespace WELBERIA
 			}
 			catch (Exception ex)
 			{
+                resultTable = null;
                 // The password is written as "***" so the plain text never reaches the exception
                 // log.
                 string strErrMsg = "WELBERIA.User.Authenticate(" + CustomerID.ToString() + ", " + userName + ", " + "***" + ")";
@@ -109,8 +111,8 @@ namespace WELBERIA
 			}
 			finally
 			{
-				conn.Close();
-				conn.Dispose();
+				if (conn != null) conn.Close();
+				if (conn != null) conn.Dispose();
 			}
 
 			return resultTable;
@@ -146,13 +148,14 @@ namespace WELBERIA
 			}
 			catch (Exception ex)
 			{
+                resultTable = null;
                 string strErrMsg = "WELBERIA.User.Get(" + UserID.ToString() + ")";
                 ExceptionLog.AddExceptionLog(ex, strErrMsg);
 			}
 			finally
 			{
-				conn.Close();
-				conn.Dispose();
+				if (conn != null) conn.Close();
+				if (conn != null) conn.Dispose();
 			}
 			
 			return resultTable;
@@ -198,8 +201,8 @@ namespace WELBERIA
 			}
 			finally
 			{
-				conn.Close();
-				conn.Dispose();
+				if (conn != null) conn.Close();
+				if (conn != null) conn.Dispose();
 			}
 
 			return resultTable;
@@ -315,8 +318,8 @@ namespace WELBERIA
 			}
 			finally
 			{
-				conn.Close();
-				conn.Dispose();
+				if (conn != null) conn.Close();
+				if (conn != null) conn.Dispose();
 			}
 			
 			return  result;
@@ -419,8 +422,8 @@ namespace WELBERIA
 			}
 			finally
 			{
-				conn.Close();
-				conn.Dispose();
+				if (conn != null) conn.Close();
+				if (conn != null) conn.Dispose();
 			}
 			
 			return  result;
@@ -465,8 +468,8 @@ namespace WELBERIA
 			}
 			finally
 			{
-				conn.Close();
-				conn.Dispose();
+				if (conn != null) conn.Close();
+				if (conn != null) conn.Dispose();
 			}
 			
 			return  result;
