@@ -51,6 +51,7 @@ namespace WELBERIA
             }
             catch (Exception Exp)
             {
+                oDataTable = null;
                 // The site id is put into the log source so a failed lookup can be traced to the
                 // site that caused it.
                 string sSource = "WELBERIA.AlarmFact.Get(" + SiteID.ToString() + ")";
@@ -58,8 +59,8 @@ namespace WELBERIA
             }
             finally
             {
-                oConn.Close();
-                oConn.Dispose();
+                if (oConn != null) oConn.Close();
+                if (oConn != null) oConn.Dispose();
             }
             return oDataTable;
         }
@@ -94,13 +95,14 @@ namespace WELBERIA
             }
             catch (Exception Exp)
             {
+                oDataTable = null;
                 string sSource = "WELBERIA.AlarmFact.GetAll(" + SiteID.ToString() + ")";
                 ExceptionLog.AddExceptionLog(Exp, sSource);
             }
             finally
             {
-                oConn.Close();
-                oConn.Dispose();
+                if (oConn != null) oConn.Close();
+                if (oConn != null) oConn.Dispose();
             }
             return oDataTable;
         }
@@ -409,6 +411,15 @@ namespace WELBERIA
                 osSaneValue.Value = sSaneValue;
                 oCmd.Parameters.Add(osSaneValue);
 
+                // Values that are still null are sent as DBNull so the procedure receives NULL.
+                foreach (SqlParameter par in oCmd.Parameters)
+                {
+                    if (par.Value == null)
+                    {
+                        par.Value = DBNull.Value;
+                    }
+                }
+
 
 
 
@@ -450,8 +461,8 @@ namespace WELBERIA
             }
             finally
             {
-                oConn.Close();
-                oConn.Dispose();
+                if (oConn != null) oConn.Close();
+                if (oConn != null) oConn.Dispose();
             }
             return ReturnVal;
         }
@@ -500,8 +511,8 @@ namespace WELBERIA
             }
             finally
             {
-                oConn.Close();
-                oConn.Dispose();
+                if (oConn != null) oConn.Close();
+                if (oConn != null) oConn.Dispose();
             }
             return ReturnVal;
         }
