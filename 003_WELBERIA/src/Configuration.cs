@@ -166,8 +166,8 @@ namespace WELBERIA
             }
             finally
             {
-                sqlConn.Close();
-                sqlConn.Dispose();
+                if (sqlConn != null) sqlConn.Close();
+                if (sqlConn != null) sqlConn.Dispose();
             }
             return returnValue;
         }
