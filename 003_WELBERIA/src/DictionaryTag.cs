@@ -68,8 +68,8 @@ namespace WELBERIA
             finally
             {
                 // close the connection
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
 
             // return the data to the calling method
