@@ -424,9 +424,8 @@ namespace WELBERIA
                 SqlParameter oParmSlvP = new SqlParameter("@SlvP", SqlDbType.Int);
                 // Optional settings from here on are all Input parameters.
                 oParmSlvP.Direction = ParameterDirection.Input;
-                // IsNullable only describes the parameter and does not convert a C# null; what
-                // reaches the procedure for an unset value depends on how SqlClient treats a null
-                // Value.
+                // IsNullable only describes the parameter and does not convert a C# null; an unset
+                // value is turned into DBNull after the last setting is added.
                 oParmSlvP.IsNullable = true;
                 // The nullable Int32 is boxed, so an unset argument becomes a plain null reference
                 // here.
@@ -685,7 +684,7 @@ namespace WELBERIA
                 // declared length decides whether a long value is accepted.
                 oParmTgPf.Direction = ParameterDirection.Input;
                 oParmTgPf.IsNullable = true;
-                // Strings need no boxing; a null reference is passed as is.
+                // Strings need no boxing; a null reference becomes DBNull like the unset settings.
                 oParmTgPf.Value = TgPf;
                 oCmd.Parameters.Add(oParmTgPf);
 
@@ -1296,6 +1295,15 @@ namespace WELBERIA
                 oParmMsCf_Strm63.IsNullable = true;
                 oParmMsCf_Strm63.Value = MsCf_Strm63;
                 oCmd.Parameters.Add(oParmMsCf_Strm63);
+
+                // Values that are still null are sent as DBNull so the procedure receives NULL.
+                foreach (SqlParameter par in oCmd.Parameters)
+                {
+                    if (par.Value == null)
+                    {
+                        par.Value = DBNull.Value;
+                    }
+                }
 
 
 
