@@ -54,8 +54,8 @@ namespace WELBERIA
 			}
 			finally
 			{
-				conn.Close();
-				conn.Dispose();
+				if (conn != null) conn.Close();
+				if (conn != null) conn.Dispose();
 			}
 			return dataTable;
 		}
@@ -98,8 +98,8 @@ namespace WELBERIA
 			}
 			finally
 			{
-				conn.Close();
-				conn.Dispose();
+				if (conn != null) conn.Close();
+				if (conn != null) conn.Dispose();
 			}
 			return dataTable;
 		}
@@ -141,7 +141,7 @@ namespace WELBERIA
 					transaction.Rollback();
 				RetVal = -2;
 
-				string StrFunctionName = "WELBERIA.JobTask.Add(" + JobID.ToString() + ", " + JobTaskName + ", " + JobTaskDesc + ", " + JobTaskEnable.ToString() + ", " + JobTaskType.ToString() + ", " + JobTaskConfiguration.OuterXml + ", " + JobTaskLastRunDateTime.ToString() + ", " + JobTaskLastRunErrorCode.ToString() + ")";
+				string StrFunctionName = "WELBERIA.JobTask.Add(" + JobID.ToString() + ", " + JobTaskName + ", " + JobTaskDesc + ", " + JobTaskEnable.ToString() + ", " + JobTaskType.ToString() + ", " + (JobTaskConfiguration == null ? "" : JobTaskConfiguration.OuterXml) + ", " + JobTaskLastRunDateTime.ToString() + ", " + JobTaskLastRunErrorCode.ToString() + ")";
 
 				WELBERIA.ExceptionLog.AddExceptionLog(sex, StrFunctionName);
 			}
@@ -149,14 +149,14 @@ namespace WELBERIA
 			{
 				RetVal = -1;
 
-				string StrFunctionName = "WELBERIA.JobTask.Add(" + JobID.ToString() + ", " + JobTaskName + ", " + JobTaskDesc + ", " + JobTaskEnable.ToString() + ", " + JobTaskType.ToString() + ", " + JobTaskConfiguration.OuterXml + ", " + JobTaskLastRunDateTime.ToString() + ", " + JobTaskLastRunErrorCode.ToString() + ")";
+				string StrFunctionName = "WELBERIA.JobTask.Add(" + JobID.ToString() + ", " + JobTaskName + ", " + JobTaskDesc + ", " + JobTaskEnable.ToString() + ", " + JobTaskType.ToString() + ", " + (JobTaskConfiguration == null ? "" : JobTaskConfiguration.OuterXml) + ", " + JobTaskLastRunDateTime.ToString() + ", " + JobTaskLastRunErrorCode.ToString() + ")";
 
 				WELBERIA.ExceptionLog.AddExceptionLog(exc, StrFunctionName);
 			}
 			finally
 			{
-				conn.Close();
-				conn.Dispose();
+				if (conn != null) conn.Close();
+				if (conn != null) conn.Dispose();
 			}
 			return RetVal;
 		}
@@ -223,12 +223,12 @@ namespace WELBERIA
 
 				prmIn = new System.Data.SqlClient.SqlParameter("@JobTaskLastRunDateTime", System.Data.SqlDbType.DateTime);
 				prmIn.Direction = System.Data.ParameterDirection.Input;
-				prmIn.Value = JobTaskLastRunDateTime;
+				prmIn.Value = (object)JobTaskLastRunDateTime ?? DBNull.Value;
 				cmdCommand.Parameters.Add(prmIn);
 
 				prmIn = new System.Data.SqlClient.SqlParameter("@JobTaskLastRunErrorCode", System.Data.SqlDbType.Int);
 				prmIn.Direction = System.Data.ParameterDirection.Input;
-				prmIn.Value = JobTaskLastRunErrorCode;
+				prmIn.Value = (object)JobTaskLastRunErrorCode ?? DBNull.Value;
 				cmdCommand.Parameters.Add(prmIn);
 
 				// The new row's ID comes back through this output parameter and is copied to
@@ -253,7 +253,7 @@ namespace WELBERIA
 			{
 				RetVal = -1;
 
-				string StrFunctionName = "WELBERIA.JobTask.Add(" + JobID.ToString() + ", " + JobTaskName + ", " + JobTaskDesc + ", " + JobTaskEnable.ToString() + ", " + JobTaskType.ToString() + ", " + JobTaskConfiguration.OuterXml + ", " + JobTaskLastRunDateTime.ToString() + ", " + JobTaskLastRunErrorCode.ToString() + ")";
+				string StrFunctionName = "WELBERIA.JobTask.Add(" + JobID.ToString() + ", " + JobTaskName + ", " + JobTaskDesc + ", " + JobTaskEnable.ToString() + ", " + JobTaskType.ToString() + ", " + (JobTaskConfiguration == null ? "" : JobTaskConfiguration.OuterXml) + ", " + JobTaskLastRunDateTime.ToString() + ", " + JobTaskLastRunErrorCode.ToString() + ")";
 
 				WELBERIA.ExceptionLog.AddExceptionLog(exc, StrFunctionName);
 			}
@@ -289,21 +289,21 @@ namespace WELBERIA
 					transaction.Rollback();
 				RetVal = -2;
 
-				string StrFunctioNName = "WELBERIA.JobTask.Update(" + JobTaskID.ToString() + ", " + JobID.ToString() + ", " + JobTaskName + ", " + JobTaskDesc + ", " + JobTaskEnable.ToString() + ", " + JobTaskType.ToString() + ", " + JobTaskConfiguration.OuterXml + ", " + JobTaskLastRunDateTime.ToString() + ", " + JobTaskLastRunErrorCode.ToString() + ")"; ;
+				string StrFunctioNName = "WELBERIA.JobTask.Update(" + JobTaskID.ToString() + ", " + JobID.ToString() + ", " + JobTaskName + ", " + JobTaskDesc + ", " + JobTaskEnable.ToString() + ", " + JobTaskType.ToString() + ", " + (JobTaskConfiguration == null ? "" : JobTaskConfiguration.OuterXml) + ", " + JobTaskLastRunDateTime.ToString() + ", " + JobTaskLastRunErrorCode.ToString() + ")"; ;
 
 				WELBERIA.ExceptionLog.AddExceptionLog(sex, StrFunctioNName);
 			}
 			catch (System.Exception exc)
 			{
 				RetVal = -1;
-				string StrFunctioNName = "WELBERIA.JobTask.Update(" + JobTaskID.ToString() + ", " + JobID.ToString() + ", " + JobTaskName + ", " + JobTaskDesc + ", " + JobTaskEnable.ToString() + ", " + JobTaskType.ToString() + ", " + JobTaskConfiguration.OuterXml + ", " + JobTaskLastRunDateTime.ToString() + ", " + JobTaskLastRunErrorCode.ToString() + ")";
+				string StrFunctioNName = "WELBERIA.JobTask.Update(" + JobTaskID.ToString() + ", " + JobID.ToString() + ", " + JobTaskName + ", " + JobTaskDesc + ", " + JobTaskEnable.ToString() + ", " + JobTaskType.ToString() + ", " + (JobTaskConfiguration == null ? "" : JobTaskConfiguration.OuterXml) + ", " + JobTaskLastRunDateTime.ToString() + ", " + JobTaskLastRunErrorCode.ToString() + ")";
 
 				WELBERIA.ExceptionLog.AddExceptionLog(exc, StrFunctioNName);
 			}
 			finally
 			{
-				conn.Close();
-				conn.Dispose();
+				if (conn != null) conn.Close();
+				if (conn != null) conn.Dispose();
 			}
 			return RetVal;
 		}
@@ -361,12 +361,12 @@ namespace WELBERIA
 
 				prmIn = new System.Data.SqlClient.SqlParameter("@JobTaskLastRunDateTime", System.Data.SqlDbType.DateTime);
 				prmIn.Direction = System.Data.ParameterDirection.Input;
-				prmIn.Value = JobTaskLastRunDateTime;
+				prmIn.Value = (object)JobTaskLastRunDateTime ?? DBNull.Value;
 				cmdCommand.Parameters.Add(prmIn);
 
 				prmIn = new System.Data.SqlClient.SqlParameter("@JobTaskLastRunErrorCode", System.Data.SqlDbType.Int);
 				prmIn.Direction = System.Data.ParameterDirection.Input;
-				prmIn.Value = JobTaskLastRunErrorCode;
+				prmIn.Value = (object)JobTaskLastRunErrorCode ?? DBNull.Value;
 				cmdCommand.Parameters.Add(prmIn);
 
 				// Declared only because the shared procedure takes this output parameter. Update
@@ -385,7 +385,7 @@ namespace WELBERIA
 			{
 				RetVal = -1;
 
-				string StrFunctioNName = "WELBERIA.JobTask.Update(" + JobTaskID.ToString() + ", " + JobID.ToString() + ", " + JobTaskName + ", " + JobTaskDesc + ", " + JobTaskEnable.ToString() + ", " + JobTaskType.ToString() + ", " + JobTaskConfiguration.OuterXml + ", " + JobTaskLastRunDateTime.ToString() + ", " + JobTaskLastRunErrorCode.ToString() + ")";
+				string StrFunctioNName = "WELBERIA.JobTask.Update(" + JobTaskID.ToString() + ", " + JobID.ToString() + ", " + JobTaskName + ", " + JobTaskDesc + ", " + JobTaskEnable.ToString() + ", " + JobTaskType.ToString() + ", " + (JobTaskConfiguration == null ? "" : JobTaskConfiguration.OuterXml) + ", " + JobTaskLastRunDateTime.ToString() + ", " + JobTaskLastRunErrorCode.ToString() + ")";
 
 				WELBERIA.ExceptionLog.AddExceptionLog(exc, StrFunctioNName);
 			}
@@ -424,12 +424,12 @@ namespace WELBERIA
 
 				prmIn = new System.Data.SqlClient.SqlParameter("@JobTaskLastRunDateTime", System.Data.SqlDbType.DateTime);
 				prmIn.Direction = System.Data.ParameterDirection.Input;
-				prmIn.Value = JobTaskLastRunDateTime;
+				prmIn.Value = (object)JobTaskLastRunDateTime ?? DBNull.Value;
 				cmdCommand.Parameters.Add(prmIn);
 
 				prmIn = new System.Data.SqlClient.SqlParameter("@JobTaskLastRunErrorCode", System.Data.SqlDbType.Int);
 				prmIn.Direction = System.Data.ParameterDirection.Input;
-				prmIn.Value = JobTaskLastRunErrorCode;
+				prmIn.Value = (object)JobTaskLastRunErrorCode ?? DBNull.Value;
 				cmdCommand.Parameters.Add(prmIn);
 
 				System.Data.SqlClient.SqlParameter prmReturn = cmdCommand.Parameters.Add("@ReturnValue", System.Data.SqlDbType.BigInt);
@@ -454,8 +454,8 @@ namespace WELBERIA
 			}
 			finally
 			{
-				conn.Close();
-				conn.Dispose();
+				if (conn != null) conn.Close();
+				if (conn != null) conn.Dispose();
 			}
 			return RetVal;
 		}
@@ -502,8 +502,8 @@ namespace WELBERIA
 			}
 			finally
 			{
-				conn.Close();
-				conn.Dispose();
+				if (conn != null) conn.Close();
+				if (conn != null) conn.Dispose();
 			}
 			return RetVal;
 		}
