@@ -54,14 +54,15 @@ namespace WELBERIA
             }
             catch (Exception ex)
             {
+                dt = null;
                 // The log entry carries the argument so a failing call can be repeated by hand.
                 string strException = "WELBERIA.MdVf.Get(" + SiteID.ToString() + ")";
                 ExceptionLog.AddExceptionLog(ex, strException);
             }
             finally
             {
-                cnn.Close();
-                cnn.Dispose();
+                if (cnn != null) cnn.Close();
+                if (cnn != null) cnn.Dispose();
             }
 
             return dt;
@@ -107,6 +108,7 @@ namespace WELBERIA
             }
             catch (Exception ex)
             {
+                dt = null;
                 // The time is written with a 24-hour clock so two calls on the same day remain
                 // distinguishable in the log.
                 string strException = "WELBERIA.MdVf.Get(" + SiteID.ToString() + ", " + MdVfDateTime.ToString("yyyy/MM/dd HH:mm:ss") + ")";
@@ -114,8 +116,8 @@ namespace WELBERIA
             }
             finally
             {
-                cnn.Close();
-                cnn.Dispose();
+                if (cnn != null) cnn.Close();
+                if (cnn != null) cnn.Dispose();
             }
 
             return dt;
@@ -379,6 +381,15 @@ namespace WELBERIA
                 paramOnam.Value = Onam;
                 cmdCommand.Parameters.Add(paramOnam);
 
+                // Values that are still null are sent as DBNull so the procedure receives NULL.
+                foreach (SqlParameter par in cmdCommand.Parameters)
+                {
+                    if (par.Value == null)
+                    {
+                        par.Value = DBNull.Value;
+                    }
+                }
+
                 // The name is arbitrary for a ReturnValue parameter. What matters is the
                 // direction, which receives the integer from the procedure's RETURN statement.
                 SqlParameter returnSqlParam = cmdCommand.Parameters.Add("@ReturnValue", SqlDbType.BigInt);
@@ -411,8 +422,8 @@ namespace WELBERIA
             }
             finally
             {
-                cnn.Close();
-                cnn.Dispose();
+                if (cnn != null) cnn.Close();
+                if (cnn != null) cnn.Dispose();
             }
 
             return returnValue;
@@ -464,8 +475,8 @@ namespace WELBERIA
             }
             finally
             {
-                cnn.Close();
-                cnn.Dispose();
+                if (cnn != null) cnn.Close();
+                if (cnn != null) cnn.Dispose();
             }
 
             return returnValue;
