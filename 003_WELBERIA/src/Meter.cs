@@ -58,8 +58,8 @@ namespace WELBERIA
             {
                 // Runs on success and on failure, so each call releases its connection back to the
                 // pool.
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
             return dt;
         }
@@ -103,8 +103,8 @@ namespace WELBERIA
             }
             finally
             {
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
             return dt;
         }
@@ -154,8 +154,8 @@ namespace WELBERIA
             }
             finally
             {
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
             return dt;
         }
@@ -248,8 +248,8 @@ namespace WELBERIA
             }
             finally
             {
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
             return retVal;
         }
@@ -329,8 +329,8 @@ namespace WELBERIA
             }
             finally
             {
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
             return retVal;
         }
@@ -376,8 +376,8 @@ namespace WELBERIA
             }
             finally
             {
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
             return retVal;
         }
