@@ -44,8 +44,8 @@ namespace WELBERIA
             }
             finally
             {
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
 
             return dt;
@@ -98,8 +98,8 @@ namespace WELBERIA
             }
             finally
             {
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
 
             return dt;
@@ -138,8 +138,8 @@ namespace WELBERIA
             }
             finally
             {
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
 
             return dt;
@@ -278,8 +278,8 @@ namespace WELBERIA
             }
             finally
             {
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
 
             return dt;
