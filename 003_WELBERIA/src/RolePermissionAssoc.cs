@@ -41,13 +41,14 @@ namespace WELBERIA
 			}
 			catch (Exception ex)
 			{
+                resultTable = null;
                 string strErrMsg = "WELBERIA.RolePermissionAssoc.GetAll(" + RoleID.ToString() + ")";
                 ExceptionLog.AddExceptionLog(ex, strErrMsg);
 			}
 			finally
 			{
-				conn.Close();
-				conn.Dispose();
+				if (conn != null) conn.Close();
+				if (conn != null) conn.Dispose();
 			}
 			
 			return resultTable;
@@ -87,8 +88,8 @@ namespace WELBERIA
 			}
 			finally
 			{
-				conn.Close();
-				conn.Dispose();
+				if (conn != null) conn.Close();
+				if (conn != null) conn.Dispose();
 			}
 			
 			return resultTable;
@@ -146,8 +147,8 @@ namespace WELBERIA
 			}
 			finally
 			{
-				conn.Close();
-				conn.Dispose();
+				if (conn != null) conn.Close();
+				if (conn != null) conn.Dispose();
 			}
 			
 			return  result;
@@ -251,8 +252,8 @@ namespace WELBERIA
 			}
 			finally
 			{
-				conn.Close();
-				conn.Dispose();
+				if (conn != null) conn.Close();
+				if (conn != null) conn.Dispose();
 			}
 			
 			return  result;
