@@ -61,10 +61,10 @@ namespace WELBERIA
             finally
             {
                 // close the connection
-                conn.Close();
+                if (conn != null) conn.Close();
                 // Runs on success and on failure, so the connection is released whichever way the
                 // call ends.
-                conn.Dispose();
+                if (conn != null) conn.Dispose();
             }
 
             // return the data to the calling method
@@ -127,8 +127,8 @@ namespace WELBERIA
             finally
             {
                 // close the connection
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
 
             // return the datatable to the caller
@@ -202,21 +202,21 @@ namespace WELBERIA
                 Param4.Direction = ParameterDirection.Input;
                 // A null string is one of the inputs this procedure accepts as optional.
                 Param4.IsNullable = true;
-                Param4.Value = Otag;
+                Param4.Value = (object)Otag ?? DBNull.Value;
                 command.Parameters.Add(Param4);
 
                 // specify the stored procedure parameters
                 SqlParameter Param5 = new SqlParameter("@Onbr", SqlDbType.Int);
                 Param5.Direction = ParameterDirection.Input;
                 Param5.IsNullable = true;
-                Param5.Value = Onbr;
+                Param5.Value = (object)Onbr ?? DBNull.Value;
                 command.Parameters.Add(Param5);
 
                 // specify the stored procedure parameters
                 SqlParameter Param6 = new SqlParameter("@Role", SqlDbType.Int);
                 Param6.Direction = ParameterDirection.Input;
                 Param6.IsNullable = true;
-                Param6.Value = Role;
+                Param6.Value = (object)Role ?? DBNull.Value;
                 command.Parameters.Add(Param6);
 
                 // specify the stored procedure parameters
@@ -225,7 +225,7 @@ namespace WELBERIA
                 // on the database side is that of a signed 32-bit integer.
                 Param7.Direction = ParameterDirection.Input;
                 Param7.IsNullable = true;
-                Param7.Value = Auth;
+                Param7.Value = (object)Auth ?? DBNull.Value;
                 command.Parameters.Add(Param7);
 
                 // specify the stored procedure parameters
@@ -233,14 +233,14 @@ namespace WELBERIA
                 Param8.Direction = ParameterDirection.Input;
                 Param8.IsNullable = true;
                 // Sent to the database as given. Only the failure log below masks it.
-                Param8.Value = Pswd;
+                Param8.Value = (object)Pswd ?? DBNull.Value;
                 command.Parameters.Add(Param8);
 
                 // specify the stored procedure parameters
                 SqlParameter Param9 = new SqlParameter("@Onam", SqlDbType.NVarChar);
                 Param9.Direction = ParameterDirection.Input;
                 Param9.IsNullable = true;
-                Param9.Value = Onam;
+                Param9.Value = (object)Onam ?? DBNull.Value;
                 command.Parameters.Add(Param9);
 
                 // return the stored procedure return value
@@ -271,8 +271,8 @@ namespace WELBERIA
             finally
             {
                 // close the connection
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
 
             // return database procedure execution status return value
@@ -338,8 +338,8 @@ namespace WELBERIA
             finally
             {
                 // close the connection
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
 
             // return the database procedure return status
