@@ -103,10 +103,9 @@ namespace WELBERIA
             }
             finally
             {
-                // If the SqlConnection constructor throws, conn is still null here and this line
-                // throws a NullReferenceException that replaces the logged one.
-                conn.Close();
-                conn.Dispose();
+                // If the SqlConnection constructor throws, conn is still null here.
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
 
             return dt;
@@ -156,8 +155,8 @@ namespace WELBERIA
             }
             finally
             {
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
 
             return dt;
@@ -206,8 +205,8 @@ namespace WELBERIA
             }
             finally
             {
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
 
             return dt;
@@ -250,7 +249,7 @@ namespace WELBERIA
                                                                   TaskActionID.ToString() + ", " +
                                                                   TaskActionDateTime.ToString() + ", " +
                                                                   TaskActionResultCode.ToString() + ", " +
-                                                                  TaskActionDetail.OuterXml + 
+                                                                  (TaskActionDetail == null ? "" : TaskActionDetail.OuterXml) + 
                                                                   ")";
                 ExceptionLog.AddExceptionLog(sql, strErrorMessage);
 
@@ -264,15 +263,15 @@ namespace WELBERIA
                                                                   TaskActionID.ToString() + ", " +
                                                                   TaskActionDateTime.ToString() + ", " +
                                                                   TaskActionResultCode.ToString() + ", " +
-                                                                  TaskActionDetail.OuterXml + 
+                                                                  (TaskActionDetail == null ? "" : TaskActionDetail.OuterXml) + 
                                                                   ")";
                 ExceptionLog.AddExceptionLog(ex, strErrorMessage);
 
             }
             finally
             {
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
 
             return TaskActionLogID;
@@ -349,7 +348,7 @@ namespace WELBERIA
                                                                   TaskActionID.ToString() + ", " +
                                                                   TaskActionDateTime.ToString() + ", " +
                                                                   TaskActionResultCode.ToString() + ", " +
-                                                                  TaskActionResultDetail.OuterXml +
+                                                                  (TaskActionResultDetail == null ? "" : TaskActionResultDetail.OuterXml) +
                                                                   ")";
                 ExceptionLog.AddExceptionLog(ex, strErrorMessage);
             }
@@ -410,8 +409,8 @@ namespace WELBERIA
             }
             finally
             {
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
 
             return returnValue;
