@@ -92,8 +92,8 @@ namespace WELBERIA
             }
             finally
             {
-                ADOConnection.Close();
-                ADOConnection.Dispose();
+                if (ADOConnection != null) ADOConnection.Close();
+                if (ADOConnection != null) ADOConnection.Dispose();
             }
 
             return (_ReturnValue);
