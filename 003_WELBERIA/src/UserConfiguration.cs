@@ -50,10 +50,9 @@ namespace WELBERIA
             }
             finally
             {
-                // When the constructor fails, conn is null and the NullReferenceException thrown
-                // here escapes the method in place of the logged error.
-                conn.Close();
-                conn.Dispose();
+                // When the constructor fails, conn is null here.
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
 
             return dt;
@@ -115,8 +114,8 @@ namespace WELBERIA
             }
             finally
             {
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
 
             return dt;
@@ -189,8 +188,8 @@ namespace WELBERIA
             }
             finally
             {
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
 
             return returnvalue;
@@ -258,8 +257,8 @@ namespace WELBERIA
             }
             finally
             {
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
 
             return returnValue;
@@ -323,8 +322,8 @@ namespace WELBERIA
             }
             finally
             {
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
 
             return returnValue;
