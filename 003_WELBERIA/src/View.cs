@@ -54,8 +54,8 @@ namespace WELBERIA
             }
             finally
             {
-                ADOConnection.Close();
-                ADOConnection.Dispose();
+                if (ADOConnection != null) ADOConnection.Close();
+                if (ADOConnection != null) ADOConnection.Dispose();
             }
 
             return dtView;
@@ -101,8 +101,8 @@ namespace WELBERIA
             }
             finally
             {
-                ADOConnection.Close();
-                ADOConnection.Dispose();
+                if (ADOConnection != null) ADOConnection.Close();
+                if (ADOConnection != null) ADOConnection.Dispose();
             }
 
             return dtView;
@@ -142,8 +142,8 @@ namespace WELBERIA
             }
             finally
             {
-                ADOConnection.Close();
-                ADOConnection.Dispose();
+                if (ADOConnection != null) ADOConnection.Close();
+                if (ADOConnection != null) ADOConnection.Dispose();
             }
 
             return dtView;
@@ -194,8 +194,8 @@ namespace WELBERIA
             }
             finally
             {
-                ADOConnection.Close();
-                ADOConnection.Dispose();
+                if (ADOConnection != null) ADOConnection.Close();
+                if (ADOConnection != null) ADOConnection.Dispose();
             }
 
             return dtView;
@@ -290,8 +290,8 @@ namespace WELBERIA
             }
             finally
             {
-                ADOConnection.Close();
-                ADOConnection.Dispose();
+                if (ADOConnection != null) ADOConnection.Close();
+                if (ADOConnection != null) ADOConnection.Dispose();
             }
 
             return (_ReturnValue);
@@ -372,8 +372,8 @@ namespace WELBERIA
             }
             finally
             {
-                ADOConnection.Close();
-                ADOConnection.Dispose();
+                if (ADOConnection != null) ADOConnection.Close();
+                if (ADOConnection != null) ADOConnection.Dispose();
             }
 
             return (_ReturnValue);
@@ -418,8 +418,8 @@ namespace WELBERIA
             }
             finally
             {
-                ADOConnection.Close();
-                ADOConnection.Dispose();
+                if (ADOConnection != null) ADOConnection.Close();
+                if (ADOConnection != null) ADOConnection.Dispose();
             }
 
             return (_ReturnValue);
