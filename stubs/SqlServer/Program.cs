@@ -384,16 +384,20 @@ namespace SqlServerStandIn
             string proc = Encoding.Unicode.GetString(d, pos, nameLen * 2); pos += nameLen * 2;
             pos += 2; // option flags
             List<Param> ps = new List<Param>();
+            string missing = null;
             while (pos < d.Length && d[pos] != 0x80 && d[pos] != 0xFF)
             {
                 Param p = new Param();
                 int n = d[pos++];
                 p.Name = Encoding.Unicode.GetString(d, pos, n * 2).TrimStart('@'); pos += n * 2;
+                // An input sent as "default" (SqlClient's way of sending a null Value) is not supplied, as SQL Server reports it.
+                if ((d[pos] & 0x03) == 0x02 && missing == null) missing = p.Name;
                 p.Output = (d[pos++] & 0x01) != 0;
                 int tiStart = pos;
                 p.Value = ReadValue(d, ref pos, out p.Kind, tiStart);
                 ps.Add(p);
             }
+            if (missing != null) return Error("Procedure or function '" + proc + "' expects parameter '@" + missing + "', which was not supplied.", 0xFE);
             List<Dictionary<string, object>> rows; Table table; int affected; Dictionary<string, object> written;
             BinaryWriter w = Writer();
             lock (Db.Lock)
