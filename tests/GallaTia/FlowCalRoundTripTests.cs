@@ -44,7 +44,11 @@ namespace DraroZo.Tests
             Assert.Equal(length, new FileInfo(file).Length);
 
             FlowCal_v5 read;
-            Assert.True(new FlowCal_Import().Import(file, out read));
+            // Another program holds the file open for reading only: the import needs no more.
+            using (File.Open(file, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                Assert.True(new FlowCal_Import().Import(file, out read));
+            }
             AssertSame(data, read, "v5");
         }
 
@@ -121,7 +125,10 @@ namespace DraroZo.Tests
             Assert.Equal(pos + 189, new FileInfo(file).Length); // the reader takes the last 189 bytes as terminator
 
             FlowCal_v7 read;
-            Assert.True(new FlowCal_Import().Import(file, out read));
+            using (File.Open(file, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                Assert.True(new FlowCal_Import().Import(file, out read));
+            }
             AssertSame(data, read, "v7");
         }
 
@@ -201,7 +208,10 @@ namespace DraroZo.Tests
             Assert.Equal(pos + 395, new FileInfo(file).Length); // the reader takes the last 395 bytes as terminator
 
             FlowCal_v8 read;
-            Assert.True(new FlowCal_Import().Import(file, out read));
+            using (File.Open(file, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                Assert.True(new FlowCal_Import().Import(file, out read));
+            }
             AssertSame(data, read, "v8");
         }
 
