@@ -42,6 +42,17 @@ namespace DraroZo.Tests
         }
 
         [Fact]
+        public void MessageWithNoCcOrBccListArrives()
+        {
+            string subject = "Plain " + Guid.NewGuid().ToString("N");
+            MailInfo info = new MailInfo { To = { "operator@drarozo.test" }, Cc = null, Bcc = null, Subject = subject };
+
+            string error;
+            Assert.True(new Emailer().SendMail(info, out error), error);
+            Assert.Contains("Subject: " + subject, server.WaitFor("Subject: " + subject));
+        }
+
+        [Fact]
         public void InvalidAddressIsRefusedNamingTheLastBadToEntry()
         {
             MailInfo info = new MailInfo { To = { "first bad", "operator@drarozo.test", "second@bad@" }, Subject = "Refused" };
