@@ -938,10 +938,9 @@ namespace OBRITO
                 }
                 finally
                 {
-                    // sqlcnn is null here if the SqlConnection constructor threw, in which case
-                    // this line throws NullReferenceException out of the method.
-                    sqlcnn.Close();
-                    sqlcnn.Dispose();
+                    // sqlcnn is null here if the SqlConnection constructor threw.
+                    if (sqlcnn != null) sqlcnn.Close();
+                    if (sqlcnn != null) sqlcnn.Dispose();
                 }
                 return retValue;
             }
@@ -1019,10 +1018,9 @@ namespace OBRITO
                 }
                 finally
                 {
-                    // sqlcnn is null here if the SqlConnection constructor threw, and then this
-                    // line throws NullReferenceException out of the method.
-                    sqlcnn.Close();
-                    sqlcnn.Dispose();
+                    // sqlcnn is null here if the SqlConnection constructor threw.
+                    if (sqlcnn != null) sqlcnn.Close();
+                    if (sqlcnn != null) sqlcnn.Dispose();
 
                 }
                 return retValue;
