@@ -487,10 +487,9 @@ namespace OBRITO
             }
             finally
             {
-                // If the SqlConnection constructor throws, conn is null and this line throws
-                // NullReferenceException.
-                conn.Close();
-                conn.Dispose();
+                // If the SqlConnection constructor throws, conn is null.
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
 
             return retVal;
@@ -563,8 +562,8 @@ namespace OBRITO
             }
             finally
             {
-                conn.Close();
-                conn.Dispose();
+                if (conn != null) conn.Close();
+                if (conn != null) conn.Dispose();
             }
 
             return retVal;
