@@ -87,16 +87,16 @@ namespace GallaTia
 				{
                     // TimeStamp is counted in seconds from 1969/12/31 18:00:00, the same base used
                     // in type 12.
-                    DateTime date1 = new DateTime(1969, 12, 31, 18, 0, 0, DateTimeKind.Utc);
-                    long num2 = date1.Ticks;
+                    DateTime epoch = new DateTime(1969, 12, 31, 18, 0, 0, DateTimeKind.Utc);
+                    long epochTicks = epoch.Ticks;
                     // The arithmetic is done in long, so any Int32 input fits. Example: 86400
                     // displays as "1970/01/01 18:00:00 (86400)".
-                    long num3 = (((long)TimeStamp) * 10000000) + num2;
+                    long ticks = (((long)TimeStamp) * 10000000) + epochTicks;
                     // The resulting DateTime has Kind Unspecified, and the value is formatted
                     // without any zone conversion.
-                    DateTime time1 = new DateTime(num3);
+                    DateTime time = new DateTime(ticks);
                     
-						result = time1.ToString("yyyy/MM/dd HH:mm:ss") + " (" + TimeStamp.ToString() + ")";
+						result = time.ToString("yyyy/MM/dd HH:mm:ss") + " (" + TimeStamp.ToString() + ")";
 				}
 				else
 				{

@@ -125,19 +125,19 @@ namespace GallaTia
 				{
                     // The base instant is 1969/12/31 18:00:00, and TimeStamp is added to it as
                     // seconds.
-                    DateTime date1 = new DateTime(1969, 12, 31, 18, 0, 0, DateTimeKind.Utc);
-                    long num2 = date1.Ticks;
+                    DateTime epoch = new DateTime(1969, 12, 31, 18, 0, 0, DateTimeKind.Utc);
+                    long epochTicks = epoch.Ticks;
                     // The multiply is done in long, so even Int32.MaxValue (about 2.1e10 seconds,
                     // or 2.1e16 ticks) cannot overflow. Example: TimeStamp 3600 gives base +
                     // 36,000,000,000 ticks, which displays as "1969/12/31 19:00:00 (3600)".
-                    long num3 = (((long)TimeStamp) * 10000000) + num2;
+                    long ticks = (((long)TimeStamp) * 10000000) + epochTicks;
                     // Built from ticks alone, so the result has DateTimeKind.Unspecified. The text
                     // is printed as-is, with no time-zone conversion.
-                    DateTime time1 = new DateTime(num3);
+                    DateTime time = new DateTime(ticks);
                     
 						// The format uses "/" as a date separator, which ToString replaces with
 						// the current culture's separator. HH gives a 24-hour clock.
-						result = time1.ToString("yyyy/MM/dd HH:mm:ss") + " (" + TimeStamp.ToString() + ")";
+						result = time.ToString("yyyy/MM/dd HH:mm:ss") + " (" + TimeStamp.ToString() + ")";
 				}
 				else
 				{

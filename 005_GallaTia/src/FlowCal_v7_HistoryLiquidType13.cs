@@ -157,20 +157,20 @@ namespace GallaTia
 					// The base instant is six hours before the Unix epoch, so a TimeStamp of 0
 					// shows as 1969/12/31 18:00:00, and 86400 shows as 1970/01/01 18:00:00
 					// (86400).
-					DateTime dt0 = new DateTime(1969,12,31,18,0,0,DateTimeKind.Utc);
-					long l0 = dt0.Ticks;
+					DateTime epoch = new DateTime(1969,12,31,18,0,0,DateTimeKind.Utc);
+					long epochTicks = epoch.Ticks;
 					// The cast to long must come before the multiply by 10,000,000 ticks per
 					// second. Without it the product overflows int as soon as TimeStamp passes 214
 					// seconds.
-					long l1 = ((long)TimeStamp * 10000000) + l0;
+					long ticks = ((long)TimeStamp * 10000000) + epochTicks;
 
-					// This DateTime has Kind Unspecified. The UTC kind of dt0 does not carry over,
+					// This DateTime has Kind Unspecified. The UTC kind of epoch does not carry over,
 					// so the text is the offset wall-clock time with no conversion to local time.
-					DateTime dt1 = new DateTime(l1);
+					DateTime time = new DateTime(ticks);
 					// In a custom format, "/" is replaced by the current culture's date separator,
 					// so the output can differ between machines. The raw seconds are appended so
 					// the stored value is always visible.
-					sTimeStamp = dt1.ToString("yyyy/MM/dd HH:mm:ss") + " (" + TimeStamp.ToString() + ")";
+					sTimeStamp = time.ToString("yyyy/MM/dd HH:mm:ss") + " (" + TimeStamp.ToString() + ")";
 				}
 				else
 				{

@@ -164,11 +164,11 @@ namespace GallaTia
 				DateTime epochTime = new DateTime(1969, 12, 31, 18, 0, 0, DateTimeKind.Utc); //Dec 31, 1969 18:00:00
 				if (HistoryStartTime >= 0)
 				{
-					long temps1 = epochTime.Ticks;
+					long epochTicks = epochTime.Ticks;
 					// The cast to long comes before the multiply, so large second counts do not
 					// overflow Int32.
-					long temps2 = (long)((HistoryStartTime * (long)10000000) + temps1);
-					DateTime dt = new DateTime(temps2);
+					long ticks = (long)((HistoryStartTime * (long)10000000) + epochTicks);
+					DateTime dt = new DateTime(ticks);
 
 					return dt;
 				}
@@ -197,9 +197,9 @@ namespace GallaTia
 				DateTime epochTime = new DateTime(1969, 12, 31, 18, 0, 0, DateTimeKind.Utc); //Dec 31, 1969 18:00:00
 				if (HistoryEndTime >= 0)
 				{
-					long temps1 = epochTime.Ticks;
-					long temps2 = (long)((HistoryEndTime * (long)10000000) + temps1);
-					DateTime dt = new DateTime(temps2);
+					long epochTicks = epochTime.Ticks;
+					long ticks = (long)((HistoryEndTime * (long)10000000) + epochTicks);
+					DateTime dt = new DateTime(ticks);
 
 					return dt;
 				}

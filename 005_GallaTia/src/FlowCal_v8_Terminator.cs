@@ -105,14 +105,14 @@ namespace GallaTia
         DateTime result = new DateTime(1969, 12, 31, 18, 0, 0, DateTimeKind.Utc);
         if (HistoryStartTime >= 0)
         {
-          long baseys = result.Ticks;
+          long epochTicks = result.Ticks;
           // Seconds become ticks at 10,000,000 per second, with the L suffix forcing long
           // arithmetic so large values cannot overflow int. Example: 3600 gives 36,000,000,000
           // ticks, which is 1969-12-31 19:00.
-          long ys = (HistoryStartTime * 10000000L) + baseys;
+          long ticks = (HistoryStartTime * 10000000L) + epochTicks;
           // This constructor produces DateTimeKind.Unspecified, so the UTC kind of the base is not
           // carried into a computed result.
-          result = new DateTime(ys);
+          result = new DateTime(ticks);
         }
         return result;
       }
@@ -131,9 +131,9 @@ namespace GallaTia
         DateTime result = new DateTime(1969, 12, 31, 18, 0, 0, DateTimeKind.Utc);
         if (HistoryEndTime >= 0)
         {
-          long baseys = result.Ticks;
-          long ys = (HistoryEndTime * 10000000L) + baseys;
-          result = new DateTime(ys);
+          long epochTicks = result.Ticks;
+          long ticks = (HistoryEndTime * 10000000L) + epochTicks;
+          result = new DateTime(ticks);
         }
         return result;
       }
