@@ -185,7 +185,7 @@ namespace GallaTia
           var epoch = dt.Ticks;
           // Converts seconds to ticks at 10,000,000 per second. The long cast comes first, so even
           // int.MaxValue (about 2.1e16 ticks) stays well inside the DateTime range.
-          var time = (((long)TimeStamp) * 10000000L) + epoch;
+          var time = (((long)TimeStamp) * TimeSpan.TicksPerSecond) + epoch;
           // The resulting DateTime has Kind Unspecified, so ToString prints the wall-clock value
           // as is.
           var dt2 = new DateTime(time);
@@ -471,7 +471,7 @@ namespace GallaTia
           // TimeStamp 86400 gives "1970/01/01 18:00:00 (86400)".
           var dt = new DateTime(1969, 12, 31, 18, 0, 0, DateTimeKind.Utc);
           var epoch = dt.Ticks;
-          var time = (((long)TimeStamp) * 10000000L) + epoch;
+          var time = (((long)TimeStamp) * TimeSpan.TicksPerSecond) + epoch;
           var dt2 = new DateTime(time);
           szResult = dt2.ToString("yyyy/MM/dd HH:mm:ss") + " (" + TimeStamp.ToString() + ")";
         }

@@ -118,7 +118,7 @@ namespace GallaTia
                     long lTicks = tempDateTime.Ticks;
                     // TimeStamp counts seconds, and one second is 10,000,000 ticks. For example,
                     // 86400 shows as 1970/01/01 18:00:00.
-                    long lTSTicks = lTicks + (TimeStamp * 10000000L);
+                    long lTSTicks = lTicks + (TimeStamp * TimeSpan.TicksPerSecond);
                     // The result has Kind Unspecified, so ToString shows the wall time with no
                     // time-zone conversion.
                     DateTime tsDateTime = new DateTime(lTSTicks);

@@ -385,7 +385,7 @@ namespace GallaTia
                     long lTicks = tempDateTime.Ticks;
                     // The offset is in seconds from the same base time as the alarm records:
                     // 10,000,000 ticks per second.
-                    long lTSTicks = lTicks + ( TimeStamp * 10000000L );
+                    long lTSTicks = lTicks + ( TimeStamp * TimeSpan.TicksPerSecond );
                     DateTime tsDateTime = new DateTime( lTSTicks );           
                     sDateTime = tsDateTime.ToString("yyyy/MM/dd HH:mm:ss") + " (" + TimeStamp.ToString() + ")";
                 }

@@ -140,9 +140,9 @@ namespace GallaTia
                 {
                     // date: starts on december 31st, 1969 at 6PM
                     long lTicks = tempDateTime.Ticks;
-                    // StartTime is an int, and it is multiplied by a long literal, so the product
+                    // StartTime is an int, and it is multiplied by a long constant, so the product
                     // is computed in long and does not overflow.
-                    long lTSTicks = lTicks + (StartTime * 10000000L);
+                    long lTSTicks = lTicks + (StartTime * TimeSpan.TicksPerSecond);
                     tempDateTime = new DateTime(lTSTicks);
                 }
                 return tempDateTime;
@@ -174,7 +174,7 @@ namespace GallaTia
                 {
                     // date: starts on december 31st, 1969 at 6PM
                     long lTicks = tempDateTime.Ticks;
-                    long lTSTicks = lTicks + (EndTime * 10000000L);
+                    long lTSTicks = lTicks + (EndTime * TimeSpan.TicksPerSecond);
                     tempDateTime = new DateTime(lTSTicks);
                 }
                 return tempDateTime;

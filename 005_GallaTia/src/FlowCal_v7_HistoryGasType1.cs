@@ -132,7 +132,7 @@ namespace GallaTia
                     // Widening to long before multiplying keeps int.MaxValue * 10,000,000 ticks
                     // from overflowing. For example, TimeStamp = 60 adds 600,000,000 ticks, which
                     // is one minute after the base instant.
-                    long newDate = ((long)TimeStamp * 10000000) + startCnt;
+                    long newDate = ((long)TimeStamp * TimeSpan.TicksPerSecond) + startCnt;
                     // The result is built from raw ticks, so its Kind is Unspecified and no time
                     // zone conversion is applied.
                     DateTime endDate = new DateTime(newDate);

@@ -176,7 +176,7 @@ namespace GallaTia
                     // The cast to long comes before the multiply, so even int.MaxValue seconds
                     // times 10,000,000 ticks fits without overflow. For example, TimeStamp = 3600
                     // adds 36,000,000,000 ticks, which is one hour after the base instant.
-                    long newDate = ((long)TimeStamp * 10000000) + startCnt;
+                    long newDate = ((long)TimeStamp * TimeSpan.TicksPerSecond) + startCnt;
                     // The result is built from raw ticks, so its Kind is Unspecified. No time zone
                     // conversion is applied, and the text shows the base-relative time as it
                     // stands.

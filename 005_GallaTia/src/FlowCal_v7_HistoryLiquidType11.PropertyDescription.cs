@@ -91,7 +91,7 @@ namespace GallaTia
                     long epochTicks = epoch.Ticks;
                     // The arithmetic is done in long, so any Int32 input fits. Example: 86400
                     // displays as "1970/01/01 18:00:00 (86400)".
-                    long ticks = (((long)TimeStamp) * 10000000) + epochTicks;
+                    long ticks = (((long)TimeStamp) * TimeSpan.TicksPerSecond) + epochTicks;
                     // The resulting DateTime has Kind Unspecified, and the value is formatted
                     // without any zone conversion.
                     DateTime time = new DateTime(ticks);

@@ -130,7 +130,7 @@ namespace GallaTia
                     // The multiply is done in long, so even Int32.MaxValue (about 2.1e10 seconds,
                     // or 2.1e16 ticks) cannot overflow. Example: TimeStamp 3600 gives base +
                     // 36,000,000,000 ticks, which displays as "1969/12/31 19:00:00 (3600)".
-                    long ticks = (((long)TimeStamp) * 10000000) + epochTicks;
+                    long ticks = (((long)TimeStamp) * TimeSpan.TicksPerSecond) + epochTicks;
                     // Built from ticks alone, so the result has DateTimeKind.Unspecified. The text
                     // is printed as-is, with no time-zone conversion.
                     DateTime time = new DateTime(ticks);

@@ -162,7 +162,7 @@ namespace GallaTia
 					// The cast to long must come before the multiply by 10,000,000 ticks per
 					// second. Without it the product overflows int as soon as TimeStamp passes 214
 					// seconds.
-					long ticks = ((long)TimeStamp * 10000000) + epochTicks;
+					long ticks = ((long)TimeStamp * TimeSpan.TicksPerSecond) + epochTicks;
 
 					// This DateTime has Kind Unspecified. The UTC kind of epoch does not carry over,
 					// so the text is the offset wall-clock time with no conversion to local time.

@@ -167,7 +167,7 @@ namespace GallaTia
 					long epochTicks = epochTime.Ticks;
 					// The cast to long comes before the multiply, so large second counts do not
 					// overflow Int32.
-					long ticks = (long)((HistoryStartTime * (long)10000000) + epochTicks);
+					long ticks = (HistoryStartTime * TimeSpan.TicksPerSecond) + epochTicks;
 					DateTime dt = new DateTime(ticks);
 
 					return dt;
@@ -198,7 +198,7 @@ namespace GallaTia
 				if (HistoryEndTime >= 0)
 				{
 					long epochTicks = epochTime.Ticks;
-					long ticks = (long)((HistoryEndTime * (long)10000000) + epochTicks);
+					long ticks = (HistoryEndTime * TimeSpan.TicksPerSecond) + epochTicks;
 					DateTime dt = new DateTime(ticks);
 
 					return dt;

@@ -55,7 +55,7 @@ namespace GallaTia {
                     long lngTicksAtStartDate = dtStartDate.Ticks;
                     // 10,000,000 ticks make one second. The cast to long comes before the multiply
                     // so the product does not wrap in 32 bits.
-                    long lngCurrentTimeInTicks = (long)TimeStamp * 10000000 + lngTicksAtStartDate;
+                    long lngCurrentTimeInTicks = (long)TimeStamp * TimeSpan.TicksPerSecond + lngTicksAtStartDate;
                     DateTime dtCurrentTime = new DateTime(lngCurrentTimeInTicks);
 
                     time = dtCurrentTime.ToString("yyyy/MM/dd HH:mm:ss") + " (" + TimeStamp.ToString() + ")";

@@ -366,7 +366,7 @@ namespace GallaTia {
                     long lngTicksAtStartDate = dtStartDate.Ticks;
                     // 10,000,000 ticks make one second. Widening to long first keeps the product
                     // from wrapping.
-                    long lngCurrentTimeInTicks = (long)TimeStamp * 10000000 + lngTicksAtStartDate;
+                    long lngCurrentTimeInTicks = (long)TimeStamp * TimeSpan.TicksPerSecond + lngTicksAtStartDate;
                     DateTime dtCurrentTime = new DateTime(lngCurrentTimeInTicks);
 
                     time = dtCurrentTime.ToString("yyyy/MM/dd HH:mm:ss") + " (" + TimeStamp.ToString() + ")";

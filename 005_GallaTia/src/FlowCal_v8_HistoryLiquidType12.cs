@@ -131,7 +131,7 @@ namespace GallaTia
                     // ticks, so an Int32 product would overflow after about 214 seconds. Even
                     // Int32.MaxValue seconds, about 68 years, stays well inside the DateTime
                     // range, so the constructor cannot throw for a non-negative count.
-                    long timeLong = ((long)TimeStamp) * ((long)10000000) + epochTicks;
+                    long timeLong = ((long)TimeStamp) * TimeSpan.TicksPerSecond + epochTicks;
                     // The result has DateTimeKind.Unspecified, and ToString does no time zone
                     // conversion. The clock time shown is the base time plus the offset, with no
                     // local adjustment.

@@ -106,10 +106,10 @@ namespace GallaTia
         if (HistoryStartTime >= 0)
         {
           long epochTicks = result.Ticks;
-          // Seconds become ticks at 10,000,000 per second, with the L suffix forcing long
+          // Seconds become ticks at 10,000,000 per second, with the long TicksPerSecond forcing long
           // arithmetic so large values cannot overflow int. Example: 3600 gives 36,000,000,000
           // ticks, which is 1969-12-31 19:00.
-          long ticks = (HistoryStartTime * 10000000L) + epochTicks;
+          long ticks = (HistoryStartTime * TimeSpan.TicksPerSecond) + epochTicks;
           // This constructor produces DateTimeKind.Unspecified, so the UTC kind of the base is not
           // carried into a computed result.
           result = new DateTime(ticks);
@@ -132,7 +132,7 @@ namespace GallaTia
         if (HistoryEndTime >= 0)
         {
           long epochTicks = result.Ticks;
-          long ticks = (HistoryEndTime * 10000000L) + epochTicks;
+          long ticks = (HistoryEndTime * TimeSpan.TicksPerSecond) + epochTicks;
           result = new DateTime(ticks);
         }
         return result;

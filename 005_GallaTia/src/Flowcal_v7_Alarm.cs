@@ -90,7 +90,7 @@ namespace GallaTia
                     long     lTimeStampEpochInTicks  = dtTimeStampEpoch.Ticks;
                     // One second is 10,000,000 ticks. The cast to long comes before the multiply,
                     // so the largest uint cannot overflow.
-                    long     lTimeStampActualInTicks = ((long)this.TimeStamp * 10000000L) + 
+                    long     lTimeStampActualInTicks = ((long)this.TimeStamp * TimeSpan.TicksPerSecond) + 
                                                        (long)lTimeStampEpochInTicks;
                     DateTime dtTimeStamp             = new DateTime(lTimeStampActualInTicks);
 

@@ -105,9 +105,9 @@ namespace GallaTia
                         DateTimeKind.Utc);
 
                     long     lTimeStampEpochInTicks  = dtTimeStampEpoch.Ticks;
-                    // Multiplying the int by a long literal promotes the product to long. Even
+                    // Multiplying the int by a long constant promotes the product to long. Even
                     // int.MaxValue seconds times 10,000,000 ticks cannot overflow.
-                    long     lTimeStampActualInTicks = (this.TimeStamp * 10000000L) +
+                    long     lTimeStampActualInTicks = (this.TimeStamp * TimeSpan.TicksPerSecond) +
                                                        (long)lTimeStampEpochInTicks;
                     // The result has Kind Unspecified. The format string prints it as it stands,
                     // with no time zone conversion.

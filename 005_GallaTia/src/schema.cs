@@ -135,7 +135,7 @@ using System.Xml.Serialization;
                     long utcBase = startDate.Ticks;
                     // A DateTime tick is 100 ns, so seconds are multiplied by 10,000,000. The uint
                     // maximum of about 4.29e9 seconds still fits in a long after scaling.
-                    long currentDate = ((long)this.TimeStamp) * 10000000 + utcBase;
+                    long currentDate = ((long)this.TimeStamp) * TimeSpan.TicksPerSecond + utcBase;
                     // The ticks-only constructor gives Kind Unspecified, so the text is shown
                     // exactly as computed with no local-time conversion.
                     DateTime d = new DateTime(currentDate);
@@ -374,7 +374,7 @@ using System.Xml.Serialization;
                 {
                     DateTime startDate = new DateTime(1969, 12, 31, 18, 0, 0, DateTimeKind.Utc);
                     long utcBase = startDate.Ticks;
-                    long currentDate = ((long)this.TimeStamp) * 10000000 + utcBase;
+                    long currentDate = ((long)this.TimeStamp) * TimeSpan.TicksPerSecond + utcBase;
                     DateTime d = new DateTime(currentDate);
                     ret = d.ToString("yyyy/MM/dd HH:mm:ss")+" (" + this.TimeStamp.ToString() + ")";
                 }
