@@ -91,7 +91,7 @@ namespace GallaTia
                     // One second is 10,000,000 ticks. The cast to long comes before the multiply,
                     // so the largest uint cannot overflow.
                     long     lTimeStampActualInTicks = ((long)this.TimeStamp * TimeSpan.TicksPerSecond) + 
-                                                       (long)lTimeStampEpochInTicks;
+                                                       lTimeStampEpochInTicks;
                     DateTime dtTimeStamp             = new DateTime(lTimeStampActualInTicks);
 
                     sReturnValue = dtTimeStamp.ToString("yyyy/MM/dd HH:mm:ss") +
@@ -124,7 +124,7 @@ namespace GallaTia
         {
             get
             {
-                return (string)FlowCal_v7_Alarm.eAlarmCode.GetName(typeof(FlowCal_v7_Alarm.eAlarmCode),
+                return FlowCal_v7_Alarm.eAlarmCode.GetName(typeof(FlowCal_v7_Alarm.eAlarmCode),
                     this.AlarmCode) +
                     " (" + this.AlarmCode.ToString() + ")";
             }
@@ -143,7 +143,7 @@ namespace GallaTia
         {
             get
             {
-                return (string)FlowCal_v7_Alarm.eAlarmState.GetName(typeof(FlowCal_v7_Alarm.eAlarmState),
+                return FlowCal_v7_Alarm.eAlarmState.GetName(typeof(FlowCal_v7_Alarm.eAlarmState),
                     this.NewState) +
                     " (" + this.NewState.ToString() + ")";
             }

@@ -108,7 +108,7 @@ namespace GallaTia
                     // Multiplying the int by a long constant promotes the product to long. Even
                     // int.MaxValue seconds times 10,000,000 ticks cannot overflow.
                     long     lTimeStampActualInTicks = (this.TimeStamp * TimeSpan.TicksPerSecond) +
-                                                       (long)lTimeStampEpochInTicks;
+                                                       lTimeStampEpochInTicks;
                     // The result has Kind Unspecified. The format string prints it as it stands,
                     // with no time zone conversion.
                     DateTime dtTimeStamp             = new DateTime(lTimeStampActualInTicks);
