@@ -181,16 +181,16 @@ namespace GallaTia
           // Seconds are counted from 1969/12/31 18:00:00, and there is no time zone conversion.
           // For example, TimeStamp 0 shows "1969/12/31 18:00:00 (0)" and TimeStamp 3600 shows
           // "1969/12/31 19:00:00 (3600)".
-          var dt = new DateTime(1969, 12, 31, 18, 0, 0, DateTimeKind.Utc);
-          var epoch = dt.Ticks;
+          var epoch = new DateTime(1969, 12, 31, 18, 0, 0, DateTimeKind.Utc);
+          var epochTicks = epoch.Ticks;
           // Converts seconds to ticks at 10,000,000 per second. The long cast comes first, so even
           // int.MaxValue (about 2.1e16 ticks) stays well inside the DateTime range.
-          var time = (((long)TimeStamp) * TimeSpan.TicksPerSecond) + epoch;
+          var ticks = (((long)TimeStamp) * TimeSpan.TicksPerSecond) + epochTicks;
           // The resulting DateTime has Kind Unspecified, so ToString prints the wall-clock value
           // as is.
-          var dt2 = new DateTime(time);
+          var time = new DateTime(ticks);
           // Appends the raw seconds so the stored value stays visible next to the formatted date.
-          szResult = dt2.ToString("yyyy/MM/dd HH:mm:ss") + " (" + TimeStamp.ToString() + ")";
+          szResult = time.ToString("yyyy/MM/dd HH:mm:ss") + " (" + TimeStamp.ToString() + ")";
         }
         else
         {
@@ -469,11 +469,11 @@ namespace GallaTia
         {
           // The base is 1969/12/31 18:00:00, and no zone conversion is applied. For example,
           // TimeStamp 86400 gives "1970/01/01 18:00:00 (86400)".
-          var dt = new DateTime(1969, 12, 31, 18, 0, 0, DateTimeKind.Utc);
-          var epoch = dt.Ticks;
-          var time = (((long)TimeStamp) * TimeSpan.TicksPerSecond) + epoch;
-          var dt2 = new DateTime(time);
-          szResult = dt2.ToString("yyyy/MM/dd HH:mm:ss") + " (" + TimeStamp.ToString() + ")";
+          var epoch = new DateTime(1969, 12, 31, 18, 0, 0, DateTimeKind.Utc);
+          var epochTicks = epoch.Ticks;
+          var ticks = (((long)TimeStamp) * TimeSpan.TicksPerSecond) + epochTicks;
+          var time = new DateTime(ticks);
+          szResult = time.ToString("yyyy/MM/dd HH:mm:ss") + " (" + TimeStamp.ToString() + ")";
         }
         else
         {

@@ -127,16 +127,16 @@ namespace GallaTia
                 else
                 {
                     // TimeStamp counts seconds from this fixed base instant.
-                    DateTime startDate = new DateTime(1969, 12, 31, 18, 0, 0, DateTimeKind.Utc);
-                    long startCnt = startDate.Ticks;
+                    DateTime epoch = new DateTime(1969, 12, 31, 18, 0, 0, DateTimeKind.Utc);
+                    long epochTicks = epoch.Ticks;
                     // Widening to long before multiplying keeps int.MaxValue * 10,000,000 ticks
                     // from overflowing. For example, TimeStamp = 60 adds 600,000,000 ticks, which
                     // is one minute after the base instant.
-                    long newDate = ((long)TimeStamp * TimeSpan.TicksPerSecond) + startCnt;
+                    long ticks = ((long)TimeStamp * TimeSpan.TicksPerSecond) + epochTicks;
                     // The result is built from raw ticks, so its Kind is Unspecified and no time
                     // zone conversion is applied.
-                    DateTime endDate = new DateTime(newDate);
-                    return (endDate.ToString("yyyy/MM/dd HH:mm:ss") + " (" + TimeStamp.ToString() + ")");
+                    DateTime time = new DateTime(ticks);
+                    return (time.ToString("yyyy/MM/dd HH:mm:ss") + " (" + TimeStamp.ToString() + ")");
                 }
             }
 

@@ -171,19 +171,19 @@ namespace GallaTia
                 {
                     // TimeStamp counts seconds from this fixed base instant. It is not counted
                     // from the DateTime origin.
-                    DateTime startDate = new DateTime(1969, 12, 31, 18, 0, 0, DateTimeKind.Utc);
-                    long startCnt = startDate.Ticks;
+                    DateTime epoch = new DateTime(1969, 12, 31, 18, 0, 0, DateTimeKind.Utc);
+                    long epochTicks = epoch.Ticks;
                     // The cast to long comes before the multiply, so even int.MaxValue seconds
                     // times 10,000,000 ticks fits without overflow. For example, TimeStamp = 3600
                     // adds 36,000,000,000 ticks, which is one hour after the base instant.
-                    long newDate = ((long)TimeStamp * TimeSpan.TicksPerSecond) + startCnt;
+                    long ticks = ((long)TimeStamp * TimeSpan.TicksPerSecond) + epochTicks;
                     // The result is built from raw ticks, so its Kind is Unspecified. No time zone
                     // conversion is applied, and the text shows the base-relative time as it
                     // stands.
-                    DateTime endDate = new DateTime(newDate);
+                    DateTime time = new DateTime(ticks);
                     // The raw seconds are appended in parentheses so the displayed date can be
                     // checked against the stored value.
-                    return (endDate.ToString("yyyy/MM/dd HH:mm:ss") + " (" + TimeStamp.ToString() + ")");
+                    return (time.ToString("yyyy/MM/dd HH:mm:ss") + " (" + TimeStamp.ToString() + ")");
                 }
             }
 
