@@ -336,7 +336,7 @@ namespace GallaTia
                                         // the first meter-dependent slot for meter types without a
                                         // case above, so the fields after it stay at the same
                                         // offsets.
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(FlowCal.fNoValue);
                                         break;
                                 }
                                 w.Write(h.AveragePressure);
@@ -369,8 +369,8 @@ namespace GallaTia
                                     default:
                                         // Two 4-byte float fillers keep the block's two slots for
                                         // unmatched meter types.
-                                        w.Write(Convert.ToSingle(-32000.0));
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(FlowCal.fNoValue);
+                                        w.Write(FlowCal.fNoValue);
                                         break;
                                 }
                                 w.Write(h.TotalVolume);
@@ -421,7 +421,7 @@ namespace GallaTia
                                         w.Write(h.LiquidMass);
                                         break;
                                     default:
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(FlowCal.fNoValue);
                                         break;
                                 }
                                 w.Write(h.AveragePressure);
@@ -448,8 +448,8 @@ namespace GallaTia
                                         w.Write(h.LiquidEnergy);
                                         break;
                                     default:
-                                        w.Write(Convert.ToSingle(-32000.0));
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(FlowCal.fNoValue);
+                                        w.Write(FlowCal.fNoValue);
                                         break;
                                 }
                                 w.Write(h.TotalVolume);
@@ -502,7 +502,7 @@ namespace GallaTia
                                         w.Write(h.LiquidMass);
                                         break;
                                     default:
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(FlowCal.fNoValue);
                                         break;
                                 }
                                 w.Write(h.AveragePressure);
@@ -529,8 +529,8 @@ namespace GallaTia
                                         w.Write(h.LiquidEnergy);
                                         break;
                                     default:
-                                        w.Write(Convert.ToSingle(-32000.0));
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(FlowCal.fNoValue);
+                                        w.Write(FlowCal.fNoValue);
                                         break;
                                 }
                                 w.Write(h.TotalVolume);
@@ -601,7 +601,7 @@ namespace GallaTia
                                         w.Write(h.LiquidMass);
                                         break;
                                     default:
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(FlowCal.fNoValue);
                                         break;
                                 }
                                 w.Write(h.AveragePressure);
@@ -628,8 +628,8 @@ namespace GallaTia
                                         w.Write(h.LiquidEnergy);
                                         break;
                                     default:
-                                        w.Write(Convert.ToSingle(-32000.0));
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(FlowCal.fNoValue);
+                                        w.Write(FlowCal.fNoValue);
                                         break;
                                 }
                                 w.Write(h.TotalVolume);
@@ -968,8 +968,8 @@ namespace GallaTia
                             w.Write(e.Table);
                             w.Write(e.Item);
                             w.Write(e.DataType);
-                            w.Write(Convert.ToDouble(-32000.0));
-                            w.Write(Convert.ToDouble(-32000.0));
+                            w.Write(FlowCal.dblNoValue);
+                            w.Write(FlowCal.dblNoValue);
                             break;
                         case 'S':
                             w.Write(e.TimeStamp);
@@ -1029,7 +1029,7 @@ namespace GallaTia
                                         w.Write(hgt1.Pulses);
                                         break;
                                     default:
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(FlowCal.fNoValue);
                                         break;
                                 }
                                 w.Write(hgt1.Pressure);
@@ -1051,11 +1051,11 @@ namespace GallaTia
                                     // mass and the second with a filler.
                                     case 'C':
                                         w.Write(hgt1.RawMass);
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(FlowCal.fNoValue);
                                         break;
                                     default:
-                                        w.Write(Convert.ToSingle(-32000.0));
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(FlowCal.fNoValue);
+                                        w.Write(FlowCal.fNoValue);
                                         break;
                                 }
                                 w.Write(hgt1.Volume);
@@ -1081,8 +1081,8 @@ namespace GallaTia
                                         w.Write(hgt1.RawMassIndexEnd);
                                         break;
                                     default:
-                                        w.Write(Convert.ToSingle(-32000.0));
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(FlowCal.fNoValue);
+                                        w.Write(FlowCal.fNoValue);
                                         break;
                                 }
                                 w.Write(hgt1.VolumeIndexStart);
@@ -1124,7 +1124,7 @@ namespace GallaTia
                                         w.Write(hgt2.Pulses);
                                         break;
                                     default:
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(FlowCal.fNoValue);
                                         break;
                                 }
                                 w.Write(hgt2.Pressure);
@@ -1144,11 +1144,11 @@ namespace GallaTia
                                         break;
                                     case 'C':
                                         w.Write(hgt2.RawMass);
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(FlowCal.fNoValue);
                                         break;
                                     default:
-                                        w.Write(Convert.ToSingle(-32000.0));
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(FlowCal.fNoValue);
+                                        w.Write(FlowCal.fNoValue);
                                         break;
                                 }
                                 w.Write(hgt2.Volume);
@@ -1171,8 +1171,8 @@ namespace GallaTia
                                         w.Write(hgt2.RawMassIndexEnd);
                                         break;
                                     default:
-                                        w.Write(Convert.ToSingle(-32000.0));
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(FlowCal.fNoValue);
+                                        w.Write(FlowCal.fNoValue);
                                         break;
                                 }
                                 w.Write(hgt2.VolumeIndexStart);
@@ -1338,9 +1338,9 @@ namespace GallaTia
                                         w.Write(hlt12.PulseIndexEnd);
                                         break;
                                     default:
-                                        w.Write(Convert.ToDouble(-32000.0));
-                                        w.Write(Convert.ToDouble(-32000.0));
-                                        w.Write(Convert.ToDouble(-32000.0));
+                                        w.Write(FlowCal.dblNoValue);
+                                        w.Write(FlowCal.dblNoValue);
+                                        w.Write(FlowCal.dblNoValue);
                                         break;
                                 }
                                 w.Write(hlt12.GasEquivalentVolume);
@@ -1423,9 +1423,9 @@ namespace GallaTia
                                         w.Write(hlt13.PulseIndexEnd);
                                         break;
                                     default:
-                                        w.Write(Convert.ToDouble(-32000.0));
-                                        w.Write(Convert.ToDouble(-32000.0));
-                                        w.Write(Convert.ToDouble(-32000.0));
+                                        w.Write(FlowCal.dblNoValue);
+                                        w.Write(FlowCal.dblNoValue);
+                                        w.Write(FlowCal.dblNoValue);
                                         break;
                                 }
                                 w.Write(hlt13.GasEquivalentVolume);
@@ -1498,7 +1498,7 @@ namespace GallaTia
                                         w.Write(hgt2.Pulses);
                                         break;
                                     default:
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(FlowCal.fNoValue);
                                         break;
                                 }
                                 w.Write(hgt2.Pressure);
@@ -1518,11 +1518,11 @@ namespace GallaTia
                                         break;
                                     case 'C':
                                         w.Write(hgt2.RawMass);
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(FlowCal.fNoValue);
                                         break;
                                     default:
-                                        w.Write(Convert.ToSingle(-32000.0));
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(FlowCal.fNoValue);
+                                        w.Write(FlowCal.fNoValue);
                                         break;
                                 }
                                 w.Write(hgt2.Volume);
@@ -1545,8 +1545,8 @@ namespace GallaTia
                                         w.Write(hgt2.RawMassIndexEnd);
                                         break;
                                     default:
-                                        w.Write(Convert.ToSingle(-32000.0));
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(FlowCal.fNoValue);
+                                        w.Write(FlowCal.fNoValue);
                                         break;
                                 }
                                 w.Write(hgt2.VolumeIndexStart);
@@ -1657,9 +1657,9 @@ namespace GallaTia
                                         w.Write(hlt13.PulseIndexEnd);
                                         break;
                                     default:
-                                        w.Write(Convert.ToDouble(-32000.0));
-                                        w.Write(Convert.ToDouble(-32000.0));
-                                        w.Write(Convert.ToDouble(-32000.0));
+                                        w.Write(FlowCal.dblNoValue);
+                                        w.Write(FlowCal.dblNoValue);
+                                        w.Write(FlowCal.dblNoValue);
                                         break;
                                 }
                                 w.Write(hlt13.GasEquivalentVolume);
@@ -2007,8 +2007,8 @@ namespace GallaTia
                             w.Write(e.Table);
                             w.Write(e.Item);
                             w.Write(e.DataType);
-                            w.Write(Convert.ToDouble(-32000.0));
-                            w.Write(Convert.ToDouble(-32000.0));
+                            w.Write(FlowCal.dblNoValue);
+                            w.Write(FlowCal.dblNoValue);
                             break;
                         case 'S':
                             w.Write(e.TimeStamp);
@@ -2063,7 +2063,7 @@ namespace GallaTia
                                         w.Write(hgt1.Pulses);
                                         break;
                                     default:
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(FlowCal.fNoValue);
                                         break;
                                 }
                                 w.Write(hgt1.Pressure);
@@ -2083,11 +2083,11 @@ namespace GallaTia
                                         break;
                                     case 'C':
                                         w.Write(hgt1.RawMass);
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(FlowCal.fNoValue);
                                         break;
                                     default:
-                                        w.Write(Convert.ToSingle(-32000.0));
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(FlowCal.fNoValue);
+                                        w.Write(FlowCal.fNoValue);
                                         break;
                                 }
                                 w.Write(hgt1.Volume);
@@ -2115,8 +2115,8 @@ namespace GallaTia
                                         // fillers. Both take 4 bytes, but the bit patterns differ,
                                         // so a reader sees -32000 only when it reads the slot as
                                         // an integer.
-                                        w.Write((Int32)(-32000));
-                                        w.Write((Int32)(-32000));
+                                        w.Write(FlowCal.nNoValue);
+                                        w.Write(FlowCal.nNoValue);
                                         break;
                                 }
                                 w.Write(hgt1.VolumeIndexStart);
@@ -2160,7 +2160,7 @@ namespace GallaTia
                                         w.Write(hgt2.Pulses);
                                         break;
                                     default:
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(FlowCal.fNoValue);
                                         break;
                                 }
                                 w.Write(hgt2.Pressure);
@@ -2180,11 +2180,11 @@ namespace GallaTia
                                         break;
                                     case 'C':
                                         w.Write(hgt2.RawMass);
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(FlowCal.fNoValue);
                                         break;
                                     default:
-                                        w.Write(Convert.ToSingle(-32000.0));
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(FlowCal.fNoValue);
+                                        w.Write(FlowCal.fNoValue);
                                         break;
                                 }
                                 w.Write(hgt2.Volume);
@@ -2207,8 +2207,8 @@ namespace GallaTia
                                         w.Write(hgt2.RawMassIndexEnd);
                                         break;
                                     default:
-                                        w.Write((Int32)(-32000));
-                                        w.Write((Int32)(-32000));
+                                        w.Write(FlowCal.nNoValue);
+                                        w.Write(FlowCal.nNoValue);
                                         break;
                                 }
                                 w.Write(hgt2.VolumeIndexStart);
@@ -2471,9 +2471,9 @@ namespace GallaTia
                                     default:
                                         // Three 8-byte fillers, 24 bytes in all, occupy the
                                         // three-value block that the O and C/P/T/U branches write.
-                                        w.Write(Convert.ToDouble(-32000.0));
-                                        w.Write(Convert.ToDouble(-32000.0));
-                                        w.Write(Convert.ToDouble(-32000.0));
+                                        w.Write(FlowCal.dblNoValue);
+                                        w.Write(FlowCal.dblNoValue);
+                                        w.Write(FlowCal.dblNoValue);
                                         break;
                                 }
                                 w.Write(hlt12.GasEquivalentVolume);
@@ -2636,9 +2636,9 @@ namespace GallaTia
                                         w.Write(hlt13.PulseIndexEnd);
                                         break;
                                     default:
-                                        w.Write(Convert.ToDouble(-32000.0));
-                                        w.Write(Convert.ToDouble(-32000.0));
-                                        w.Write(Convert.ToDouble(-32000.0));
+                                        w.Write(FlowCal.dblNoValue);
+                                        w.Write(FlowCal.dblNoValue);
+                                        w.Write(FlowCal.dblNoValue);
                                         break;
                                 }
                                 w.Write(hlt13.GasEquivalentVolume);
@@ -2786,7 +2786,7 @@ namespace GallaTia
                                         w.Write(hgt2.Pulses);
                                         break;
                                     default:
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(FlowCal.fNoValue);
                                         break;
                                 }
                                 w.Write(hgt2.Pressure);
@@ -2806,11 +2806,11 @@ namespace GallaTia
                                         break;
                                     case 'C':
                                         w.Write(hgt2.RawMass);
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(FlowCal.fNoValue);
                                         break;
                                     default:
-                                        w.Write(Convert.ToSingle(-32000.0));
-                                        w.Write(Convert.ToSingle(-32000.0));
+                                        w.Write(FlowCal.fNoValue);
+                                        w.Write(FlowCal.fNoValue);
                                         break;
                                 }
                                 w.Write(hgt2.Volume);
@@ -2833,8 +2833,8 @@ namespace GallaTia
                                         w.Write(hgt2.RawMassIndexEnd);
                                         break;
                                     default:
-                                        w.Write((Int32)(-32000));
-                                        w.Write((Int32)(-32000));
+                                        w.Write(FlowCal.nNoValue);
+                                        w.Write(FlowCal.nNoValue);
                                         break;
                                 }
                                 w.Write(hgt2.VolumeIndexStart);
@@ -2954,9 +2954,9 @@ namespace GallaTia
                                         w.Write(hlt13.PulseIndexEnd);
                                         break;
                                     default:
-                                        w.Write(Convert.ToDouble(-32000.0));
-                                        w.Write(Convert.ToDouble(-32000.0));
-                                        w.Write(Convert.ToDouble(-32000.0));
+                                        w.Write(FlowCal.dblNoValue);
+                                        w.Write(FlowCal.dblNoValue);
+                                        w.Write(FlowCal.dblNoValue);
                                         break;
                                 }
                                 w.Write(hlt13.GasEquivalentVolume);
