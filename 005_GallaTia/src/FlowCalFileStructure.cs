@@ -23,34 +23,34 @@ namespace GallaTia
 			TimeStamp = 0;
 			// Every numeric field starts at -32000f rather than 0. LiquidEnergy and CorrectedMass
 			// are not set here, so they start at 0.
-			FlowTime = -32000f;
-			AverageDifferentialPressure = -32000f;
-			Pulses = -32000f;
-			LiquidMass = -32000f;
-			AveragePressure = -32000f;
-			AverageTemperature = -32000f;
-			AverageExtension = -32000f;
-			RawVolume = -32000f;
-			LiquidVolume = -32000f;
-			RawMass = -32000f;
-			CPrime = -32000f;
-			FlowingConditionFactor = -32000f;
-			TotalVolume = -32000f;
-			TotalEnergy = -32000f;
-			CumulativeVolume = -32000f;
-			AverageKFactor = -32000f;
-			AverageMeterFactor = -32000f;
-			AverageFpv = -32000f;
-			RawVolumeIndexStart = -32000f;
-			RawVolumeIndexEnd = -32000f;
-			VolumeIndexStart = -32000f;
-			VolumeIndexEnd = -32000f;
+			FlowTime = FlowCal.fNoValue;
+			AverageDifferentialPressure = FlowCal.fNoValue;
+			Pulses = FlowCal.fNoValue;
+			LiquidMass = FlowCal.fNoValue;
+			AveragePressure = FlowCal.fNoValue;
+			AverageTemperature = FlowCal.fNoValue;
+			AverageExtension = FlowCal.fNoValue;
+			RawVolume = FlowCal.fNoValue;
+			LiquidVolume = FlowCal.fNoValue;
+			RawMass = FlowCal.fNoValue;
+			CPrime = FlowCal.fNoValue;
+			FlowingConditionFactor = FlowCal.fNoValue;
+			TotalVolume = FlowCal.fNoValue;
+			TotalEnergy = FlowCal.fNoValue;
+			CumulativeVolume = FlowCal.fNoValue;
+			AverageKFactor = FlowCal.fNoValue;
+			AverageMeterFactor = FlowCal.fNoValue;
+			AverageFpv = FlowCal.fNoValue;
+			RawVolumeIndexStart = FlowCal.fNoValue;
+			RawVolumeIndexEnd = FlowCal.fNoValue;
+			VolumeIndexStart = FlowCal.fNoValue;
+			VolumeIndexEnd = FlowCal.fNoValue;
 			// The list is filled to its full count here so that the indexed display getters below
 			// can be read on a fresh record.
 			UserDefinedField1 = new List<Single>();
 			for (int field = 0; field < UserDefinedField1_Count; field++)
 			{
-				UserDefinedField1.Add(-32000f);
+				UserDefinedField1.Add(FlowCal.fNoValue);
 			}
 			UserDefinedField2 = new List<String>();
 			for (int field = 0; field < UserDefinedField2_Count; field++)
@@ -62,10 +62,10 @@ namespace GallaTia
 			}
 			// The four gas-quality averages exist only in Type 2 records, and they take the same
 			// -32000f starting value.
-			AverageBTU = -32000f;
-			AverageSpecificGravity = -32000f;
-			CarbonDioxide = -32000f;
-			Nitrogen = -32000f;
+			AverageBTU = FlowCal.fNoValue;
+			AverageSpecificGravity = FlowCal.fNoValue;
+			CarbonDioxide = FlowCal.fNoValue;
+			Nitrogen = FlowCal.fNoValue;
 		}
 
 		#region common to History Type 1 and Type 2
@@ -295,34 +295,34 @@ namespace GallaTia
 			TimeStamp = 0;
 			// Every numeric field starts at -32000f rather than 0. LiquidEnergy and CorrectedMass
 			// are not set here, so they start at 0.
-			FlowTime = -32000f;
-			AverageDifferentialPressure = -32000f;
-			Pulses = -32000f;
-			LiquidMass = -32000f;
-			AveragePressure = -32000f;
-			AverageTemperature = -32000f;
-			AverageExtension = -32000f;
-			RawVolume = -32000f;
-			LiquidVolume = -32000f;
-			RawMass = -32000f;
-			CPrime = -32000f;
-			FlowingConditionFactor = -32000f;
-			TotalVolume = -32000f;
-			TotalEnergy = -32000f;
-			CumulativeVolume = -32000f;
-			AverageKFactor = -32000f;
-			AverageMeterFactor = -32000f;
-			AverageFpv = -32000f;
-			RawVolumeIndexStart = -32000f;
-			RawVolumeIndexEnd = -32000f;
-			VolumeIndexStart = -32000f;
-			VolumeIndexEnd = -32000f;
+			FlowTime = FlowCal.fNoValue;
+			AverageDifferentialPressure = FlowCal.fNoValue;
+			Pulses = FlowCal.fNoValue;
+			LiquidMass = FlowCal.fNoValue;
+			AveragePressure = FlowCal.fNoValue;
+			AverageTemperature = FlowCal.fNoValue;
+			AverageExtension = FlowCal.fNoValue;
+			RawVolume = FlowCal.fNoValue;
+			LiquidVolume = FlowCal.fNoValue;
+			RawMass = FlowCal.fNoValue;
+			CPrime = FlowCal.fNoValue;
+			FlowingConditionFactor = FlowCal.fNoValue;
+			TotalVolume = FlowCal.fNoValue;
+			TotalEnergy = FlowCal.fNoValue;
+			CumulativeVolume = FlowCal.fNoValue;
+			AverageKFactor = FlowCal.fNoValue;
+			AverageMeterFactor = FlowCal.fNoValue;
+			AverageFpv = FlowCal.fNoValue;
+			RawVolumeIndexStart = FlowCal.fNoValue;
+			RawVolumeIndexEnd = FlowCal.fNoValue;
+			VolumeIndexStart = FlowCal.fNoValue;
+			VolumeIndexEnd = FlowCal.fNoValue;
 			// The list is filled to its full count here so that the indexed display getters below
 			// can be read on a fresh record.
 			UserDefinedField1 = new List<Single>();
 			for (int field = 0; field < UserDefinedField1_Count; field++)
 			{
-				UserDefinedField1.Add(-32000f);
+				UserDefinedField1.Add(FlowCal.fNoValue);
 			}
 			UserDefinedField2 = new List<String>();
 			for (int field = 0; field < UserDefinedField2_Count; field++)

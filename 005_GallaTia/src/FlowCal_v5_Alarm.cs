@@ -56,7 +56,7 @@ namespace GallaTia
             NewState = 0;
             // -32000 is the value for an unset numeric field. The terminator uses the same value
             // for its unset fields.
-            fValue = -32000;
+            fValue = FlowCal.fNoValue;
             Length = 0;
             // The string is padded with NUL characters to the full S_Size of 63, so it always has
             // a fixed length.

@@ -426,7 +426,7 @@ namespace GallaTia
         /// This is the only code enum whose NoValue is -32000 rather than 0. It follows the numeric
         /// marker because DataResolution is stored as an Int32, not a char.
         /// </summary>
-        public enum eDataResolution { NoValue = -32000, FifteenMinuteRecords = (int)'F', HourlyRecords = (int)'H', DailyRecords = (int)'D', WeeklyRecords = (int)'W', MonthlyRecords = (int)'M' };
+        public enum eDataResolution { NoValue = FlowCal.nNoValue, FifteenMinuteRecords = (int)'F', HourlyRecords = (int)'H', DailyRecords = (int)'D', WeeklyRecords = (int)'W', MonthlyRecords = (int)'M' };
 
         [XmlAttribute("DataResolution")]
         public Int32 DataResolution { get; set; }
@@ -594,8 +594,8 @@ namespace GallaTia
             PowerSource = '\0';
             FittingType = '\0';
 
-            PressureBase = -32000f;
-            TemperatureBase = -32000f;
+            PressureBase = FlowCal.fNoValue;
+            TemperatureBase = FlowCal.fNoValue;
 
 
 
@@ -607,61 +607,61 @@ namespace GallaTia
 
 
 
-            Latitude = -32000f;
-            Altitude = -32000f;
+            Latitude = FlowCal.fNoValue;
+            Altitude = FlowCal.fNoValue;
 
 
 
             CalculationMethod = '\0';
             // Int16 fields take -32000 as well, which fits inside the Int16 range of -32768 to
             // 32767.
-            PDMeterNumberOfDials = -32000;
+            PDMeterNumberOfDials = FlowCal.sNoValue;
             PressureCompensated = '\0';
             TemperatureCompensated = '\0';
             Unused22 = string.Empty.PadRight(Unused22_Size, '\0');
             FpvMethod = '\0';
             Unused24 = string.Empty.PadRight(Unused24_Size, '\0');
             HasDefaultTemperature = '\0';
-            DefaultTemperature = -32000f;
-            ContractHour = -32000;
-            ContractDay = -32000;
+            DefaultTemperature = FlowCal.fNoValue;
+            ContractHour = FlowCal.sNoValue;
+            ContractDay = FlowCal.sNoValue;
 
 
 
-            PipeDiameter = -32000f;
-            PipeReferenceTemperature = -32000f;
+            PipeDiameter = FlowCal.fNoValue;
+            PipeReferenceTemperature = FlowCal.fNoValue;
             MeterTaps = '\0';
             StaticPressureTap = '\0';
             StaticPressureType = '\0';
 
 
-            OrificePlateSize = -32000f;
-            KFactorNominal = -32000f;
-            VConeSize = -32000f;
+            OrificePlateSize = FlowCal.fNoValue;
+            KFactorNominal = FlowCal.fNoValue;
+            VConeSize = FlowCal.fNoValue;
 
 
-            OrificeReferenceTemperature = -32000f;
-            CalibrationMeterFactor = -32000f;
-            DPCalibrationRangeHigh = -32000f;
-            DPLowFlowCutoff = -32000f;
-            DPTransducerRangeHigh = -32000f;
-            SPCalibrationRangeHigh = -32000f;
-            SPCalibrationRangeLow = -32000f;
-            SPTransducerRangeHigh = -32000f;
-            TemperatureCalibrationRangeHigh = -32000f;
-            TemperatureCalibrationRangeLow = -32000f;
-            TemperatureTransducerRangeHigh = -32000f;
-            TemperatureTransducerRangeLow = -32000f;
-            DPLowAlarm = -32000f;
-            DPBackflowAlarm = -32000f;
-            DPHighAlarm = -32000f;
-            SPLowAlarm = -32000f;
-            SPHighAlarm = -32000f;
-            TemperatureLowAlarm = -32000f;
-            TemperatureHighAlarm = -32000f;
-            FixedFactor = -32000f;
-            VConeFlowmeterCoefficient = -32000f;
-            AtmosphericPressure = -32000f;
+            OrificeReferenceTemperature = FlowCal.fNoValue;
+            CalibrationMeterFactor = FlowCal.fNoValue;
+            DPCalibrationRangeHigh = FlowCal.fNoValue;
+            DPLowFlowCutoff = FlowCal.fNoValue;
+            DPTransducerRangeHigh = FlowCal.fNoValue;
+            SPCalibrationRangeHigh = FlowCal.fNoValue;
+            SPCalibrationRangeLow = FlowCal.fNoValue;
+            SPTransducerRangeHigh = FlowCal.fNoValue;
+            TemperatureCalibrationRangeHigh = FlowCal.fNoValue;
+            TemperatureCalibrationRangeLow = FlowCal.fNoValue;
+            TemperatureTransducerRangeHigh = FlowCal.fNoValue;
+            TemperatureTransducerRangeLow = FlowCal.fNoValue;
+            DPLowAlarm = FlowCal.fNoValue;
+            DPBackflowAlarm = FlowCal.fNoValue;
+            DPHighAlarm = FlowCal.fNoValue;
+            SPLowAlarm = FlowCal.fNoValue;
+            SPHighAlarm = FlowCal.fNoValue;
+            TemperatureLowAlarm = FlowCal.fNoValue;
+            TemperatureHighAlarm = FlowCal.fNoValue;
+            FixedFactor = FlowCal.fNoValue;
+            VConeFlowmeterCoefficient = FlowCal.fNoValue;
+            AtmosphericPressure = FlowCal.fNoValue;
             // The date-time fields are UInt32 and cannot hold -32000, so their "no value" marker
             // is 0. A 0 here therefore means "not set", not a real timestamp.
             MeterAccessDateTime = 0;
@@ -670,52 +670,52 @@ namespace GallaTia
             UserDefinedFields = new List<string>();
             for (int i = 0; i < UserDefinedFields_Count; i++)
                 UserDefinedFields.Add(string.Empty.PadRight(UserDefinedFields_Size, '\0'));
-            RatioOfSpecificHeats = -32000f;
+            RatioOfSpecificHeats = FlowCal.fNoValue;
             ColdStartDateTime = 0;
             WarmStartDateTime = 0;
             SampleDate = 0;
             SampleType = '\0';
-            HeatingValue = -32000f;
-            SpecificGravity = -32000f;
-            Viscosity = -32000f;
-            CarbonDioxide = -32000f;
-            Nitrogen = -32000f;
-            Methane = -32000f;
-            Ethane = -32000f;
-            Propane = -32000f;
-            IsoButane = -32000f;
-            Butane = -32000f;
-            IsoPentane = -32000f;
-            Pentane = -32000f;
-            NeoPentane = -32000f;
-            Hexane = -32000f;
-            Heptane = -32000f;
-            Octane = -32000f;
-            Nonane = -32000f;
-            Decane = -32000f;
-            Oxygen = -32000f;
-            Water = -32000f;
-            HydrogenSulfide = -32000f;
-            Helium = -32000f;
-            Hydrogen = -32000f;
-            CarbonMonoxide = -32000f;
-            Argon = -32000f;
-            AccumulatedVolume = -32000f;
-            ExtensionsUsed = -32000;
-            PipeLength = -32000f;
-            DPCalibrationRangeLow = -32000f;
-            FlowingPressureEffect = -32000f;
-            CalibrationPressure = -32000f;
+            HeatingValue = FlowCal.fNoValue;
+            SpecificGravity = FlowCal.fNoValue;
+            Viscosity = FlowCal.fNoValue;
+            CarbonDioxide = FlowCal.fNoValue;
+            Nitrogen = FlowCal.fNoValue;
+            Methane = FlowCal.fNoValue;
+            Ethane = FlowCal.fNoValue;
+            Propane = FlowCal.fNoValue;
+            IsoButane = FlowCal.fNoValue;
+            Butane = FlowCal.fNoValue;
+            IsoPentane = FlowCal.fNoValue;
+            Pentane = FlowCal.fNoValue;
+            NeoPentane = FlowCal.fNoValue;
+            Hexane = FlowCal.fNoValue;
+            Heptane = FlowCal.fNoValue;
+            Octane = FlowCal.fNoValue;
+            Nonane = FlowCal.fNoValue;
+            Decane = FlowCal.fNoValue;
+            Oxygen = FlowCal.fNoValue;
+            Water = FlowCal.fNoValue;
+            HydrogenSulfide = FlowCal.fNoValue;
+            Helium = FlowCal.fNoValue;
+            Hydrogen = FlowCal.fNoValue;
+            CarbonMonoxide = FlowCal.fNoValue;
+            Argon = FlowCal.fNoValue;
+            AccumulatedVolume = FlowCal.fNoValue;
+            ExtensionsUsed = FlowCal.sNoValue;
+            PipeLength = FlowCal.fNoValue;
+            DPCalibrationRangeLow = FlowCal.fNoValue;
+            FlowingPressureEffect = FlowCal.fNoValue;
+            CalibrationPressure = FlowCal.fNoValue;
             FlowingPressureCorrectionEnabled = '\0';
             MeterFactorCurveType = '\0';
             KFactorCurveType = '\0';
             HasRTD = '\0';
             UseRTD = '\0';
-            FullWellStreamFactor = -32000f;
+            FullWellStreamFactor = FlowCal.fNoValue;
             // DataResolution is an Int32 and uses -32000 as its marker, matching
             // eDataResolution.NoValue. A check against 0 here would treat an unset value as set.
-            DataResolution = -32000;
-            Rotation = -32000;
+            DataResolution = FlowCal.nNoValue;
+            Rotation = FlowCal.nNoValue;
             ChartEFMIndicator = '\0';
             Unused101 = string.Empty.PadRight(Unused101_Size, '\0');
             UnitForDifferentialPressure = '\0';

@@ -306,8 +306,8 @@ namespace GallaTia
             Item = 0;
             DataType = 'N';     // Numeric Type;
 
-            dblNewValue = -32000;
-            dblOldValue = -32000;
+            dblNewValue = FlowCal.dblNoValue;
+            dblOldValue = FlowCal.dblNoValue;
             strNewValue = string.Empty.PadRight(FlowCal_v5_Event.A_Size, '\0');
             strOldValue = string.Empty.PadRight(FlowCal_v5_Event.A_Size, '\0');
             Length = 0;

@@ -41,34 +41,34 @@ namespace GallaTia
         {
             // do this to init the elements
             TimeStamp = 0;
-            FlowTime = -32000;
-            AverageDifferentialPressure = -32000;
-            Pulses = -32000;
-            LiquidMass = -32000;
-            AveragePressure = -32000;
-            AverageTemperature = -32000;
-            AverageExtension = -32000;
-            RawVolume = -32000;
-            LiquidVolume = -32000;
-            RawMass = -32000;
-            CPrime = -32000;
-            FlowingConditionFactor = -32000;
-            TotalVolume = -32000;
-            TotalEnergy = -32000;
-            CumulativeVolume = -32000;
-            AverageKFactor = -32000;
-            AverageMeterFactor = -32000;
-            AverageFpv = -32000;
-            RawVolumeIndexStart = -32000;
-            RawVolumeIndexEnd = -32000;
-            VolumeIndexStart = -32000;
-            VolumeIndexEnd = -32000;
+            FlowTime = FlowCal.fNoValue;
+            AverageDifferentialPressure = FlowCal.fNoValue;
+            Pulses = FlowCal.fNoValue;
+            LiquidMass = FlowCal.fNoValue;
+            AveragePressure = FlowCal.fNoValue;
+            AverageTemperature = FlowCal.fNoValue;
+            AverageExtension = FlowCal.fNoValue;
+            RawVolume = FlowCal.fNoValue;
+            LiquidVolume = FlowCal.fNoValue;
+            RawMass = FlowCal.fNoValue;
+            CPrime = FlowCal.fNoValue;
+            FlowingConditionFactor = FlowCal.fNoValue;
+            TotalVolume = FlowCal.fNoValue;
+            TotalEnergy = FlowCal.fNoValue;
+            CumulativeVolume = FlowCal.fNoValue;
+            AverageKFactor = FlowCal.fNoValue;
+            AverageMeterFactor = FlowCal.fNoValue;
+            AverageFpv = FlowCal.fNoValue;
+            RawVolumeIndexStart = FlowCal.fNoValue;
+            RawVolumeIndexEnd = FlowCal.fNoValue;
+            VolumeIndexStart = FlowCal.fNoValue;
+            VolumeIndexEnd = FlowCal.fNoValue;
             // The Display getters index this list directly. Fewer than eight items throws
             // ArgumentOutOfRangeException, and null throws NullReferenceException.
             UserDefinedField1 = new List<float>();
             for (int index = 0; index < UserDefinedField1_Count; index++)
             {
-                UserDefinedField1.Add(-32000);
+                UserDefinedField1.Add(FlowCal.fNoValue);
             }
             // Fewer than two strings makes DisplayUserDefinedField9/10 throw.
             UserDefinedField2 = new List<string>();
@@ -78,26 +78,26 @@ namespace GallaTia
                 // string.
                 UserDefinedField2.Add(String.Empty.PadRight(UserDefinedField2_Size, (char)0));
             }
-            AverageHeatingValue = -32000;
-            AverageSpecificGravity = -32000;
-            CarbonDioxide = -32000;
-            Nitrogen = -32000;
-            Methane = -32000;
-            Ethane = -32000;
-            Propane = -32000;
-            IsoButane = -32000;
-            NButane = -32000;
-            IsoPentane = -32000;
-            NPentane = -32000;
-            NeoPentane = -32000;
-            Hexane = -32000;
-            Heptane = -32000;
-            Oxygen = -32000;
-            Water = -32000;
-            HydrogenSulfide = -32000;
-            Helium = -32000;
-            SpecificHeatRatio = -32000;
-            Viscosity = -32000;
+            AverageHeatingValue = FlowCal.fNoValue;
+            AverageSpecificGravity = FlowCal.fNoValue;
+            CarbonDioxide = FlowCal.fNoValue;
+            Nitrogen = FlowCal.fNoValue;
+            Methane = FlowCal.fNoValue;
+            Ethane = FlowCal.fNoValue;
+            Propane = FlowCal.fNoValue;
+            IsoButane = FlowCal.fNoValue;
+            NButane = FlowCal.fNoValue;
+            IsoPentane = FlowCal.fNoValue;
+            NPentane = FlowCal.fNoValue;
+            NeoPentane = FlowCal.fNoValue;
+            Hexane = FlowCal.fNoValue;
+            Heptane = FlowCal.fNoValue;
+            Oxygen = FlowCal.fNoValue;
+            Water = FlowCal.fNoValue;
+            HydrogenSulfide = FlowCal.fNoValue;
+            Helium = FlowCal.fNoValue;
+            SpecificHeatRatio = FlowCal.fNoValue;
+            Viscosity = FlowCal.fNoValue;
         }
 
         /// <summary>

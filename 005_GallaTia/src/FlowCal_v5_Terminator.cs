@@ -28,20 +28,20 @@ namespace GallaTia
             EventCount  = 0;
             // -32000 marks a start position or time that is not set. The time stamp properties
             // below test for negative values.
-            EventStart  = (int)-32000;
+            EventStart  = FlowCal.nNoValue;
             AlarmCount  = 0;
-            AlarmStart  = (int)-32000;
+            AlarmStart  = FlowCal.nNoValue;
             HistoryCount= 0;
-            HistoryStart= (int)-32000;
-            StartTime   = (int)-32000;
-            EndTime     = (int)-32000;
+            HistoryStart= FlowCal.nNoValue;
+            StartTime   = FlowCal.nNoValue;
+            EndTime     = FlowCal.nNoValue;
             // A single space padded with NULs to Flags_Size, giving 8 characters in total.
             Flags       = " ";
             Flags       = Flags.PadRight(FlowCal_v5_Terminator.Flags_Size, '\0');
             Timezone    = 0;
             BaseDate    = 0;
             HistorySize = 0;
-            HistoryType = (short)-32000;
+            HistoryType = FlowCal.sNoValue;
             HistoryMask = 0;
             // 511 is 0x1FF, so the low nine bits are all set.
             SnapshotMask= 511;
@@ -50,7 +50,7 @@ namespace GallaTia
             Unused12    = new List<int>();
             for(int index = 0; index < FlowCal_v5_Terminator.Unused12_Size; index++)
             {
-                Unused12.Add(-32000);
+                Unused12.Add(FlowCal.nNoValue);
             }
         }
         #endregion

@@ -124,7 +124,7 @@ namespace GallaTia
 						// Date events never show a stored value. They always display the figure
 						// -32000, the same number the parameterless constructor stores in both
 						// numeric values. The same holds for the new value below.
-						result = ((float)-32000).ToString();
+						result = FlowCal.fNoValue.ToString();
 						break;
 					// The 'S' and 'B' types, and any unrecognised code, display an empty old
 					// value. Free text is shown through strValue instead.
@@ -148,7 +148,7 @@ namespace GallaTia
 						result = this.strNewValue;
 						break;
 					case (char)eEventDataType.Date:
-						result = ((float)-32000).ToString();
+						result = FlowCal.fNoValue.ToString();
 						break;
 					// Same rule as the old value: 'S', 'B' and unrecognised codes display an empty
 					// string.
@@ -532,8 +532,8 @@ namespace GallaTia
             this.Table = 0;
             this.Item = 0;
             this.DataType = 'N';
-            this.dblNewValue = -32000;
-            this.dblOldValue = -32000;
+            this.dblNewValue = FlowCal.dblNoValue;
+            this.dblOldValue = FlowCal.dblNoValue;
             this.strNewValue = string.Empty.PadRight(A_Size, '\0');
             this.strOldValue = string.Empty.PadRight(A_Size, '\0');
             this.Length = 0;

@@ -28,46 +28,46 @@ namespace GallaTia
 
             // TimeStamp is set to the marker, so DisplayTimeStamp on a new record shows "invalid
             // (-32000)" until a real time is assigned.
-            TimeStamp = (int)-32000;
-            Duration = (int)-32000;
-            FlowTime = (int)-32000;
-            DifferentialPressure = (float)-32000;
-            Pulses = (float)-32000;
-            Pressure = (float)-32000;
-            Temperature = (float)-32000;
-            Extension = (float)-32000;
-            RawVolume = (float)-32000;
-            RawMass = (float)-32000;
-            CPrime = (float)-32000;
-            FlowFactor = (float)-32000;
-            Volume = (float)-32000;
-            Energy = (float)-32000;
-            Mass = (float)-32000;
-            KFactor = (float)-32000;
-            MFactor = (float)-32000;
-            Fpv = (float)-32000;
+            TimeStamp = FlowCal.nNoValue;
+            Duration = FlowCal.nNoValue;
+            FlowTime = FlowCal.nNoValue;
+            DifferentialPressure = FlowCal.fNoValue;
+            Pulses = FlowCal.fNoValue;
+            Pressure = FlowCal.fNoValue;
+            Temperature = FlowCal.fNoValue;
+            Extension = FlowCal.fNoValue;
+            RawVolume = FlowCal.fNoValue;
+            RawMass = FlowCal.fNoValue;
+            CPrime = FlowCal.fNoValue;
+            FlowFactor = FlowCal.fNoValue;
+            Volume = FlowCal.fNoValue;
+            Energy = FlowCal.fNoValue;
+            Mass = FlowCal.fNoValue;
+            KFactor = FlowCal.fNoValue;
+            MFactor = FlowCal.fNoValue;
+            Fpv = FlowCal.fNoValue;
 
-            // The index pairs are ints and take the int form of the marker. Keep each cast matched
+            // The index pairs are ints and take the int form of the marker. Keep each constant matched
             // to its property's type.
-            PulseIndexStart = (int)-32000;
-            PulseIndexEnd = (int)-32000;
-            RawVolumeIndexStart = (int)-32000;
-            RawMassIndexStart = (int)-32000;
-            RawVolumeIndexEnd = (int)-32000;
-            RawMassIndexEnd = (int)-32000;
-            VolumeIndexStart = (int)-32000;
-            VolumeIndexEnd = (int)-32000;
-            MassIndexStart = (int)-32000;
-            MassIndexEnd = (int)-32000;
+            PulseIndexStart = FlowCal.nNoValue;
+            PulseIndexEnd = FlowCal.nNoValue;
+            RawVolumeIndexStart = FlowCal.nNoValue;
+            RawMassIndexStart = FlowCal.nNoValue;
+            RawVolumeIndexEnd = FlowCal.nNoValue;
+            RawMassIndexEnd = FlowCal.nNoValue;
+            VolumeIndexStart = FlowCal.nNoValue;
+            VolumeIndexEnd = FlowCal.nNoValue;
+            MassIndexStart = FlowCal.nNoValue;
+            MassIndexEnd = FlowCal.nNoValue;
 
-            UserDefined01 = (float)-32000;
-            UserDefined02 = (float)-32000;
-            UserDefined03 = (float)-32000;
-            UserDefined04 = (float)-32000;
-            UserDefined05 = (float)-32000;
-            UserDefined06 = (float)-32000;
-            UserDefined07 = (float)-32000;
-            UserDefined08 = (float)-32000;
+            UserDefined01 = FlowCal.fNoValue;
+            UserDefined02 = FlowCal.fNoValue;
+            UserDefined03 = FlowCal.fNoValue;
+            UserDefined04 = FlowCal.fNoValue;
+            UserDefined05 = FlowCal.fNoValue;
+            UserDefined06 = FlowCal.fNoValue;
+            UserDefined07 = FlowCal.fNoValue;
+            UserDefined08 = FlowCal.fNoValue;
 
             // The text fields are padded with NULs to their fixed sizes. An unset field is
             // therefore a full-length run of NULs, not an empty or null string.

@@ -29,47 +29,47 @@ namespace GallaTia
 
             // TimeStamp is set to the marker like every other field, so DisplayTimeStamp on a new
             // record shows "invalid (-32000)" until a real time is assigned.
-            TimeStamp = (int)-32000;
-            Duration = (int)-32000;
-            FlowTime = (int)-32000;
-            DifferentialPressure = (float)-32000;
-            Pulses = (float)-32000;
-            Pressure = (float)-32000;
-            Temperature = (float)-32000;
-            Extension = (float)-32000;
-            RawVolume = (float)-32000;
-            RawMass = (float)-32000;
-            CPrime = (float)-32000;
-            FlowFactor = (float)-32000;
-            Volume = (float)-32000;
-            Energy = (float)-32000;
-            Mass = (float)-32000;
-            KFactor = (float)-32000;
-            MFactor = (float)-32000;
-            Fpv = (float)-32000;
+            TimeStamp = FlowCal.nNoValue;
+            Duration = FlowCal.nNoValue;
+            FlowTime = FlowCal.nNoValue;
+            DifferentialPressure = FlowCal.fNoValue;
+            Pulses = FlowCal.fNoValue;
+            Pressure = FlowCal.fNoValue;
+            Temperature = FlowCal.fNoValue;
+            Extension = FlowCal.fNoValue;
+            RawVolume = FlowCal.fNoValue;
+            RawMass = FlowCal.fNoValue;
+            CPrime = FlowCal.fNoValue;
+            FlowFactor = FlowCal.fNoValue;
+            Volume = FlowCal.fNoValue;
+            Energy = FlowCal.fNoValue;
+            Mass = FlowCal.fNoValue;
+            KFactor = FlowCal.fNoValue;
+            MFactor = FlowCal.fNoValue;
+            Fpv = FlowCal.fNoValue;
 
             // The index pairs are ints, not floats, so they take the int form of the marker. Keep
-            // the casts in step with the property types, or the constant is converted where a
+            // the constants in step with the property types, or the constant is converted where a
             // different type was intended.
-            PulseIndexStart = (int)-32000;
-            PulseIndexEnd = (int)-32000;
-            RawVolumeIndexStart = (int)-32000;
-            RawMassIndexStart = (int)-32000;
-            RawVolumeIndexEnd = (int)-32000;
-            RawMassIndexEnd = (int)-32000;
-            VolumeIndexStart = (int)-32000;
-            VolumeIndexEnd = (int)-32000;
-            MassIndexStart = (int)-32000;
-            MassIndexEnd = (int)-32000;
+            PulseIndexStart = FlowCal.nNoValue;
+            PulseIndexEnd = FlowCal.nNoValue;
+            RawVolumeIndexStart = FlowCal.nNoValue;
+            RawMassIndexStart = FlowCal.nNoValue;
+            RawVolumeIndexEnd = FlowCal.nNoValue;
+            RawMassIndexEnd = FlowCal.nNoValue;
+            VolumeIndexStart = FlowCal.nNoValue;
+            VolumeIndexEnd = FlowCal.nNoValue;
+            MassIndexStart = FlowCal.nNoValue;
+            MassIndexEnd = FlowCal.nNoValue;
 
-            UserDefined01 = (float)-32000;
-            UserDefined02 = (float)-32000;
-            UserDefined03 = (float)-32000;
-            UserDefined04 = (float)-32000;
-            UserDefined05 = (float)-32000;
-            UserDefined06 = (float)-32000;
-            UserDefined07 = (float)-32000;
-            UserDefined08 = (float)-32000;
+            UserDefined01 = FlowCal.fNoValue;
+            UserDefined02 = FlowCal.fNoValue;
+            UserDefined03 = FlowCal.fNoValue;
+            UserDefined04 = FlowCal.fNoValue;
+            UserDefined05 = FlowCal.fNoValue;
+            UserDefined06 = FlowCal.fNoValue;
+            UserDefined07 = FlowCal.fNoValue;
+            UserDefined08 = FlowCal.fNoValue;
 
             // The two text fields are filled with NUL characters to their fixed size instead of
             // the numeric marker. An unset text field is therefore a full-length run of NULs, not
@@ -81,34 +81,34 @@ namespace GallaTia
             // These gas-quality and composition fields exist only in this record type. Each is a
             // float that starts at the marker, so a reader can tell a component that was never set
             // from one that was set to zero.
-            RatioOfSpecificHeats = (float)-32000;
-            Viscosity = (float)-32000;
-            HeatingValue = (float)-32000;
-            RelativeDensity = (float)-32000;
-            CarbonDioxide = (float)-32000;
-            Nitrogen = (float)-32000;
-            Methane = (float)-32000;
-            Ethane = (float)-32000;
-            Propane = (float)-32000;
-            IsoButane = (float)-32000;
-            NButane = (float)-32000;
-            IsoPentane = (float)-32000;
-            NPentane = (float)-32000;
-            NeoPentane = (float)-32000;
-            Hexane = (float)-32000;
-            Heptane = (float)-32000;
-            Octane = (float)-32000;
-            Nonane = (float)-32000;
-            Decane = (float)-32000;
-            Ethylene = (float)-32000;
-            Propylene = (float)-32000;
-            Hydrogen = (float)-32000;
-            CarbonMonoxide = (float)-32000;
-            Argon = (float)-32000;
-            Oxygen = (float)-32000;
-            Water = (float)-32000;
-            HydrogenSulfide = (float)-32000;
-            Helium = (float)-32000;
+            RatioOfSpecificHeats = FlowCal.fNoValue;
+            Viscosity = FlowCal.fNoValue;
+            HeatingValue = FlowCal.fNoValue;
+            RelativeDensity = FlowCal.fNoValue;
+            CarbonDioxide = FlowCal.fNoValue;
+            Nitrogen = FlowCal.fNoValue;
+            Methane = FlowCal.fNoValue;
+            Ethane = FlowCal.fNoValue;
+            Propane = FlowCal.fNoValue;
+            IsoButane = FlowCal.fNoValue;
+            NButane = FlowCal.fNoValue;
+            IsoPentane = FlowCal.fNoValue;
+            NPentane = FlowCal.fNoValue;
+            NeoPentane = FlowCal.fNoValue;
+            Hexane = FlowCal.fNoValue;
+            Heptane = FlowCal.fNoValue;
+            Octane = FlowCal.fNoValue;
+            Nonane = FlowCal.fNoValue;
+            Decane = FlowCal.fNoValue;
+            Ethylene = FlowCal.fNoValue;
+            Propylene = FlowCal.fNoValue;
+            Hydrogen = FlowCal.fNoValue;
+            CarbonMonoxide = FlowCal.fNoValue;
+            Argon = FlowCal.fNoValue;
+            Oxygen = FlowCal.fNoValue;
+            Water = FlowCal.fNoValue;
+            HydrogenSulfide = FlowCal.fNoValue;
+            Helium = FlowCal.fNoValue;
 
 
 

@@ -42,37 +42,37 @@ namespace GallaTia
 			// Set a Present flag together with its Start; a 'Y' with Start still -32000 points
 			// nowhere.
 			this.MeterConfigurationPresent = 'N';
-			this.MeterConfigurationStart = -32000;
+			this.MeterConfigurationStart = FlowCal.nNoValue;
 			this.UserDefinedAttributesPresent = 'N';
-			this.UserDefinedAttributesStart = -32000;
+			this.UserDefinedAttributesStart = FlowCal.nNoValue;
 			this.Unused52 = '\0';
 			this.UserDefinedCharacteristicsPresent = 'N';
-			this.UserDefinedCharacteristicsStart = -32000;
+			this.UserDefinedCharacteristicsStart = FlowCal.nNoValue;
 			// Counts start at 0 rather than -32000, so a loop over an absent section runs zero
 			// times.
 			this.MeterEventCount = 0;
-			this.MeterEventStart = -32000;
+			this.MeterEventStart = FlowCal.nNoValue;
 			this.MeterAlarmCount = 0;
-			this.MeterAlarmStart = -32000;
+			this.MeterAlarmStart = FlowCal.nNoValue;
 			this.MeterPeriodicHistoryCount = 0;
-			this.MeterPeriodicHistoryStart = -32000;
+			this.MeterPeriodicHistoryStart = FlowCal.nNoValue;
 			this.MeterPeriodicHistoryType = 0;
 			// Seconds since the epoch used in the timestamp properties below; 0 means the range is
 			// unset.
 			this.HistoryStartTime = 0;
 			this.HistoryEndTime = 0;
 			this.DailyHistoryCount = 0;
-			this.DailyHistoryStart = -32000;
+			this.DailyHistoryStart = FlowCal.nNoValue;
 			this.UltrasonicHistoryCount = 0;
-			this.UltrasonicHistoryStart = -32000;
+			this.UltrasonicHistoryStart = FlowCal.nNoValue;
 			this.LiquidProductCount = 0;
-			this.LiquidProductStart = -32000;
+			this.LiquidProductStart = FlowCal.nNoValue;
 			this.BatchReportCount = 0;
-			this.BatchReportStart = -32000;
+			this.BatchReportStart = FlowCal.nNoValue;
 			this.BatchCustomDataCount = 0;
-			this.BatchCustomDataStart = -32000;
+			this.BatchCustomDataStart = FlowCal.nNoValue;
 			this.AlternateHistoryCount = 0;
-			this.AlternateHistoryStart = -32000;
+			this.AlternateHistoryStart = FlowCal.nNoValue;
 			this.Unused140 = String.Empty.PadRight(Unused140_Size, '\0');
 			this.Reserved164 = String.Empty.PadRight(Reserved164_Size, '\0');
 		}

@@ -109,7 +109,7 @@ namespace GallaTia {
             AlarmType = 99;
             AlarmCode = 0;
             NewState = 0;
-            fValue = -32000f;
+            fValue = FlowCal.fNoValue;
             Length = 0;
             strValue = String.Empty.PadRight(FlowCal_v8_Alarm.S_Size, '\0');
 

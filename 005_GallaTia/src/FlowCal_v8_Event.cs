@@ -442,7 +442,7 @@ namespace GallaTia {
                     case 'D':
                         // Date events carry no stored value, so the placeholder number is shown in
                         // the current culture's format.
-                        s = (-32000f).ToString();
+                        s = FlowCal.fNoValue.ToString();
                         break;
 
                     case 'N':
@@ -469,7 +469,7 @@ namespace GallaTia {
                         break;
 
                     case 'D':
-                        s = (-32000f).ToString();
+                        s = FlowCal.fNoValue.ToString();
                         break;
 
                     case 'N':
@@ -496,8 +496,8 @@ namespace GallaTia {
             Table = 0;
             Item = 0;
             DataType = 'N';
-            dblNewValue = -32000d;
-            dblOldValue = -32000d;
+            dblNewValue = FlowCal.dblNoValue;
+            dblOldValue = FlowCal.dblNoValue;
             strNewValue = String.Empty.PadRight(A_Size, '\0');
             strOldValue = String.Empty.PadRight(A_Size, '\0');
             Length = 0;

@@ -143,32 +143,32 @@ namespace GallaTia
 		/// </summary>
 		public FlowCal_v8_LiquidProduct()
 		{
-			this.ProductIndex = -32000;
+			this.ProductIndex = FlowCal.sNoValue;
 			// Fixed-width text is pre-filled with NUL to its full byte length (51 = 50 characters
 			// + terminator), so unset text keeps the record size.
 			this.ProductName = String.Empty.PadRight(ProductName_Size, '\0');
-			this.LiquidProductTable = -32000;
-			this.LiquidProductType = -32000;
+			this.LiquidProductTable = FlowCal.nNoValue;
+			this.LiquidProductType = FlowCal.nNoValue;
 			this.TempBaseUnit = '\0';
-			this.TemperatureBase = -32000;
+			this.TemperatureBase = FlowCal.fNoValue;
 			this.CompressibilityOption = '\0';
-			this.CompressibilityFactor = -32000;
+			this.CompressibilityFactor = FlowCal.fNoValue;
 			this.CompressibilityFactorUnit = '\0';
-			this.BaseDensityOverride = -32000;
+			this.BaseDensityOverride = FlowCal.fNoValue;
 			this.DensityUnit = '\0';
-			this.Alpha = -32000;
+			this.Alpha = FlowCal.fNoValue;
 			this.AlphaUnit = '\0';
-			this.EVP = -32000;
+			this.EVP = FlowCal.fNoValue;
 			this.EVPUnit = '\0';
 			// Padding fields keep their declared widths (1 and 20) so the fields add up to
 			// LiquidProduct_Size, 128 bytes.
 			this.Unused87 = String.Empty.PadRight(Unused87_Size, '\0');
-			this.KFactor = -32000;
-			this.MeterFactor = -32000;
-			this.DensityMeterFactor = -32000;
+			this.KFactor = FlowCal.fNoValue;
+			this.MeterFactor = FlowCal.fNoValue;
+			this.DensityMeterFactor = FlowCal.fNoValue;
 			// Dates are held as int with the same -32000 unset marker, not as DateTime.
-			this.ProveDate = -32000;
-			this.PycDate = -32000;
+			this.ProveDate = FlowCal.nNoValue;
+			this.PycDate = FlowCal.nNoValue;
 			this.Unused108 = String.Empty.PadRight(Unused108_Size, '\0');
 		}
 

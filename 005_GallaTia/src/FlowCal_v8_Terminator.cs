@@ -30,35 +30,35 @@ namespace GallaTia
       // Each Present flag defaults to 'N' and each Start offset defaults to -32000, so a new
       // terminator describes a file with no optional sections.
       MeterConfigurationPresent = 'N';
-      MeterConfigurationStart = -32000;
+      MeterConfigurationStart = FlowCal.nNoValue;
       UserDefinedAttributesPresent = 'N';
-      UserDefinedAttributesStart = -32000;
+      UserDefinedAttributesStart = FlowCal.nNoValue;
       Unused52 = '\0';
       UserDefinedCharacteristicsPresent = 'N';
-      UserDefinedCharacteristicsStart = -32000;
+      UserDefinedCharacteristicsStart = FlowCal.nNoValue;
       // Counts start at zero, matching the -32000 Start value set beside them.
       MeterEventCount = 0;
-      MeterEventStart = -32000;
+      MeterEventStart = FlowCal.nNoValue;
       MeterAlarmCount = 0;
-      MeterAlarmStart = -32000;
+      MeterAlarmStart = FlowCal.nNoValue;
       MeterPeriodicHistoryCount = 0;
-      MeterPeriodicHistoryStart = -32000;
+      MeterPeriodicHistoryStart = FlowCal.nNoValue;
       MeterPeriodicHistoryType = 0;
       // A zero time maps to the 1969-12-31 18:00 base in the timestamp properties.
       HistoryStartTime = 0;
       HistoryEndTime = 0;
       DailyHistoryCount = 0;
-      DailyHistoryStart = -32000;
+      DailyHistoryStart = FlowCal.nNoValue;
       UltrasonicHistoryCount = 0;
-      UltrasonicHistoryStart = -32000;
+      UltrasonicHistoryStart = FlowCal.nNoValue;
       LiquidProductCount = 0;
-      LiquidProductStart = -32000;
+      LiquidProductStart = FlowCal.nNoValue;
       BatchReportCount = 0;
-      BatchReportStart = -32000;
+      BatchReportStart = FlowCal.nNoValue;
       BatchCustomDataCount = 0;
-      BatchCustomDataStart = -32000;
+      BatchCustomDataStart = FlowCal.nNoValue;
       AlternateHistoryCount = 0;
-      AlternateHistoryStart = -32000;
+      AlternateHistoryStart = FlowCal.nNoValue;
       // Unused and reserved areas are filled with NULs so the record keeps its full width when
       // serialized.
       Unused140 = String.Empty.PadRight(Unused140_Size, '\0');

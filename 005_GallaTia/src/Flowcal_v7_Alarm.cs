@@ -29,7 +29,7 @@ namespace GallaTia
             this.AlarmType = (int)FlowCal_v7_Alarm.eAlarmType.String;
             this.AlarmCode = 0;
             this.NewState = 0;
-            this.fValue = (float)-32000.0f;
+            this.fValue = FlowCal.fNoValue;
             this.Length = 0;
             this.strValue = string.Empty.PadRight(FlowCal_v7_Alarm.S_Size, (char)0);
         }

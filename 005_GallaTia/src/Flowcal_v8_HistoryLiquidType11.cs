@@ -29,51 +29,51 @@ namespace GallaTia
         {
             // The same -32000 placeholder is used for the int fields, the float fields and the
             // double fields.
-            this.TimeStamp                          = (int)-32000;
-            this.Duration                           = (int)-32000;
-            this.FlowTime                           = (int)-32000;
-            this.ObservedDensity                    = (float)-32000.0f;
-            this.CorrectedDensity                   = (float)-32000.0f;
-            this.DensityTemperature                 = (float)-32000.0f;
-            this.DensityPressure                    = (float)-32000.0f;
-            this.UncorrectedDensity                 = (float)-32000.0f;
-            this.MeterFlowingDensity                = (float)-32000.0f;
-            this.MeterTemperature                   = (float)-32000.0f;
-            this.MeterPressure                      = (float)-32000.0f;
+            this.TimeStamp                          = FlowCal.nNoValue;
+            this.Duration                           = FlowCal.nNoValue;
+            this.FlowTime                           = FlowCal.nNoValue;
+            this.ObservedDensity                    = FlowCal.fNoValue;
+            this.CorrectedDensity                   = FlowCal.fNoValue;
+            this.DensityTemperature                 = FlowCal.fNoValue;
+            this.DensityPressure                    = FlowCal.fNoValue;
+            this.UncorrectedDensity                 = FlowCal.fNoValue;
+            this.MeterFlowingDensity                = FlowCal.fNoValue;
+            this.MeterTemperature                   = FlowCal.fNoValue;
+            this.MeterPressure                      = FlowCal.fNoValue;
             // Volume and mass totals are doubles. Each has a start and an end index for the
             // period.
-            this.IndicatedVolume                    = (double)-32000.0;
-            this.IndicatedVolumeIndexStart          = (double)-32000.0;
-            this.IndicatedVolumeIndexEnd            = (double)-32000.0;
-            this.GrossVolume                        = (double)-32000.0;
-            this.GrossVolumeIndexStart              = (double)-32000.0;
-            this.GrossVolumeIndexEnd                = (double)-32000.0;
-            this.GrossStandardVolume                = (double)-32000.0;
-            this.GrossStandardVolumeIndexStart      = (double)-32000.0;
-            this.GrossStandardVolumeIndexEnd        = (double)-32000.0;
-            this.Mass                               = (double)-32000.0;
-            this.MassIndexStart                     = (double)-32000.0;
-            this.MassIndexEnd                       = (double)-32000.0;
-            this.UserDefined01                      = (float)-32000.0f;
-            this.UserDefined02                      = (float)-32000.0f;
-            this.UserDefined03                      = (float)-32000.0f;
-            this.UserDefined04                      = (float)-32000.0f;
-            this.UserDefined05                      = (float)-32000.0f;
-            this.UserDefined06                      = (float)-32000.0f;
-            this.UserDefined07                      = (float)-32000.0f;
-            this.UserDefined08                      = (float)-32000.0f;
+            this.IndicatedVolume                    = FlowCal.dblNoValue;
+            this.IndicatedVolumeIndexStart          = FlowCal.dblNoValue;
+            this.IndicatedVolumeIndexEnd            = FlowCal.dblNoValue;
+            this.GrossVolume                        = FlowCal.dblNoValue;
+            this.GrossVolumeIndexStart              = FlowCal.dblNoValue;
+            this.GrossVolumeIndexEnd                = FlowCal.dblNoValue;
+            this.GrossStandardVolume                = FlowCal.dblNoValue;
+            this.GrossStandardVolumeIndexStart      = FlowCal.dblNoValue;
+            this.GrossStandardVolumeIndexEnd        = FlowCal.dblNoValue;
+            this.Mass                               = FlowCal.dblNoValue;
+            this.MassIndexStart                     = FlowCal.dblNoValue;
+            this.MassIndexEnd                       = FlowCal.dblNoValue;
+            this.UserDefined01                      = FlowCal.fNoValue;
+            this.UserDefined02                      = FlowCal.fNoValue;
+            this.UserDefined03                      = FlowCal.fNoValue;
+            this.UserDefined04                      = FlowCal.fNoValue;
+            this.UserDefined05                      = FlowCal.fNoValue;
+            this.UserDefined06                      = FlowCal.fNoValue;
+            this.UserDefined07                      = FlowCal.fNoValue;
+            this.UserDefined08                      = FlowCal.fNoValue;
             // Fixed length of 11 NUL characters. A shorter value read from the XML is not padded
             // back to this length.
             this.UserDefined09                      = string.Empty.PadRight(
                 FlowCal_v8_HistoryLiquidType11.UserDefined09_Size, (char)0);
             this.UserDefined10                      = string.Empty.PadRight(
                 FlowCal_v8_HistoryLiquidType11.UserDefined10_Size, (char)0);
-            this.ObservedDensityInRelativeDensity   = (float)-32000.0f;
-            this.ObservedDensityInAPIDegrees        = (float)-32000.0f;
-            // ProductIndex is a short. The value -32000 fits in that range, so the cast compiles
-            // without loss.
-            this.ProductIndex                       = (int)-32000;
-            this.CoriolisDriveGain                  = (float)-32000.0f;
+            this.ObservedDensityInRelativeDensity   = FlowCal.fNoValue;
+            this.ObservedDensityInAPIDegrees        = FlowCal.fNoValue;
+            // ProductIndex is a short, so it takes the short marker. The value -32000 fits in
+            // that range without loss.
+            this.ProductIndex                       = FlowCal.sNoValue;
+            this.CoriolisDriveGain                  = FlowCal.fNoValue;
 
             // 186 NUL characters, the same as Unused_Size.
             this.Unused                             = string.Empty.PadRight(

@@ -26,31 +26,31 @@ namespace GallaTia
         /// </summary>
         public FlowCal_v8_LiquidMassAnalysis()
         {
-            this.CarbonDioxide       = (float)-32000.0f;
-            this.Nitrogen            = (float)-32000.0f;
-            this.Methane             = (float)-32000.0f;
-            this.Ethane              = (float)-32000.0f;
-            this.Propane             = (float)-32000.0f;
-            this.IsoButane           = (float)-32000.0f;
-            this.NButane             = (float)-32000.0f;
-            this.IsoPentane          = (float)-32000.0f;
-            this.NPentane            = (float)-32000.0f;
-            this.NeoPentane          = (float)-32000.0f;
-            this.Hexane              = (float)-32000.0f;
-            this.Heptane             = (float)-32000.0f;
-            this.Octane              = (float)-32000.0f;
-            this.Nonane              = (float)-32000.0f;
-            this.Decane              = (float)-32000.0f;
-            this.Oxygen              = (float)-32000.0f;
-            this.Water               = (float)-32000.0f;
-            this.HydrogenSulfide     = (float)-32000.0f;
-            this.Helium              = (float)-32000.0f;
-            this.Hydrogen            = (float)-32000.0f;
-            this.CarbonMonoxide      = (float)-32000.0f;
-            this.Argon               = (float)-32000.0f;
-            this.Ethylene            = (float)-32000.0f;
-            this.Propylene           = (float)-32000.0f;
-            this.Butylene            = (float)-32000.0f;
+            this.CarbonDioxide       = FlowCal.fNoValue;
+            this.Nitrogen            = FlowCal.fNoValue;
+            this.Methane             = FlowCal.fNoValue;
+            this.Ethane              = FlowCal.fNoValue;
+            this.Propane             = FlowCal.fNoValue;
+            this.IsoButane           = FlowCal.fNoValue;
+            this.NButane             = FlowCal.fNoValue;
+            this.IsoPentane          = FlowCal.fNoValue;
+            this.NPentane            = FlowCal.fNoValue;
+            this.NeoPentane          = FlowCal.fNoValue;
+            this.Hexane              = FlowCal.fNoValue;
+            this.Heptane             = FlowCal.fNoValue;
+            this.Octane              = FlowCal.fNoValue;
+            this.Nonane              = FlowCal.fNoValue;
+            this.Decane              = FlowCal.fNoValue;
+            this.Oxygen              = FlowCal.fNoValue;
+            this.Water               = FlowCal.fNoValue;
+            this.HydrogenSulfide     = FlowCal.fNoValue;
+            this.Helium              = FlowCal.fNoValue;
+            this.Hydrogen            = FlowCal.fNoValue;
+            this.CarbonMonoxide      = FlowCal.fNoValue;
+            this.Argon               = FlowCal.fNoValue;
+            this.Ethylene            = FlowCal.fNoValue;
+            this.Propylene           = FlowCal.fNoValue;
+            this.Butylene            = FlowCal.fNoValue;
         }
         #endregion
 
