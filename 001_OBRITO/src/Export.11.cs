@@ -128,14 +128,14 @@ namespace OBRITO
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out fMeterPressure);
                 newFlowCalHistoryLiquidType.MeterPressure = fMeterPressure;
 
-                float fIndToFind = -32000f;
-                float fIndStartToFind = -32000f;
-                float fIndEndToFind = -32000f;
-                float fInd = -32000f;
-                float fIndStart = -32000f;
-                float fIndEnd = -32000f;
-                bool bastmV = false;
-                bool bastmInd = false;
+                float fIndicatedVolume = -32000f;
+                float fIndicatedVolumeStart = -32000f;
+                float fIndicatedVolumeEnd = -32000f;
+                float fGrossVolume = -32000f;
+                float fGrossVolumeStart = -32000f;
+                float fGrossVolumeEnd = -32000f;
+                bool bVolumeAvailable = false;
+                bool bIndicatedVolumeAvailable = false;
                 // The gross-volume accumulation is sent to one of two field sets. When MopA_NdcV
                 // is true, it goes to the indicated-volume fields and the gross-volume fields stay
                 // at -32000. When MopA_NdcV is false or null, it goes to the gross-volume fields
@@ -144,19 +144,19 @@ namespace OBRITO
                 {
                     if (newMcfg.MopA_NdcV == true)
                     {
-                        bastmInd = Archive_GetAccumulations(bSwapW, RkCf.eAcmK.GrossVolume, newMcfg, newArchiveConfiguration, newArchiveFact, 
-                            out fIndStartToFind, out fIndEndToFind, out fIndToFind);
+                        bIndicatedVolumeAvailable = Archive_GetAccumulations(bSwapW, RkCf.eAcmK.GrossVolume, newMcfg, newArchiveConfiguration, newArchiveFact, 
+                            out fIndicatedVolumeStart, out fIndicatedVolumeEnd, out fIndicatedVolume);
                     }
                     else
                     {
-                        bastmV = Archive_GetAccumulations(bSwapW, RkCf.eAcmK.GrossVolume, newMcfg, newArchiveConfiguration, newArchiveFact, 
-                            out fIndStart, out fIndEnd, out fInd);
+                        bVolumeAvailable = Archive_GetAccumulations(bSwapW, RkCf.eAcmK.GrossVolume, newMcfg, newArchiveConfiguration, newArchiveFact, 
+                            out fGrossVolumeStart, out fGrossVolumeEnd, out fGrossVolume);
                     }
                 }
                 else
                 {
-                    bastmV = Archive_GetAccumulations(bSwapW, RkCf.eAcmK.GrossVolume, newMcfg, newArchiveConfiguration, newArchiveFact, 
-                        out fIndStart, out fIndEnd, out fInd);
+                    bVolumeAvailable = Archive_GetAccumulations(bSwapW, RkCf.eAcmK.GrossVolume, newMcfg, newArchiveConfiguration, newArchiveFact, 
+                        out fGrossVolumeStart, out fGrossVolumeEnd, out fGrossVolume);
                 }
 
                 // Volumes are scaled by 1000 only when the matching accumulation read reported
@@ -165,53 +165,53 @@ namespace OBRITO
                 if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                 {
                     // MCF (I), RK (M)
-                    if (bastmInd)
+                    if (bIndicatedVolumeAvailable)
                     {
-                        fIndToFind *= 1000; fIndStartToFind *= 1000; fIndEndToFind *= 1000;
+                        fIndicatedVolume *= 1000; fIndicatedVolumeStart *= 1000; fIndicatedVolumeEnd *= 1000;
                     }
-                    if (bastmV)
+                    if (bVolumeAvailable)
                     {
-                        fInd *= 1000; fIndStart *= 1000; fIndEnd *= 1000;
+                        fGrossVolume *= 1000; fGrossVolumeStart *= 1000; fGrossVolumeEnd *= 1000;
                     }
                 }
 
-                newFlowCalHistoryLiquidType.IndicatedVolume = (double)fIndToFind;
-                newFlowCalHistoryLiquidType.IndicatedVolumeIndexStart = (double)fIndStartToFind;
-                newFlowCalHistoryLiquidType.IndicatedVolumeIndexEnd = (double)fIndEndToFind;
-                newFlowCalHistoryLiquidType.GrossVolume = (double)fInd;
-                newFlowCalHistoryLiquidType.GrossVolumeIndexStart = (double)fIndStart;
-                newFlowCalHistoryLiquidType.GrossVolumeIndexEnd = (double)fIndEnd;
+                newFlowCalHistoryLiquidType.IndicatedVolume = (double)fIndicatedVolume;
+                newFlowCalHistoryLiquidType.IndicatedVolumeIndexStart = (double)fIndicatedVolumeStart;
+                newFlowCalHistoryLiquidType.IndicatedVolumeIndexEnd = (double)fIndicatedVolumeEnd;
+                newFlowCalHistoryLiquidType.GrossVolume = (double)fGrossVolume;
+                newFlowCalHistoryLiquidType.GrossVolumeIndexStart = (double)fGrossVolumeStart;
+                newFlowCalHistoryLiquidType.GrossVolumeIndexEnd = (double)fGrossVolumeEnd;
 
-                float f2Ind = -32000f;
-                float f2IndStart = -32000f;
-                float f2IndEnd = -32000f;
+                float fGrossStandardVolume = -32000f;
+                float fGrossStandardVolumeStart = -32000f;
+                float fGrossStandardVolumeEnd = -32000f;
                 // The same success-guarded ×1000 scaling applies to gross standard volume, net
                 // volume and water volume.
-                bastmV = Archive_GetAccumulations(bSwapW, RkCf.eAcmK.GrossStandardVolume, newMcfg, newArchiveConfiguration, newArchiveFact,
-                    out f2IndStart, out f2IndEnd, out f2Ind);
-                if (bastmV)
+                bVolumeAvailable = Archive_GetAccumulations(bSwapW, RkCf.eAcmK.GrossStandardVolume, newMcfg, newArchiveConfiguration, newArchiveFact,
+                    out fGrossStandardVolumeStart, out fGrossStandardVolumeEnd, out fGrossStandardVolume);
+                if (bVolumeAvailable)
                 {
                     if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                     {
                         // MCF (I), RK (M)
-                        f2Ind *= 1000; f2IndStart *= 1000; f2IndEnd *= 1000;
+                        fGrossStandardVolume *= 1000; fGrossStandardVolumeStart *= 1000; fGrossStandardVolumeEnd *= 1000;
                     }
                 }
 
-                newFlowCalHistoryLiquidType.GrossStandardVolume = (double)f2Ind;
-                newFlowCalHistoryLiquidType.GrossStandardVolumeIndexStart = (double)f2IndStart;
-                newFlowCalHistoryLiquidType.GrossStandardVolumeIndexEnd = (double)f2IndEnd;
+                newFlowCalHistoryLiquidType.GrossStandardVolume = (double)fGrossStandardVolume;
+                newFlowCalHistoryLiquidType.GrossStandardVolumeIndexStart = (double)fGrossStandardVolumeStart;
+                newFlowCalHistoryLiquidType.GrossStandardVolumeIndexEnd = (double)fGrossStandardVolumeEnd;
 
-                float f3Ind = -32000f;
-                float f3IndStart = -32000f;
-                float f3IndEnd = -32000f;
+                float fMass = -32000f;
+                float fMassStart = -32000f;
+                float fMassEnd = -32000f;
                 // Mass is never rescaled, and its success flag is not checked.
                 Archive_GetAccumulations(bSwapW, RkCf.eAcmK.Mass, newMcfg, newArchiveConfiguration, newArchiveFact,
-                    out f3IndStart, out f3IndEnd, out f3Ind);
+                    out fMassStart, out fMassEnd, out fMass);
 
-                newFlowCalHistoryLiquidType.Mass = (double)f3Ind;
-                newFlowCalHistoryLiquidType.MassIndexStart = (double)f3IndStart;
-                newFlowCalHistoryLiquidType.MassIndexEnd = (double)f3IndEnd;
+                newFlowCalHistoryLiquidType.Mass = (double)fMass;
+                newFlowCalHistoryLiquidType.MassIndexStart = (double)fMassStart;
+                newFlowCalHistoryLiquidType.MassIndexEnd = (double)fMassEnd;
 
                 newFlowCalHistoryLiquidType.UserDefined01 = -32000f;
                 newFlowCalHistoryLiquidType.UserDefined02 = -32000f;
@@ -225,14 +225,14 @@ namespace OBRITO
                 // 11 NUL characters.
                 newFlowCalHistoryLiquidType.UserDefined09 = String.Empty.PadRight(11, '\0');
                 newFlowCalHistoryLiquidType.UserDefined10 = String.Empty.PadRight(11, '\0');
-                String s1 = String.Empty;
-                String s2 = String.Empty;
+                String sTableName = String.Empty;
+                String sColumnName = String.Empty;
                 String sTag = String.Empty;
-                String sOut = String.Empty;
-                float fGet = -32000f;
-                int iSubString = 0;
-                int iStage = 0;
-                bool b = false;
+                String sTagValue = String.Empty;
+                float fTagValue = -32000f;
+                int iDotIndex = 0;
+                int iIndex = 0;
+                bool bTagValueAvailable = false;
 
                 // i need tag, and convert to user tag 1..8 
 
@@ -243,179 +243,179 @@ namespace OBRITO
                     // UserDefined09 and UserDefined10.
                     if (exportDataMap.ExportDataGroups[8].tExportDataGroupItem.Count >= 10)
                     {
-                        // iStage advances once per item, so the order of the blocks below fixes
+                        // iIndex advances once per item, so the order of the blocks below fixes
                         // which configured tag lands in which user field.
-                        sTag = exportDataMap.ExportDataGroups[8].tExportDataGroupItem[iStage++].tag;
-                        b = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fGet);
+                        sTag = exportDataMap.ExportDataGroups[8].tExportDataGroupItem[iIndex++].tag;
+                        bTagValueAvailable = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fTagValue);
                         // A user field is overwritten only when its read succeeds. Otherwise it
                         // keeps the -32000 default set above.
-                        if (b == true)
+                        if (bTagValueAvailable == true)
                         {
-                            newFlowCalHistoryLiquidType.UserDefined01 = fGet;
+                            newFlowCalHistoryLiquidType.UserDefined01 = fTagValue;
                         }
 
-                        sTag = exportDataMap.ExportDataGroups[8].tExportDataGroupItem[iStage++].tag;
-                        b = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fGet);
-                        if (b == true)
+                        sTag = exportDataMap.ExportDataGroups[8].tExportDataGroupItem[iIndex++].tag;
+                        bTagValueAvailable = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fTagValue);
+                        if (bTagValueAvailable == true)
                         {
-                            newFlowCalHistoryLiquidType.UserDefined02 = fGet;
+                            newFlowCalHistoryLiquidType.UserDefined02 = fTagValue;
                         }
 
-                        sTag = exportDataMap.ExportDataGroups[8].tExportDataGroupItem[iStage++].tag;
-                        b = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fGet);
-                        if (b == true)
+                        sTag = exportDataMap.ExportDataGroups[8].tExportDataGroupItem[iIndex++].tag;
+                        bTagValueAvailable = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fTagValue);
+                        if (bTagValueAvailable == true)
                         {
-                            newFlowCalHistoryLiquidType.UserDefined03 = fGet;
+                            newFlowCalHistoryLiquidType.UserDefined03 = fTagValue;
                         }
 
-                        sTag = exportDataMap.ExportDataGroups[8].tExportDataGroupItem[iStage++].tag;
-                        b = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fGet);
-                        if (b == true)
+                        sTag = exportDataMap.ExportDataGroups[8].tExportDataGroupItem[iIndex++].tag;
+                        bTagValueAvailable = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fTagValue);
+                        if (bTagValueAvailable == true)
                         {
-                            newFlowCalHistoryLiquidType.UserDefined04 = fGet;
+                            newFlowCalHistoryLiquidType.UserDefined04 = fTagValue;
                         }
 
-                        sTag = exportDataMap.ExportDataGroups[8].tExportDataGroupItem[iStage++].tag;
-                        b = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fGet);
-                        if (b == true)
+                        sTag = exportDataMap.ExportDataGroups[8].tExportDataGroupItem[iIndex++].tag;
+                        bTagValueAvailable = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fTagValue);
+                        if (bTagValueAvailable == true)
                         {
-                            newFlowCalHistoryLiquidType.UserDefined05 = fGet;
+                            newFlowCalHistoryLiquidType.UserDefined05 = fTagValue;
                         }
 
-                        sTag = exportDataMap.ExportDataGroups[8].tExportDataGroupItem[iStage++].tag;
-                        b = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fGet);
-                        if (b == true)
+                        sTag = exportDataMap.ExportDataGroups[8].tExportDataGroupItem[iIndex++].tag;
+                        bTagValueAvailable = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fTagValue);
+                        if (bTagValueAvailable == true)
                         {
-                            newFlowCalHistoryLiquidType.UserDefined06 = fGet;
+                            newFlowCalHistoryLiquidType.UserDefined06 = fTagValue;
                         }
 
-                        sTag = exportDataMap.ExportDataGroups[8].tExportDataGroupItem[iStage++].tag;
-                        b = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fGet);
-                        if (b == true)
+                        sTag = exportDataMap.ExportDataGroups[8].tExportDataGroupItem[iIndex++].tag;
+                        bTagValueAvailable = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fTagValue);
+                        if (bTagValueAvailable == true)
                         {
-                            newFlowCalHistoryLiquidType.UserDefined07 = fGet;
+                            newFlowCalHistoryLiquidType.UserDefined07 = fTagValue;
                         }
 
-                        sTag = exportDataMap.ExportDataGroups[8].tExportDataGroupItem[iStage++].tag;
-                        b = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fGet);
-                        if (b == true)
+                        sTag = exportDataMap.ExportDataGroups[8].tExportDataGroupItem[iIndex++].tag;
+                        bTagValueAvailable = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fTagValue);
+                        if (bTagValueAvailable == true)
                         {
-                            newFlowCalHistoryLiquidType.UserDefined08 = fGet;
+                            newFlowCalHistoryLiquidType.UserDefined08 = fTagValue;
                         }
 
-                        sTag = exportDataMap.ExportDataGroups[8].tExportDataGroupItem[iStage++].tag;
+                        sTag = exportDataMap.ExportDataGroups[8].tExportDataGroupItem[iIndex++].tag;
                         // A string tag must contain a dot with at least one character after it, or
                         // the field keeps its NUL-filled default.
-                        iSubString = sTag.IndexOf('.');
-                        if (iSubString >= 0 && iSubString < (sTag.Length - 1))
+                        iDotIndex = sTag.IndexOf('.');
+                        if (iDotIndex >= 0 && iDotIndex < (sTag.Length - 1))
                         {
-                            s1 = sTag.Substring(0, iSubString);
-                            s2 = sTag.Substring(iSubString + 1, sTag.Length - iSubString - 1);
+                            sTableName = sTag.Substring(0, iDotIndex);
+                            sColumnName = sTag.Substring(iDotIndex + 1, sTag.Length - iDotIndex - 1);
                             // A prefix of "Archive" reads a field of the archive record itself by
-                            // the name after the dot. For example, "Archive.Name" gives s1 =
-                            // "Archive" and s2 = "Name". Any other prefix passes the whole tag to
+                            // the name after the dot. For example, "Archive.Name" gives sTableName =
+                            // "Archive" and sColumnName = "Name". Any other prefix passes the whole tag to
                             // the tag lookup.
-                            if (s1 == "Archive")
+                            if (sTableName == "Archive")
                             {
-                                b = newArchiveFact.GetValue(s2, out sOut);
+                                bTagValueAvailable = newArchiveFact.GetValue(sColumnName, out sTagValue);
                             }
                             else
                             {
-                                b = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out sOut);
+                                bTagValueAvailable = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out sTagValue);
                             }
-                            if (b == true)
+                            if (bTagValueAvailable == true)
                             {
                                 // The output is forced to exactly 11 characters. "ABC" becomes
                                 // "ABC" followed by 8 NUL characters, and longer text is cut to
                                 // its first 11 characters.
-                                if (sOut.Length < 11)
+                                if (sTagValue.Length < 11)
                                 {
-                                    newFlowCalHistoryLiquidType.UserDefined09 = sOut.PadRight(11, '\0');
+                                    newFlowCalHistoryLiquidType.UserDefined09 = sTagValue.PadRight(11, '\0');
                                 }
                                 else
                                 {
-                                    newFlowCalHistoryLiquidType.UserDefined09 = sOut.Substring(0, 11);
+                                    newFlowCalHistoryLiquidType.UserDefined09 = sTagValue.Substring(0, 11);
                                 }
                             }
                         }
 
                         // This block is the same as the one above, with the tenth item going to
                         // UserDefined10.
-                        sTag = exportDataMap.ExportDataGroups[8].tExportDataGroupItem[iStage++].tag;
-                        iSubString = sTag.IndexOf('.');
-                        if (iSubString >= 0 && iSubString < (sTag.Length - 1))
+                        sTag = exportDataMap.ExportDataGroups[8].tExportDataGroupItem[iIndex++].tag;
+                        iDotIndex = sTag.IndexOf('.');
+                        if (iDotIndex >= 0 && iDotIndex < (sTag.Length - 1))
                         {
-                            s1 = sTag.Substring(0, iSubString);
-                            s2 = sTag.Substring(iSubString + 1, sTag.Length - iSubString - 1);
-                            if (s1 == "Archive")
+                            sTableName = sTag.Substring(0, iDotIndex);
+                            sColumnName = sTag.Substring(iDotIndex + 1, sTag.Length - iDotIndex - 1);
+                            if (sTableName == "Archive")
                             {
-                                b = newArchiveFact.GetValue(s2, out sOut);
+                                bTagValueAvailable = newArchiveFact.GetValue(sColumnName, out sTagValue);
                             }
                             else
                             {
-                                b = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out sOut);
+                                bTagValueAvailable = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out sTagValue);
                             }
-                            if (b == true)
+                            if (bTagValueAvailable == true)
                             {
-                                if (sOut.Length < 11)
+                                if (sTagValue.Length < 11)
                                 {
-                                    newFlowCalHistoryLiquidType.UserDefined10 = sOut.PadRight(11, '\0');
+                                    newFlowCalHistoryLiquidType.UserDefined10 = sTagValue.PadRight(11, '\0');
                                 }
                                 else
                                 {
-                                    newFlowCalHistoryLiquidType.UserDefined10 = sOut.Substring(0, 11);
+                                    newFlowCalHistoryLiquidType.UserDefined10 = sTagValue.Substring(0, 11);
                                 }
                             }
                         }
                     }
                 }
 
-                float f4Ind = -32000f;
-                float f4IndStart = -32000f;
-                float f4IndEnd = -32000f;
-                bastmV = Archive_GetAccumulations(bSwapW, RkCf.eAcmK.NetVolume, newMcfg, newArchiveConfiguration, newArchiveFact,
-                    out f4IndStart, out f4IndEnd, out f4Ind);
-                if (bastmV)
+                float fNetStandardVolume = -32000f;
+                float fNetStandardVolumeStart = -32000f;
+                float fNetStandardVolumeEnd = -32000f;
+                bVolumeAvailable = Archive_GetAccumulations(bSwapW, RkCf.eAcmK.NetVolume, newMcfg, newArchiveConfiguration, newArchiveFact,
+                    out fNetStandardVolumeStart, out fNetStandardVolumeEnd, out fNetStandardVolume);
+                if (bVolumeAvailable)
                 {
                     if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                     {
                         // MCF (I), RK (M)
-                        f4Ind *= 1000; f4IndStart *= 1000; f4IndEnd *= 1000;
+                        fNetStandardVolume *= 1000; fNetStandardVolumeStart *= 1000; fNetStandardVolumeEnd *= 1000;
                     }
                 }
 
-                newFlowCalHistoryLiquidType.NetStandardVolume = (double)f4Ind;
-                newFlowCalHistoryLiquidType.NetStandardVolumeIndexStart = (double)f4IndStart;
-                newFlowCalHistoryLiquidType.NetStandardVolumeIndexEnd = (double)f4IndEnd;
+                newFlowCalHistoryLiquidType.NetStandardVolume = (double)fNetStandardVolume;
+                newFlowCalHistoryLiquidType.NetStandardVolumeIndexStart = (double)fNetStandardVolumeStart;
+                newFlowCalHistoryLiquidType.NetStandardVolumeIndexEnd = (double)fNetStandardVolumeEnd;
 
-                float f5Ind = -32000f;
-                float f5IndStart = -32000f;
-                float f5IndEnd = -32000f;
-                bastmV = Archive_GetAccumulations(bSwapW, RkCf.eAcmK.WaterVolume, newMcfg, newArchiveConfiguration, newArchiveFact,
-                    out f5IndStart, out f5IndEnd, out f5Ind);
-                if (bastmV)
+                float fSWVolume = -32000f;
+                float fSWVolumeStart = -32000f;
+                float fSWVolumeEnd = -32000f;
+                bVolumeAvailable = Archive_GetAccumulations(bSwapW, RkCf.eAcmK.WaterVolume, newMcfg, newArchiveConfiguration, newArchiveFact,
+                    out fSWVolumeStart, out fSWVolumeEnd, out fSWVolume);
+                if (bVolumeAvailable)
                 {
                     if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                     {
                         // MCF (I), RK (M)
-                        f5Ind *= 1000; f5IndStart *= 1000; f5IndEnd *= 1000;
+                        fSWVolume *= 1000; fSWVolumeStart *= 1000; fSWVolumeEnd *= 1000;
                     }
                 }
 
-                newFlowCalHistoryLiquidType.SWVolume = (double)f5Ind;
-                newFlowCalHistoryLiquidType.SWIndexStart = (double)f5IndStart;
-                newFlowCalHistoryLiquidType.SWIndexEnd = (double)f5IndEnd;
+                newFlowCalHistoryLiquidType.SWVolume = (double)fSWVolume;
+                newFlowCalHistoryLiquidType.SWIndexStart = (double)fSWVolumeStart;
+                newFlowCalHistoryLiquidType.SWIndexEnd = (double)fSWVolumeEnd;
 
-                float f6 = -32000f;
-                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Wtrc", out f6);
-                newFlowCalHistoryLiquidType.SWPercent = (float)f6;
+                float fSWPercent = -32000f;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Wtrc", out fSWPercent);
+                newFlowCalHistoryLiquidType.SWPercent = (float)fSWPercent;
 
-                float f7 = -32000f;
-                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CswF", out f7);
-                newFlowCalHistoryLiquidType.SWCorrection = (float)f7;
+                float fSWCorrection = -32000f;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CswF", out fSWCorrection);
+                newFlowCalHistoryLiquidType.SWCorrection = (float)fSWCorrection;
 
                 // pulses
-                float f8 = -32000f;
+                float fPulses = -32000f;
                 // Pulses are filled only when Mcls_Mtyp_Dvce is true; in every other case they
                 // stay at -32000.
                 if (newMcfg.Mcls_Mtyp_Dvce == true)
@@ -433,7 +433,7 @@ namespace OBRITO
                         {
                             sGet = "Macm.PlsK.Hr";
                         }
-                        Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sGet, out f8);
+                        Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sGet, out fPulses);
                     }
                     else
                     {
@@ -446,19 +446,19 @@ namespace OBRITO
                             // missing-value marker is never multiplied.
                             if (intFlowTime != -32000f)
                             {
-                                f8 = fPulseFactor * intFlowTime;
+                                fPulses = fPulseFactor * intFlowTime;
                             }
                         }
                     }
                 }
 
-                newFlowCalHistoryLiquidType.Pulses = (double)f8;
+                newFlowCalHistoryLiquidType.Pulses = (double)fPulses;
 
                 // orificeDifferential
-                float f9 = -32000f;
+                float fOrificeDifferential = -32000f;
                 // The orifice differential reads the same DifP tag used as the pulse factor above.
-                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out f9);
-                newFlowCalHistoryLiquidType.OrificeDifferential = (double)f9;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out fOrificeDifferential);
+                newFlowCalHistoryLiquidType.OrificeDifferential = (double)fOrificeDifferential;
 
                 // pulseIndexStart
                 newFlowCalHistoryLiquidType.PulseIndexStart = -32000d;
@@ -503,14 +503,14 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.DensitometerFactor = -32000f;
 
                 // meterFactor
-                float f10 = -32000f;
-                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Mfac", out f10);
-                newFlowCalHistoryLiquidType.MeterFactor = (float)f10;
+                float fMeterFactor = -32000f;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Mfac", out fMeterFactor);
+                newFlowCalHistoryLiquidType.MeterFactor = (float)fMeterFactor;
 
                 // kfactor
-                float f11 = -32000f;
-                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Kfac", out f11);
-                newFlowCalHistoryLiquidType.KFactor = (float)f11;
+                float fKFactor = -32000f;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Kfac", out fKFactor);
+                newFlowCalHistoryLiquidType.KFactor = (float)fKFactor;
 
                 // eqVaporPressure
                 float fPressure = -32000f;
@@ -523,19 +523,19 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.EquilibriumVaporPressure = fPressure;
 
                 // ctl
-                float f12 = -32000f;
-                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CtlC", out f12);
-                newFlowCalHistoryLiquidType.CTL = (float)f12;
+                float fCTL = -32000f;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CtlC", out fCTL);
+                newFlowCalHistoryLiquidType.CTL = (float)fCTL;
 
                 // cpl
-                float f13 = -32000f;
-                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CplC", out f13);
-                newFlowCalHistoryLiquidType.CPL = (float)f13;
+                float fCPL = -32000f;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CplC", out fCPL);
+                newFlowCalHistoryLiquidType.CPL = (float)fCPL;
 
                 // ctpl
-                float f14 = -32000f;
-                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CtpC", out f14);
-                newFlowCalHistoryLiquidType.CTPL = (float)f14;
+                float fCTPL = -32000f;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CtpC", out fCTPL);
+                newFlowCalHistoryLiquidType.CTPL = (float)fCTPL;
 
                 // ccf
                 newFlowCalHistoryLiquidType.CCF = -32000f;
@@ -547,119 +547,119 @@ namespace OBRITO
 
                 // The specific heat ratio comes from the station configuration, not from the
                 // archive record.
-                float f15 = -32000f;
+                float fSpecificHeatRatio = -32000f;
                 if (newScfg.PrmS_IsXp != null)
                 {
-                    f15 = (float)newScfg.PrmS_IsXp;
+                    fSpecificHeatRatio = (float)newScfg.PrmS_IsXp;
                 }
-                newFlowCalHistoryLiquidType.SpecificHeatRatio = (float)f15;
+                newFlowCalHistoryLiquidType.SpecificHeatRatio = (float)fSpecificHeatRatio;
 
                 // carbonDioxide
-                float f16 = -32000f;
+                float fCarbonDioxide = -32000f;
                 // Mole fractions are converted to percent only when the read succeeds. For
                 // example, 0.0125 becomes 1.25. The index inside Molf[] chooses the component, so
                 // each field must keep its own index.
-                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[02]", out f16))
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[02]", out fCarbonDioxide))
                 {
-                    f16 *= 100;
+                    fCarbonDioxide *= 100;
                 }
-                newFlowCalHistoryLiquidType.CarbonDioxide = (float)f16;
+                newFlowCalHistoryLiquidType.CarbonDioxide = (float)fCarbonDioxide;
 
                 // nitrogen
-                float f17 = -32000f;
-                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[01]", out f17))
+                float fNitrogen = -32000f;
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[01]", out fNitrogen))
                 {
-                    f17 *= 100;
+                    fNitrogen *= 100;
                 }
-                newFlowCalHistoryLiquidType.Nitrogen = (float)f17;
+                newFlowCalHistoryLiquidType.Nitrogen = (float)fNitrogen;
 
                 // methane
-                float f18 = -32000f;
-                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[00]", out f18))
+                float fMethane = -32000f;
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[00]", out fMethane))
                 {
-                    f18 *= 100;
+                    fMethane *= 100;
                 }
-                newFlowCalHistoryLiquidType.Methane = (float)f18;
+                newFlowCalHistoryLiquidType.Methane = (float)fMethane;
 
                 // ethane
-                float f19 = -32000f;
-                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[03]", out f19))
+                float fEthane = -32000f;
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[03]", out fEthane))
                 {
-                    f19 *= 100;
+                    fEthane *= 100;
                 }
-                newFlowCalHistoryLiquidType.Ethane = (float)f19;
+                newFlowCalHistoryLiquidType.Ethane = (float)fEthane;
 
                 // propane
-                float f20 = -32000f;
-                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[04]", out f20))
+                float fPropane = -32000f;
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[04]", out fPropane))
                 {
-                    f20 *= 100;
+                    fPropane *= 100;
                 }
-                newFlowCalHistoryLiquidType.Propane = (float)f20;
+                newFlowCalHistoryLiquidType.Propane = (float)fPropane;
 
                 // isobutane
-                float f21 = -32000f;
-                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[10]", out f21))
+                float fIsoButane = -32000f;
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[10]", out fIsoButane))
                 {
-                    f21 *= 100;
+                    fIsoButane *= 100;
                 }
-                newFlowCalHistoryLiquidType.IsoButane = (float)f21;
+                newFlowCalHistoryLiquidType.IsoButane = (float)fIsoButane;
 
                 // nButane
-                float f22 = -32000f;
-                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[11]", out f22))
+                float fNButane = -32000f;
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[11]", out fNButane))
                 {
-                    f22 *= 100;
+                    fNButane *= 100;
                 }
-                newFlowCalHistoryLiquidType.NButane = (float)f22;
+                newFlowCalHistoryLiquidType.NButane = (float)fNButane;
 
                 // isoPentane
-                float f23 = -32000f;
-                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[12]", out f23))
+                float fIsoPentane = -32000f;
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[12]", out fIsoPentane))
                 {
-                    f23 *= 100;
+                    fIsoPentane *= 100;
                 }
-                newFlowCalHistoryLiquidType.IsoPentane = (float)f23;
+                newFlowCalHistoryLiquidType.IsoPentane = (float)fIsoPentane;
 
                 // nPentane
-                float f24 = -32000f;
-                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[13]", out f24))
+                float fNPentane = -32000f;
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[13]", out fNPentane))
                 {
-                    f24 *= 100;
+                    fNPentane *= 100;
                 }
-                newFlowCalHistoryLiquidType.NPentane = (float)f24;
+                newFlowCalHistoryLiquidType.NPentane = (float)fNPentane;
 
                 // neoPentane
-                float f25 = -32000f;
-                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[21]", out f25))
+                float fNeoPentane = -32000f;
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[21]", out fNeoPentane))
                 {
-                    f25 *= 100;
+                    fNeoPentane *= 100;
                 }
-                newFlowCalHistoryLiquidType.NeoPentane = (float)f25;
+                newFlowCalHistoryLiquidType.NeoPentane = (float)fNeoPentane;
 
-                bool bHXP = false;
+                bool bUsesC6Plus = false;
                 // The alternate component map applies only when Vrsn is at least 1029 and Cmap31
                 // is true.
                 if (newMdVf.Vrsn >= (ushort)1029)
                 {
                     if (newMcfg.Cmap31 != null && newMcfg.Cmap31 == true)
                     {
-                        bHXP = true;
+                        bUsesC6Plus = true;
                     }
                 }
 
                 // With the alternate map, hexane is read from index 31 and heptane through decane
                 // are written as -32000. Otherwise hexane through decane are read from indices 14
                 // to 18.
-                if (bHXP == true)
+                if (bUsesC6Plus == true)
                 {
                     // hexane
-                    float f26 = -32000f;
-                    if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[31]", out f26))
+                    float fHexane = -32000f;
+                    if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[31]", out fHexane))
                     {
-                        f26 *= 100;
+                        fHexane *= 100;
                     }
-                    newFlowCalHistoryLiquidType.Hexane = (float)f26;
+                    newFlowCalHistoryLiquidType.Hexane = (float)fHexane;
                     // heptane
                     newFlowCalHistoryLiquidType.Heptane = -32000f;
                     // octane
@@ -672,40 +672,40 @@ namespace OBRITO
                 else
                 {
                     // hexane
-                    float f26 = -32000f;
-                    if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[14]", out f26))
+                    float fHexane = -32000f;
+                    if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[14]", out fHexane))
                     {
-                        f26 *= 100;
+                        fHexane *= 100;
                     }
-                    newFlowCalHistoryLiquidType.Hexane = (float)f26;
+                    newFlowCalHistoryLiquidType.Hexane = (float)fHexane;
                     // heptane
-                    float f27 = -32000f;
-                    if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[15]", out f27))
+                    float fHeptane = -32000f;
+                    if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[15]", out fHeptane))
                     {
-                        f27 *= 100;
+                        fHeptane *= 100;
                     }
-                    newFlowCalHistoryLiquidType.Heptane = (float)f27;
+                    newFlowCalHistoryLiquidType.Heptane = (float)fHeptane;
                     // octane
-                    float f28 = -32000f;
-                    if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[16]", out f28))
+                    float fOctane = -32000f;
+                    if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[16]", out fOctane))
                     {
-                        f28 *= 100;
+                        fOctane *= 100;
                     }
-                    newFlowCalHistoryLiquidType.Octane = (float)f28;
+                    newFlowCalHistoryLiquidType.Octane = (float)fOctane;
                     // nonane
-                    float f29 = -32000f;
-                    if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[17]", out f29))
+                    float fNonane = -32000f;
+                    if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[17]", out fNonane))
                     {
-                        f29 *= 100;
+                        fNonane *= 100;
                     }
-                    newFlowCalHistoryLiquidType.Nonane = (float)f29;
+                    newFlowCalHistoryLiquidType.Nonane = (float)fNonane;
                     // decane
-                    float f30 = -32000f;
-                    if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[18]", out f30))
+                    float fDecane = -32000f;
+                    if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[18]", out fDecane))
                     {
-                        f30 *= 100;
+                        fDecane *= 100;
                     }
-                    newFlowCalHistoryLiquidType.Decane = (float)f30; 
+                    newFlowCalHistoryLiquidType.Decane = (float)fDecane; 
                 }
 
                 // ethylene
@@ -718,60 +718,60 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.Propylene = (float)f32;
 
                 // hydrogen
-                float f33 = -32000f;
-                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[07]", out f33))
+                float fHydrogen = -32000f;
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[07]", out fHydrogen))
                 {
-                    f33 *= 100;
+                    fHydrogen *= 100;
                 }
-                newFlowCalHistoryLiquidType.Hydrogen = (float)f33;
+                newFlowCalHistoryLiquidType.Hydrogen = (float)fHydrogen;
 
                 // carbonMonoxide
-                float f34 = -32000f;
-                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[08]", out f34))
+                float fCarbonMonoxide = -32000f;
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[08]", out fCarbonMonoxide))
                 {
-                    f34 *= 100;
+                    fCarbonMonoxide *= 100;
                 }
-                newFlowCalHistoryLiquidType.CarbonMonoxide = (float)f34;
+                newFlowCalHistoryLiquidType.CarbonMonoxide = (float)fCarbonMonoxide;
 
                 // argon
-                float f35 = -32000f;
-                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[20]", out f35))
+                float fArgon = -32000f;
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[20]", out fArgon))
                 {
-                    f35 *= 100;
+                    fArgon *= 100;
                 }
-                newFlowCalHistoryLiquidType.Argon = (float)f35;
+                newFlowCalHistoryLiquidType.Argon = (float)fArgon;
 
                 // oxygen
-                float f36 = -32000f;
-                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[09]", out f36))
+                float fOxygen = -32000f;
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[09]", out fOxygen))
                 {
-                    f36 *= 100;
+                    fOxygen *= 100;
                 }
-                newFlowCalHistoryLiquidType.Oxygen = (float)f36;
+                newFlowCalHistoryLiquidType.Oxygen = (float)fOxygen;
 
                 // water
-                float f37 = -32000f;
-                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[05]", out f37))
+                float fWater = -32000f;
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[05]", out fWater))
                 {
-                    f37 *= 100;
+                    fWater *= 100;
                 }
-                newFlowCalHistoryLiquidType.Water = (float)f37;
+                newFlowCalHistoryLiquidType.Water = (float)fWater;
 
                 // hydrogenSulfide
-                float f38 = -32000f;
-                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[06]", out f38))
+                float fHydrogenSulfide = -32000f;
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[06]", out fHydrogenSulfide))
                 {
-                    f38 *= 100;
+                    fHydrogenSulfide *= 100;
                 }
-                newFlowCalHistoryLiquidType.HydrogenSulfide = (float)f38;
+                newFlowCalHistoryLiquidType.HydrogenSulfide = (float)fHydrogenSulfide;
 
                 // helium
-                float f39 = -32000f;
-                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[19]", out f39))
+                float fHelium = -32000f;
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[19]", out fHelium))
                 {
-                    f39 *= 100;
+                    fHelium *= 100;
                 }
-                newFlowCalHistoryLiquidType.Helium = (float)f39;
+                newFlowCalHistoryLiquidType.Helium = (float)fHelium;
 
                 // This point is reached only after every field has been set.
                 bFinished = true;
