@@ -18,16 +18,16 @@ namespace OBRITO
 
             try
             {
-                int tCnt = -32000;
-                float fPls = -32000;
-                int tDur = -32000;
+                int iFlowTime = -32000;
+                float fReading = -32000;
+                int iDuration = -32000;
                 float fVol = -32000;
-                float fMs = -32000;
+                float fValue = -32000;
                 float fEng = 0;
-                float fG = -32000;
-                float fHspv = -32000;
-                float fP = -32000;
-                float fT = -32000;
+                float fExtension = -32000;
+                float fFactor = -32000;
+                float fPressure = -32000;
+                float fTemperature = -32000;
                 int pStart = -32000;
                 int pEnd = -32000;
                 float ufd01 = -32000;
@@ -45,11 +45,11 @@ namespace OBRITO
                 float vsc = -32000;
                 float hv = -32000;
                 float rd = -32000;
-                float con2 = -32000;
+                float co2 = -32000;
                 float n2 = -32000;
                 float c1 = -32000;
                 float c2 = -32000;
-                float c3 = -32000;
+                float component = -32000;
                 float ic4 = -32000;
                 float c4 = -32000;
                 float ic5 = -32000;
@@ -57,59 +57,59 @@ namespace OBRITO
                 float nc = -32000;
                 float gasY = -32000;
 
-                int b = -32000;
+                int iTimeStamp = -32000;
                 // The timestamp is converted only when the closing timestamp is present. Otherwise
                 // the record carries -32000 as its time.
                 if (newArchiveFact.ClosingTimestamp != null)
                 {
-                    b = (int)_fn._Epoch_FlowCal(newArchiveFact.ArchiveFactDateTime);
+                    iTimeStamp = (int)_fn._Epoch_FlowCal(newArchiveFact.ArchiveFactDateTime);
                 }
 
-                newFlowCalHistoryGasType.TimeStamp = b;
+                newFlowCalHistoryGasType.TimeStamp = iTimeStamp;
 
-                tDur = -32000;
+                iDuration = -32000;
                 if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                 {
-                    Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Durn", out tDur);
+                    Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Durn", out iDuration);
                 }
                 else
                 {
-                    Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Hr.RkvI.Durn", out tDur);
+                    Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Hr.RkvI.Durn", out iDuration);
                 }
 
                 // When no duration tag can be read, the nominal period length is used: 86400
                 // seconds for a daily entry and 3600 for an hourly one.
-                if (tDur == -32000)
+                if (iDuration == -32000)
                 {
-                    tDur = newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily ? 86400 : 3600;
+                    iDuration = newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily ? 86400 : 3600;
                 }
 
-                newFlowCalHistoryGasType.Duration = tDur;
+                newFlowCalHistoryGasType.Duration = iDuration;
 
-                // The hourly or daily flow-time tag is chosen by archive type. tCnt is also needed
+                // The hourly or daily flow-time tag is chosen by archive type. iFlowTime is also needed
                 // further down for the pulse calculation, so it must be read before that step.
-                tCnt = -32000;
+                iFlowTime = -32000;
                 if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                 {
-                    Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Flsc", out tCnt);
+                    Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Flsc", out iFlowTime);
                 }
                 else
                 {
-                    Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Hr.RkvI.Flsc", out tCnt);
+                    Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Hr.RkvI.Flsc", out iFlowTime);
                 }
-                newFlowCalHistoryGasType.FlowTime = tCnt;
+                newFlowCalHistoryGasType.FlowTime = iFlowTime;
 
-                fMs = -32000f; // default
-                fPls = -32000f; // default
+                fValue = -32000f; // default
+                fReading = -32000f; // default
                 // Differential pressure is reported only when Mcls_Mtyp_Dvce is false. In every
                 // other case the field gets the placeholder, even if the tag was read.
-                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out fPls) && newMcfg.Mcls_Mtyp_Dvce == false)
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out fReading) && newMcfg.Mcls_Mtyp_Dvce == false)
                 {
-                    fMs = fPls;
+                    fValue = fReading;
                 }
-                newFlowCalHistoryGasType.DifferentialPressure = fMs;
+                newFlowCalHistoryGasType.DifferentialPressure = fValue;
 
-                fMs = -32000f; // default
+                fValue = -32000f; // default
                 // Pulses are filled in one of two ways. If Mcls_Mtyp_Dvce is true and
                 // Mcls_Mtyp_PriI is false, the accumulated hourly or daily pulse tag is read
                 // directly. If Mcls_Mtyp_Dvce is true otherwise, a pulse total is derived from the
@@ -125,7 +125,7 @@ namespace OBRITO
                     {
                         xTag = "Macm.PlsK.Hr";
                     }
-                    Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, xTag, out fMs);
+                    Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, xTag, out fValue);
                 }
                 else if (newMcfg.Mcls_Mtyp_Dvce == true)
                 {
@@ -133,34 +133,34 @@ namespace OBRITO
                     float fDpls = -32000f;
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out fDpls))
                     {
-                        if ( tCnt != -32000 )
+                        if ( iFlowTime != -32000 )
                         {
                             // The DifP reading is multiplied by the flow time, for example 2.5 *
                             // 3600 = 9000. If the flow time is still -32000, the multiplication is
                             // skipped, so the placeholder is never scaled into a large negative
                             // number.
-                            fMs = fDpls * tCnt;
+                            fValue = fDpls * iFlowTime;
                         }
                     }
                 }
-                newFlowCalHistoryGasType.Pulses = fMs;
+                newFlowCalHistoryGasType.Pulses = fValue;
 
-                fP = -32000f;
-                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out fP);
-                newFlowCalHistoryGasType.Pressure = fP;
+                fPressure = -32000f;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out fPressure);
+                newFlowCalHistoryGasType.Pressure = fPressure;
 
-                fT = -32000f;
-                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out fT);
-                newFlowCalHistoryGasType.Temperature = fT;
+                fTemperature = -32000f;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out fTemperature);
+                newFlowCalHistoryGasType.Temperature = fTemperature;
 
-                fG = -32000f;
-                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ixtf", out fG);
-                newFlowCalHistoryGasType.Extension = fG;
+                fExtension = -32000f;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ixtf", out fExtension);
+                newFlowCalHistoryGasType.Extension = fExtension;
 
                 newFlowCalHistoryGasType.RawVolume = -32000f;
                 newFlowCalHistoryGasType.RawMass = -32000f;
 
-                fHspv = -32000f;
+                fFactor = -32000f;
                 float fCprime;
                 // CPrime is read only when Vrsn is 1026 or higher. If FlowCal_CPrime fails, the
                 // raw tag value read from the archive is kept.
@@ -168,22 +168,22 @@ namespace OBRITO
                 {
                     // If we are using this version or greater then 
                     // get the CPrime value and pass it to the FlowCal_CPrime function.
-                    if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Cprm", out fHspv))
+                    if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Cprm", out fFactor))
                     {
-                        if (FlowCal_CPrime(newArchiveFact.ArchiveType, newMcfg.Mcls_Mtyp_Msys, newMcfg.UnCf_Vl_Fr, newMcfg.UnCf_Vl_Pd, fHspv, out fCprime))
+                        if (FlowCal_CPrime(newArchiveFact.ArchiveType, newMcfg.Mcls_Mtyp_Msys, newMcfg.UnCf_Vl_Fr, newMcfg.UnCf_Vl_Pd, fFactor, out fCprime))
                         {
-                            fHspv = fCprime;
+                            fFactor = fCprime;
                         }
                     }
                 }
-                newFlowCalHistoryGasType.CPrime = fHspv;
+                newFlowCalHistoryGasType.CPrime = fFactor;
                 // Flow factor, raw volume, raw mass and all raw and pulse indices are always
                 // reported as the placeholder.
                 newFlowCalHistoryGasType.FlowFactor = -32000f;
 
                 fVol = -32000f;
-                float fVols, fVole;
-                if (Archive_GetAccumulations(bSwapW, RkCf.eAcmK.NetVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out fVols, out fVole, out fVol))
+                float fIndexStart, fIndexEnd;
+                if (Archive_GetAccumulations(bSwapW, RkCf.eAcmK.NetVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out fIndexStart, out fIndexEnd, out fVol))
                 {
                     // When UnCf_Vl_Ac is 13, the volume and both index readings are scaled by
                     // 1000, for example 1.25 becomes 1250. This happens only when the accumulation
@@ -191,43 +191,43 @@ namespace OBRITO
                     if (newMcfg.UnCf_Vl_Ac == 13)
                     {
                         fVol = fVol * 1000.0f; // Convert to expected result.
-                        fVols = fVols * 1000.0f;
-                        fVole = fVole * 1000.0f;
+                        fIndexStart = fIndexStart * 1000.0f;
+                        fIndexEnd = fIndexEnd * 1000.0f;
                     }
                 }
                 newFlowCalHistoryGasType.Volume = fVol;
                 // Indices are truncated toward negative infinity before the int conversion, so
                 // 1234.9 becomes 1234. A value outside the int range throws, which fails the whole
                 // record.
-                newFlowCalHistoryGasType.VolumeIndexStart = Convert.ToInt32(Math.Floor(fVols));
-                newFlowCalHistoryGasType.VolumeIndexEnd = Convert.ToInt32(Math.Floor(fVole));
+                newFlowCalHistoryGasType.VolumeIndexStart = Convert.ToInt32(Math.Floor(fIndexStart));
+                newFlowCalHistoryGasType.VolumeIndexEnd = Convert.ToInt32(Math.Floor(fIndexEnd));
 
                 fEng = -32000f;
-                // fMs and fPls act here only as scratch receivers for the energy start and end
+                // fValue and fReading act here only as scratch receivers for the energy start and end
                 // values. Both are overwritten or unused afterwards.
-                Archive_GetAccumulations(bSwapW, RkCf.eAcmK.Energy, newMcfg, newArchiveConfiguration, newArchiveFact, out fMs, out fPls, out fEng);
+                Archive_GetAccumulations(bSwapW, RkCf.eAcmK.Energy, newMcfg, newArchiveConfiguration, newArchiveFact, out fValue, out fReading, out fEng);
                 newFlowCalHistoryGasType.Energy = fEng;
 
-                fMs = -32000f;
-                // fVols and fVole are reused for the mass start and end. This means the volume
+                fValue = -32000f;
+                // fIndexStart and fIndexEnd are reused for the mass start and end. This means the volume
                 // indices must already have been written above before this call.
-                Archive_GetAccumulations(bSwapW, RkCf.eAcmK.Mass, newMcfg, newArchiveConfiguration, newArchiveFact, out fVols, out fVole, out fMs);
+                Archive_GetAccumulations(bSwapW, RkCf.eAcmK.Mass, newMcfg, newArchiveConfiguration, newArchiveFact, out fIndexStart, out fIndexEnd, out fValue);
 
-                newFlowCalHistoryGasType.Mass = fMs;
-                newFlowCalHistoryGasType.MassIndexStart = Convert.ToInt32(Math.Floor(fVols));
-                newFlowCalHistoryGasType.MassIndexEnd = Convert.ToInt32(Math.Floor(fVole));
+                newFlowCalHistoryGasType.Mass = fValue;
+                newFlowCalHistoryGasType.MassIndexStart = Convert.ToInt32(Math.Floor(fIndexStart));
+                newFlowCalHistoryGasType.MassIndexEnd = Convert.ToInt32(Math.Floor(fIndexEnd));
 
-                fHspv = -32000f;
-                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Kfac", out fHspv);
-                newFlowCalHistoryGasType.KFactor = fHspv;
+                fFactor = -32000f;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Kfac", out fFactor);
+                newFlowCalHistoryGasType.KFactor = fFactor;
 
-                fHspv = -32000f;
-                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Mfac", out fHspv);
-                newFlowCalHistoryGasType.MFactor = fHspv;
+                fFactor = -32000f;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Mfac", out fFactor);
+                newFlowCalHistoryGasType.MFactor = fFactor;
 
-                fHspv = -32000f;
-                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ifpv", out fHspv);
-                newFlowCalHistoryGasType.Fpv = fHspv;
+                fFactor = -32000f;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ifpv", out fFactor);
+                newFlowCalHistoryGasType.Fpv = fFactor;
 
                 pStart = -32000;
                 newFlowCalHistoryGasType.PulseIndexStart = pStart;
@@ -253,115 +253,115 @@ namespace OBRITO
                 ufd09 = "".PadRight(11, '\0');
                 ufd10 = "".PadRight(11, '\0');
 
-                string t1 = string.Empty;
-                string t2 = string.Empty;
-                string s = string.Empty;
-                string x2 = string.Empty;
-                float f2 = -32000f;
+                string sTag = string.Empty;
+                string sTableName = string.Empty;
+                string sColumnName = string.Empty;
+                string sTagValue = string.Empty;
+                float fTagValue = -32000f;
 
-                int x = 0;
-                int p;
-                int g = 7;
+                int iIndex = 0;
+                int iDotIndex;
+                int iExportDataGroupIndex = 7;
                 bool gotTag = false;
 
                 // If system userdefined count is 10 or greater, get user defined value.
-                if (exportDataMap.ExportDataGroups.Count > g && exportDataMap.ExportDataGroups[g].tExportDataGroupItem.Count >= 10)
+                if (exportDataMap.ExportDataGroups.Count > iExportDataGroupIndex && exportDataMap.ExportDataGroups[iExportDataGroupIndex].tExportDataGroupItem.Count >= 10)
                 {
                     // User Defined01
-                    t1 = exportDataMap.ExportDataGroups[g].tExportDataGroupItem[x++].tag;
-                    gotTag = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, t1, out f2);
+                    sTag = exportDataMap.ExportDataGroups[iExportDataGroupIndex].tExportDataGroupItem[iIndex++].tag;
+                    gotTag = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fTagValue);
                     // The value is assigned only on a successful read, so a failed tag keeps the
-                    // -32000 default rather than whatever f2 holds.
-                    if (gotTag == true) { ufd01 = f2; }
+                    // -32000 default rather than whatever fTagValue holds.
+                    if (gotTag == true) { ufd01 = fTagValue; }
                     // User Defined02
-                    t1 = exportDataMap.ExportDataGroups[g].tExportDataGroupItem[x++].tag;
-                    gotTag = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, t1, out f2);
-                    if (gotTag == true) { ufd02 = f2; }
+                    sTag = exportDataMap.ExportDataGroups[iExportDataGroupIndex].tExportDataGroupItem[iIndex++].tag;
+                    gotTag = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fTagValue);
+                    if (gotTag == true) { ufd02 = fTagValue; }
                     // User Defined03
-                    t1 = exportDataMap.ExportDataGroups[g].tExportDataGroupItem[x++].tag;
-                    gotTag = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, t1, out f2);
-                    if (gotTag == true) { ufd03 = f2; }
+                    sTag = exportDataMap.ExportDataGroups[iExportDataGroupIndex].tExportDataGroupItem[iIndex++].tag;
+                    gotTag = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fTagValue);
+                    if (gotTag == true) { ufd03 = fTagValue; }
                     // User Defined04
-                    t1 = exportDataMap.ExportDataGroups[g].tExportDataGroupItem[x++].tag;
-                    gotTag = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, t1, out f2);
-                    if (gotTag == true) { ufd04 = f2; }
+                    sTag = exportDataMap.ExportDataGroups[iExportDataGroupIndex].tExportDataGroupItem[iIndex++].tag;
+                    gotTag = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fTagValue);
+                    if (gotTag == true) { ufd04 = fTagValue; }
                     // User Defined05
-                    t1 = exportDataMap.ExportDataGroups[g].tExportDataGroupItem[x++].tag;
-                    gotTag = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, t1, out f2);
-                    if (gotTag == true) { ufd05 = f2; }
+                    sTag = exportDataMap.ExportDataGroups[iExportDataGroupIndex].tExportDataGroupItem[iIndex++].tag;
+                    gotTag = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fTagValue);
+                    if (gotTag == true) { ufd05 = fTagValue; }
                     // User Defined06
-                    t1 = exportDataMap.ExportDataGroups[g].tExportDataGroupItem[x++].tag;
-                    gotTag = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, t1, out f2);
-                    if (gotTag == true) { ufd06 = f2; }
+                    sTag = exportDataMap.ExportDataGroups[iExportDataGroupIndex].tExportDataGroupItem[iIndex++].tag;
+                    gotTag = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fTagValue);
+                    if (gotTag == true) { ufd06 = fTagValue; }
                     // User Defined07
-                    t1 = exportDataMap.ExportDataGroups[g].tExportDataGroupItem[x++].tag;
-                    gotTag = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, t1, out f2);
-                    if (gotTag == true) { ufd07 = f2; }
+                    sTag = exportDataMap.ExportDataGroups[iExportDataGroupIndex].tExportDataGroupItem[iIndex++].tag;
+                    gotTag = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fTagValue);
+                    if (gotTag == true) { ufd07 = fTagValue; }
                     // User Defined08
-                    t1 = exportDataMap.ExportDataGroups[g].tExportDataGroupItem[x++].tag;
-                    gotTag = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, t1, out f2);
-                    if (gotTag == true) { ufd08 = f2; }
+                    sTag = exportDataMap.ExportDataGroups[iExportDataGroupIndex].tExportDataGroupItem[iIndex++].tag;
+                    gotTag = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fTagValue);
+                    if (gotTag == true) { ufd08 = fTagValue; }
                     // User Defined09
-                    t1 = exportDataMap.ExportDataGroups[g].tExportDataGroupItem[x++].tag;
+                    sTag = exportDataMap.ExportDataGroups[iExportDataGroupIndex].tExportDataGroupItem[iIndex++].tag;
                     // A text tag must contain a dot that is not its last character. Otherwise it
                     // is skipped and keeps the NUL default. For example, "Archive.X" splits into
                     // "Archive" and "X".
-                    p = t1.IndexOf('.');
-                    if (p >= 0 && p < t1.Length - 1)
+                    iDotIndex = sTag.IndexOf('.');
+                    if (iDotIndex >= 0 && iDotIndex < sTag.Length - 1)
                     {
-                        t2 = t1.Substring(0, p);
-                        s = t1.Substring(p + 1, t1.Length - p - 1);
+                        sTableName = sTag.Substring(0, iDotIndex);
+                        sColumnName = sTag.Substring(iDotIndex + 1, sTag.Length - iDotIndex - 1);
                         // The prefix "Archive" reads a value of the archive entry itself by name,
                         // using the part after the dot. Any other prefix is looked up as an
                         // archive tag using the full tag string.
-                        if (t2 == "Archive")
+                        if (sTableName == "Archive")
                         {
-                            gotTag = newArchiveFact.GetValue(s, out x2);
+                            gotTag = newArchiveFact.GetValue(sColumnName, out sTagValue);
                         }
                         else
                         {
-                            gotTag = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, t1, out x2);
+                            gotTag = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out sTagValue);
                         }
                         if (gotTag == true)
                         {
                             // Map to 11 characters
-                            if (x2.Length < 11)
+                            if (sTagValue.Length < 11)
                             {
-                                ufd09 = x2.PadRight(11, '\0');
+                                ufd09 = sTagValue.PadRight(11, '\0');
                             }
                             else
                             {
-                                ufd09 = x2.Substring(0, 11);
+                                ufd09 = sTagValue.Substring(0, 11);
                             }
                         }
                     }
                     // User Defined10
-                    t1 = exportDataMap.ExportDataGroups[g].tExportDataGroupItem[x++].tag;
+                    sTag = exportDataMap.ExportDataGroups[iExportDataGroupIndex].tExportDataGroupItem[iIndex++].tag;
                     // UserDefined10 follows the same split, lookup and 11-character rules as
                     // UserDefined09.
-                    p = t1.IndexOf('.');
-                    if (p >= 0 && p < t1.Length - 1)
+                    iDotIndex = sTag.IndexOf('.');
+                    if (iDotIndex >= 0 && iDotIndex < sTag.Length - 1)
                     {
-                        t2 = t1.Substring(0, p);
-                        s = t1.Substring(p + 1, t1.Length - p - 1);
-                        if (t2 == "Archive")
+                        sTableName = sTag.Substring(0, iDotIndex);
+                        sColumnName = sTag.Substring(iDotIndex + 1, sTag.Length - iDotIndex - 1);
+                        if (sTableName == "Archive")
                         {
-                            gotTag = newArchiveFact.GetValue(s, out x2);
+                            gotTag = newArchiveFact.GetValue(sColumnName, out sTagValue);
                         }
                         else
                         {
-                            gotTag = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, t1, out x2);
+                            gotTag = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out sTagValue);
                         }
                         if (gotTag == true)
                         {
                             // Map to 11 characters
-                            if (x2.Length < 11)
+                            if (sTagValue.Length < 11)
                             {
-                                ufd10 = x2.PadRight(11, '\0');
+                                ufd10 = sTagValue.PadRight(11, '\0');
                             }
                             else
                             {
-                                ufd10 = x2.Substring(0, 11);
+                                ufd10 = sTagValue.Substring(0, 11);
                             }
                         }
                     }
@@ -415,15 +415,15 @@ namespace OBRITO
                 newFlowCalHistoryGasType.RelativeDensity = rd;
 
                 // Composition in Percent
-                con2 = -32000f;
+                co2 = -32000f;
                 // Each composition reading is converted from a mole fraction to a percent, for
                 // example 0.0125 becomes 1.25. The Molf indices are not in field order, so each
                 // index is tied to its own component and must not be renumbered.
-                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[02]", out con2))
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[02]", out co2))
                 {
-                    con2 = con2 * 100;
+                    co2 = co2 * 100;
                 }
-                newFlowCalHistoryGasType.CarbonDioxide = con2;
+                newFlowCalHistoryGasType.CarbonDioxide = co2;
 
                 n2 = -32000f;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[01]", out n2))
@@ -446,12 +446,12 @@ namespace OBRITO
                 }
                 newFlowCalHistoryGasType.Ethane = c2;
 
-                c3 = -32000f;
-                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[04]", out c3))
+                component = -32000f;
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[04]", out component))
                 {
-                    c3 = c3 * 100;
+                    component = component * 100;
                 }
-                newFlowCalHistoryGasType.Propane = c3;
+                newFlowCalHistoryGasType.Propane = component;
 
                 ic4 = -32000f;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[10]", out ic4))
@@ -555,62 +555,62 @@ namespace OBRITO
 
                 // Ethylene and propylene are never read from the archive and are always reported
                 // as the placeholder.
-                con2 = -32000f;
-                newFlowCalHistoryGasType.Ethylene = con2;
+                co2 = -32000f;
+                newFlowCalHistoryGasType.Ethylene = co2;
 
-                con2 = -32000f;
-                newFlowCalHistoryGasType.Propylene = con2;
+                co2 = -32000f;
+                newFlowCalHistoryGasType.Propylene = co2;
 
-                // c3 is reused here as a scratch variable. It is reset to -32000 before each read,
+                // component is reused here as a scratch variable. It is reset to -32000 before each read,
                 // so a failed read never carries the previous component's value forward.
-                c3 = -32000f;
-                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[07]", out c3))
+                component = -32000f;
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[07]", out component))
                 {
-                    c3 = c3 * 100;
+                    component = component * 100;
                 }
-                newFlowCalHistoryGasType.Hydrogen = c3;
+                newFlowCalHistoryGasType.Hydrogen = component;
 
-                c3 = -32000f;
-                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[08]", out c3))
+                component = -32000f;
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[08]", out component))
                 {
-                    c3 = c3 * 100;
+                    component = component * 100;
                 }
-                newFlowCalHistoryGasType.CarbonMonoxide = c3;
+                newFlowCalHistoryGasType.CarbonMonoxide = component;
 
-                c3 = -32000f;
-                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[20]", out c3))
+                component = -32000f;
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[20]", out component))
                 {
-                    c3 = c3 * 100;
+                    component = component * 100;
                 }
-                newFlowCalHistoryGasType.Argon = c3;
+                newFlowCalHistoryGasType.Argon = component;
 
-                c3 = -32000f;
-                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[09]", out c3))
+                component = -32000f;
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[09]", out component))
                 {
-                    c3 = c3 * 100;
+                    component = component * 100;
                 }
-                newFlowCalHistoryGasType.Oxygen = c3;
+                newFlowCalHistoryGasType.Oxygen = component;
 
-                c3 = -32000f;
-                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[05]", out c3))
+                component = -32000f;
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[05]", out component))
                 {
-                    c3 = c3 * 100;
+                    component = component * 100;
                 }
-                newFlowCalHistoryGasType.Water = c3;
+                newFlowCalHistoryGasType.Water = component;
 
-                c3 = -32000f;
-                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[06]", out c3))
+                component = -32000f;
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[06]", out component))
                 {
-                    c3 = c3 * 100;
+                    component = component * 100;
                 }
-                newFlowCalHistoryGasType.HydrogenSulfide = c3;
+                newFlowCalHistoryGasType.HydrogenSulfide = component;
 
-                c3 = -32000f;
-                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[19]", out c3))
+                component = -32000f;
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[19]", out component))
                 {
-                    c3 = c3 * 100;
+                    component = component * 100;
                 }
-                newFlowCalHistoryGasType.Helium = c3;
+                newFlowCalHistoryGasType.Helium = component;
 
                 bFn = true;
             }
