@@ -111,14 +111,14 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.MeterPressure = fTagValueSingle;
 
                 fTagValueSingle = -32000f;
-                float iNdxS = -32000f;
-                float iNdxE = -32000f;
-                float iNDay = -32000f;
-                float iGrsS = -32000f;
-                float iGrsE = -32000f;
-                float iGDay = -32000f;
-                bool bUseDayArchive = false;
-                bool bUsePerHourArchive = false;
+                float fIndexStart = -32000f;
+                float fIndexEnd = -32000f;
+                float fIndicatedVolume = -32000f;
+                float fGrossVolumeStart = -32000f;
+                float fGrossVolumeEnd = -32000f;
+                float fGrossVolume = -32000f;
+                bool bVolumeAvailable = false;
+                bool bGrossVolumeAvailable = false;
                 // MopA_NdcV decides which pair of fields receives the GrossVolume accumulation.
                 // True fills the indicated-volume fields; false or null fills the gross-volume
                 // fields. The other pair stays -32000.
@@ -126,37 +126,37 @@ namespace OBRITO
                 {
                     if (newMcfg.MopA_NdcV == true)
                     {
-                        bUseDayArchive = Archive_GetAccumulations(bSwapW
+                        bVolumeAvailable = Archive_GetAccumulations(bSwapW
                                                 , RkCf.eAcmK.GrossVolume
                                                 , newMcfg
                                                 , newArchiveConfiguration
                                                 , newArchiveFact
-                                                , out iNdxS
-                                                , out iNdxE
-                                                , out iNDay);
+                                                , out fIndexStart
+                                                , out fIndexEnd
+                                                , out fIndicatedVolume);
                     }
                     else
                     {
-                        bUsePerHourArchive = Archive_GetAccumulations(bSwapW
+                        bGrossVolumeAvailable = Archive_GetAccumulations(bSwapW
                                                 , RkCf.eAcmK.GrossVolume
                                                 , newMcfg
                                                 , newArchiveConfiguration
                                                 , newArchiveFact
-                                                , out iGrsS
-                                                , out iGrsE
-                                                , out iGDay);
+                                                , out fGrossVolumeStart
+                                                , out fGrossVolumeEnd
+                                                , out fGrossVolume);
                     }
                 }
                 else
                 {
-                    bUsePerHourArchive = Archive_GetAccumulations(bSwapW
+                    bGrossVolumeAvailable = Archive_GetAccumulations(bSwapW
                                                 , RkCf.eAcmK.GrossVolume
                                                 , newMcfg
                                                 , newArchiveConfiguration
                                                 , newArchiveFact
-                                                , out iGrsS
-                                                , out iGrsE
-                                                , out iGDay);
+                                                , out fGrossVolumeStart
+                                                , out fGrossVolumeEnd
+                                                , out fGrossVolume);
                 }
 
                 // When UnCf_Vl_Ac is 13, accumulations are scaled by 1000, as the summary
@@ -164,71 +164,71 @@ namespace OBRITO
                 // scaled. Example: a start index of 12.345 becomes 12345.
                 if (newMcfg.UnCf_Vl_Ac == 13)
                 {
-                    if (bUseDayArchive == true)
+                    if (bVolumeAvailable == true)
                     {
                         // The total and both indexes are scaled together, so that end minus start
                         // still matches the total. An index left at -32000 is never multiplied,
                         // because the flag is false when the read fails.
-                        iNDay *= 1000;
-                        iNdxS *= 1000;
-                        iNdxE *= 1000;
+                        fIndicatedVolume *= 1000;
+                        fIndexStart *= 1000;
+                        fIndexEnd *= 1000;
                     }
-                    if (bUsePerHourArchive == true)
+                    if (bGrossVolumeAvailable == true)
                     {
-                        iGDay *= 1000;
-                        iGrsS *= 1000;
-                        iGrsE *= 1000;
+                        fGrossVolume *= 1000;
+                        fGrossVolumeStart *= 1000;
+                        fGrossVolumeEnd *= 1000;
                     }
                 }
-                newFlowCalHistoryLiquidType.IndicatedVolume = iNDay;
-                newFlowCalHistoryLiquidType.IndicatedVolumeIndexStart = iNdxS;
-                newFlowCalHistoryLiquidType.IndicatedVolumeIndexEnd = iNdxE;
-                newFlowCalHistoryLiquidType.GrossVolume = iGDay;
-                newFlowCalHistoryLiquidType.GrossVolumeIndexStart = iGrsS;
-                newFlowCalHistoryLiquidType.GrossVolumeIndexEnd = iGrsE;
+                newFlowCalHistoryLiquidType.IndicatedVolume = fIndicatedVolume;
+                newFlowCalHistoryLiquidType.IndicatedVolumeIndexStart = fIndexStart;
+                newFlowCalHistoryLiquidType.IndicatedVolumeIndexEnd = fIndexEnd;
+                newFlowCalHistoryLiquidType.GrossVolume = fGrossVolume;
+                newFlowCalHistoryLiquidType.GrossVolumeIndexStart = fGrossVolumeStart;
+                newFlowCalHistoryLiquidType.GrossVolumeIndexEnd = fGrossVolumeEnd;
 
-                float iSTDS = -32000f;
-                float iSTDE = -32000f;
-                float iSTDN = -32000f;
-                bUsePerHourArchive = Archive_GetAccumulations(bSwapW
+                float fGrossStandardVolumeStart = -32000f;
+                float fGrossStandardVolumeEnd = -32000f;
+                float fGrossStandardVolume = -32000f;
+                bGrossVolumeAvailable = Archive_GetAccumulations(bSwapW
                                                 , RkCf.eAcmK.GrossStandardVolume
                                                 , newMcfg
                                                 , newArchiveConfiguration
                                                 , newArchiveFact
-                                                , out iSTDS
-                                                , out iSTDE
-                                                , out iSTDN);
+                                                , out fGrossStandardVolumeStart
+                                                , out fGrossStandardVolumeEnd
+                                                , out fGrossStandardVolume);
 
                 // The flag is reassigned here from the GrossStandardVolume read. It gates the
                 // 1000x scale of the standard-volume figures only, independently of the
                 // gross-volume branch above.
-                if (bUsePerHourArchive == true)
+                if (bGrossVolumeAvailable == true)
                 {
                     if (newMcfg.UnCf_Vl_Ac == 13)
                     {
-                        iSTDN *= 1000;
-                        iSTDS *= 1000;
-                        iSTDE *= 1000;
+                        fGrossStandardVolume *= 1000;
+                        fGrossStandardVolumeStart *= 1000;
+                        fGrossStandardVolumeEnd *= 1000;
                     }
                 }
-                newFlowCalHistoryLiquidType.GrossStandardVolume = iSTDN;
-                newFlowCalHistoryLiquidType.GrossStandardVolumeIndexStart = iSTDS;
-                newFlowCalHistoryLiquidType.GrossStandardVolumeIndexEnd = iSTDE;
+                newFlowCalHistoryLiquidType.GrossStandardVolume = fGrossStandardVolume;
+                newFlowCalHistoryLiquidType.GrossStandardVolumeIndexStart = fGrossStandardVolumeStart;
+                newFlowCalHistoryLiquidType.GrossStandardVolumeIndexEnd = fGrossStandardVolumeEnd;
 
                 fTagValueSingle = -32000f;
-                float iMssS = -32000f;
-                float iMssE = -32000f;
+                float fMassStart = -32000f;
+                float fMassEnd = -32000f;
                 Archive_GetAccumulations(bSwapW
                                                 , RkCf.eAcmK.Mass
                                                 , newMcfg
                                                 , newArchiveConfiguration
                                                 , newArchiveFact
-                                                , out iMssS
-                                                , out iMssE
+                                                , out fMassStart
+                                                , out fMassEnd
                                                 , out fTagValueSingle);
                 newFlowCalHistoryLiquidType.Mass = fTagValueSingle;
-                newFlowCalHistoryLiquidType.MassIndexStart = iMssS;
-                newFlowCalHistoryLiquidType.MassIndexEnd = iMssE;
+                newFlowCalHistoryLiquidType.MassIndexStart = fMassStart;
+                newFlowCalHistoryLiquidType.MassIndexEnd = fMassEnd;
 
                 newFlowCalHistoryLiquidType.UserDefined01 = -32000f;
                 newFlowCalHistoryLiquidType.UserDefined02 = -32000f;
@@ -245,14 +245,14 @@ namespace OBRITO
 
                 // Items 0-7: user historical data 1-8 (numeric)
                 // Items 8-9: user historical data 9-10 (text)
-                string sPhier = string.Empty;
-                string sPkey = string.Empty;
+                string sTableName = string.Empty;
+                string sColumnName = string.Empty;
                 string sPath = string.Empty;
                 string sData = string.Empty;
                 float fTag = -32000f;
                 int indx = 0;
                 int iExportGroup = 8;
-                bool bBool = false;
+                bool bTagValueAvailable = false;
                 // User-defined fields come from export group index 8. That group must exist and
                 // hold at least 10 items; otherwise all ten fields keep the -32000 or NUL-filled
                 // defaults set above.
@@ -263,43 +263,43 @@ namespace OBRITO
                         // indx++ advances through items 0 to 7 in order, so item position decides
                         // which UserDefined field it fills. A failed read leaves that field at
                         // -32000.
-                        bBool = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPath = exportDataMap.ExportDataGroups[iExportGroup].tExportDataGroupItem[indx++].tag, out fTag);
-                        if (bBool == true)
+                        bTagValueAvailable = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPath = exportDataMap.ExportDataGroups[iExportGroup].tExportDataGroupItem[indx++].tag, out fTag);
+                        if (bTagValueAvailable == true)
                         {
                             newFlowCalHistoryLiquidType.UserDefined01 = fTag;
                         }
-                        bBool = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPath = exportDataMap.ExportDataGroups[iExportGroup].tExportDataGroupItem[indx++].tag, out fTag);
-                        if (bBool == true)
+                        bTagValueAvailable = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPath = exportDataMap.ExportDataGroups[iExportGroup].tExportDataGroupItem[indx++].tag, out fTag);
+                        if (bTagValueAvailable == true)
                         {
                             newFlowCalHistoryLiquidType.UserDefined02 = fTag;
                         }
-                        bBool = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPath = exportDataMap.ExportDataGroups[iExportGroup].tExportDataGroupItem[indx++].tag, out fTag);
-                        if (bBool == true)
+                        bTagValueAvailable = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPath = exportDataMap.ExportDataGroups[iExportGroup].tExportDataGroupItem[indx++].tag, out fTag);
+                        if (bTagValueAvailable == true)
                         {
                             newFlowCalHistoryLiquidType.UserDefined03 = fTag;
                         }
-                        bBool = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPath = exportDataMap.ExportDataGroups[iExportGroup].tExportDataGroupItem[indx++].tag, out fTag);
-                        if (bBool == true)
+                        bTagValueAvailable = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPath = exportDataMap.ExportDataGroups[iExportGroup].tExportDataGroupItem[indx++].tag, out fTag);
+                        if (bTagValueAvailable == true)
                         {
                             newFlowCalHistoryLiquidType.UserDefined04 = fTag;
                         }
-                        bBool = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPath = exportDataMap.ExportDataGroups[iExportGroup].tExportDataGroupItem[indx++].tag, out fTag);
-                        if (bBool == true)
+                        bTagValueAvailable = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPath = exportDataMap.ExportDataGroups[iExportGroup].tExportDataGroupItem[indx++].tag, out fTag);
+                        if (bTagValueAvailable == true)
                         {
                             newFlowCalHistoryLiquidType.UserDefined05 = fTag;
                         }
-                        bBool = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPath = exportDataMap.ExportDataGroups[iExportGroup].tExportDataGroupItem[indx++].tag, out fTag);
-                        if (bBool == true)
+                        bTagValueAvailable = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPath = exportDataMap.ExportDataGroups[iExportGroup].tExportDataGroupItem[indx++].tag, out fTag);
+                        if (bTagValueAvailable == true)
                         {
                             newFlowCalHistoryLiquidType.UserDefined06 = fTag;
                         }
-                        bBool = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPath = exportDataMap.ExportDataGroups[iExportGroup].tExportDataGroupItem[indx++].tag, out fTag);
-                        if (bBool == true)
+                        bTagValueAvailable = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPath = exportDataMap.ExportDataGroups[iExportGroup].tExportDataGroupItem[indx++].tag, out fTag);
+                        if (bTagValueAvailable == true)
                         {
                             newFlowCalHistoryLiquidType.UserDefined07 = fTag;
                         }
-                        bBool = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPath = exportDataMap.ExportDataGroups[iExportGroup].tExportDataGroupItem[indx++].tag, out fTag);
-                        if (bBool == true)
+                        bTagValueAvailable = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPath = exportDataMap.ExportDataGroups[iExportGroup].tExportDataGroupItem[indx++].tag, out fTag);
+                        if (bTagValueAvailable == true)
                         {
                             newFlowCalHistoryLiquidType.UserDefined08 = fTag;
                         }
@@ -309,21 +309,21 @@ namespace OBRITO
                         int iDotIndx = sPath.IndexOf('.');
                         if (iDotIndx >= 0 && iDotIndx < sPath.Length - 1)
                         {
-                            sPhier = sPath.Substring(0, iDotIndx);
-                            sPkey = sPath.Substring(iDotIndx + 1, sPath.Length - iDotIndx - 1);
+                            sTableName = sPath.Substring(0, iDotIndx);
+                            sColumnName = sPath.Substring(iDotIndx + 1, sPath.Length - iDotIndx - 1);
                             // The part before the first dot chooses the source. "Archive" reads
                             // the key from the archive record itself; any other prefix reads the
                             // full path as an archive tag.
-                            if (sPhier == "Archive")
+                            if (sTableName == "Archive")
                             {
-                                bBool = newArchiveFact.GetValue(sPkey, out sData);
+                                bTagValueAvailable = newArchiveFact.GetValue(sColumnName, out sData);
                             }
                             else
                             {
-                                bBool = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPath, out sData);
+                                bTagValueAvailable = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPath, out sData);
                             }
 
-                            if (bBool == true)
+                            if (bTagValueAvailable == true)
                             {
                                 // The text fields are exactly 11 characters. Shorter data is
                                 // right-padded with NUL characters, and longer data is cut to its
@@ -343,18 +343,18 @@ namespace OBRITO
                         iDotIndx = sPath.IndexOf('.');
                         if (iDotIndx >= 0 && iDotIndx < sPath.Length - 1)
                         {
-                            sPhier = sPath.Substring(0, iDotIndx);
-                            sPkey = sPath.Substring(iDotIndx + 1, sPath.Length - iDotIndx - 1);
-                            if (sPhier == "Archive")
+                            sTableName = sPath.Substring(0, iDotIndx);
+                            sColumnName = sPath.Substring(iDotIndx + 1, sPath.Length - iDotIndx - 1);
+                            if (sTableName == "Archive")
                             {
-                                bBool = newArchiveFact.GetValue(sPkey, out sData);
+                                bTagValueAvailable = newArchiveFact.GetValue(sColumnName, out sData);
                             }
                             else
                             {
-                                bBool = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPath, out sData);
+                                bTagValueAvailable = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sPath, out sData);
                             }
 
-                            if (bBool == true)
+                            if (bTagValueAvailable == true)
                             {
                                 if (sData.Length < 11)
                                 {
@@ -399,57 +399,57 @@ namespace OBRITO
                 // layout.
                 newFlowCalHistoryLiquidType.Unused = string.Empty.PadRight(186, (char)0);
 
-                float iNet0 = -32000f;
-                float iNetS = -32000f;
-                float iNetE = -32000f;
-                bUseDayArchive = Archive_GetAccumulations(bSwapW
+                float fNetStandardVolume = -32000f;
+                float fNetStandardVolumeStart = -32000f;
+                float fNetStandardVolumeEnd = -32000f;
+                bVolumeAvailable = Archive_GetAccumulations(bSwapW
                                                 , RkCf.eAcmK.NetVolume
                                                 , newMcfg
                                                 , newArchiveConfiguration
                                                 , newArchiveFact
-                                                , out iNetS
-                                                , out iNetE
-                                                , out iNet0);
+                                                , out fNetStandardVolumeStart
+                                                , out fNetStandardVolumeEnd
+                                                , out fNetStandardVolume);
                 // NetVolume gets the same 1000x rule, gated by its own read result rather than by
                 // an earlier flag.
-                if (bUseDayArchive == true)
+                if (bVolumeAvailable == true)
                 {
                     if (newMcfg.UnCf_Vl_Ac == 13)
                     {
-                        iNet0 *= 1000;
-                        iNetS *= 1000;
-                        iNetE *= 1000;
+                        fNetStandardVolume *= 1000;
+                        fNetStandardVolumeStart *= 1000;
+                        fNetStandardVolumeEnd *= 1000;
                     }
                 }
-                newFlowCalHistoryLiquidType.NetStandardVolume = iNet0;
-                newFlowCalHistoryLiquidType.NetStandardVolumeIndexStart = iNetS;
-                newFlowCalHistoryLiquidType.NetStandardVolumeIndexEnd = iNetE;
+                newFlowCalHistoryLiquidType.NetStandardVolume = fNetStandardVolume;
+                newFlowCalHistoryLiquidType.NetStandardVolumeIndexStart = fNetStandardVolumeStart;
+                newFlowCalHistoryLiquidType.NetStandardVolumeIndexEnd = fNetStandardVolumeEnd;
 
                 fTagValueSingle = -32000f;
-                iNdxS = -32000f;
-                iNdxE = -32000f;
-                bUseDayArchive = Archive_GetAccumulations(bSwapW
+                fIndexStart = -32000f;
+                fIndexEnd = -32000f;
+                bVolumeAvailable = Archive_GetAccumulations(bSwapW
                                                 , RkCf.eAcmK.WaterVolume
                                                 , newMcfg
                                                 , newArchiveConfiguration
                                                 , newArchiveFact
-                                                , out iNdxS
-                                                , out iNdxE
+                                                , out fIndexStart
+                                                , out fIndexEnd
                                                 , out fTagValueSingle);
-                // WaterVolume reuses iNdxS and iNdxE. They were reset just before the read so that
+                // WaterVolume reuses fIndexStart and fIndexEnd. They were reset just before the read so that
                 // no indicated-volume values from the earlier read can leak into the SW fields.
-                if (bUseDayArchive == true)
+                if (bVolumeAvailable == true)
                 {
                     if (newMcfg.UnCf_Vl_Ac == 13)
                     {
                         fTagValueSingle *= 1000;
-                        iNdxS *= 1000;
-                        iNdxE *= 1000;
+                        fIndexStart *= 1000;
+                        fIndexEnd *= 1000;
                     }
                 }
                 newFlowCalHistoryLiquidType.SWVolume = fTagValueSingle;
-                newFlowCalHistoryLiquidType.SWIndexStart = iNdxS;
-                newFlowCalHistoryLiquidType.SWIndexEnd = iNdxE;
+                newFlowCalHistoryLiquidType.SWIndexStart = fIndexStart;
+                newFlowCalHistoryLiquidType.SWIndexEnd = fIndexEnd;
 
                 fTagValueSingle = -32000f;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Wtrc", out fTagValueSingle);
@@ -502,8 +502,8 @@ namespace OBRITO
                 // PulseIndexStart is a double field, so it takes a double literal. Both pulse
                 // indexes are always written as -32000.
                 newFlowCalHistoryLiquidType.PulseIndexStart = -32000d;
-                iNdxE = -32000f;
-                newFlowCalHistoryLiquidType.PulseIndexEnd = iNdxE;
+                fIndexEnd = -32000f;
+                newFlowCalHistoryLiquidType.PulseIndexEnd = fIndexEnd;
                 fTagValueSingle = -32000f;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ixtf", out fTagValueSingle);
                 newFlowCalHistoryLiquidType.OrificeExtension = fTagValueSingle;
