@@ -372,8 +372,8 @@ namespace OBRITO
                 // Observed Density
                 float fTagValueObservedDensityRd = -32000f;
                 float fTagValueObservedDensityAt = -32000f;
-                // The null check is on Mcls_Mtyp, but Mcls_Mtyp_DnsU.Value is what gets read. A
-                // null DnsU would throw here, and the catch would then return false.
+                // The null check is on Mcls_Mtyp, but Mcls_Mtyp_DnsU.Value is what gets read. That
+                // is safe: DnsU is derived from Mcls_Mtyp, so it is null only when Mcls_Mtyp is.
                 if (newMcfg.Mcls_Mtyp != null)
                 {
                     // The same Mrsl.DnAT value goes to exactly one of the two fields, chosen by
