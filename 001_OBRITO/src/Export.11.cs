@@ -477,7 +477,7 @@ namespace OBRITO
                 // C prime is read only from devices with Vrsn at least 1026. If FlowCal_CPrime
                 // succeeds, its converted value replaces the raw reading. Otherwise the raw
                 // reading is written unchanged.
-                if (newMdVf.Vrsn >= (ushort)1026 && 
+                if (newMdVf.Vrsn >= (ushort)ClassMdvf.eVersion.Version1026 && 
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Cprm", out fPrmC) == true)
                 {
                     float fCPrime;
@@ -640,7 +640,7 @@ namespace OBRITO
                 bool bUsesC6Plus = false;
                 // The alternate component map applies only when Vrsn is at least 1029 and Cmap31
                 // is true.
-                if (newMdVf.Vrsn >= (ushort)1029)
+                if (newMdVf.Vrsn >= (ushort)ClassMdvf.eVersion.Version1029)
                 {
                     if (newMcfg.Cmap31 != null && newMcfg.Cmap31 == true)
                     {

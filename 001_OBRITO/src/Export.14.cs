@@ -164,7 +164,7 @@ namespace OBRITO
                 float fCprime;
                 // CPrime is read only when Vrsn is 1026 or higher. If FlowCal_CPrime fails, the
                 // raw tag value read from the archive is kept.
-                if (newMdVf.Vrsn >= 1026)
+                if (newMdVf.Vrsn >= (ushort)ClassMdvf.eVersion.Version1026)
                 {
                     // If we are using this version or greater then 
                     // get the CPrime value and pass it to the FlowCal_CPrime function.
@@ -188,7 +188,7 @@ namespace OBRITO
                     // When UnCf_Vl_Ac is 13, the volume and both index readings are scaled by
                     // 1000, for example 1.25 becomes 1250. This happens only when the accumulation
                     // read succeeds.
-                    if (newMcfg.UnCf_Vl_Ac == 13)
+                    if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                     {
                         fVol = fVol * 1000.0f; // Convert to expected result.
                         fIndexStart = fIndexStart * 1000.0f;
@@ -403,7 +403,7 @@ namespace OBRITO
                 {
                     // The heating value is multiplied by 1000 only when Mcls_Mtyp_Msys is true and
                     // Vrsn is below 1029. Otherwise the value read is passed through unchanged.
-                    if (newMcfg.Mcls_Mtyp_Msys != null && newMcfg.Mcls_Mtyp_Msys == true && newMdVf.Vrsn < 1029)
+                    if (newMcfg.Mcls_Mtyp_Msys != null && newMcfg.Mcls_Mtyp_Msys == true && newMdVf.Vrsn < (ushort)ClassMdvf.eVersion.Version1029)
                     {
                         hv = hv * 1000.0f;
                     }
@@ -490,7 +490,7 @@ namespace OBRITO
 
                 bool bIsGCMix31 = false;
                 // The 31-component mix is used only when Vrsn is at least 1029 and Cmap31 is true.
-                if (newMdVf.Vrsn >= 1029)
+                if (newMdVf.Vrsn >= (ushort)ClassMdvf.eVersion.Version1029)
                 {
                     if (newMcfg.Cmap31 != null && newMcfg.Cmap31 == true)
                     {

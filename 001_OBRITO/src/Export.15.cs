@@ -25,7 +25,7 @@ namespace OBRITO {
                 }
                 newFlowCalHistoryLiquidType.TimeStamp = iTimeStamp;
                 int iDuration = -32000;
-                if ((int)newArchiveFact.ArchiveType == 0)
+                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                 {
                     this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Durn", out iDuration);
                 }
@@ -38,13 +38,13 @@ namespace OBRITO {
                 // (type 0), 3600 s otherwise.
                 if (iDuration == -32000)
                 {
-                    iDuration = ((int)newArchiveFact.ArchiveType == 0) ? 86400 : 3600;
+                    iDuration = (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily) ? 86400 : 3600;
                 }
                 newFlowCalHistoryLiquidType.Duration = iDuration;
                 // FlowTime is left at -32000 if the flow-time tag cannot be read. Unlike duration,
                 // it has no default.
                 int iFlowTime = -32000;
-                if ((int)newArchiveFact.ArchiveType == 0)
+                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                 {
                     this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Flsc", out iFlowTime);
                 }
@@ -122,7 +122,7 @@ namespace OBRITO {
                 // When the volume unit code is 13, volumes are multiplied by 1000, so 1.5 becomes
                 // 1500. Only groups whose read reported success are scaled, so the -32000
                 // placeholders stay unscaled.
-                if (newMcfg.UnCf_Vl_Ac == 13)
+                if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                 {
                     if (bVolumeAvailable == true)
                     {
@@ -151,7 +151,7 @@ namespace OBRITO {
                 bVolumeAvailable = this.Archive_GetAccumulations(bSwapW, RkCf.eAcmK.GrossStandardVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out fGrossStandardVolumeStart, out fGrossStandardVolumeEnd, out fGrossStandardVolume);
                 if (bVolumeAvailable == true)
                 {
-                    if (newMcfg.UnCf_Vl_Ac == 13)
+                    if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                     {
                         fGrossStandardVolume *= 1000F;
                         fGrossStandardVolumeStart *= 1000F;
@@ -315,10 +315,10 @@ namespace OBRITO {
                 {
                     switch (newMcfg.Mcls_Mtyp_DnsU.Value)
                     {
-                        case 1:
+                        case (byte)Mcfg.eMcls_Mtyp_DnsU.Rd60:
                             this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.DnAT", out fRelativeDensity);
                             break;
-                        case 2:
+                        case (byte)Mcfg.eMcls_Mtyp_DnsU.Grav:
                             this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.DnAT", out fApiGravity);
                             break;
                     }

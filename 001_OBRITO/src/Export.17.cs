@@ -162,7 +162,7 @@ namespace OBRITO
                 // When UnCf_Vl_Ac is 13, accumulations are scaled by 1000, as the summary
                 // describes for thousand-unit volumes. Only the branch whose read returned true is
                 // scaled. Example: a start index of 12.345 becomes 12345.
-                if (newMcfg.UnCf_Vl_Ac == 13)
+                if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                 {
                     if (bVolumeAvailable == true)
                     {
@@ -204,7 +204,7 @@ namespace OBRITO
                 // gross-volume branch above.
                 if (bGrossVolumeAvailable == true)
                 {
-                    if (newMcfg.UnCf_Vl_Ac == 13)
+                    if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                     {
                         fGrossStandardVolume *= 1000;
                         fGrossStandardVolumeStart *= 1000;
@@ -414,7 +414,7 @@ namespace OBRITO
                 // an earlier flag.
                 if (bVolumeAvailable == true)
                 {
-                    if (newMcfg.UnCf_Vl_Ac == 13)
+                    if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                     {
                         fNetStandardVolume *= 1000;
                         fNetStandardVolumeStart *= 1000;
@@ -440,7 +440,7 @@ namespace OBRITO
                 // no indicated-volume values from the earlier read can leak into the SW fields.
                 if (bVolumeAvailable == true)
                 {
-                    if (newMcfg.UnCf_Vl_Ac == 13)
+                    if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                     {
                         fTagValueSingle *= 1000;
                         fIndexStart *= 1000;
@@ -511,7 +511,7 @@ namespace OBRITO
 
                 // C' is only read when Vrsn is at least 1026. If FlowCal_CPrime returns false, the
                 // raw tag value is exported unchanged.
-                if (newMdVf.Vrsn >= 1026)
+                if (newMdVf.Vrsn >= (ushort)ClassMdvf.eVersion.Version1026)
                 {
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Cprm", out fTagValueSingleCprm) == true)
                     {
@@ -657,7 +657,7 @@ namespace OBRITO
                 bool bHeavyComps = false;
                 // C6+ mode needs Vrsn of at least 1029 and Cmap31 set to true. A null or false
                 // Cmap31 uses the separate hexane-to-decane tags.
-                if (newMdVf.Vrsn >= 1029)
+                if (newMdVf.Vrsn >= (ushort)ClassMdvf.eVersion.Version1029)
                 {
                     if (newMcfg.Cmap31 != null)
                     {
