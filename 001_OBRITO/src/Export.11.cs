@@ -175,12 +175,12 @@ namespace OBRITO
                     }
                 }
 
-                newFlowCalHistoryLiquidType.IndicatedVolume = (double)fIndicatedVolume;
-                newFlowCalHistoryLiquidType.IndicatedVolumeIndexStart = (double)fIndicatedVolumeStart;
-                newFlowCalHistoryLiquidType.IndicatedVolumeIndexEnd = (double)fIndicatedVolumeEnd;
-                newFlowCalHistoryLiquidType.GrossVolume = (double)fGrossVolume;
-                newFlowCalHistoryLiquidType.GrossVolumeIndexStart = (double)fGrossVolumeStart;
-                newFlowCalHistoryLiquidType.GrossVolumeIndexEnd = (double)fGrossVolumeEnd;
+                newFlowCalHistoryLiquidType.IndicatedVolume = fIndicatedVolume;
+                newFlowCalHistoryLiquidType.IndicatedVolumeIndexStart = fIndicatedVolumeStart;
+                newFlowCalHistoryLiquidType.IndicatedVolumeIndexEnd = fIndicatedVolumeEnd;
+                newFlowCalHistoryLiquidType.GrossVolume = fGrossVolume;
+                newFlowCalHistoryLiquidType.GrossVolumeIndexStart = fGrossVolumeStart;
+                newFlowCalHistoryLiquidType.GrossVolumeIndexEnd = fGrossVolumeEnd;
 
                 float fGrossStandardVolume = -32000f;
                 float fGrossStandardVolumeStart = -32000f;
@@ -198,9 +198,9 @@ namespace OBRITO
                     }
                 }
 
-                newFlowCalHistoryLiquidType.GrossStandardVolume = (double)fGrossStandardVolume;
-                newFlowCalHistoryLiquidType.GrossStandardVolumeIndexStart = (double)fGrossStandardVolumeStart;
-                newFlowCalHistoryLiquidType.GrossStandardVolumeIndexEnd = (double)fGrossStandardVolumeEnd;
+                newFlowCalHistoryLiquidType.GrossStandardVolume = fGrossStandardVolume;
+                newFlowCalHistoryLiquidType.GrossStandardVolumeIndexStart = fGrossStandardVolumeStart;
+                newFlowCalHistoryLiquidType.GrossStandardVolumeIndexEnd = fGrossStandardVolumeEnd;
 
                 float fMass = -32000f;
                 float fMassStart = -32000f;
@@ -209,9 +209,9 @@ namespace OBRITO
                 Archive_GetAccumulations(bSwapW, RkCf.eAcmK.Mass, newMcfg, newArchiveConfiguration, newArchiveFact,
                     out fMassStart, out fMassEnd, out fMass);
 
-                newFlowCalHistoryLiquidType.Mass = (double)fMass;
-                newFlowCalHistoryLiquidType.MassIndexStart = (double)fMassStart;
-                newFlowCalHistoryLiquidType.MassIndexEnd = (double)fMassEnd;
+                newFlowCalHistoryLiquidType.Mass = fMass;
+                newFlowCalHistoryLiquidType.MassIndexStart = fMassStart;
+                newFlowCalHistoryLiquidType.MassIndexEnd = fMassEnd;
 
                 newFlowCalHistoryLiquidType.UserDefined01 = -32000f;
                 newFlowCalHistoryLiquidType.UserDefined02 = -32000f;
@@ -384,9 +384,9 @@ namespace OBRITO
                     }
                 }
 
-                newFlowCalHistoryLiquidType.NetStandardVolume = (double)fNetStandardVolume;
-                newFlowCalHistoryLiquidType.NetStandardVolumeIndexStart = (double)fNetStandardVolumeStart;
-                newFlowCalHistoryLiquidType.NetStandardVolumeIndexEnd = (double)fNetStandardVolumeEnd;
+                newFlowCalHistoryLiquidType.NetStandardVolume = fNetStandardVolume;
+                newFlowCalHistoryLiquidType.NetStandardVolumeIndexStart = fNetStandardVolumeStart;
+                newFlowCalHistoryLiquidType.NetStandardVolumeIndexEnd = fNetStandardVolumeEnd;
 
                 float fSWVolume = -32000f;
                 float fSWVolumeStart = -32000f;
@@ -402,17 +402,17 @@ namespace OBRITO
                     }
                 }
 
-                newFlowCalHistoryLiquidType.SWVolume = (double)fSWVolume;
-                newFlowCalHistoryLiquidType.SWIndexStart = (double)fSWVolumeStart;
-                newFlowCalHistoryLiquidType.SWIndexEnd = (double)fSWVolumeEnd;
+                newFlowCalHistoryLiquidType.SWVolume = fSWVolume;
+                newFlowCalHistoryLiquidType.SWIndexStart = fSWVolumeStart;
+                newFlowCalHistoryLiquidType.SWIndexEnd = fSWVolumeEnd;
 
                 float fSWPercent = -32000f;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Wtrc", out fSWPercent);
-                newFlowCalHistoryLiquidType.SWPercent = (float)fSWPercent;
+                newFlowCalHistoryLiquidType.SWPercent = fSWPercent;
 
                 float fSWCorrection = -32000f;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CswF", out fSWCorrection);
-                newFlowCalHistoryLiquidType.SWCorrection = (float)fSWCorrection;
+                newFlowCalHistoryLiquidType.SWCorrection = fSWCorrection;
 
                 // pulses
                 float fPulses = -32000f;
@@ -452,13 +452,13 @@ namespace OBRITO
                     }
                 }
 
-                newFlowCalHistoryLiquidType.Pulses = (double)fPulses;
+                newFlowCalHistoryLiquidType.Pulses = fPulses;
 
                 // orificeDifferential
                 float fOrificeDifferential = -32000f;
                 // The orifice differential reads the same DifP tag used as the pulse factor above.
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out fOrificeDifferential);
-                newFlowCalHistoryLiquidType.OrificeDifferential = (double)fOrificeDifferential;
+                newFlowCalHistoryLiquidType.OrificeDifferential = fOrificeDifferential;
 
                 // pulseIndexStart
                 newFlowCalHistoryLiquidType.PulseIndexStart = -32000d;
@@ -470,7 +470,7 @@ namespace OBRITO
                 // orificeExtension
                 float fExtension = -32000f;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ixtf", out fExtension);
-                newFlowCalHistoryLiquidType.OrificeExtension = (float)fExtension;
+                newFlowCalHistoryLiquidType.OrificeExtension = fExtension;
 
                 // orificeCPrime
                 float fPrmC = -32000f;
@@ -491,7 +491,7 @@ namespace OBRITO
                         fPrmC = fCPrime;
                     }
                 }
-                newFlowCalHistoryLiquidType.OrificeCPrime = (float)fPrmC;
+                newFlowCalHistoryLiquidType.OrificeCPrime = fPrmC;
 
                 // gasEquvivalentVolume
                 newFlowCalHistoryLiquidType.GasEquivalentVolume = -32000f;
@@ -505,12 +505,12 @@ namespace OBRITO
                 // meterFactor
                 float fMeterFactor = -32000f;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Mfac", out fMeterFactor);
-                newFlowCalHistoryLiquidType.MeterFactor = (float)fMeterFactor;
+                newFlowCalHistoryLiquidType.MeterFactor = fMeterFactor;
 
                 // kfactor
                 float fKFactor = -32000f;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Kfac", out fKFactor);
-                newFlowCalHistoryLiquidType.KFactor = (float)fKFactor;
+                newFlowCalHistoryLiquidType.KFactor = fKFactor;
 
                 // eqVaporPressure
                 float fPressure = -32000f;
@@ -525,17 +525,17 @@ namespace OBRITO
                 // ctl
                 float fCTL = -32000f;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CtlC", out fCTL);
-                newFlowCalHistoryLiquidType.CTL = (float)fCTL;
+                newFlowCalHistoryLiquidType.CTL = fCTL;
 
                 // cpl
                 float fCPL = -32000f;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CplC", out fCPL);
-                newFlowCalHistoryLiquidType.CPL = (float)fCPL;
+                newFlowCalHistoryLiquidType.CPL = fCPL;
 
                 // ctpl
                 float fCTPL = -32000f;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CtpC", out fCTPL);
-                newFlowCalHistoryLiquidType.CTPL = (float)fCTPL;
+                newFlowCalHistoryLiquidType.CTPL = fCTPL;
 
                 // ccf
                 newFlowCalHistoryLiquidType.CCF = -32000f;
@@ -552,7 +552,7 @@ namespace OBRITO
                 {
                     fSpecificHeatRatio = (float)newScfg.PrmS_IsXp;
                 }
-                newFlowCalHistoryLiquidType.SpecificHeatRatio = (float)fSpecificHeatRatio;
+                newFlowCalHistoryLiquidType.SpecificHeatRatio = fSpecificHeatRatio;
 
                 // carbonDioxide
                 float fCarbonDioxide = -32000f;
@@ -563,7 +563,7 @@ namespace OBRITO
                 {
                     fCarbonDioxide *= 100;
                 }
-                newFlowCalHistoryLiquidType.CarbonDioxide = (float)fCarbonDioxide;
+                newFlowCalHistoryLiquidType.CarbonDioxide = fCarbonDioxide;
 
                 // nitrogen
                 float fNitrogen = -32000f;
@@ -571,7 +571,7 @@ namespace OBRITO
                 {
                     fNitrogen *= 100;
                 }
-                newFlowCalHistoryLiquidType.Nitrogen = (float)fNitrogen;
+                newFlowCalHistoryLiquidType.Nitrogen = fNitrogen;
 
                 // methane
                 float fMethane = -32000f;
@@ -579,7 +579,7 @@ namespace OBRITO
                 {
                     fMethane *= 100;
                 }
-                newFlowCalHistoryLiquidType.Methane = (float)fMethane;
+                newFlowCalHistoryLiquidType.Methane = fMethane;
 
                 // ethane
                 float fEthane = -32000f;
@@ -587,7 +587,7 @@ namespace OBRITO
                 {
                     fEthane *= 100;
                 }
-                newFlowCalHistoryLiquidType.Ethane = (float)fEthane;
+                newFlowCalHistoryLiquidType.Ethane = fEthane;
 
                 // propane
                 float fPropane = -32000f;
@@ -595,7 +595,7 @@ namespace OBRITO
                 {
                     fPropane *= 100;
                 }
-                newFlowCalHistoryLiquidType.Propane = (float)fPropane;
+                newFlowCalHistoryLiquidType.Propane = fPropane;
 
                 // isobutane
                 float fIsoButane = -32000f;
@@ -603,7 +603,7 @@ namespace OBRITO
                 {
                     fIsoButane *= 100;
                 }
-                newFlowCalHistoryLiquidType.IsoButane = (float)fIsoButane;
+                newFlowCalHistoryLiquidType.IsoButane = fIsoButane;
 
                 // nButane
                 float fNButane = -32000f;
@@ -611,7 +611,7 @@ namespace OBRITO
                 {
                     fNButane *= 100;
                 }
-                newFlowCalHistoryLiquidType.NButane = (float)fNButane;
+                newFlowCalHistoryLiquidType.NButane = fNButane;
 
                 // isoPentane
                 float fIsoPentane = -32000f;
@@ -619,7 +619,7 @@ namespace OBRITO
                 {
                     fIsoPentane *= 100;
                 }
-                newFlowCalHistoryLiquidType.IsoPentane = (float)fIsoPentane;
+                newFlowCalHistoryLiquidType.IsoPentane = fIsoPentane;
 
                 // nPentane
                 float fNPentane = -32000f;
@@ -627,7 +627,7 @@ namespace OBRITO
                 {
                     fNPentane *= 100;
                 }
-                newFlowCalHistoryLiquidType.NPentane = (float)fNPentane;
+                newFlowCalHistoryLiquidType.NPentane = fNPentane;
 
                 // neoPentane
                 float fNeoPentane = -32000f;
@@ -635,7 +635,7 @@ namespace OBRITO
                 {
                     fNeoPentane *= 100;
                 }
-                newFlowCalHistoryLiquidType.NeoPentane = (float)fNeoPentane;
+                newFlowCalHistoryLiquidType.NeoPentane = fNeoPentane;
 
                 bool bUsesC6Plus = false;
                 // The alternate component map applies only when Vrsn is at least 1029 and Cmap31
@@ -659,7 +659,7 @@ namespace OBRITO
                     {
                         fHexane *= 100;
                     }
-                    newFlowCalHistoryLiquidType.Hexane = (float)fHexane;
+                    newFlowCalHistoryLiquidType.Hexane = fHexane;
                     // heptane
                     newFlowCalHistoryLiquidType.Heptane = -32000f;
                     // octane
@@ -677,35 +677,35 @@ namespace OBRITO
                     {
                         fHexane *= 100;
                     }
-                    newFlowCalHistoryLiquidType.Hexane = (float)fHexane;
+                    newFlowCalHistoryLiquidType.Hexane = fHexane;
                     // heptane
                     float fHeptane = -32000f;
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[15]", out fHeptane))
                     {
                         fHeptane *= 100;
                     }
-                    newFlowCalHistoryLiquidType.Heptane = (float)fHeptane;
+                    newFlowCalHistoryLiquidType.Heptane = fHeptane;
                     // octane
                     float fOctane = -32000f;
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[16]", out fOctane))
                     {
                         fOctane *= 100;
                     }
-                    newFlowCalHistoryLiquidType.Octane = (float)fOctane;
+                    newFlowCalHistoryLiquidType.Octane = fOctane;
                     // nonane
                     float fNonane = -32000f;
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[17]", out fNonane))
                     {
                         fNonane *= 100;
                     }
-                    newFlowCalHistoryLiquidType.Nonane = (float)fNonane;
+                    newFlowCalHistoryLiquidType.Nonane = fNonane;
                     // decane
                     float fDecane = -32000f;
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[18]", out fDecane))
                     {
                         fDecane *= 100;
                     }
-                    newFlowCalHistoryLiquidType.Decane = (float)fDecane; 
+                    newFlowCalHistoryLiquidType.Decane = fDecane; 
                 }
 
                 // ethylene
@@ -723,7 +723,7 @@ namespace OBRITO
                 {
                     fHydrogen *= 100;
                 }
-                newFlowCalHistoryLiquidType.Hydrogen = (float)fHydrogen;
+                newFlowCalHistoryLiquidType.Hydrogen = fHydrogen;
 
                 // carbonMonoxide
                 float fCarbonMonoxide = -32000f;
@@ -731,7 +731,7 @@ namespace OBRITO
                 {
                     fCarbonMonoxide *= 100;
                 }
-                newFlowCalHistoryLiquidType.CarbonMonoxide = (float)fCarbonMonoxide;
+                newFlowCalHistoryLiquidType.CarbonMonoxide = fCarbonMonoxide;
 
                 // argon
                 float fArgon = -32000f;
@@ -739,7 +739,7 @@ namespace OBRITO
                 {
                     fArgon *= 100;
                 }
-                newFlowCalHistoryLiquidType.Argon = (float)fArgon;
+                newFlowCalHistoryLiquidType.Argon = fArgon;
 
                 // oxygen
                 float fOxygen = -32000f;
@@ -747,7 +747,7 @@ namespace OBRITO
                 {
                     fOxygen *= 100;
                 }
-                newFlowCalHistoryLiquidType.Oxygen = (float)fOxygen;
+                newFlowCalHistoryLiquidType.Oxygen = fOxygen;
 
                 // water
                 float fWater = -32000f;
@@ -755,7 +755,7 @@ namespace OBRITO
                 {
                     fWater *= 100;
                 }
-                newFlowCalHistoryLiquidType.Water = (float)fWater;
+                newFlowCalHistoryLiquidType.Water = fWater;
 
                 // hydrogenSulfide
                 float fHydrogenSulfide = -32000f;
@@ -763,7 +763,7 @@ namespace OBRITO
                 {
                     fHydrogenSulfide *= 100;
                 }
-                newFlowCalHistoryLiquidType.HydrogenSulfide = (float)fHydrogenSulfide;
+                newFlowCalHistoryLiquidType.HydrogenSulfide = fHydrogenSulfide;
 
                 // helium
                 float fHelium = -32000f;
@@ -771,7 +771,7 @@ namespace OBRITO
                 {
                     fHelium *= 100;
                 }
-                newFlowCalHistoryLiquidType.Helium = (float)fHelium;
+                newFlowCalHistoryLiquidType.Helium = fHelium;
 
                 // This point is reached only after every field has been set.
                 bFinished = true;

@@ -137,12 +137,12 @@ namespace OBRITO {
                         fGrossVolumeEnd *= 1000F;
                     }
                 }
-                newFlowCalHistoryLiquidType.IndicatedVolume = (double)fIndicatedVolume;
-                newFlowCalHistoryLiquidType.IndicatedVolumeIndexStart = (double)fIndicatedVolumeStart;
-                newFlowCalHistoryLiquidType.IndicatedVolumeIndexEnd = (double)fIndicatedVolumeEnd;
-                newFlowCalHistoryLiquidType.GrossVolume = (double)fGrossVolume;
-                newFlowCalHistoryLiquidType.GrossVolumeIndexStart = (double)fGrossVolumeStart;
-                newFlowCalHistoryLiquidType.GrossVolumeIndexEnd = (double)fGrossVolumeEnd;
+                newFlowCalHistoryLiquidType.IndicatedVolume = fIndicatedVolume;
+                newFlowCalHistoryLiquidType.IndicatedVolumeIndexStart = fIndicatedVolumeStart;
+                newFlowCalHistoryLiquidType.IndicatedVolumeIndexEnd = fIndicatedVolumeEnd;
+                newFlowCalHistoryLiquidType.GrossVolume = fGrossVolume;
+                newFlowCalHistoryLiquidType.GrossVolumeIndexStart = fGrossVolumeStart;
+                newFlowCalHistoryLiquidType.GrossVolumeIndexEnd = fGrossVolumeEnd;
                 float fGrossStandardVolume = -32000f;
                 float fGrossStandardVolumeStart = -32000f;
                 float fGrossStandardVolumeEnd = -32000f;
@@ -158,17 +158,17 @@ namespace OBRITO {
                         fGrossStandardVolumeEnd *= 1000F;
                     }
                 }
-                newFlowCalHistoryLiquidType.GrossStandardVolume = (double)fGrossStandardVolume;
-                newFlowCalHistoryLiquidType.GrossStandardVolumeIndexStart = (double)fGrossStandardVolumeStart;
-                newFlowCalHistoryLiquidType.GrossStandardVolumeIndexEnd = (double)fGrossStandardVolumeEnd;
+                newFlowCalHistoryLiquidType.GrossStandardVolume = fGrossStandardVolume;
+                newFlowCalHistoryLiquidType.GrossStandardVolumeIndexStart = fGrossStandardVolumeStart;
+                newFlowCalHistoryLiquidType.GrossStandardVolumeIndexEnd = fGrossStandardVolumeEnd;
                 float fMass = -32000f;
                 float fMassStart = -32000f;
                 float fMassEnd = -32000f;
                 // Mass totals are stored without the unit-13 scaling applied to volumes.
                 this.Archive_GetAccumulations(bSwapW, RkCf.eAcmK.Mass, newMcfg, newArchiveConfiguration, newArchiveFact, out fMassStart, out fMassEnd, out fMass);
-                newFlowCalHistoryLiquidType.Mass = (double)fMass;
-                newFlowCalHistoryLiquidType.MassIndexStart = (double)fMassStart;
-                newFlowCalHistoryLiquidType.MassIndexEnd = (double)fMassEnd;
+                newFlowCalHistoryLiquidType.Mass = fMass;
+                newFlowCalHistoryLiquidType.MassIndexStart = fMassStart;
+                newFlowCalHistoryLiquidType.MassIndexEnd = fMassEnd;
                 // Placeholders go in before the mapping is read, so any field whose tag fails
                 // keeps -32000, or 11 NULs for text.
                 newFlowCalHistoryLiquidType.UserDefined01 = -32000F;
@@ -204,49 +204,49 @@ namespace OBRITO {
                     bTagValueAvailable = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTagName, out fTagValue);
                     if (bTagValueAvailable == true)
                     {
-                        newFlowCalHistoryLiquidType.UserDefined01 = (float)fTagValue;
+                        newFlowCalHistoryLiquidType.UserDefined01 = fTagValue;
                     }
                     sTagName = exportDataMap.ExportDataGroups[8].tExportDataGroupItem[iIndex++].tag;
                     bTagValueAvailable = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTagName, out fTagValue);
                     if (bTagValueAvailable == true)
                     {
-                        newFlowCalHistoryLiquidType.UserDefined02 = (float)fTagValue;
+                        newFlowCalHistoryLiquidType.UserDefined02 = fTagValue;
                     }
                     sTagName = exportDataMap.ExportDataGroups[8].tExportDataGroupItem[iIndex++].tag;
                     bTagValueAvailable = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTagName, out fTagValue);
                     if (bTagValueAvailable == true)
                     {
-                        newFlowCalHistoryLiquidType.UserDefined03 = (float)fTagValue;
+                        newFlowCalHistoryLiquidType.UserDefined03 = fTagValue;
                     }
                     sTagName = exportDataMap.ExportDataGroups[8].tExportDataGroupItem[iIndex++].tag;
                     bTagValueAvailable = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTagName, out fTagValue);
                     if (bTagValueAvailable == true)
                     {
-                        newFlowCalHistoryLiquidType.UserDefined04 = (float)fTagValue;
+                        newFlowCalHistoryLiquidType.UserDefined04 = fTagValue;
                     }
                     sTagName = exportDataMap.ExportDataGroups[8].tExportDataGroupItem[iIndex++].tag;
                     bTagValueAvailable = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTagName, out fTagValue);
                     if (bTagValueAvailable == true)
                     {
-                        newFlowCalHistoryLiquidType.UserDefined05 = (float)fTagValue;
+                        newFlowCalHistoryLiquidType.UserDefined05 = fTagValue;
                     }
                     sTagName = exportDataMap.ExportDataGroups[8].tExportDataGroupItem[iIndex++].tag;
                     bTagValueAvailable = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTagName, out fTagValue);
                     if (bTagValueAvailable == true)
                     {
-                        newFlowCalHistoryLiquidType.UserDefined06 = (float)fTagValue;
+                        newFlowCalHistoryLiquidType.UserDefined06 = fTagValue;
                     }
                     sTagName = exportDataMap.ExportDataGroups[8].tExportDataGroupItem[iIndex++].tag;
                     bTagValueAvailable = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTagName, out fTagValue);
                     if (bTagValueAvailable == true)
                     {
-                        newFlowCalHistoryLiquidType.UserDefined07 = (float)fTagValue;
+                        newFlowCalHistoryLiquidType.UserDefined07 = fTagValue;
                     }
                     sTagName = exportDataMap.ExportDataGroups[8].tExportDataGroupItem[iIndex++].tag;
                     bTagValueAvailable = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTagName, out fTagValue);
                     if (bTagValueAvailable == true)
                     {
-                        newFlowCalHistoryLiquidType.UserDefined08 = (float)fTagValue;
+                        newFlowCalHistoryLiquidType.UserDefined08 = fTagValue;
                     }
                     sTagName = exportDataMap.ExportDataGroups[8].tExportDataGroupItem[iIndex++].tag;
                     // A text tag must be "prefix.name" with something after the first dot.
@@ -327,7 +327,7 @@ namespace OBRITO {
                 newFlowCalHistoryLiquidType.ObservedDensityInAPIDegrees = fApiGravity;
                 // The remaining fields are constants: product index 0, no drive gain, and 186 NULs
                 // of fixed-width padding.
-                newFlowCalHistoryLiquidType.ProductIndex = (short)0;
+                newFlowCalHistoryLiquidType.ProductIndex = 0;
                 newFlowCalHistoryLiquidType.CoriolisDriveGain = -32000F;
                 newFlowCalHistoryLiquidType.Unused = string.Empty.PadRight(186, '\0');
                 bReturn = true;

@@ -567,7 +567,7 @@ namespace OBRITO
                 // A null PrmS_IsXp leaves -32000. Otherwise the value is narrowed to float.
                 if (newScfg.PrmS_IsXp != null)
                 { 
-                    fTagValueSingle = (float)newScfg.PrmS_IsXp.Value;
+                    fTagValueSingle = newScfg.PrmS_IsXp.Value;
                 }
                 newFlowCalHistoryLiquidType.SpecificHeatRatio = fTagValueSingle;
 
