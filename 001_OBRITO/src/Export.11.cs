@@ -464,8 +464,7 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.PulseIndexStart = -32000d;
 
                 // pulseIndexEnd
-                Int32 iEnd = -32000;
-                newFlowCalHistoryLiquidType.PulseIndexEnd = (double)iEnd;
+                newFlowCalHistoryLiquidType.PulseIndexEnd = -32000d;
 
                 // orificeExtension
                 float fExtension = -32000f;
@@ -709,13 +708,11 @@ namespace OBRITO
                 }
 
                 // ethylene
-                float f31 = -32000f;
                 // Ethylene and propylene are always written as -32000.
-                newFlowCalHistoryLiquidType.Ethylene = (float)f31;
+                newFlowCalHistoryLiquidType.Ethylene = -32000f;
 
                 // propylene
-                float f32 = -32000f;
-                newFlowCalHistoryLiquidType.Propylene = (float)f32;
+                newFlowCalHistoryLiquidType.Propylene = -32000f;
 
                 // hydrogen
                 float fHydrogen = -32000f;

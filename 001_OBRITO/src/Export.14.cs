@@ -28,8 +28,6 @@ namespace OBRITO
                 float fFactor = -32000;
                 float fPressure = -32000;
                 float fTemperature = -32000;
-                int pStart = -32000;
-                int pEnd = -32000;
                 float ufd01 = -32000;
                 float ufd02 = -32000;
                 float ufd03 = -32000;
@@ -40,7 +38,6 @@ namespace OBRITO
                 float ufd08 = -32000;
                 string ufd09 = string.Empty;
                 string ufd10 = string.Empty;
-                string unused138 = string.Empty;
                 float rsh = -32000;
                 float vsc = -32000;
                 float hv = -32000;
@@ -55,7 +52,6 @@ namespace OBRITO
                 float ic5 = -32000;
                 float c5 = -32000;
                 float nc = -32000;
-                float gasY = -32000;
 
                 int iTimeStamp = -32000;
                 // The timestamp is converted only when the closing timestamp is present. Otherwise
@@ -229,11 +225,9 @@ namespace OBRITO
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ifpv", out fFactor);
                 newFlowCalHistoryGasType.Fpv = fFactor;
 
-                pStart = -32000;
-                newFlowCalHistoryGasType.PulseIndexStart = pStart;
+                newFlowCalHistoryGasType.PulseIndexStart = -32000;
 
-                pEnd = -32000;
-                newFlowCalHistoryGasType.PulseIndexEnd = pEnd;
+                newFlowCalHistoryGasType.PulseIndexEnd = -32000;
 
                 newFlowCalHistoryGasType.RawVolumeIndexStart = -32000;
                 newFlowCalHistoryGasType.RawMassIndexStart = -32000;
@@ -378,11 +372,9 @@ namespace OBRITO
                 newFlowCalHistoryGasType.UserDefined09 = ufd09;
                 newFlowCalHistoryGasType.UserDefined10 = ufd10;
 
-                gasY = -32000f;
-                newFlowCalHistoryGasType.GasDifferentialPressureY = gasY;
+                newFlowCalHistoryGasType.GasDifferentialPressureY = -32000f;
                 // This field is always 44 NUL characters and is never read from the archive.
-                unused138 = "".PadRight(44, '\0');
-                newFlowCalHistoryGasType.Unused138 = unused138;
+                newFlowCalHistoryGasType.Unused138 = "".PadRight(44, '\0');
 
                 // Factor
                 rsh = -32000f;
@@ -555,11 +547,9 @@ namespace OBRITO
 
                 // Ethylene and propylene are never read from the archive and are always reported
                 // as the placeholder.
-                co2 = -32000f;
-                newFlowCalHistoryGasType.Ethylene = co2;
+                newFlowCalHistoryGasType.Ethylene = -32000f;
 
-                co2 = -32000f;
-                newFlowCalHistoryGasType.Propylene = co2;
+                newFlowCalHistoryGasType.Propylene = -32000f;
 
                 // component is reused here as a scratch variable. It is reset to -32000 before each read,
                 // so a failed read never carries the previous component's value forward.

@@ -502,8 +502,7 @@ namespace OBRITO
                 // PulseIndexStart is a double field, so it takes a double literal. Both pulse
                 // indexes are always written as -32000.
                 newFlowCalHistoryLiquidType.PulseIndexStart = -32000d;
-                fIndexEnd = -32000f;
-                newFlowCalHistoryLiquidType.PulseIndexEnd = fIndexEnd;
+                newFlowCalHistoryLiquidType.PulseIndexEnd = -32000d;
                 fTagValueSingle = -32000f;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ixtf", out fTagValueSingle);
                 newFlowCalHistoryLiquidType.OrificeExtension = fTagValueSingle;
@@ -727,10 +726,8 @@ namespace OBRITO
                 }
 
                 // These components have no source tag and are always exported as missing.
-                fTagValueSingle = -32000f;
-                newFlowCalHistoryLiquidType.Ethylene = fTagValueSingle;
-                fTagValueSingle = -32000f;
-                newFlowCalHistoryLiquidType.Propylene = fTagValueSingle;
+                newFlowCalHistoryLiquidType.Ethylene = -32000f;
+                newFlowCalHistoryLiquidType.Propylene = -32000f;
 
                 fTagValueSingle = -32000f;
                 //Tag 18434 (index 7) contains H2 in mol%
@@ -781,8 +778,7 @@ namespace OBRITO
                     fTagValueSingle *= 100;
                 }
                 newFlowCalHistoryLiquidType.Helium = fTagValueSingle;
-                fTagValueSingle = -32000f;
-                newFlowCalHistoryLiquidType.Butylene = fTagValueSingle;
+                newFlowCalHistoryLiquidType.Butylene = -32000f;
                 // Reached only after every field has been assigned.
                 retVal = true;
             }
