@@ -30,7 +30,7 @@ namespace OBRITO
             try
             {
                 // timestamp
-                Int32 iTimestamp = -32000;
+                Int32 iTimestamp = FlowCal.nNoValue;
                 // The timestamp is taken from ArchiveFactDateTime, but only when the record has a
                 // closing timestamp. Without one the entry keeps -32000, the value this method
                 // writes for anything missing.
@@ -40,7 +40,7 @@ namespace OBRITO
                 }
                 newFlowCalHistoryLiquidType.TimeStamp = iTimestamp;
 
-                Int32 iDuration = -32000;
+                Int32 iDuration = FlowCal.nNoValue;
                 // The duration tag depends on the archive period: daily records read the Dy tag
                 // and all other types read the Hr tag.
                 if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
@@ -54,7 +54,7 @@ namespace OBRITO
                 // When the duration read yields -32000, the nominal period length is used instead.
                 // Daily records get 86400 seconds (24 × 3600) and all other types get 3600
                 // seconds.
-                if (iDuration == -32000)
+                if (iDuration == FlowCal.nNoValue)
                 {
                     if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                     {
@@ -67,7 +67,7 @@ namespace OBRITO
                 }
                 newFlowCalHistoryLiquidType.Duration = iDuration;
 
-                Int32 intFlowTime = -32000;
+                Int32 intFlowTime = FlowCal.nNoValue;
                 // Flow time follows the same daily or hourly tag choice but has no fallback.
                 // Pulses are derived from this value further down.
                 if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
@@ -80,15 +80,15 @@ namespace OBRITO
                 }
                 newFlowCalHistoryLiquidType.FlowTime = intFlowTime;
 
-                float fObs = -32000f;
-                float fCor = -32000f;
-                float fUnc = -32000f;
+                float fObs = FlowCal.fNoValue;
+                float fCor = FlowCal.fNoValue;
+                float fUnc = FlowCal.fNoValue;
                 // When MopA_DnsC is null, all three densities stay at -32000. When it is true, one
                 // density reading is written as both observed and corrected density. When it is
                 // false, the same reading goes only to uncorrected density.
                 if (newMcfg.MopA_DnsC != null)
                 {
-                    float fDns = -32000f;
+                    float fDns = FlowCal.fNoValue;
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.DnsR", out fDns);
                     if (newMcfg.MopA_DnsC == true)
                     {
@@ -104,36 +104,36 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.CorrectedDensity = fCor;
                 newFlowCalHistoryLiquidType.UncorrectedDensity = fUnc;
 
-                float fTemp = -32000f;
+                float fTemp = FlowCal.fNoValue;
                 // Density temperature and meter temperature both read the same tag, so the two
                 // fields always carry the same value.
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out fTemp);
                 newFlowCalHistoryLiquidType.DensityTemperature = fTemp;
 
 
-                float fDensityPressure = -32000f;
+                float fDensityPressure = FlowCal.fNoValue;
                 // Density pressure and meter pressure likewise both come from Mrsl.InSc.Pres.
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out fDensityPressure);
                 newFlowCalHistoryLiquidType.DensityPressure = fDensityPressure;
 
-                float fFlowingDensity = -32000f;
+                float fFlowingDensity = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DnsF", out fFlowingDensity);
                 newFlowCalHistoryLiquidType.MeterFlowingDensity = fFlowingDensity;
 
-                float fMeterTemperature = -32000f;
+                float fMeterTemperature = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out fMeterTemperature);
                 newFlowCalHistoryLiquidType.MeterTemperature = fMeterTemperature;
 
-                float fMeterPressure = -32000f;
+                float fMeterPressure = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out fMeterPressure);
                 newFlowCalHistoryLiquidType.MeterPressure = fMeterPressure;
 
-                float fIndicatedVolume = -32000f;
-                float fIndicatedVolumeStart = -32000f;
-                float fIndicatedVolumeEnd = -32000f;
-                float fGrossVolume = -32000f;
-                float fGrossVolumeStart = -32000f;
-                float fGrossVolumeEnd = -32000f;
+                float fIndicatedVolume = FlowCal.fNoValue;
+                float fIndicatedVolumeStart = FlowCal.fNoValue;
+                float fIndicatedVolumeEnd = FlowCal.fNoValue;
+                float fGrossVolume = FlowCal.fNoValue;
+                float fGrossVolumeStart = FlowCal.fNoValue;
+                float fGrossVolumeEnd = FlowCal.fNoValue;
                 bool bVolumeAvailable = false;
                 bool bIndicatedVolumeAvailable = false;
                 // The gross-volume accumulation is sent to one of two field sets. When MopA_NdcV
@@ -182,9 +182,9 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.GrossVolumeIndexStart = fGrossVolumeStart;
                 newFlowCalHistoryLiquidType.GrossVolumeIndexEnd = fGrossVolumeEnd;
 
-                float fGrossStandardVolume = -32000f;
-                float fGrossStandardVolumeStart = -32000f;
-                float fGrossStandardVolumeEnd = -32000f;
+                float fGrossStandardVolume = FlowCal.fNoValue;
+                float fGrossStandardVolumeStart = FlowCal.fNoValue;
+                float fGrossStandardVolumeEnd = FlowCal.fNoValue;
                 // The same success-guarded ×1000 scaling applies to gross standard volume, net
                 // volume and water volume.
                 bVolumeAvailable = Archive_GetAccumulations(bSwapW, RkCf.eAcmK.GrossStandardVolume, newMcfg, newArchiveConfiguration, newArchiveFact,
@@ -202,9 +202,9 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.GrossStandardVolumeIndexStart = fGrossStandardVolumeStart;
                 newFlowCalHistoryLiquidType.GrossStandardVolumeIndexEnd = fGrossStandardVolumeEnd;
 
-                float fMass = -32000f;
-                float fMassStart = -32000f;
-                float fMassEnd = -32000f;
+                float fMass = FlowCal.fNoValue;
+                float fMassStart = FlowCal.fNoValue;
+                float fMassEnd = FlowCal.fNoValue;
                 // Mass is never rescaled, and its success flag is not checked.
                 Archive_GetAccumulations(bSwapW, RkCf.eAcmK.Mass, newMcfg, newArchiveConfiguration, newArchiveFact,
                     out fMassStart, out fMassEnd, out fMass);
@@ -213,14 +213,14 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.MassIndexStart = fMassStart;
                 newFlowCalHistoryLiquidType.MassIndexEnd = fMassEnd;
 
-                newFlowCalHistoryLiquidType.UserDefined01 = -32000f;
-                newFlowCalHistoryLiquidType.UserDefined02 = -32000f;
-                newFlowCalHistoryLiquidType.UserDefined03 = -32000f;
-                newFlowCalHistoryLiquidType.UserDefined04 = -32000f;
-                newFlowCalHistoryLiquidType.UserDefined05 = -32000f;
-                newFlowCalHistoryLiquidType.UserDefined06 = -32000f;
-                newFlowCalHistoryLiquidType.UserDefined07 = -32000f;
-                newFlowCalHistoryLiquidType.UserDefined08 = -32000f;
+                newFlowCalHistoryLiquidType.UserDefined01 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined02 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined03 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined04 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined05 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined06 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined07 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined08 = FlowCal.fNoValue;
                 // The two string user fields have a fixed width of 11 characters. Their default is
                 // 11 NUL characters.
                 newFlowCalHistoryLiquidType.UserDefined09 = String.Empty.PadRight(11, '\0');
@@ -229,7 +229,7 @@ namespace OBRITO
                 String sColumnName = String.Empty;
                 String sTag = String.Empty;
                 String sTagValue = String.Empty;
-                float fTagValue = -32000f;
+                float fTagValue = FlowCal.fNoValue;
                 int iDotIndex = 0;
                 int iIndex = 0;
                 bool bTagValueAvailable = false;
@@ -370,9 +370,9 @@ namespace OBRITO
                     }
                 }
 
-                float fNetStandardVolume = -32000f;
-                float fNetStandardVolumeStart = -32000f;
-                float fNetStandardVolumeEnd = -32000f;
+                float fNetStandardVolume = FlowCal.fNoValue;
+                float fNetStandardVolumeStart = FlowCal.fNoValue;
+                float fNetStandardVolumeEnd = FlowCal.fNoValue;
                 bVolumeAvailable = Archive_GetAccumulations(bSwapW, RkCf.eAcmK.NetVolume, newMcfg, newArchiveConfiguration, newArchiveFact,
                     out fNetStandardVolumeStart, out fNetStandardVolumeEnd, out fNetStandardVolume);
                 if (bVolumeAvailable)
@@ -388,9 +388,9 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.NetStandardVolumeIndexStart = fNetStandardVolumeStart;
                 newFlowCalHistoryLiquidType.NetStandardVolumeIndexEnd = fNetStandardVolumeEnd;
 
-                float fSWVolume = -32000f;
-                float fSWVolumeStart = -32000f;
-                float fSWVolumeEnd = -32000f;
+                float fSWVolume = FlowCal.fNoValue;
+                float fSWVolumeStart = FlowCal.fNoValue;
+                float fSWVolumeEnd = FlowCal.fNoValue;
                 bVolumeAvailable = Archive_GetAccumulations(bSwapW, RkCf.eAcmK.WaterVolume, newMcfg, newArchiveConfiguration, newArchiveFact,
                     out fSWVolumeStart, out fSWVolumeEnd, out fSWVolume);
                 if (bVolumeAvailable)
@@ -406,16 +406,16 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.SWIndexStart = fSWVolumeStart;
                 newFlowCalHistoryLiquidType.SWIndexEnd = fSWVolumeEnd;
 
-                float fSWPercent = -32000f;
+                float fSWPercent = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Wtrc", out fSWPercent);
                 newFlowCalHistoryLiquidType.SWPercent = fSWPercent;
 
-                float fSWCorrection = -32000f;
+                float fSWCorrection = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CswF", out fSWCorrection);
                 newFlowCalHistoryLiquidType.SWCorrection = fSWCorrection;
 
                 // pulses
-                float fPulses = -32000f;
+                float fPulses = FlowCal.fNoValue;
                 // Pulses are filled only when Mcls_Mtyp_Dvce is true; in every other case they
                 // stay at -32000.
                 if (newMcfg.Mcls_Mtyp_Dvce == true)
@@ -437,14 +437,14 @@ namespace OBRITO
                     }
                     else
                     {
-                        float fPulseFactor = -32000f;
+                        float fPulseFactor = FlowCal.fNoValue;
                         // When PriI is true, pulses are the DifP reading multiplied by flow time.
                         // For example, 2.5 × 3600 gives 9000.
                         if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out fPulseFactor) == true)
                         {
                             // The product is skipped when flow time is -32000, so the
                             // missing-value marker is never multiplied.
-                            if (intFlowTime != -32000f)
+                            if (intFlowTime != FlowCal.fNoValue)
                             {
                                 fPulses = fPulseFactor * intFlowTime;
                             }
@@ -455,24 +455,24 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.Pulses = fPulses;
 
                 // orificeDifferential
-                float fOrificeDifferential = -32000f;
+                float fOrificeDifferential = FlowCal.fNoValue;
                 // The orifice differential reads the same DifP tag used as the pulse factor above.
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out fOrificeDifferential);
                 newFlowCalHistoryLiquidType.OrificeDifferential = fOrificeDifferential;
 
                 // pulseIndexStart
-                newFlowCalHistoryLiquidType.PulseIndexStart = -32000d;
+                newFlowCalHistoryLiquidType.PulseIndexStart = FlowCal.dblNoValue;
 
                 // pulseIndexEnd
-                newFlowCalHistoryLiquidType.PulseIndexEnd = -32000d;
+                newFlowCalHistoryLiquidType.PulseIndexEnd = FlowCal.dblNoValue;
 
                 // orificeExtension
-                float fExtension = -32000f;
+                float fExtension = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ixtf", out fExtension);
                 newFlowCalHistoryLiquidType.OrificeExtension = fExtension;
 
                 // orificeCPrime
-                float fPrmC = -32000f;
+                float fPrmC = FlowCal.fNoValue;
                 // C prime is read only from devices with Vrsn at least 1026. If FlowCal_CPrime
                 // succeeds, its converted value replaces the raw reading. Otherwise the raw
                 // reading is written unchanged.
@@ -493,26 +493,26 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.OrificeCPrime = fPrmC;
 
                 // gasEquvivalentVolume
-                newFlowCalHistoryLiquidType.GasEquivalentVolume = -32000f;
+                newFlowCalHistoryLiquidType.GasEquivalentVolume = FlowCal.fNoValue;
 
                 // gasEquvivalentEnergy
-                newFlowCalHistoryLiquidType.GasEquivalentEnergy = -32000f;
+                newFlowCalHistoryLiquidType.GasEquivalentEnergy = FlowCal.fNoValue;
 
                 // densitometerFactor
-                newFlowCalHistoryLiquidType.DensitometerFactor = -32000f;
+                newFlowCalHistoryLiquidType.DensitometerFactor = FlowCal.fNoValue;
 
                 // meterFactor
-                float fMeterFactor = -32000f;
+                float fMeterFactor = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Mfac", out fMeterFactor);
                 newFlowCalHistoryLiquidType.MeterFactor = fMeterFactor;
 
                 // kfactor
-                float fKFactor = -32000f;
+                float fKFactor = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Kfac", out fKFactor);
                 newFlowCalHistoryLiquidType.KFactor = fKFactor;
 
                 // eqVaporPressure
-                float fPressure = -32000f;
+                float fPressure = FlowCal.fNoValue;
                 // 14.7 is added only to a value that was read successfully, so -32000 stays as it
                 // is. For example, a reading of 10 becomes 24.7.
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.VpsA", out fPressure))
@@ -522,31 +522,31 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.EquilibriumVaporPressure = fPressure;
 
                 // ctl
-                float fCTL = -32000f;
+                float fCTL = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CtlC", out fCTL);
                 newFlowCalHistoryLiquidType.CTL = fCTL;
 
                 // cpl
-                float fCPL = -32000f;
+                float fCPL = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CplC", out fCPL);
                 newFlowCalHistoryLiquidType.CPL = fCPL;
 
                 // ctpl
-                float fCTPL = -32000f;
+                float fCTPL = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CtpC", out fCTPL);
                 newFlowCalHistoryLiquidType.CTPL = fCTPL;
 
                 // ccf
-                newFlowCalHistoryLiquidType.CCF = -32000f;
+                newFlowCalHistoryLiquidType.CCF = FlowCal.fNoValue;
 
                 // viscosity
-                float fViscosity = -32000f;
+                float fViscosity = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ivsc", out fViscosity);
                 newFlowCalHistoryLiquidType.Viscosity = fViscosity;
 
                 // The specific heat ratio comes from the station configuration, not from the
                 // archive record.
-                float fSpecificHeatRatio = -32000f;
+                float fSpecificHeatRatio = FlowCal.fNoValue;
                 if (newScfg.PrmS_IsXp != null)
                 {
                     fSpecificHeatRatio = (float)newScfg.PrmS_IsXp;
@@ -554,7 +554,7 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.SpecificHeatRatio = fSpecificHeatRatio;
 
                 // carbonDioxide
-                float fCarbonDioxide = -32000f;
+                float fCarbonDioxide = FlowCal.fNoValue;
                 // Mole fractions are converted to percent only when the read succeeds. For
                 // example, 0.0125 becomes 1.25. The index inside Molf[] chooses the component, so
                 // each field must keep its own index.
@@ -565,7 +565,7 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.CarbonDioxide = fCarbonDioxide;
 
                 // nitrogen
-                float fNitrogen = -32000f;
+                float fNitrogen = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[01]", out fNitrogen))
                 {
                     fNitrogen *= 100;
@@ -573,7 +573,7 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.Nitrogen = fNitrogen;
 
                 // methane
-                float fMethane = -32000f;
+                float fMethane = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[00]", out fMethane))
                 {
                     fMethane *= 100;
@@ -581,7 +581,7 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.Methane = fMethane;
 
                 // ethane
-                float fEthane = -32000f;
+                float fEthane = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[03]", out fEthane))
                 {
                     fEthane *= 100;
@@ -589,7 +589,7 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.Ethane = fEthane;
 
                 // propane
-                float fPropane = -32000f;
+                float fPropane = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[04]", out fPropane))
                 {
                     fPropane *= 100;
@@ -597,7 +597,7 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.Propane = fPropane;
 
                 // isobutane
-                float fIsoButane = -32000f;
+                float fIsoButane = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[10]", out fIsoButane))
                 {
                     fIsoButane *= 100;
@@ -605,7 +605,7 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.IsoButane = fIsoButane;
 
                 // nButane
-                float fNButane = -32000f;
+                float fNButane = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[11]", out fNButane))
                 {
                     fNButane *= 100;
@@ -613,7 +613,7 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.NButane = fNButane;
 
                 // isoPentane
-                float fIsoPentane = -32000f;
+                float fIsoPentane = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[12]", out fIsoPentane))
                 {
                     fIsoPentane *= 100;
@@ -621,7 +621,7 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.IsoPentane = fIsoPentane;
 
                 // nPentane
-                float fNPentane = -32000f;
+                float fNPentane = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[13]", out fNPentane))
                 {
                     fNPentane *= 100;
@@ -629,7 +629,7 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.NPentane = fNPentane;
 
                 // neoPentane
-                float fNeoPentane = -32000f;
+                float fNeoPentane = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[21]", out fNeoPentane))
                 {
                     fNeoPentane *= 100;
@@ -653,53 +653,53 @@ namespace OBRITO
                 if (bUsesC6Plus == true)
                 {
                     // hexane
-                    float fHexane = -32000f;
+                    float fHexane = FlowCal.fNoValue;
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[31]", out fHexane))
                     {
                         fHexane *= 100;
                     }
                     newFlowCalHistoryLiquidType.Hexane = fHexane;
                     // heptane
-                    newFlowCalHistoryLiquidType.Heptane = -32000f;
+                    newFlowCalHistoryLiquidType.Heptane = FlowCal.fNoValue;
                     // octane
-                    newFlowCalHistoryLiquidType.Octane = -32000f;
+                    newFlowCalHistoryLiquidType.Octane = FlowCal.fNoValue;
                     // nonane
-                    newFlowCalHistoryLiquidType.Nonane = -32000f;
+                    newFlowCalHistoryLiquidType.Nonane = FlowCal.fNoValue;
                     // decane
-                    newFlowCalHistoryLiquidType.Decane = -32000f;
+                    newFlowCalHistoryLiquidType.Decane = FlowCal.fNoValue;
                 }
                 else
                 {
                     // hexane
-                    float fHexane = -32000f;
+                    float fHexane = FlowCal.fNoValue;
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[14]", out fHexane))
                     {
                         fHexane *= 100;
                     }
                     newFlowCalHistoryLiquidType.Hexane = fHexane;
                     // heptane
-                    float fHeptane = -32000f;
+                    float fHeptane = FlowCal.fNoValue;
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[15]", out fHeptane))
                     {
                         fHeptane *= 100;
                     }
                     newFlowCalHistoryLiquidType.Heptane = fHeptane;
                     // octane
-                    float fOctane = -32000f;
+                    float fOctane = FlowCal.fNoValue;
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[16]", out fOctane))
                     {
                         fOctane *= 100;
                     }
                     newFlowCalHistoryLiquidType.Octane = fOctane;
                     // nonane
-                    float fNonane = -32000f;
+                    float fNonane = FlowCal.fNoValue;
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[17]", out fNonane))
                     {
                         fNonane *= 100;
                     }
                     newFlowCalHistoryLiquidType.Nonane = fNonane;
                     // decane
-                    float fDecane = -32000f;
+                    float fDecane = FlowCal.fNoValue;
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[18]", out fDecane))
                     {
                         fDecane *= 100;
@@ -709,13 +709,13 @@ namespace OBRITO
 
                 // ethylene
                 // Ethylene and propylene are always written as -32000.
-                newFlowCalHistoryLiquidType.Ethylene = -32000f;
+                newFlowCalHistoryLiquidType.Ethylene = FlowCal.fNoValue;
 
                 // propylene
-                newFlowCalHistoryLiquidType.Propylene = -32000f;
+                newFlowCalHistoryLiquidType.Propylene = FlowCal.fNoValue;
 
                 // hydrogen
-                float fHydrogen = -32000f;
+                float fHydrogen = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[07]", out fHydrogen))
                 {
                     fHydrogen *= 100;
@@ -723,7 +723,7 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.Hydrogen = fHydrogen;
 
                 // carbonMonoxide
-                float fCarbonMonoxide = -32000f;
+                float fCarbonMonoxide = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[08]", out fCarbonMonoxide))
                 {
                     fCarbonMonoxide *= 100;
@@ -731,7 +731,7 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.CarbonMonoxide = fCarbonMonoxide;
 
                 // argon
-                float fArgon = -32000f;
+                float fArgon = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[20]", out fArgon))
                 {
                     fArgon *= 100;
@@ -739,7 +739,7 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.Argon = fArgon;
 
                 // oxygen
-                float fOxygen = -32000f;
+                float fOxygen = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[09]", out fOxygen))
                 {
                     fOxygen *= 100;
@@ -747,7 +747,7 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.Oxygen = fOxygen;
 
                 // water
-                float fWater = -32000f;
+                float fWater = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[05]", out fWater))
                 {
                     fWater *= 100;
@@ -755,7 +755,7 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.Water = fWater;
 
                 // hydrogenSulfide
-                float fHydrogenSulfide = -32000f;
+                float fHydrogenSulfide = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[06]", out fHydrogenSulfide))
                 {
                     fHydrogenSulfide *= 100;
@@ -763,7 +763,7 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.HydrogenSulfide = fHydrogenSulfide;
 
                 // helium
-                float fHelium = -32000f;
+                float fHelium = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[19]", out fHelium))
                 {
                     fHelium *= 100;

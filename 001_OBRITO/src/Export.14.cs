@@ -18,42 +18,42 @@ namespace OBRITO
 
             try
             {
-                int iFlowTime = -32000;
-                float fReading = -32000;
-                int iDuration = -32000;
-                float fVol = -32000;
-                float fValue = -32000;
+                int iFlowTime = FlowCal.nNoValue;
+                float fReading = FlowCal.fNoValue;
+                int iDuration = FlowCal.nNoValue;
+                float fVol = FlowCal.fNoValue;
+                float fValue = FlowCal.fNoValue;
                 float fEng = 0;
-                float fExtension = -32000;
-                float fFactor = -32000;
-                float fPressure = -32000;
-                float fTemperature = -32000;
-                float ufd01 = -32000;
-                float ufd02 = -32000;
-                float ufd03 = -32000;
-                float ufd04 = -32000;
-                float ufd05 = -32000;
-                float ufd06 = -32000;
-                float ufd07 = -32000;
-                float ufd08 = -32000;
+                float fExtension = FlowCal.fNoValue;
+                float fFactor = FlowCal.fNoValue;
+                float fPressure = FlowCal.fNoValue;
+                float fTemperature = FlowCal.fNoValue;
+                float ufd01 = FlowCal.fNoValue;
+                float ufd02 = FlowCal.fNoValue;
+                float ufd03 = FlowCal.fNoValue;
+                float ufd04 = FlowCal.fNoValue;
+                float ufd05 = FlowCal.fNoValue;
+                float ufd06 = FlowCal.fNoValue;
+                float ufd07 = FlowCal.fNoValue;
+                float ufd08 = FlowCal.fNoValue;
                 string ufd09 = string.Empty;
                 string ufd10 = string.Empty;
-                float rsh = -32000;
-                float vsc = -32000;
-                float hv = -32000;
-                float rd = -32000;
-                float co2 = -32000;
-                float n2 = -32000;
-                float c1 = -32000;
-                float c2 = -32000;
-                float component = -32000;
-                float ic4 = -32000;
-                float c4 = -32000;
-                float ic5 = -32000;
-                float c5 = -32000;
-                float nc = -32000;
+                float rsh = FlowCal.fNoValue;
+                float vsc = FlowCal.fNoValue;
+                float hv = FlowCal.fNoValue;
+                float rd = FlowCal.fNoValue;
+                float co2 = FlowCal.fNoValue;
+                float n2 = FlowCal.fNoValue;
+                float c1 = FlowCal.fNoValue;
+                float c2 = FlowCal.fNoValue;
+                float component = FlowCal.fNoValue;
+                float ic4 = FlowCal.fNoValue;
+                float c4 = FlowCal.fNoValue;
+                float ic5 = FlowCal.fNoValue;
+                float c5 = FlowCal.fNoValue;
+                float nc = FlowCal.fNoValue;
 
-                int iTimeStamp = -32000;
+                int iTimeStamp = FlowCal.nNoValue;
                 // The timestamp is converted only when the closing timestamp is present. Otherwise
                 // the record carries -32000 as its time.
                 if (newArchiveFact.ClosingTimestamp != null)
@@ -63,7 +63,7 @@ namespace OBRITO
 
                 newFlowCalHistoryGasType.TimeStamp = iTimeStamp;
 
-                iDuration = -32000;
+                iDuration = FlowCal.nNoValue;
                 if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                 {
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Durn", out iDuration);
@@ -75,7 +75,7 @@ namespace OBRITO
 
                 // When no duration tag can be read, the nominal period length is used: 86400
                 // seconds for a daily entry and 3600 for an hourly one.
-                if (iDuration == -32000)
+                if (iDuration == FlowCal.nNoValue)
                 {
                     iDuration = newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily ? 86400 : 3600;
                 }
@@ -84,7 +84,7 @@ namespace OBRITO
 
                 // The hourly or daily flow-time tag is chosen by archive type. iFlowTime is also needed
                 // further down for the pulse calculation, so it must be read before that step.
-                iFlowTime = -32000;
+                iFlowTime = FlowCal.nNoValue;
                 if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                 {
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Flsc", out iFlowTime);
@@ -95,8 +95,8 @@ namespace OBRITO
                 }
                 newFlowCalHistoryGasType.FlowTime = iFlowTime;
 
-                fValue = -32000f; // default
-                fReading = -32000f; // default
+                fValue = FlowCal.fNoValue; // default
+                fReading = FlowCal.fNoValue; // default
                 // Differential pressure is reported only when Mcls_Mtyp_Dvce is false. In every
                 // other case the field gets the placeholder, even if the tag was read.
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out fReading) && newMcfg.Mcls_Mtyp_Dvce == false)
@@ -105,7 +105,7 @@ namespace OBRITO
                 }
                 newFlowCalHistoryGasType.DifferentialPressure = fValue;
 
-                fValue = -32000f; // default
+                fValue = FlowCal.fNoValue; // default
                 // Pulses are filled in one of two ways. If Mcls_Mtyp_Dvce is true and
                 // Mcls_Mtyp_PriI is false, the accumulated hourly or daily pulse tag is read
                 // directly. If Mcls_Mtyp_Dvce is true otherwise, a pulse total is derived from the
@@ -126,10 +126,10 @@ namespace OBRITO
                 else if (newMcfg.Mcls_Mtyp_Dvce == true)
                 {
                     // Given the current Archive get the accumulation of pulses over the required duration. 
-                    float fDpls = -32000f;
+                    float fDpls = FlowCal.fNoValue;
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out fDpls))
                     {
-                        if ( iFlowTime != -32000 )
+                        if ( iFlowTime != FlowCal.nNoValue )
                         {
                             // The DifP reading is multiplied by the flow time, for example 2.5 *
                             // 3600 = 9000. If the flow time is still -32000, the multiplication is
@@ -141,22 +141,22 @@ namespace OBRITO
                 }
                 newFlowCalHistoryGasType.Pulses = fValue;
 
-                fPressure = -32000f;
+                fPressure = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out fPressure);
                 newFlowCalHistoryGasType.Pressure = fPressure;
 
-                fTemperature = -32000f;
+                fTemperature = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out fTemperature);
                 newFlowCalHistoryGasType.Temperature = fTemperature;
 
-                fExtension = -32000f;
+                fExtension = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ixtf", out fExtension);
                 newFlowCalHistoryGasType.Extension = fExtension;
 
-                newFlowCalHistoryGasType.RawVolume = -32000f;
-                newFlowCalHistoryGasType.RawMass = -32000f;
+                newFlowCalHistoryGasType.RawVolume = FlowCal.fNoValue;
+                newFlowCalHistoryGasType.RawMass = FlowCal.fNoValue;
 
-                fFactor = -32000f;
+                fFactor = FlowCal.fNoValue;
                 float fCprime;
                 // CPrime is read only when Vrsn is 1026 or higher. If FlowCal_CPrime fails, the
                 // raw tag value read from the archive is kept.
@@ -175,9 +175,9 @@ namespace OBRITO
                 newFlowCalHistoryGasType.CPrime = fFactor;
                 // Flow factor, raw volume, raw mass and all raw and pulse indices are always
                 // reported as the placeholder.
-                newFlowCalHistoryGasType.FlowFactor = -32000f;
+                newFlowCalHistoryGasType.FlowFactor = FlowCal.fNoValue;
 
-                fVol = -32000f;
+                fVol = FlowCal.fNoValue;
                 float fIndexStart, fIndexEnd;
                 if (Archive_GetAccumulations(bSwapW, RkCf.eAcmK.NetVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out fIndexStart, out fIndexEnd, out fVol))
                 {
@@ -198,13 +198,13 @@ namespace OBRITO
                 newFlowCalHistoryGasType.VolumeIndexStart = Convert.ToInt32(Math.Floor(fIndexStart));
                 newFlowCalHistoryGasType.VolumeIndexEnd = Convert.ToInt32(Math.Floor(fIndexEnd));
 
-                fEng = -32000f;
+                fEng = FlowCal.fNoValue;
                 // fValue and fReading act here only as scratch receivers for the energy start and end
                 // values. Both are overwritten or unused afterwards.
                 Archive_GetAccumulations(bSwapW, RkCf.eAcmK.Energy, newMcfg, newArchiveConfiguration, newArchiveFact, out fValue, out fReading, out fEng);
                 newFlowCalHistoryGasType.Energy = fEng;
 
-                fValue = -32000f;
+                fValue = FlowCal.fNoValue;
                 // fIndexStart and fIndexEnd are reused for the mass start and end. This means the volume
                 // indices must already have been written above before this call.
                 Archive_GetAccumulations(bSwapW, RkCf.eAcmK.Mass, newMcfg, newArchiveConfiguration, newArchiveFact, out fIndexStart, out fIndexEnd, out fValue);
@@ -213,35 +213,35 @@ namespace OBRITO
                 newFlowCalHistoryGasType.MassIndexStart = Convert.ToInt32(Math.Floor(fIndexStart));
                 newFlowCalHistoryGasType.MassIndexEnd = Convert.ToInt32(Math.Floor(fIndexEnd));
 
-                fFactor = -32000f;
+                fFactor = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Kfac", out fFactor);
                 newFlowCalHistoryGasType.KFactor = fFactor;
 
-                fFactor = -32000f;
+                fFactor = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Mfac", out fFactor);
                 newFlowCalHistoryGasType.MFactor = fFactor;
 
-                fFactor = -32000f;
+                fFactor = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ifpv", out fFactor);
                 newFlowCalHistoryGasType.Fpv = fFactor;
 
-                newFlowCalHistoryGasType.PulseIndexStart = -32000;
+                newFlowCalHistoryGasType.PulseIndexStart = FlowCal.nNoValue;
 
-                newFlowCalHistoryGasType.PulseIndexEnd = -32000;
+                newFlowCalHistoryGasType.PulseIndexEnd = FlowCal.nNoValue;
 
-                newFlowCalHistoryGasType.RawVolumeIndexStart = -32000;
-                newFlowCalHistoryGasType.RawMassIndexStart = -32000;
-                newFlowCalHistoryGasType.RawVolumeIndexEnd = -32000;
-                newFlowCalHistoryGasType.RawMassIndexEnd = -32000;
+                newFlowCalHistoryGasType.RawVolumeIndexStart = FlowCal.nNoValue;
+                newFlowCalHistoryGasType.RawMassIndexStart = FlowCal.nNoValue;
+                newFlowCalHistoryGasType.RawVolumeIndexEnd = FlowCal.nNoValue;
+                newFlowCalHistoryGasType.RawMassIndexEnd = FlowCal.nNoValue;
 
-                ufd01 = -32000f;
-                ufd02 = -32000f;
-                ufd03 = -32000f;
-                ufd04 = -32000f;
-                ufd05 = -32000f;
-                ufd06 = -32000f;
-                ufd07 = -32000f;
-                ufd08 = -32000f;
+                ufd01 = FlowCal.fNoValue;
+                ufd02 = FlowCal.fNoValue;
+                ufd03 = FlowCal.fNoValue;
+                ufd04 = FlowCal.fNoValue;
+                ufd05 = FlowCal.fNoValue;
+                ufd06 = FlowCal.fNoValue;
+                ufd07 = FlowCal.fNoValue;
+                ufd08 = FlowCal.fNoValue;
                 // The default for the two text user fields is 11 NUL characters, which is the
                 // fixed width those fields are given.
                 ufd09 = "".PadRight(11, '\0');
@@ -251,7 +251,7 @@ namespace OBRITO
                 string sTableName = string.Empty;
                 string sColumnName = string.Empty;
                 string sTagValue = string.Empty;
-                float fTagValue = -32000f;
+                float fTagValue = FlowCal.fNoValue;
 
                 int iIndex = 0;
                 int iDotIndex;
@@ -372,12 +372,12 @@ namespace OBRITO
                 newFlowCalHistoryGasType.UserDefined09 = ufd09;
                 newFlowCalHistoryGasType.UserDefined10 = ufd10;
 
-                newFlowCalHistoryGasType.GasDifferentialPressureY = -32000f;
+                newFlowCalHistoryGasType.GasDifferentialPressureY = FlowCal.fNoValue;
                 // This field is always 44 NUL characters and is never read from the archive.
                 newFlowCalHistoryGasType.Unused138 = "".PadRight(44, '\0');
 
                 // Factor
-                rsh = -32000f;
+                rsh = FlowCal.fNoValue;
                 // The ratio of specific heats comes from the station configuration, not from the
                 // archive. It stays at -32000 when PrmS_IsXp has no value.
                 if (newScfg.PrmS_IsXp != null)
@@ -386,11 +386,11 @@ namespace OBRITO
                 }
                 newFlowCalHistoryGasType.RatioOfSpecificHeats = rsh;
 
-                vsc = -32000f;
+                vsc = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ivsc", out vsc);
                 newFlowCalHistoryGasType.Viscosity = vsc;
 
-                hv = -32000f;
+                hv = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.HtgV", out hv))
                 {
                     // The heating value is multiplied by 1000 only when Mcls_Mtyp_Msys is true and
@@ -402,12 +402,12 @@ namespace OBRITO
                 }
                 newFlowCalHistoryGasType.HeatingValue = hv;
 
-                rd = -32000f;
+                rd = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Gref", out rd);
                 newFlowCalHistoryGasType.RelativeDensity = rd;
 
                 // Composition in Percent
-                co2 = -32000f;
+                co2 = FlowCal.fNoValue;
                 // Each composition reading is converted from a mole fraction to a percent, for
                 // example 0.0125 becomes 1.25. The Molf indices are not in field order, so each
                 // index is tied to its own component and must not be renumbered.
@@ -417,63 +417,63 @@ namespace OBRITO
                 }
                 newFlowCalHistoryGasType.CarbonDioxide = co2;
 
-                n2 = -32000f;
+                n2 = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[01]", out n2))
                 {
                     n2 = n2 * 100;
                 }
                 newFlowCalHistoryGasType.Nitrogen = n2;
 
-                c1 = -32000f;
+                c1 = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[00]", out c1))
                 {
                     c1 = c1 * 100;
                 }
                 newFlowCalHistoryGasType.Methane = c1;
 
-                c2 = -32000f;
+                c2 = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[03]", out c2))
                 {
                     c2 = c2 * 100;
                 }
                 newFlowCalHistoryGasType.Ethane = c2;
 
-                component = -32000f;
+                component = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[04]", out component))
                 {
                     component = component * 100;
                 }
                 newFlowCalHistoryGasType.Propane = component;
 
-                ic4 = -32000f;
+                ic4 = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[10]", out ic4))
                 {
                     ic4 = ic4 * 100;
                 }
                 newFlowCalHistoryGasType.IsoButane = ic4;
 
-                c4 = -32000f;
+                c4 = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[11]", out c4))
                 {
                     c4 = c4 * 100;
                 }
                 newFlowCalHistoryGasType.NButane = c4;
 
-                ic5 = -32000f;
+                ic5 = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[12]", out ic5))
                 {
                     ic5 = ic5 * 100;
                 }
                 newFlowCalHistoryGasType.IsoPentane = ic5;
 
-                c5 = -32000f;
+                c5 = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[13]", out c5))
                 {
                     c5 = c5 * 100;
                 }
                 newFlowCalHistoryGasType.NPentane = c5;
 
-                nc = -32000f;
+                nc = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[21]", out nc))
                 {
                     nc = nc * 100;
@@ -493,51 +493,51 @@ namespace OBRITO
                 {
                     // In the 31-component mix, hexane comes from index 31, and heptane through
                     // decane are always reported as the placeholder.
-                    float hexaneMix31 = -32000f;
+                    float hexaneMix31 = FlowCal.fNoValue;
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[31]", out hexaneMix31))
                     {
                         hexaneMix31 = hexaneMix31 * 100;
                     }
                     newFlowCalHistoryGasType.Hexane = hexaneMix31;
 
-                    newFlowCalHistoryGasType.Heptane = -32000f;
-                    newFlowCalHistoryGasType.Octane = -32000f;
-                    newFlowCalHistoryGasType.Nonane = -32000f;
-                    newFlowCalHistoryGasType.Decane = -32000f;
+                    newFlowCalHistoryGasType.Heptane = FlowCal.fNoValue;
+                    newFlowCalHistoryGasType.Octane = FlowCal.fNoValue;
+                    newFlowCalHistoryGasType.Nonane = FlowCal.fNoValue;
+                    newFlowCalHistoryGasType.Decane = FlowCal.fNoValue;
                 }
                 else
                 {
                     // Without the 31-component mix, hexane through decane come from indices 14 to
                     // 18.
-                    float hexane = -32000f;
+                    float hexane = FlowCal.fNoValue;
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[14]", out hexane))
                     {
                         hexane = hexane * 100;
                     }
                     newFlowCalHistoryGasType.Hexane = hexane;
 
-                    float heptane = -32000f;
+                    float heptane = FlowCal.fNoValue;
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[15]", out heptane))
                     {
                         heptane = heptane * 100;
                     }
                     newFlowCalHistoryGasType.Heptane = heptane;
 
-                    float octane = -32000f;
+                    float octane = FlowCal.fNoValue;
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[16]", out octane))
                     {
                         octane = octane * 100;
                     }
                     newFlowCalHistoryGasType.Octane = octane;
 
-                    float nonane = -32000f;
+                    float nonane = FlowCal.fNoValue;
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[17]", out nonane))
                     {
                         nonane = nonane * 100;
                     }
                     newFlowCalHistoryGasType.Nonane = nonane;
 
-                    float decane = -32000f;
+                    float decane = FlowCal.fNoValue;
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[18]", out decane))
                     {
                         decane = decane * 100;
@@ -547,55 +547,55 @@ namespace OBRITO
 
                 // Ethylene and propylene are never read from the archive and are always reported
                 // as the placeholder.
-                newFlowCalHistoryGasType.Ethylene = -32000f;
+                newFlowCalHistoryGasType.Ethylene = FlowCal.fNoValue;
 
-                newFlowCalHistoryGasType.Propylene = -32000f;
+                newFlowCalHistoryGasType.Propylene = FlowCal.fNoValue;
 
                 // component is reused here as a scratch variable. It is reset to -32000 before each read,
                 // so a failed read never carries the previous component's value forward.
-                component = -32000f;
+                component = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[07]", out component))
                 {
                     component = component * 100;
                 }
                 newFlowCalHistoryGasType.Hydrogen = component;
 
-                component = -32000f;
+                component = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[08]", out component))
                 {
                     component = component * 100;
                 }
                 newFlowCalHistoryGasType.CarbonMonoxide = component;
 
-                component = -32000f;
+                component = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[20]", out component))
                 {
                     component = component * 100;
                 }
                 newFlowCalHistoryGasType.Argon = component;
 
-                component = -32000f;
+                component = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[09]", out component))
                 {
                     component = component * 100;
                 }
                 newFlowCalHistoryGasType.Oxygen = component;
 
-                component = -32000f;
+                component = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[05]", out component))
                 {
                     component = component * 100;
                 }
                 newFlowCalHistoryGasType.Water = component;
 
-                component = -32000f;
+                component = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[06]", out component))
                 {
                     component = component * 100;
                 }
                 newFlowCalHistoryGasType.HydrogenSulfide = component;
 
-                component = -32000f;
+                component = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[19]", out component))
                 {
                     component = component * 100;

@@ -18,13 +18,13 @@ namespace OBRITO {
             try
             {
                 // The timestamp stays -32000 when the record has no closing timestamp.
-                int iTimeStamp = -32000;
+                int iTimeStamp = FlowCal.nNoValue;
                 if (newArchiveFact.ClosingTimestamp != null)
                 {
                     iTimeStamp = (int)this._fn._Epoch_FlowCal(newArchiveFact.ArchiveFactDateTime);
                 }
                 newFlowCalHistoryLiquidType.TimeStamp = iTimeStamp;
-                int iDuration = -32000;
+                int iDuration = FlowCal.nNoValue;
                 if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                 {
                     this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Durn", out iDuration);
@@ -36,14 +36,14 @@ namespace OBRITO {
                 // -32000 marks "no value" throughout this method. If the duration tag gives
                 // nothing, the nominal period length is used instead: 86400 s for a daily record
                 // (type 0), 3600 s otherwise.
-                if (iDuration == -32000)
+                if (iDuration == FlowCal.nNoValue)
                 {
                     iDuration = (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily) ? 86400 : 3600;
                 }
                 newFlowCalHistoryLiquidType.Duration = iDuration;
                 // FlowTime is left at -32000 if the flow-time tag cannot be read. Unlike duration,
                 // it has no default.
-                int iFlowTime = -32000;
+                int iFlowTime = FlowCal.nNoValue;
                 if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                 {
                     this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Flsc", out iFlowTime);
@@ -53,15 +53,15 @@ namespace OBRITO {
                     this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Hr.RkvI.Flsc", out iFlowTime);
                 }
                 newFlowCalHistoryLiquidType.FlowTime = iFlowTime;
-                float fObservedDensity = -32000F;
-                float fCorrectedDensity = -32000F;
-                float fUncorrectedDensity = -32000F;
+                float fObservedDensity = FlowCal.fNoValue;
+                float fCorrectedDensity = FlowCal.fNoValue;
+                float fUncorrectedDensity = FlowCal.fNoValue;
                 // When MopA_DnsC is null, no density is read and all three stay -32000. When it is
                 // true, the one reading fills both observed and corrected density. When it is
                 // false, the reading fills uncorrected density only.
                 if (newMcfg.MopA_DnsC != null)
                 {
-                    float fDensity = -32000F;
+                    float fDensity = FlowCal.fNoValue;
                     this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.DnsR", out fDensity);
                     if (newMcfg.MopA_DnsC == true)
                     {
@@ -76,27 +76,27 @@ namespace OBRITO {
                 newFlowCalHistoryLiquidType.ObservedDensity = fObservedDensity;
                 newFlowCalHistoryLiquidType.CorrectedDensity = fCorrectedDensity;
                 newFlowCalHistoryLiquidType.UncorrectedDensity = fUncorrectedDensity;
-                float fDensityTemperature = -32000F;
+                float fDensityTemperature = FlowCal.fNoValue;
                 this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out fDensityTemperature);
                 newFlowCalHistoryLiquidType.DensityTemperature = fDensityTemperature;
-                float fDensityPressure = -32000F;
+                float fDensityPressure = FlowCal.fNoValue;
                 this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out fDensityPressure);
                 newFlowCalHistoryLiquidType.DensityPressure = fDensityPressure;
-                float fMeterFlowingDensity = -32000F;
+                float fMeterFlowingDensity = FlowCal.fNoValue;
                 this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DnsF", out fMeterFlowingDensity);
                 newFlowCalHistoryLiquidType.MeterFlowingDensity = fMeterFlowingDensity;
-                float fMeterTemperature = -32000F;
+                float fMeterTemperature = FlowCal.fNoValue;
                 this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out fMeterTemperature);
                 newFlowCalHistoryLiquidType.MeterTemperature = fMeterTemperature;
-                float fMeterPressure = -32000F;
+                float fMeterPressure = FlowCal.fNoValue;
                 this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out fMeterPressure);
                 newFlowCalHistoryLiquidType.MeterPressure = fMeterPressure;
-                float fIndicatedVolume = -32000f;
-                float fIndicatedVolumeStart = -32000f;
-                float fIndicatedVolumeEnd = -32000f;
-                float fGrossVolume = -32000f;
-                float fGrossVolumeStart = -32000f;
-                float fGrossVolumeEnd = -32000f;
+                float fIndicatedVolume = FlowCal.fNoValue;
+                float fIndicatedVolumeStart = FlowCal.fNoValue;
+                float fIndicatedVolumeEnd = FlowCal.fNoValue;
+                float fGrossVolume = FlowCal.fNoValue;
+                float fGrossVolumeStart = FlowCal.fNoValue;
+                float fGrossVolumeEnd = FlowCal.fNoValue;
                 bool bGrossVolumeAvailable = false;
                 bool bVolumeAvailable = false;
                 // The same gross volume accumulation goes to the indicated fields when MopA_NdcV
@@ -143,9 +143,9 @@ namespace OBRITO {
                 newFlowCalHistoryLiquidType.GrossVolume = fGrossVolume;
                 newFlowCalHistoryLiquidType.GrossVolumeIndexStart = fGrossVolumeStart;
                 newFlowCalHistoryLiquidType.GrossVolumeIndexEnd = fGrossVolumeEnd;
-                float fGrossStandardVolume = -32000f;
-                float fGrossStandardVolumeStart = -32000f;
-                float fGrossStandardVolumeEnd = -32000f;
+                float fGrossStandardVolume = FlowCal.fNoValue;
+                float fGrossStandardVolumeStart = FlowCal.fNoValue;
+                float fGrossStandardVolumeEnd = FlowCal.fNoValue;
                 // bVolumeAvailable is reused here, so its earlier value no longer matters. The scale below
                 // depends only on this read.
                 bVolumeAvailable = this.Archive_GetAccumulations(bSwapW, RkCf.eAcmK.GrossStandardVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out fGrossStandardVolumeStart, out fGrossStandardVolumeEnd, out fGrossStandardVolume);
@@ -161,9 +161,9 @@ namespace OBRITO {
                 newFlowCalHistoryLiquidType.GrossStandardVolume = fGrossStandardVolume;
                 newFlowCalHistoryLiquidType.GrossStandardVolumeIndexStart = fGrossStandardVolumeStart;
                 newFlowCalHistoryLiquidType.GrossStandardVolumeIndexEnd = fGrossStandardVolumeEnd;
-                float fMass = -32000f;
-                float fMassStart = -32000f;
-                float fMassEnd = -32000f;
+                float fMass = FlowCal.fNoValue;
+                float fMassStart = FlowCal.fNoValue;
+                float fMassEnd = FlowCal.fNoValue;
                 // Mass totals are stored without the unit-13 scaling applied to volumes.
                 this.Archive_GetAccumulations(bSwapW, RkCf.eAcmK.Mass, newMcfg, newArchiveConfiguration, newArchiveFact, out fMassStart, out fMassEnd, out fMass);
                 newFlowCalHistoryLiquidType.Mass = fMass;
@@ -171,14 +171,14 @@ namespace OBRITO {
                 newFlowCalHistoryLiquidType.MassIndexEnd = fMassEnd;
                 // Placeholders go in before the mapping is read, so any field whose tag fails
                 // keeps -32000, or 11 NULs for text.
-                newFlowCalHistoryLiquidType.UserDefined01 = -32000F;
-                newFlowCalHistoryLiquidType.UserDefined02 = -32000F;
-                newFlowCalHistoryLiquidType.UserDefined03 = -32000F;
-                newFlowCalHistoryLiquidType.UserDefined04 = -32000F;
-                newFlowCalHistoryLiquidType.UserDefined05 = -32000F;
-                newFlowCalHistoryLiquidType.UserDefined06 = -32000F;
-                newFlowCalHistoryLiquidType.UserDefined07 = -32000F;
-                newFlowCalHistoryLiquidType.UserDefined08 = -32000F;
+                newFlowCalHistoryLiquidType.UserDefined01 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined02 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined03 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined04 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined05 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined06 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined07 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined08 = FlowCal.fNoValue;
                 // The text fields are fixed width, so the placeholder is 11 NUL characters rather
                 // than an empty string.
                 newFlowCalHistoryLiquidType.UserDefined09 = string.Empty.PadRight(11, '\0');
@@ -187,7 +187,7 @@ namespace OBRITO {
                 string sColumnName = string.Empty;
                 string sTagName = string.Empty;
                 string sTagValue = string.Empty;
-                float fTagValue = -32000F;
+                float fTagValue = FlowCal.fNoValue;
                 int iIndex = 0;
                 int iDotIndex = 0;
                 int iExportDataGroupIndex = 8;
@@ -307,8 +307,8 @@ namespace OBRITO {
                         }
                     }
                 }
-                float fRelativeDensity = -32000F;
-                float fApiGravity = -32000F;
+                float fRelativeDensity = FlowCal.fNoValue;
+                float fApiGravity = FlowCal.fNoValue;
                 // Density unit 1 fills the relative density field and unit 2 fills the API degrees
                 // field. Any other unit leaves both at -32000.
                 if (newMcfg.Mcls_Mtyp != null)
@@ -328,7 +328,7 @@ namespace OBRITO {
                 // The remaining fields are constants: product index 0, no drive gain, and 186 NULs
                 // of fixed-width padding.
                 newFlowCalHistoryLiquidType.ProductIndex = 0;
-                newFlowCalHistoryLiquidType.CoriolisDriveGain = -32000F;
+                newFlowCalHistoryLiquidType.CoriolisDriveGain = FlowCal.fNoValue;
                 newFlowCalHistoryLiquidType.Unused = string.Empty.PadRight(186, '\0');
                 bReturn = true;
             }

@@ -22,7 +22,7 @@ namespace OBRITO
             try
             {
                 // -32000 marks a missing value throughout the record.
-                int iEpoch = -32000;
+                int iEpoch = FlowCal.nNoValue;
                 // The timestamp is only produced when a closing timestamp exists. Note that the
                 // conversion uses ArchiveFactDateTime, not ClosingTimestamp.
                 if (newArchiveFact.ClosingTimestamp != null)
@@ -31,7 +31,7 @@ namespace OBRITO
                 }
                 newFlowCalHistoryLiquidType.TimeStamp = iEpoch;
 
-                int iDuration = -32000;
+                int iDuration = FlowCal.nNoValue;
                 if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                 {
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Durn", out iDuration);
@@ -42,7 +42,7 @@ namespace OBRITO
                 }
                 // If the duration tag cannot be read, the nominal period length is used instead:
                 // 86400 seconds for a daily record and 3600 for any other type.
-                if (iDuration == -32000)
+                if (iDuration == FlowCal.nNoValue)
                 {
                     iDuration = ArchiveFact.eArchiveType.daily == newArchiveFact.ArchiveType ? 86400 : 3600;
                 }
@@ -50,7 +50,7 @@ namespace OBRITO
 
                 // Flow time has no fallback, unlike duration. It stays -32000 when the tag is
                 // missing, and the pulse computation below relies on that.
-                int iFlowtime = -32000;
+                int iFlowtime = FlowCal.nNoValue;
                 if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                 {
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Flsc", out iFlowtime);
@@ -61,16 +61,16 @@ namespace OBRITO
                 }
                 newFlowCalHistoryLiquidType.FlowTime = iFlowtime;
 
-                float fTagValueSingle = -32000f;
-                float fTagValueSingleObserved = -32000f;
-                float fTagValueSingleCorrected = -32000f;
-                float fTagValueSingleUncorrected = -32000f;
+                float fTagValueSingle = FlowCal.fNoValue;
+                float fTagValueSingleObserved = FlowCal.fNoValue;
+                float fTagValueSingleCorrected = FlowCal.fNoValue;
+                float fTagValueSingleUncorrected = FlowCal.fNoValue;
                 // A null MopA_DnsC means no density reading is taken at all. True puts the
                 // Mrsl.DnsR value into both observed and corrected density; false puts it into
                 // uncorrected density only. Each field that is not filled keeps -32000.
                 if (newMcfg.MopA_DnsC != null)
                 {
-                    fTagValueSingle = -32000f;
+                    fTagValueSingle = FlowCal.fNoValue;
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.DnsR", out fTagValueSingle);
                     if (newMcfg.MopA_DnsC == true)
                     {
@@ -84,8 +84,8 @@ namespace OBRITO
                 }
                 else
                 {
-                    fTagValueSingleObserved = -32000f;
-                    fTagValueSingleCorrected = -32000f;
+                    fTagValueSingleObserved = FlowCal.fNoValue;
+                    fTagValueSingleCorrected = FlowCal.fNoValue;
                 }
                 newFlowCalHistoryLiquidType.ObservedDensity = fTagValueSingleObserved;
                 newFlowCalHistoryLiquidType.CorrectedDensity = fTagValueSingleCorrected;
@@ -93,30 +93,30 @@ namespace OBRITO
 
                 // Density temperature and pressure use the same tags as meter temperature and
                 // pressure below, so each pair carries identical values.
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out fTagValueSingle);
                 newFlowCalHistoryLiquidType.DensityTemperature = fTagValueSingle;
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out fTagValueSingle);
                 newFlowCalHistoryLiquidType.DensityPressure = fTagValueSingle;
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DnsF", out fTagValueSingle);
                 newFlowCalHistoryLiquidType.MeterFlowingDensity = fTagValueSingle;
 
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out fTagValueSingle);
                 newFlowCalHistoryLiquidType.MeterTemperature = fTagValueSingle;
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out fTagValueSingle);
                 newFlowCalHistoryLiquidType.MeterPressure = fTagValueSingle;
 
-                fTagValueSingle = -32000f;
-                float fIndexStart = -32000f;
-                float fIndexEnd = -32000f;
-                float fIndicatedVolume = -32000f;
-                float fGrossVolumeStart = -32000f;
-                float fGrossVolumeEnd = -32000f;
-                float fGrossVolume = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
+                float fIndexStart = FlowCal.fNoValue;
+                float fIndexEnd = FlowCal.fNoValue;
+                float fIndicatedVolume = FlowCal.fNoValue;
+                float fGrossVolumeStart = FlowCal.fNoValue;
+                float fGrossVolumeEnd = FlowCal.fNoValue;
+                float fGrossVolume = FlowCal.fNoValue;
                 bool bVolumeAvailable = false;
                 bool bGrossVolumeAvailable = false;
                 // MopA_NdcV decides which pair of fields receives the GrossVolume accumulation.
@@ -187,9 +187,9 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.GrossVolumeIndexStart = fGrossVolumeStart;
                 newFlowCalHistoryLiquidType.GrossVolumeIndexEnd = fGrossVolumeEnd;
 
-                float fGrossStandardVolumeStart = -32000f;
-                float fGrossStandardVolumeEnd = -32000f;
-                float fGrossStandardVolume = -32000f;
+                float fGrossStandardVolumeStart = FlowCal.fNoValue;
+                float fGrossStandardVolumeEnd = FlowCal.fNoValue;
+                float fGrossStandardVolume = FlowCal.fNoValue;
                 bGrossVolumeAvailable = Archive_GetAccumulations(bSwapW
                                                 , RkCf.eAcmK.GrossStandardVolume
                                                 , newMcfg
@@ -215,9 +215,9 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.GrossStandardVolumeIndexStart = fGrossStandardVolumeStart;
                 newFlowCalHistoryLiquidType.GrossStandardVolumeIndexEnd = fGrossStandardVolumeEnd;
 
-                fTagValueSingle = -32000f;
-                float fMassStart = -32000f;
-                float fMassEnd = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
+                float fMassStart = FlowCal.fNoValue;
+                float fMassEnd = FlowCal.fNoValue;
                 Archive_GetAccumulations(bSwapW
                                                 , RkCf.eAcmK.Mass
                                                 , newMcfg
@@ -230,14 +230,14 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.MassIndexStart = fMassStart;
                 newFlowCalHistoryLiquidType.MassIndexEnd = fMassEnd;
 
-                newFlowCalHistoryLiquidType.UserDefined01 = -32000f;
-                newFlowCalHistoryLiquidType.UserDefined02 = -32000f;
-                newFlowCalHistoryLiquidType.UserDefined03 = -32000f;
-                newFlowCalHistoryLiquidType.UserDefined04 = -32000f;
-                newFlowCalHistoryLiquidType.UserDefined05 = -32000f;
-                newFlowCalHistoryLiquidType.UserDefined06 = -32000f;
-                newFlowCalHistoryLiquidType.UserDefined07 = -32000f;
-                newFlowCalHistoryLiquidType.UserDefined08 = -32000f;
+                newFlowCalHistoryLiquidType.UserDefined01 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined02 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined03 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined04 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined05 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined06 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined07 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined08 = FlowCal.fNoValue;
                 // The text fields are prefilled with 11 NUL characters, so that a skipped or
                 // failed item still yields a full-width field.
                 newFlowCalHistoryLiquidType.UserDefined09 = string.Empty.PadRight(11, (char)0);
@@ -249,7 +249,7 @@ namespace OBRITO
                 string sColumnName = string.Empty;
                 string sPath = string.Empty;
                 string sData = string.Empty;
-                float fTag = -32000f;
+                float fTag = FlowCal.fNoValue;
                 int indx = 0;
                 int iExportGroup = 8;
                 bool bTagValueAvailable = false;
@@ -370,8 +370,8 @@ namespace OBRITO
                 }
 
                 // Observed Density
-                float fTagValueObservedDensityRd = -32000f;
-                float fTagValueObservedDensityAt = -32000f;
+                float fTagValueObservedDensityRd = FlowCal.fNoValue;
+                float fTagValueObservedDensityAt = FlowCal.fNoValue;
                 // The null check is on Mcls_Mtyp, but Mcls_Mtyp_DnsU.Value is what gets read. That
                 // is safe: DnsU is derived from Mcls_Mtyp, so it is null only when Mcls_Mtyp is.
                 if (newMcfg.Mcls_Mtyp != null)
@@ -394,14 +394,14 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.ObservedDensityInAPIDegrees = fTagValueObservedDensityAt;
                 // ProductIndex is always 0, and CoriolisDriveGain is always marked missing.
                 newFlowCalHistoryLiquidType.ProductIndex = 0;
-                newFlowCalHistoryLiquidType.CoriolisDriveGain = -32000f;
+                newFlowCalHistoryLiquidType.CoriolisDriveGain = FlowCal.fNoValue;
                 // Fills the reserved area with 186 NUL characters to keep the record at its fixed
                 // layout.
                 newFlowCalHistoryLiquidType.Unused = string.Empty.PadRight(186, (char)0);
 
-                float fNetStandardVolume = -32000f;
-                float fNetStandardVolumeStart = -32000f;
-                float fNetStandardVolumeEnd = -32000f;
+                float fNetStandardVolume = FlowCal.fNoValue;
+                float fNetStandardVolumeStart = FlowCal.fNoValue;
+                float fNetStandardVolumeEnd = FlowCal.fNoValue;
                 bVolumeAvailable = Archive_GetAccumulations(bSwapW
                                                 , RkCf.eAcmK.NetVolume
                                                 , newMcfg
@@ -425,9 +425,9 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.NetStandardVolumeIndexStart = fNetStandardVolumeStart;
                 newFlowCalHistoryLiquidType.NetStandardVolumeIndexEnd = fNetStandardVolumeEnd;
 
-                fTagValueSingle = -32000f;
-                fIndexStart = -32000f;
-                fIndexEnd = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
+                fIndexStart = FlowCal.fNoValue;
+                fIndexEnd = FlowCal.fNoValue;
                 bVolumeAvailable = Archive_GetAccumulations(bSwapW
                                                 , RkCf.eAcmK.WaterVolume
                                                 , newMcfg
@@ -451,14 +451,14 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.SWIndexStart = fIndexStart;
                 newFlowCalHistoryLiquidType.SWIndexEnd = fIndexEnd;
 
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Wtrc", out fTagValueSingle);
                 newFlowCalHistoryLiquidType.SWPercent = fTagValueSingle;
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CswF", out fTagValueSingle);
                 newFlowCalHistoryLiquidType.SWCorrection = fTagValueSingle;
 
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 // Pulses are only computed when Mcls_Mtyp_Dvce is true. When Mcls_Mtyp_PriI is
                 // false, the tag is chosen by archive type, the daily or the hourly pulse
                 // accumulator.
@@ -479,13 +479,13 @@ namespace OBRITO
                     }
                     else
                     {
-                        float fTagValueSingleP = -32000f;
+                        float fTagValueSingleP = FlowCal.fNoValue;
                         if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out fTagValueSingleP) == true)
                         {
                             // iFlowtime is an int, so this compares it against -32000 converted to
                             // float. The product is only formed when the flow-time tag was read
                             // for this archive type; otherwise Pulses keeps -32000.
-                            if (iFlowtime != -32000f)
+                            if (iFlowtime != FlowCal.fNoValue)
                             {
                                 // Worked example: a value of 2.5 read from Mrsl.InSc.DifP and a
                                 // flow time of 3600 give 9000 pulses.
@@ -496,17 +496,17 @@ namespace OBRITO
                 }
                 newFlowCalHistoryLiquidType.Pulses = fTagValueSingle;
 
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out fTagValueSingle);
                 newFlowCalHistoryLiquidType.OrificeDifferential = fTagValueSingle;
                 // PulseIndexStart is a double field, so it takes a double literal. Both pulse
                 // indexes are always written as -32000.
-                newFlowCalHistoryLiquidType.PulseIndexStart = -32000d;
-                newFlowCalHistoryLiquidType.PulseIndexEnd = -32000d;
-                fTagValueSingle = -32000f;
+                newFlowCalHistoryLiquidType.PulseIndexStart = FlowCal.dblNoValue;
+                newFlowCalHistoryLiquidType.PulseIndexEnd = FlowCal.dblNoValue;
+                fTagValueSingle = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ixtf", out fTagValueSingle);
                 newFlowCalHistoryLiquidType.OrificeExtension = fTagValueSingle;
-                float fTagValueSingleCprm = -32000f;
+                float fTagValueSingleCprm = FlowCal.fNoValue;
 
                 // C' is only read when Vrsn is at least 1026. If FlowCal_CPrime returns false, the
                 // raw tag value is exported unchanged.
@@ -531,16 +531,16 @@ namespace OBRITO
 
                 // These factors have no source in the flow computer archive, so they are always
                 // marked missing.
-                newFlowCalHistoryLiquidType.GasEquivalentVolume = -32000f;
-                newFlowCalHistoryLiquidType.GasEquivalentEnergy = -32000f;
-                newFlowCalHistoryLiquidType.DensitometerFactor = -32000f;
-                fTagValueSingle = -32000f;
+                newFlowCalHistoryLiquidType.GasEquivalentVolume = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.GasEquivalentEnergy = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.DensitometerFactor = FlowCal.fNoValue;
+                fTagValueSingle = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Mfac", out fTagValueSingle);
                 newFlowCalHistoryLiquidType.MeterFactor = fTagValueSingle;
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Kfac", out fTagValueSingle);
                 newFlowCalHistoryLiquidType.KFactor = fTagValueSingle;
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 // Adds 14.7 only after a successful read, so that a missing value stays exactly
                 // -32000 and is not shifted to -31985.3.
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.VpsA", out fTagValueSingle) == true)
@@ -548,21 +548,21 @@ namespace OBRITO
                     fTagValueSingle += 14.7F;
                 }
                 newFlowCalHistoryLiquidType.EquilibriumVaporPressure = fTagValueSingle;
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CtlC", out fTagValueSingle);
                 newFlowCalHistoryLiquidType.CTL = fTagValueSingle;
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CplC", out fTagValueSingle);
                 newFlowCalHistoryLiquidType.CPL = fTagValueSingle;
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CtpC", out fTagValueSingle);
                 newFlowCalHistoryLiquidType.CTPL = fTagValueSingle;
                 // CCF is not read and is always marked missing.
-                newFlowCalHistoryLiquidType.CCF = -32000f;
-                fTagValueSingle = -32000f;
+                newFlowCalHistoryLiquidType.CCF = FlowCal.fNoValue;
+                fTagValueSingle = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ivsc", out fTagValueSingle);
                 newFlowCalHistoryLiquidType.Viscosity = fTagValueSingle;
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 // A null PrmS_IsXp leaves -32000. Otherwise the value is narrowed to float.
                 if (newScfg.PrmS_IsXp != null)
                 { 
@@ -573,7 +573,7 @@ namespace OBRITO
                 // Composition tags hold mole fractions; multiplying by 100 gives percent. Example:
                 // 0.0215 becomes 2.15. The multiply only happens on a successful read, so -32000
                 // markers are never scaled.
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 //Tag 18434 (index 2) contains CO2 in mol%
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[02]", out fTagValueSingle))
                 {
@@ -581,7 +581,7 @@ namespace OBRITO
                 }
                 newFlowCalHistoryLiquidType.CarbonDioxide = fTagValueSingle;
 
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 //Tag 18434 (index 1) contains N2 in mol%
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[01]", out fTagValueSingle))
                 {
@@ -589,7 +589,7 @@ namespace OBRITO
                 }
                 newFlowCalHistoryLiquidType.Nitrogen = fTagValueSingle;
 
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 //Tag 18434 (index 0) contains C1 in mol%
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[00]", out fTagValueSingle))
                 {
@@ -597,7 +597,7 @@ namespace OBRITO
                 }
                 newFlowCalHistoryLiquidType.Methane = fTagValueSingle;
 
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 //Tag 18434 (index 3) contains C2 in mol%
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[03]", out fTagValueSingle))
                 {
@@ -605,7 +605,7 @@ namespace OBRITO
                 }
                 newFlowCalHistoryLiquidType.Ethane = fTagValueSingle;
 
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 //Tag 18434 (index 4) contains C3 in mol%
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[04]", out fTagValueSingle))
                 {
@@ -613,7 +613,7 @@ namespace OBRITO
                 }
                 newFlowCalHistoryLiquidType.Propane = fTagValueSingle;
 
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 //Tag 18434 (index 10) contains IC4 in mol%
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[10]", out fTagValueSingle))
                 {
@@ -621,7 +621,7 @@ namespace OBRITO
                 }
                 newFlowCalHistoryLiquidType.IsoButane = fTagValueSingle;
 
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 //Tag 18434 (index 11) contains NC4 in mol%
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[11]", out fTagValueSingle))
                 {
@@ -629,7 +629,7 @@ namespace OBRITO
                 }
                 newFlowCalHistoryLiquidType.NButane = fTagValueSingle;
 
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 //Tag 18434 (index 12) contains IC5 in mol%
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[12]", out fTagValueSingle))
                 {
@@ -637,7 +637,7 @@ namespace OBRITO
                 }
                 newFlowCalHistoryLiquidType.IsoPentane = fTagValueSingle;
 
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 //Tag 18434 (index 13) contains NC5 in mol%
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[13]", out fTagValueSingle))
                 {
@@ -645,7 +645,7 @@ namespace OBRITO
                 }
                 newFlowCalHistoryLiquidType.NPentane = fTagValueSingle;
 
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 //Tag 18434 (index 21) contains Neo-C5 in mol%
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[21]", out fTagValueSingle))
                 {
@@ -667,7 +667,7 @@ namespace OBRITO
                     }
                 }
 
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 // In C6+ mode the lumped C6+ fraction goes into Hexane, and Heptane through Decane
                 // are marked missing so that the heavy fraction is not counted twice.
                 if (bHeavyComps == true)
@@ -678,10 +678,10 @@ namespace OBRITO
                         fTagValueSingle *= 100;
                     }
                     newFlowCalHistoryLiquidType.Hexane = fTagValueSingle;
-                    newFlowCalHistoryLiquidType.Heptane = -32000f;
-                    newFlowCalHistoryLiquidType.Octane = -32000f;
-                    newFlowCalHistoryLiquidType.Nonane = -32000f;
-                    newFlowCalHistoryLiquidType.Decane = -32000f;
+                    newFlowCalHistoryLiquidType.Heptane = FlowCal.fNoValue;
+                    newFlowCalHistoryLiquidType.Octane = FlowCal.fNoValue;
+                    newFlowCalHistoryLiquidType.Nonane = FlowCal.fNoValue;
+                    newFlowCalHistoryLiquidType.Decane = FlowCal.fNoValue;
                 }
                 else
                 {
@@ -692,7 +692,7 @@ namespace OBRITO
                     }
                     newFlowCalHistoryLiquidType.Hexane = fTagValueSingle;
 
-                    fTagValueSingle = -32000f;
+                    fTagValueSingle = FlowCal.fNoValue;
                     //Tag 18434 (index 15) contains NC7 in mol%
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[15]", out fTagValueSingle))
                     {
@@ -700,7 +700,7 @@ namespace OBRITO
                     }
                     newFlowCalHistoryLiquidType.Heptane = fTagValueSingle;
 
-                    fTagValueSingle = -32000f;
+                    fTagValueSingle = FlowCal.fNoValue;
                     //Tag 18434 (index 16) contains NC8 in mol%
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[16]", out fTagValueSingle))
                     {
@@ -708,7 +708,7 @@ namespace OBRITO
                     }
                     newFlowCalHistoryLiquidType.Octane = fTagValueSingle;
 
-                    fTagValueSingle = -32000f;
+                    fTagValueSingle = FlowCal.fNoValue;
                     //Tag 18434 (index 17) contains NC9 in mol%
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[17]", out fTagValueSingle))
                     {
@@ -716,7 +716,7 @@ namespace OBRITO
                     }
                     newFlowCalHistoryLiquidType.Nonane = fTagValueSingle;
 
-                    fTagValueSingle = -32000f;
+                    fTagValueSingle = FlowCal.fNoValue;
                     //Tag 18434 (index 18) contains NC10 in mol%
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[18]", out fTagValueSingle))
                     {
@@ -726,59 +726,59 @@ namespace OBRITO
                 }
 
                 // These components have no source tag and are always exported as missing.
-                newFlowCalHistoryLiquidType.Ethylene = -32000f;
-                newFlowCalHistoryLiquidType.Propylene = -32000f;
+                newFlowCalHistoryLiquidType.Ethylene = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.Propylene = FlowCal.fNoValue;
 
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 //Tag 18434 (index 7) contains H2 in mol%
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[07]", out fTagValueSingle))
                 {
                     fTagValueSingle *= 100;
                 }
                 newFlowCalHistoryLiquidType.Hydrogen = fTagValueSingle;
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 //Tag 18434 (index 8) contains CO in mol%
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[08]", out fTagValueSingle))
                 {
                     fTagValueSingle *= 100;
                 }
                 newFlowCalHistoryLiquidType.CarbonMonoxide = fTagValueSingle;
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 //Tag 18434 (index 20) contains Argon in mol%
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[20]", out fTagValueSingle))
                 {
                     fTagValueSingle *= 100;
                 }
                 newFlowCalHistoryLiquidType.Argon = fTagValueSingle;
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 //Tag 18434 (index 9) contains O2 in mol%
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[09]", out fTagValueSingle))
                 {
                     fTagValueSingle *= 100;
                 }
                 newFlowCalHistoryLiquidType.Oxygen = fTagValueSingle;
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 //Tag 18434 (index 5) contains Water in mol%
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[05]", out fTagValueSingle))
                 {
                     fTagValueSingle *= 100;
                 }
                 newFlowCalHistoryLiquidType.Water = fTagValueSingle;
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 //Tag 18434 (index 6) contains H2S in mol%
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[06]", out fTagValueSingle))
                 {
                     fTagValueSingle *= 100;
                 }
                 newFlowCalHistoryLiquidType.HydrogenSulfide = fTagValueSingle;
-                fTagValueSingle = -32000f;
+                fTagValueSingle = FlowCal.fNoValue;
                 //Tag 18434 (index 19) contains Helium in mol%
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[19]", out fTagValueSingle))
                 {
                     fTagValueSingle *= 100;
                 }
                 newFlowCalHistoryLiquidType.Helium = fTagValueSingle;
-                newFlowCalHistoryLiquidType.Butylene = -32000f;
+                newFlowCalHistoryLiquidType.Butylene = FlowCal.fNoValue;
                 // Reached only after every field has been assigned.
                 retVal = true;
             }
