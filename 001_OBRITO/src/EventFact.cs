@@ -70,27 +70,27 @@ namespace OBRITO
         /// Each mask is applied after its shift, so its width sets the largest value the field can
         /// hold. For example, 0x1f limits the meter to 0-31 and 0x7f limits the stream to 0-127.
         /// </summary>
-        private const UInt32 kmEvtgSpcl = (UInt32)((uint)0xFFFF);
-        private const UInt32 kmEvtgEvcl = (UInt32)((uint)0x07);
-        private const UInt32 kmEvtgOffl = (UInt32)((uint)0x01);
-        private const UInt32 kmEvtgMtr1 = (UInt32)((uint)0x1f);
-        private const UInt32 kmEvtgStm1 = (UInt32)((uint)0x7f);
-        private const UInt32 kmEvtgDtyp = (UInt32)((uint)0x0f);
-        private const UInt32 kmEvtgGrup = (UInt32)((uint)0x0f);
-        private const UInt32 kmEvtgSbgp = (UInt32)((uint)0x0f);
-        private const UInt32 kmEvtgItem = (UInt32)((uint)0x0f);
-        private const UInt32 kmEvtgXIsc = (UInt32)((uint)0x07);
-        private const UInt32 kmEvtgXcGp = (UInt32)((uint)0x0f);
-        private const UInt32 kmEvtgXcSg = (UInt32)((uint)0xff);
-        private const UInt32 kmEvtgXcei = (UInt32)((uint)0xff);
-        private const UInt32 kmEvtgXcal = (UInt32)((uint)0x01);
-        private const UInt32 kmEvtgXcaf = (UInt32)((uint)0x01);
-        private const UInt32 kmEvtgXcea = (UInt32)((uint)0x3f);
-        private const UInt32 kmEvtgXcff = (UInt32)((uint)0xff);
-        private const UInt32 kmEvtgXcss = (UInt32)((uint)0xff);
-        private const UInt32 kmEvtgXfSb = (UInt32)((uint)0x01);
-        private const UInt32 kmEvtgXfcf = (UInt32)((uint)0x01);
-        private const UInt32 kmEvtgXfCs = (UInt32)((uint)0x01);
+        private const UInt32 kmEvtgSpcl = 0xFFFF;
+        private const UInt32 kmEvtgEvcl = 0x07;
+        private const UInt32 kmEvtgOffl = 0x01;
+        private const UInt32 kmEvtgMtr1 = 0x1f;
+        private const UInt32 kmEvtgStm1 = 0x7f;
+        private const UInt32 kmEvtgDtyp = 0x0f;
+        private const UInt32 kmEvtgGrup = 0x0f;
+        private const UInt32 kmEvtgSbgp = 0x0f;
+        private const UInt32 kmEvtgItem = 0x0f;
+        private const UInt32 kmEvtgXIsc = 0x07;
+        private const UInt32 kmEvtgXcGp = 0x0f;
+        private const UInt32 kmEvtgXcSg = 0xff;
+        private const UInt32 kmEvtgXcei = 0xff;
+        private const UInt32 kmEvtgXcal = 0x01;
+        private const UInt32 kmEvtgXcaf = 0x01;
+        private const UInt32 kmEvtgXcea = 0x3f;
+        private const UInt32 kmEvtgXcff = 0xff;
+        private const UInt32 kmEvtgXcss = 0xff;
+        private const UInt32 kmEvtgXfSb = 0x01;
+        private const UInt32 kmEvtgXfcf = 0x01;
+        private const UInt32 kmEvtgXfCs = 0x01;
 
         /// <summary>
         /// A parser that splits binary data into events must step through it in units of this size.
