@@ -30,10 +30,10 @@ namespace OBRITO
 
                 // A new data-access object is created for each call, so nothing from an earlier
                 // lookup carries over.
-                WELBERIA.Macm oApsd = new WELBERIA.Macm();
+                WELBERIA.Macm dalMacm = new WELBERIA.Macm();
                 // Only row 0 of the result is read. If the query returns several rows, which one
                 // counts depends on the row order the query gives back.
-                System.Data.DataTable dt = oApsd.Get(newSite.siteID, MeterID);
+                System.Data.DataTable dt = dalMacm.Get(newSite.siteID, MeterID);
                 // A missing table means no stored record. The method returns false without
                 // logging, so callers cannot tell this apart from a parse failure by the return
                 // value alone.
