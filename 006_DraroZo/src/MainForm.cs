@@ -456,8 +456,8 @@ namespace DraroZo
             moduleData.Iopr.Parse(swapW, vrsn, Iopr.IoprStartAddress, Read(Iopr.IoprStartAddress, Iopr.IoprSize));
 
             _meters.Clear();
-            int meters = (platform == (byte)MdVf.ePtfm.MVI69E) ? 12 : 16;
-            for (byte meter = 1; meter <= 16; meter++)
+            int meters = (platform == (byte)MdVf.ePtfm.MVI69E) ? 12 : ConfigurationConstants.knMaxMetr;
+            for (byte meter = 1; meter <= ConfigurationConstants.knMaxMetr; meter++)
             {
                 int mbas = (meter - 1) * 1000;
                 Mcfg mcfg = new Mcfg { meterID = meter };
