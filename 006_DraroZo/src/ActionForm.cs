@@ -306,7 +306,7 @@ namespace DraroZo
                     // indices 11 and 12, giving 13. Any other short map, such as 9 groups at i = 9
                     // or 12 groups at i = 12, is cleared and rebuilt from defaults, which drops
                     // every customised column and field, and the loop stops there.
-                    if (_exportConfiguration.exportDataMap.ExportDataGroups.Count <= (int)i)
+                    if (_exportConfiguration.exportDataMap.ExportDataGroups.Count <= i)
                     {
                         if (_exportConfiguration.exportDataMap.ExportDataGroups.Count == 11)
                         {
