@@ -5,7 +5,7 @@ using GallaTia;
 
 namespace OBRITO {
     public partial class MasR {
-        #region XNAFOR.PrRat
+        #region Properties MaAM_DyPv_EmGr_Rsdu to SfGS, from version 1.030
         /// <summary>
         /// Every getter in this region hides its value behind the same version check. A record
         /// whose _Vrsn is below 1030 yields null, so 1029 gives null and 1030 or higher gives the
