@@ -9,9 +9,8 @@ namespace OBRITO
 	//*****************************************************************************
 	public partial class Mcfg
 	{
-		#region IscM - 積算流量出力
+		#region IscM
 		/// <summary>
-		/// 積算流量出力下限
 		/// F32
 		/// </summary>
 		public System.Nullable<float> IscM_Wtrc_ThrL
@@ -26,7 +25,6 @@ namespace OBRITO
 			}
 		}
 		/// <summary>
-		/// 積算流量出力上限
 		/// F32
 		/// </summary>
 		public System.Nullable<float> IscM_Wtrc_ThrH
@@ -41,7 +39,6 @@ namespace OBRITO
 			}
 		}
 		/// <summary>
-		/// 積算流量出力選項
 		/// UINT32
 		/// </summary>
 		public System.Nullable<uint> IscM_Wtrc_Opts
@@ -148,7 +145,6 @@ namespace OBRITO
 			}
 		}
 		/// <summary>
-		/// 積算流量出力校正
 		/// F32
 		/// </summary>
 		public System.Nullable<float> IscM_Wtrc_Calb
@@ -1085,7 +1081,6 @@ namespace OBRITO
 		//DmTheta-Calibration communication temperature
 		/// <summary>
 		/// DmTheta-校定通訊溫度
-		/// 02.01.01B1a以上後，ф_DmTheta 僅保留 4-6-7-9，3 將移去 
 		/// </summary>
 		public System.Nullable<byte> DmtT
 		{
@@ -1761,7 +1756,6 @@ namespace OBRITO
 
 		/// <summary>
 		/// CorrectionFactorM
-		/// 有 512 個
 		/// (Vrsn>=1029)
 		/// </summary>
 		public float[] CcMf
@@ -1919,8 +1913,6 @@ namespace OBRITO
 			}
 		}
 		/// <summary>
-		/// 客戶編號
-		/// 輸入為 ASCII 最多 16 字
 		/// (Vrsn>=1029)
 		/// </summary>
 		public string Atag
