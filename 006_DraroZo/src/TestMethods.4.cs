@@ -21,11 +21,11 @@ namespace DraroZo
 
             try
             {
-                // The side flags and the commissioning state are read once and reused for every
+                // The swap flags and the commissioning state are read once and reused for every
                 // event below. ProcessorOffline selects eProcessorNotCommissioned over
                 // eCommissioned for all events built in this call.
-                bool bSideWest = moduleData.MdVf.bSwpW;
-                bool bSideBeta = moduleData.MdVf.bSwpB;
+                bool bSwapWords = moduleData.MdVf.bSwpW;
+                bool bSwapBytes = moduleData.MdVf.bSwpB;
                 // Vrsn and Istt_Offl are read through .Value. If either field holds no value, the
                 // exception is caught below and the list comes back empty.
                 UInt16 ModuleVersion = moduleData.MdVf.Vrsn.Value;
@@ -35,7 +35,7 @@ namespace DraroZo
                 // 0 to 2, 2 to 0, 0 to 4, then 4 to 0.
                 var splitAlarmsEvent = new EventFact(newSite, moduleData.MdVf.bSwpW,
                     TestEvents_CreateEvent(
-                        bSideWest, bSideBeta,
+                        bSwapWords, bSwapBytes,
                         EventFact.eEventClass.SiteDatumPoint,
                         ProcessorOffline ? eProcessorOfflineCode.offline: eProcessorOfflineCode.online,
                         0, 0,
@@ -55,7 +55,7 @@ namespace DraroZo
 
                 var splitAlarmsEvent1 = new EventFact(newSite, moduleData.MdVf.bSwpW,
                     TestEvents_CreateEvent(
-                        bSideWest, bSideBeta,
+                        bSwapWords, bSwapBytes,
                         EventFact.eEventClass.SiteDatumPoint,
                         ProcessorOffline ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
                         0, 0,
@@ -72,7 +72,7 @@ namespace DraroZo
 
                 var splitAlarmsEvent2 = new EventFact(newSite, moduleData.MdVf.bSwpW,
                     TestEvents_CreateEvent(
-                        bSideWest, bSideBeta,
+                        bSwapWords, bSwapBytes,
                         EventFact.eEventClass.SiteDatumPoint,
                         ProcessorOffline ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
                         0, 0,
@@ -89,7 +89,7 @@ namespace DraroZo
 
                 var splitAlarmsEvent3 = new EventFact(newSite, moduleData.MdVf.bSwpW,
                     TestEvents_CreateEvent(
-                        bSideWest, bSideBeta,
+                        bSwapWords, bSwapBytes,
                         EventFact.eEventClass.SiteDatumPoint,
                         ProcessorOffline ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
                         0, 0,
@@ -110,7 +110,7 @@ namespace DraroZo
                 {
                     var audioPlaySplitter = new EventFact(newSite, moduleData.MdVf.bSwpW,
                         TestEvents_CreateEvent(
-                            bSideWest, bSideBeta,
+                            bSwapWords, bSwapBytes,
                             EventFact.eEventClass.SiteDatumPoint,
                             ProcessorOffline ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
                             0, 0,
@@ -132,7 +132,7 @@ namespace DraroZo
                 {
                     var audioPlaySplitter = new EventFact(newSite, moduleData.MdVf.bSwpW,
                         TestEvents_CreateEvent(
-                            bSideWest, bSideBeta,
+                            bSwapWords, bSwapBytes,
                             EventFact.eEventClass.SiteDatumPoint,
                             ProcessorOffline ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
                             0, 0,
@@ -151,7 +151,7 @@ namespace DraroZo
                 // 14.696f. The other events pass UInt16 values.
                 var measuredVoltageEvent = new EventFact(newSite, moduleData.MdVf.bSwpW,
                     TestEvents_CreateEvent(
-                        bSideWest, bSideBeta,
+                        bSwapWords, bSwapBytes,
                         EventFact.eEventClass.SiteDatumPoint,
                         ProcessorOffline ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
                         0, 0,
@@ -178,7 +178,7 @@ namespace DraroZo
                     {
                         var bridgeStatus = new EventFact(newSite, moduleData.MdVf.bSwpW,
                             TestEvents_CreateEvent(
-                                bSideWest, bSideBeta,
+                                bSwapWords, bSwapBytes,
                                 EventFact.eEventClass.SiteDatumPoint,
                                 ProcessorOffline ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
                                 0, 0,
@@ -204,7 +204,7 @@ namespace DraroZo
                     {
                         var bridgeStatus = new EventFact(newSite, moduleData.MdVf.bSwpW,
                             TestEvents_CreateEvent(
-                                bSideWest, bSideBeta,
+                                bSwapWords, bSwapBytes,
                                 EventFact.eEventClass.SiteDatumPoint,
                                 ProcessorOffline ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
                                 0, 0,
@@ -228,7 +228,7 @@ namespace DraroZo
                     {
                         var horn = new EventFact(newSite, moduleData.MdVf.bSwpW,
                             TestEvents_CreateEvent(
-                                bSideWest, bSideBeta,
+                                bSwapWords, bSwapBytes,
                                 EventFact.eEventClass.SiteDatumPoint,
                                 ProcessorOffline ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
                                 0, 0,
@@ -249,7 +249,7 @@ namespace DraroZo
                 // where the events above use 119.
                 var channelAvailable = new EventFact(newSite, moduleData.MdVf.bSwpW,
                     TestEvents_CreateEvent(
-                        bSideWest, bSideBeta,
+                        bSwapWords, bSwapBytes,
                         EventFact.eEventClass.SiteDatumPoint,
                         ProcessorOffline ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,                        
                         0, 0,
@@ -266,7 +266,7 @@ namespace DraroZo
 
                 var ovsChannelSelected = new EventFact(newSite, moduleData.MdVf.bSwpW,
                     TestEvents_CreateEvent(
-                        bSideWest, bSideBeta,
+                        bSwapWords, bSwapBytes,
                         EventFact.eEventClass.SiteDatumPoint,
                         ProcessorOffline ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
                         0, 0,
@@ -285,7 +285,7 @@ namespace DraroZo
                 // two channel events above. Its value goes from 15 to 0.
                 var testStatus = new EventFact(newSite, moduleData.MdVf.bSwpW,
                     TestEvents_CreateEvent(
-                        bSideWest, bSideBeta,
+                        bSwapWords, bSwapBytes,
                         EventFact.eEventClass.SiteDatumPoint,
                         ProcessorOffline ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
                         0, 0,

@@ -30,9 +30,9 @@ namespace DraroZo
 				    {
 					    // Both flags are read once and passed to every event. The second
 					    // constructor argument below reads bSwpW again, which is the same field
-					    // isSlotX comes from.
-					    bool isSlotX = moduleData.MdVf.bSwpW;
-					    bool isSlotY = moduleData.MdVf.bSwpB;
+					    // bSwapWords comes from.
+					    bool bSwapWords = moduleData.MdVf.bSwpW;
+					    bool bSwapBytes = moduleData.MdVf.bSwpB;
 
 					    // Read once; each event maps it to processor offline code 1 when true and
 					    // 0 when false. The revision on the next line is also read once, and every
@@ -46,7 +46,7 @@ namespace DraroZo
 					    // 4, 8, 32, 128, 256, 512, 32768), in both directions.
 					    if(eventRevisionLevel >= 1027 && eventRevisionLevel < 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 						    0, 1, 604, 3)));
@@ -62,7 +62,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1027 && eventRevisionLevel < 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 						    1, 0, 604, 3)));
@@ -72,7 +72,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1027 && eventRevisionLevel < 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 						    0, 2, 604, 3)));
@@ -82,7 +82,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1027 && eventRevisionLevel < 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 						    2, 0, 604, 3)));
@@ -95,7 +95,7 @@ namespace DraroZo
 					    // 1029, while (0,8), (0,32) and (32,0) below have no upper bound.
 					    if(eventRevisionLevel >= 1026 && eventRevisionLevel < 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 						    0, 4, 604, 3)));
@@ -105,7 +105,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1026 && eventRevisionLevel < 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 						    4, 0, 604, 3)));
@@ -117,7 +117,7 @@ namespace DraroZo
 					    // (8,0) further down.
 					    if(eventRevisionLevel >= 1026)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 						    0, 8, 604, 3)));
@@ -127,7 +127,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1026 && eventRevisionLevel < 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 						    8, 0, 604, 3)));
@@ -137,7 +137,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1026)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 						    0, 32, 604, 3)));
@@ -147,7 +147,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1026)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 						    32, 0, 604, 3)));
@@ -158,35 +158,35 @@ namespace DraroZo
 					    // These eight register-604 events carry no revision gate and appear at
 					    // every revision, including those below 1026. They are the only pulse
 					    // events there.
-					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 					    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 					    0, 128, 604, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
-					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 					    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 					    128, 0, 604, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
-					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 					    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 					    0, 256, 604, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
-					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 					    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 					    256, 0, 604, 3)));
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
-					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 					    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 					    0, 512, 604, 3)));
@@ -194,7 +194,7 @@ namespace DraroZo
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
 
-					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 					    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 					    512, 0, 604, 3)));
@@ -202,7 +202,7 @@ namespace DraroZo
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
 
-					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 					    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 					    0, 32768, 604, 3)));
@@ -210,7 +210,7 @@ namespace DraroZo
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
 
-					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 					    EventFact.eDatumType.UInt16, 0, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 					    32768, 0, 604, 3)));
@@ -224,7 +224,7 @@ namespace DraroZo
 					    // valid at 1029, this gives 41 pulse events.
 					    if(eventRevisionLevel >= 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    0, 1, 605, 3)));
@@ -234,7 +234,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    0, 2, 605, 3)));
@@ -244,7 +244,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    0, 3, 605, 3)));
@@ -254,7 +254,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    1, 0, 605, 3)));
@@ -264,7 +264,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    1, 2, 605, 3)));
@@ -274,7 +274,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    1, 3, 605, 3)));
@@ -284,7 +284,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    2, 0, 605, 3)));
@@ -294,7 +294,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    2, 1, 605, 3)));
@@ -304,7 +304,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    2, 3, 605, 3)));
@@ -314,7 +314,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    3, 0, 605, 3)));
@@ -324,7 +324,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    3, 1, 605, 3)));
@@ -334,7 +334,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    3, 2, 605, 3)));
@@ -346,7 +346,7 @@ namespace DraroZo
 					    {
 						    // khAltgStm1 is used as it stands. It takes the place of a fourth
 						    // value in the second set of ordered pairs for register 605.
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    0, khAltgStm1, 605, 3)));
@@ -356,7 +356,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    0, 32, 605, 3)));
@@ -366,7 +366,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    0, 48, 605, 3)));
@@ -376,7 +376,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    khAltgStm1, 0, 605, 3)));
@@ -386,7 +386,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    khAltgStm1, 32, 605, 3)));
@@ -396,7 +396,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    khAltgStm1, 48, 605, 3)));
@@ -406,7 +406,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    32, 0, 605, 3)));
@@ -416,7 +416,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    32, khAltgStm1, 605, 3)));
@@ -426,7 +426,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    32, 48, 605, 3)));
@@ -436,7 +436,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    48, 0, 605, 3)));
@@ -446,7 +446,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    48, khAltgStm1, 605, 3)));
@@ -456,7 +456,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 						    48, 32, 605, 3)));
@@ -469,7 +469,7 @@ namespace DraroZo
 					    // which is 6 events.
 					    if(eventRevisionLevel >= 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 2, 0, Util.GetEpoch(DateTime.UtcNow),
 						    0, 1, 606, 3)));
@@ -479,7 +479,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 2, 0, Util.GetEpoch(DateTime.UtcNow),
 						    0, 2, 606, 3)));
@@ -489,7 +489,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 2, 0, Util.GetEpoch(DateTime.UtcNow),
 						    1, 0, 606, 3)));
@@ -499,7 +499,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 2, 0, Util.GetEpoch(DateTime.UtcNow),
 						    1, 2, 606, 3)));
@@ -509,7 +509,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 2, 0, Util.GetEpoch(DateTime.UtcNow),
 						    2, 0, 606, 3)));
@@ -519,7 +519,7 @@ namespace DraroZo
 
 					    if(eventRevisionLevel >= 1029)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.UInt16, 0, 2, 0, Util.GetEpoch(DateTime.UtcNow),
 						    2, 1, 606, 3)));
@@ -528,7 +528,7 @@ namespace DraroZo
 					    }
 
 					    //================= Analog Configuration Data ==================================================================================
-					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 1, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].PrmS_DfRd.Value - 0.5, (float)moduleData.ScfgList[meterNumber - 1].PrmS_DfRd.Value,
@@ -542,7 +542,7 @@ namespace DraroZo
 					    // two datums the shift is down, so a value of 10 gives 9.5 and 10. From
 					    // datum 2 on it is up, so 10 gives 10.5 and 10. The cast applies to the
 					    // value alone, so the 0.5 is added in double.
-					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 1, 1, 0, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].PrmS_Visc.Value - 0.5, (float)moduleData.ScfgList[meterNumber - 1].PrmS_Visc.Value,
@@ -550,7 +550,7 @@ namespace DraroZo
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
-					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 1, 2, 0, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].PrmS_IsXp.Value + 0.5, (float)moduleData.ScfgList[meterNumber - 1].PrmS_IsXp.Value,
@@ -558,7 +558,7 @@ namespace DraroZo
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
-					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 1, 3, 0, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].PrmS_DfFv.Value + 0.5, (float)moduleData.ScfgList[meterNumber - 1].PrmS_DfFv.Value,
@@ -566,7 +566,7 @@ namespace DraroZo
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
-					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 1, 4, 0, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].PrmS_KMfc.Value + 0.5, (float)moduleData.ScfgList[meterNumber - 1].PrmS_KMfc.Value,
@@ -575,7 +575,7 @@ namespace DraroZo
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
 
-					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 1, 5, 0, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].PrmS_DfEg.Value + 0.5, (float)moduleData.ScfgList[meterNumber - 1].PrmS_DfEg.Value,
@@ -583,7 +583,7 @@ namespace DraroZo
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
-					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 1, 6, 0, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].PrmS_DfDn.Value + 0.5, (float)moduleData.ScfgList[meterNumber - 1].PrmS_DfDn.Value,
@@ -591,7 +591,7 @@ namespace DraroZo
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
-					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 1, 7, 0, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].PrmS_DfVp.Value + 0.5, (float)moduleData.ScfgList[meterNumber - 1].PrmS_DfVp.Value,
@@ -599,7 +599,7 @@ namespace DraroZo
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
-					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 1, 8, 0, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].PrmS_Saln.Value + 0.5, (float)moduleData.ScfgList[meterNumber - 1].PrmS_Saln.Value,
@@ -611,7 +611,7 @@ namespace DraroZo
 					    // event class, stream and values change with the revision.
 					    if(eventRevisionLevel < 1030)
 					    {
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.eEvtProc_Ch_1_Real, 1, 9, 0, Util.GetEpoch(DateTime.UtcNow),
 						    (float)moduleData.ScfgList[meterNumber - 1].PrmS_DfCt.Value + 0.5, (float)moduleData.ScfgList[meterNumber - 1].PrmS_DfCt.Value,
@@ -619,7 +619,7 @@ namespace DraroZo
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
 
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.eEvtProc_Ch_1_Real, 1, 10, 0, Util.GetEpoch(DateTime.UtcNow),
 						    (float)moduleData.ScfgList[meterNumber - 1].PrmS_DfCp.Value + 0.5, (float)moduleData.ScfgList[meterNumber - 1].PrmS_DfCp.Value,
@@ -633,7 +633,7 @@ namespace DraroZo
 						    // instead of the stream passed in. They carry fixed values that differ
 						    // by 10: 100.15 and 110.15 for datum 9, 105.25 and 115.25 for datum
 						    // 10. They do not read ScfgList at all.
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, 0,
 						    EventFact.eDatumType.eEvtProc_Ch_1_Real, 1, 9, 0, Util.GetEpoch(DateTime.UtcNow),
 						    (float)(100.15), (float)(100.15 + 10),
@@ -641,7 +641,7 @@ namespace DraroZo
 						    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 						    eventList[eventList.Count - 1].lostEventCount = 0;
 
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, 0,
 						    EventFact.eDatumType.eEvtProc_Ch_1_Real, 1, 10, 0, Util.GetEpoch(DateTime.UtcNow),
 						    (float)(105.25), (float)(105.25 + 10),
@@ -650,7 +650,7 @@ namespace DraroZo
 						    eventList[eventList.Count - 1].lostEventCount = 0;
 					    }
 
-					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 1, 11, 0, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].PrmS_Shrk.Value + 0.5, (float)moduleData.ScfgList[meterNumber - 1].PrmS_Shrk.Value,
@@ -658,7 +658,7 @@ namespace DraroZo
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
-					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 1, (byte)khAltgDtyp, 0, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].PrmS_Shrk.Value + 0.5, (float)moduleData.ScfgList[meterNumber - 1].PrmS_Shrk.Value,
@@ -670,7 +670,7 @@ namespace DraroZo
 					    // 0 to 9, alternating a factor and a rate for Mfip0 through Mfip4. The
 					    // register is 660 plus twice the third argument: 660 for the first, 678
 					    // for the last. Every value here is shifted down by 0.5.
-					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 2, 0, 0, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip0_Fctr.Value - 0.5, (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip0_Fctr.Value,
@@ -678,7 +678,7 @@ namespace DraroZo
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
-					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 2, 0, 1, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip0_Rate.Value - 0.5, (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip0_Rate.Value,
@@ -686,7 +686,7 @@ namespace DraroZo
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
-					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 2, 0, 2, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip1_Fctr.Value - 0.5, (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip1_Fctr.Value,
@@ -694,7 +694,7 @@ namespace DraroZo
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
-					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 2, 0, 3, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip1_Rate.Value - 0.5, (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip1_Rate.Value,
@@ -702,7 +702,7 @@ namespace DraroZo
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
-					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 2, 0, 4, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip2_Fctr.Value - 0.5, (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip2_Fctr.Value,
@@ -710,7 +710,7 @@ namespace DraroZo
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
-					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 2, 0, 5, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip2_Rate.Value - 0.5, (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip2_Rate.Value,
@@ -718,7 +718,7 @@ namespace DraroZo
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
-					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 2, 0, 6, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip3_Fctr.Value - 0.5, (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip3_Fctr.Value,
@@ -726,7 +726,7 @@ namespace DraroZo
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
-					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 2, 0, 7, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip3_Rate.Value - 0.5, (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip3_Rate.Value,
@@ -734,7 +734,7 @@ namespace DraroZo
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
-					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 2, 0, 8, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip4_Fctr.Value - 0.5, (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip4_Fctr.Value,
@@ -742,7 +742,7 @@ namespace DraroZo
 					    eventList[eventList.Count - 1].eventNumber = _eventNumber++;
 					    eventList[eventList.Count - 1].lostEventCount = 0;
 
-					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+					    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 					    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 					    EventFact.eDatumType.eEvtProc_Ch_1_Real, 2, 0, 9, Util.GetEpoch(DateTime.UtcNow),
 					    (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip4_Rate.Value - 0.5, (float)moduleData.ScfgList[meterNumber - 1].Mfia_Mfip4_Rate.Value,
@@ -759,7 +759,7 @@ namespace DraroZo
 						    // index 31 gives 762. That fits in the ushort cast. Molf(index) is
 						    // called twice, once for the value shifted down by 0.5 and once for
 						    // the value itself.
-						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(isSlotX, isSlotY,
+						    eventList.Add(new EventFact(newSite, moduleData.MdVf.bSwpW, TestEvents_CreateEvent(bSwapWords, bSwapBytes,
 						    EventFact.eEventClass.StreamDatumPoint, (eProcessorOfflineCode)(eventIsOffline ? 1 : 0), meterNumber, streamNumber,
 						    EventFact.eDatumType.eEvtProc_Ch_1_Real, 3, 0, index, Util.GetEpoch(DateTime.UtcNow),
 						    (float)moduleData.ScazList[meterNumber - 1].Molf(index).Value - 0.5, (float)moduleData.ScazList[meterNumber - 1].Molf(index).Value,

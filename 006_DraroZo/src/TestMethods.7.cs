@@ -12,19 +12,19 @@ namespace DraroZo
         #region Test Events
 
         //=======================================================================
-        // Test_EventClass_ProverDatumPoint - reads the switch positions and
+        // Test_EventClass_ProverDatumPoint - reads the swap flags and
         //                                    returns no test events
         //=======================================================================
         static private List<EventFact> Test_EventClass_ProverDatumPoint( Site newSite, ModuleData moduleData, Configuration configuration )
         {
             // This method never adds events, so the returned list is always empty; the try/catch
-            // only reports a failure while reading the switch positions.
+            // only reports a failure while reading the swap flags.
             List<EventFact> eventList = new List<EventFact>();
 
             try
             {
-                Boolean initialSwPosW = moduleData.MdVf.bSwpW;                                // save current positions
-                Boolean initialSwPosB = moduleData.MdVf.bSwpB;
+                Boolean bSwapWords = moduleData.MdVf.bSwpW;                                // save current swap flags
+                Boolean bSwapBytes = moduleData.MdVf.bSwpB;
             }
             catch( Exception err )
             {
@@ -46,8 +46,8 @@ namespace DraroZo
 
             try
             {
-                Boolean initialSwPosW = moduleData.MdVf.bSwpW;                                    // save current positions
-                Boolean initialSwPosB = moduleData.MdVf.bSwpB;
+                Boolean bSwapWords = moduleData.MdVf.bSwpW;                                    // save current swap flags
+                Boolean bSwapBytes = moduleData.MdVf.bSwpB;
 
                 Boolean currentState = moduleData.MdVf.Istt_Offl.Value;
                 
@@ -118,7 +118,7 @@ namespace DraroZo
                             Byte altID = 0;
                             UInt16 lostEvents = 0;
 
-                            // Every event reads the switch positions and the offline flag at the
+                            // Every event reads the swap flags and the offline flag at the
                             // moment it is built, rather than using the copies saved above. The
                             // two float values in each sub-group event are nearly equal, for
                             // example 100.0 and 100.00001, which gives a small nonzero difference

@@ -28,8 +28,8 @@ namespace DraroZo
 			try
 			{
 				//	Test Exceptions
-				bool setWarning	= moduleData.MdVf.bSwpW;
-				bool setBackup	= moduleData.MdVf.bSwpB;
+				bool bSwapWords	= moduleData.MdVf.bSwpW;
+				bool bSwapBytes	= moduleData.MdVf.bSwpB;
 
 				//	Shared Data Members
 				bool				isTransactionOffline	= moduleData.MdVf.Istt_Offl.Value;
@@ -140,8 +140,8 @@ namespace DraroZo
 									// stays adjacent in the list and in the numbering.
 									AlarmFact deassertAlarm = new AlarmFact( newSite,
 																  moduleData.MdVf.bSwpW,
-																  TestAlarms_CreateAlarm(	setWarning,
-																							setBackup,
+																  TestAlarms_CreateAlarm(	bSwapWords,
+																							bSwapBytes,
 																							AlarmFact.eAlarmClass.MeterDatumPoint,
 																							(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																							meterNumber,
@@ -167,8 +167,8 @@ namespace DraroZo
 									assertionFlags = 0;
 									AlarmFact assertAlarm = new AlarmFact( newSite,
 																			moduleData.MdVf.bSwpW,
-																	  TestAlarms_CreateAlarm(	setWarning,
-																							setBackup,
+																	  TestAlarms_CreateAlarm(	bSwapWords,
+																							bSwapBytes,
 																							AlarmFact.eAlarmClass.MeterDatumPoint,
 																							(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																							meterNumber,
@@ -211,8 +211,8 @@ namespace DraroZo
 									assertionFlags |= (uint)(0x01 << alarm);
 									AlarmFact deassertAlarm = new AlarmFact( newSite,
 																	  moduleData.MdVf.bSwpW,
-																	  TestAlarms_CreateAlarm(	setWarning,
-																							setBackup,
+																	  TestAlarms_CreateAlarm(	bSwapWords,
+																							bSwapBytes,
 																							AlarmFact.eAlarmClass.MeterDatumPoint,
 																							(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																							meterNumber,
@@ -234,8 +234,8 @@ namespace DraroZo
 									assertionFlags = 0;
 									AlarmFact assertAlarm = new AlarmFact( newSite,
 																			moduleData.MdVf.bSwpW,
-																	  TestAlarms_CreateAlarm(	setWarning,
-																							setBackup,
+																	  TestAlarms_CreateAlarm(	bSwapWords,
+																							bSwapBytes,
 																							AlarmFact.eAlarmClass.MeterDatumPoint,
 																							(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																							meterNumber,
@@ -271,8 +271,8 @@ namespace DraroZo
 									assertionFlags |= (uint)(0x01 << alarm);
 									AlarmFact deassertAlarm = new AlarmFact( newSite,
 																	  moduleData.MdVf.bSwpW,
-																	  TestAlarms_CreateAlarm(	setWarning,
-																							setBackup,
+																	  TestAlarms_CreateAlarm(	bSwapWords,
+																							bSwapBytes,
 																							AlarmFact.eAlarmClass.MeterDatumPoint,
 																							(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																							meterNumber,
@@ -294,8 +294,8 @@ namespace DraroZo
 									assertionFlags = 0;
 									AlarmFact assertAlarm = new AlarmFact( newSite,
 																			moduleData.MdVf.bSwpW,
-																	  TestAlarms_CreateAlarm(	setWarning,
-																							setBackup,
+																	  TestAlarms_CreateAlarm(	bSwapWords,
+																							bSwapBytes,
 																							AlarmFact.eAlarmClass.MeterDatumPoint,
 																							(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																							meterNumber,
@@ -337,8 +337,8 @@ namespace DraroZo
 										assertionFlags |= (uint)(0x01 << alarm);
 										AlarmFact deassertAlarm = new AlarmFact( newSite,
 																		  moduleData.MdVf.bSwpW,
-																		  TestAlarms_CreateAlarm(	setWarning,
-																								setBackup,
+																		  TestAlarms_CreateAlarm(	bSwapWords,
+																								bSwapBytes,
 																								AlarmFact.eAlarmClass.MeterDatumPoint,
 																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
@@ -360,8 +360,8 @@ namespace DraroZo
 										assertionFlags = 0;
 										AlarmFact assertAlarm = new AlarmFact( newSite,
 																			  moduleData.MdVf.bSwpW,
-																			  TestAlarms_CreateAlarm(	setWarning,
-																								setBackup,
+																			  TestAlarms_CreateAlarm(	bSwapWords,
+																								bSwapBytes,
 																								AlarmFact.eAlarmClass.MeterDatumPoint,
 																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
@@ -404,8 +404,8 @@ namespace DraroZo
 										assertionFlags |= (uint)(0x01 << alarm);
 										AlarmFact deassertAlarm = new AlarmFact( newSite,
 																		  moduleData.MdVf.bSwpW,
-																		  TestAlarms_CreateAlarm(	setWarning,
-																								setBackup,
+																		  TestAlarms_CreateAlarm(	bSwapWords,
+																								bSwapBytes,
 																								AlarmFact.eAlarmClass.MeterDatumPoint,
 																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
@@ -427,8 +427,8 @@ namespace DraroZo
 										assertionFlags = 0;
 										AlarmFact assertAlarm = new AlarmFact( newSite,
 																			  moduleData.MdVf.bSwpW,
-																			  TestAlarms_CreateAlarm(	setWarning,
-																								setBackup,
+																			  TestAlarms_CreateAlarm(	bSwapWords,
+																								bSwapBytes,
 																								AlarmFact.eAlarmClass.MeterDatumPoint,
 																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
@@ -487,8 +487,8 @@ namespace DraroZo
 										assertionFlags |= (uint)(0x01 << alarm);
 										AlarmFact deassertAlarm = new AlarmFact( newSite,
 																				moduleData.MdVf.bSwpW,
-																				TestAlarms_CreateAlarm(	setWarning,
-																								setBackup,
+																				TestAlarms_CreateAlarm(	bSwapWords,
+																								bSwapBytes,
 																								AlarmFact.eAlarmClass.MeterDatumPoint,
 																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
@@ -510,8 +510,8 @@ namespace DraroZo
 										assertionFlags = 0;
 										AlarmFact assertAlarm = new AlarmFact( newSite,
 																				moduleData.MdVf.bSwpW,
-																				TestAlarms_CreateAlarm(	setWarning,
-																								setBackup,
+																				TestAlarms_CreateAlarm(	bSwapWords,
+																								bSwapBytes,
 																								AlarmFact.eAlarmClass.MeterDatumPoint,
 																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
@@ -569,8 +569,8 @@ namespace DraroZo
 										assertionFlags |= (uint)(0x01 << alarm);
 										AlarmFact deassertAlarm = new AlarmFact( newSite,
 																			  moduleData.MdVf.bSwpW,
-																			  TestAlarms_CreateAlarm(	setWarning,
-																								setBackup,
+																			  TestAlarms_CreateAlarm(	bSwapWords,
+																								bSwapBytes,
 																								AlarmFact.eAlarmClass.MeterDatumPoint,
 																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
@@ -592,8 +592,8 @@ namespace DraroZo
 										assertionFlags = 0;
 										AlarmFact assertAlarm = new AlarmFact( newSite,
 																			  moduleData.MdVf.bSwpW,
-																			  TestAlarms_CreateAlarm(	setWarning,
-																								setBackup,
+																			  TestAlarms_CreateAlarm(	bSwapWords,
+																								bSwapBytes,
 																								AlarmFact.eAlarmClass.MeterDatumPoint,
 																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
@@ -678,8 +678,8 @@ namespace DraroZo
 									assertionFlags |= (uint)(0x01 << alarm);
 									AlarmFact deassertAlarm = new AlarmFact( newSite,
 																			  moduleData.MdVf.bSwpW,
-																			  TestAlarms_CreateAlarm(	setWarning,
-																								setBackup,
+																			  TestAlarms_CreateAlarm(	bSwapWords,
+																								bSwapBytes,
 																								AlarmFact.eAlarmClass.MeterDatumPoint,
 																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
@@ -702,8 +702,8 @@ namespace DraroZo
 									assertionFlags = 0;
 									AlarmFact assertAlarm = new AlarmFact( newSite,
 																			moduleData.MdVf.bSwpW,
-																			TestAlarms_CreateAlarm(	setWarning,
-																							setBackup,
+																			TestAlarms_CreateAlarm(	bSwapWords,
+																							bSwapBytes,
 																							AlarmFact.eAlarmClass.MeterDatumPoint,
 																							(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																							meterNumber,
@@ -744,8 +744,8 @@ namespace DraroZo
 									assertionFlags |= (uint)(0x01 << alarm);
 									AlarmFact deassertAlarm = new AlarmFact( newSite,
 																	  moduleData.MdVf.bSwpW,
-																	  TestAlarms_CreateAlarm(	setWarning,
-																							setBackup,
+																	  TestAlarms_CreateAlarm(	bSwapWords,
+																							bSwapBytes,
 																							AlarmFact.eAlarmClass.MeterDatumPoint,
 																							(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																							meterNumber,
@@ -767,8 +767,8 @@ namespace DraroZo
 									assertionFlags = 0;
 									AlarmFact assertAlarm = new AlarmFact( newSite,
 																			moduleData.MdVf.bSwpW,
-																			TestAlarms_CreateAlarm(	setWarning,
-																							setBackup,
+																			TestAlarms_CreateAlarm(	bSwapWords,
+																							bSwapBytes,
 																							AlarmFact.eAlarmClass.MeterDatumPoint,
 																							(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																							meterNumber,
@@ -804,8 +804,8 @@ namespace DraroZo
 									assertionFlags |= (uint)(0x01 << alarm);
 									AlarmFact deassertAlarm = new AlarmFact( newSite,
 																	  moduleData.MdVf.bSwpW,
-																	  TestAlarms_CreateAlarm(	setWarning,
-																							setBackup,
+																	  TestAlarms_CreateAlarm(	bSwapWords,
+																							bSwapBytes,
 																							AlarmFact.eAlarmClass.MeterDatumPoint,
 																							(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																							meterNumber,
@@ -827,8 +827,8 @@ namespace DraroZo
 									assertionFlags = 0;
 									AlarmFact assertAlarm = new AlarmFact( newSite,
 																			moduleData.MdVf.bSwpW,
-																			TestAlarms_CreateAlarm(	setWarning,
-																							setBackup,
+																			TestAlarms_CreateAlarm(	bSwapWords,
+																							bSwapBytes,
 																							AlarmFact.eAlarmClass.MeterDatumPoint,
 																							(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																							meterNumber,
@@ -869,8 +869,8 @@ namespace DraroZo
 										assertionFlags |= (uint)(0x01 << alarm);
 										AlarmFact deassertAlarm = new AlarmFact( newSite,
 																		  moduleData.MdVf.bSwpW,
-																		  TestAlarms_CreateAlarm(	setWarning,
-																								setBackup,
+																		  TestAlarms_CreateAlarm(	bSwapWords,
+																								bSwapBytes,
 																								AlarmFact.eAlarmClass.MeterDatumPoint,
 																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
@@ -892,8 +892,8 @@ namespace DraroZo
 										assertionFlags = 0;
 										AlarmFact assertAlarm = new AlarmFact( newSite,
 																			  moduleData.MdVf.bSwpW,
-																			  TestAlarms_CreateAlarm(	setWarning,
-																								setBackup,
+																			  TestAlarms_CreateAlarm(	bSwapWords,
+																								bSwapBytes,
 																								AlarmFact.eAlarmClass.MeterDatumPoint,
 																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
@@ -935,8 +935,8 @@ namespace DraroZo
 										assertionFlags |= (uint)(0x01 << alarm);
 										AlarmFact deassertAlarm = new AlarmFact( newSite,
 																		  moduleData.MdVf.bSwpW,
-																		  TestAlarms_CreateAlarm(	setWarning,
-																								setBackup,
+																		  TestAlarms_CreateAlarm(	bSwapWords,
+																								bSwapBytes,
 																								AlarmFact.eAlarmClass.MeterDatumPoint,
 																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
@@ -958,8 +958,8 @@ namespace DraroZo
 										assertionFlags = 0;
 										AlarmFact assertAlarm = new AlarmFact( newSite,
 																			  moduleData.MdVf.bSwpW,
-																			  TestAlarms_CreateAlarm(	setWarning,
-																								setBackup,
+																			  TestAlarms_CreateAlarm(	bSwapWords,
+																								bSwapBytes,
 																								AlarmFact.eAlarmClass.MeterDatumPoint,
 																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
@@ -1015,8 +1015,8 @@ namespace DraroZo
 										assertionFlags |= (uint)(0x01 << alarm);
 										AlarmFact deassertAlarm = new AlarmFact( newSite,
 																				moduleData.MdVf.bSwpW,
-																				TestAlarms_CreateAlarm(	setWarning,
-																								setBackup,
+																				TestAlarms_CreateAlarm(	bSwapWords,
+																								bSwapBytes,
 																								AlarmFact.eAlarmClass.MeterDatumPoint,
 																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
@@ -1038,8 +1038,8 @@ namespace DraroZo
 										assertionFlags = 0;
 										AlarmFact assertAlarm = new AlarmFact( newSite,
 																				moduleData.MdVf.bSwpW,
-																				TestAlarms_CreateAlarm(	setWarning,
-																								setBackup,
+																				TestAlarms_CreateAlarm(	bSwapWords,
+																								bSwapBytes,
 																								AlarmFact.eAlarmClass.MeterDatumPoint,
 																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
@@ -1092,8 +1092,8 @@ namespace DraroZo
 									assertionFlags |= (uint)(0x01 << alarm);
 									AlarmFact deassertAlarm = new AlarmFact( newSite,
 																			  moduleData.MdVf.bSwpW,
-																			  TestAlarms_CreateAlarm(	setWarning,
-																								setBackup,
+																			  TestAlarms_CreateAlarm(	bSwapWords,
+																								bSwapBytes,
 																								AlarmFact.eAlarmClass.MeterDatumPoint,
 																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
@@ -1115,8 +1115,8 @@ namespace DraroZo
 									assertionFlags = 0;
 									AlarmFact assertAlarm = new AlarmFact( newSite,
 																			  moduleData.MdVf.bSwpW,
-																			  TestAlarms_CreateAlarm(	setWarning,
-																								setBackup,
+																			  TestAlarms_CreateAlarm(	bSwapWords,
+																								bSwapBytes,
 																								AlarmFact.eAlarmClass.MeterDatumPoint,
 																								(isTransactionOffline == true) ? eProcessorOfflineCode.offline : eProcessorOfflineCode.online,
 																								meterNumber,
