@@ -189,9 +189,9 @@ namespace DraroZo
             try
             {
                 ushort ai = 0;
-                uint altgUint = TestAlarms_CreateAlarmID(alarmClass, plcOffline, meterNumber, streamNumber, alarmTag);
-                result[ai++] = Util.GetHiWord(bSwapWords, bSwapBytes, altgUint);
-                result[ai++] = Util.GetLoWord(bSwapWords, bSwapBytes, altgUint);
+                uint alarmId = TestAlarms_CreateAlarmID(alarmClass, plcOffline, meterNumber, streamNumber, alarmTag);
+                result[ai++] = Util.GetHiWord(bSwapWords, bSwapBytes, alarmId);
+                result[ai++] = Util.GetLoWord(bSwapWords, bSwapBytes, alarmId);
                 result[ai++] = Util.GetHiWord(bSwapWords, bSwapBytes, timestamp);
                 result[ai++] = Util.GetLoWord(bSwapWords, bSwapBytes, timestamp);
                 result[ai++] = Util.GetHiWord(bSwapWords, bSwapBytes, previousAlarms);
@@ -241,10 +241,10 @@ namespace DraroZo
             try
             {
                 ushort ai = 0;
-                uint altgUint = TestAlarms_CreateAlarmID(alarmClass, plcOffline, meterNumber, streamNumber,
+                uint alarmId = TestAlarms_CreateAlarmID(alarmClass, plcOffline, meterNumber, streamNumber,
                     datumtype, groupCode, subGroupCode, alarmOptions);
-                result[ai++] = Util.GetHiWord(bSwapWords, bSwapBytes, altgUint);
-                result[ai++] = Util.GetLoWord(bSwapWords, bSwapBytes, altgUint);
+                result[ai++] = Util.GetHiWord(bSwapWords, bSwapBytes, alarmId);
+                result[ai++] = Util.GetLoWord(bSwapWords, bSwapBytes, alarmId);
                 result[ai++] = Util.GetHiWord(bSwapWords, bSwapBytes, timestamp);
                 result[ai++] = Util.GetLoWord(bSwapWords, bSwapBytes, timestamp);
                 result[ai++] = Util.GetHiWord(bSwapWords, bSwapBytes, previousAlarms);
