@@ -157,21 +157,21 @@ namespace OBRITO
                         case 161: _DmtT = Util.GetLoByte(regValues[j]); break;
                         // The same offset carries _DmtC_p_14 before firmware 1027 and _DmtC_Dtcf
                         // from 1027 on, so exactly one of the two is set per read.
-                        case 162: if ((j + 1) < regValues.Count()) _DmtC_CalT = (float)Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
-                        case 164: if ((j + 1) < regValues.Count()) _DmtC_CalP = (float)Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
-                        case 166: if ((j + 1) < regValues.Count()) _DmtC_K0 = (float)Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
-                        case 168: if ((j + 1) < regValues.Count()) _DmtC_K1 = (float)Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
-                        case 170: if ((j + 1) < regValues.Count()) _DmtC_K2 = (float)Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
-                        case 172: if ((j + 1) < regValues.Count()) _DmtC_K18 = (float)Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
-                        case 174: if ((j + 1) < regValues.Count()) _DmtC_K19 = (float)Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
-                        case 176: if ((j + 1) < regValues.Count()) _DmtC_K20a = (float)Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
-                        case 178: if ((j + 1) < regValues.Count()) _DmtC_K20b = (float)Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
-                        case 180: if ((j + 1) < regValues.Count()) _DmtC_K21a = (float)Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
-                        case 182: if ((j + 1) < regValues.Count()) _DmtC_K21b = (float)Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
-                        case 184: if ((j + 1) < regValues.Count()) _DmtC_p_12 = (float)Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
-                        case 186: if ((j + 1) < regValues.Count()) _DmtC_p_13 = (float)Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
-                        case 188: if ((_Vrsn < 1027) && ((j + 1) < regValues.Count())) _DmtC_p_14 = (float)Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]);
-                                  else if ((_Vrsn >= 1027) && ((j + 1) < regValues.Count())) _DmtC_Dtcf = (float)Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
+                        case 162: if ((j + 1) < regValues.Count()) _DmtC_CalT = Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
+                        case 164: if ((j + 1) < regValues.Count()) _DmtC_CalP = Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
+                        case 166: if ((j + 1) < regValues.Count()) _DmtC_K0 = Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
+                        case 168: if ((j + 1) < regValues.Count()) _DmtC_K1 = Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
+                        case 170: if ((j + 1) < regValues.Count()) _DmtC_K2 = Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
+                        case 172: if ((j + 1) < regValues.Count()) _DmtC_K18 = Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
+                        case 174: if ((j + 1) < regValues.Count()) _DmtC_K19 = Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
+                        case 176: if ((j + 1) < regValues.Count()) _DmtC_K20a = Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
+                        case 178: if ((j + 1) < regValues.Count()) _DmtC_K20b = Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
+                        case 180: if ((j + 1) < regValues.Count()) _DmtC_K21a = Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
+                        case 182: if ((j + 1) < regValues.Count()) _DmtC_K21b = Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
+                        case 184: if ((j + 1) < regValues.Count()) _DmtC_p_12 = Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
+                        case 186: if ((j + 1) < regValues.Count()) _DmtC_p_13 = Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
+                        case 188: if ((_Vrsn < 1027) && ((j + 1) < regValues.Count())) _DmtC_p_14 = Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]);
+                                  else if ((_Vrsn >= 1027) && ((j + 1) < regValues.Count())) _DmtC_Dtcf = Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
 
                         case 190: if ((j + 1) < regValues.Count()) _Arvr_Ms = Util.GetUInt32(bSwapW, regValues[j + 1], regValues[j]); break;
                         case 192: if ((j + 1) < regValues.Count()) _Arvr_Eg = Util.GetUInt32(bSwapW, regValues[j + 1], regValues[j]); break;
@@ -195,21 +195,21 @@ namespace OBRITO
                                 }
                             } break;
                         case 209: if (_Vrsn >= 1026) _Phdv = Util.GetLoByte(regValues[j]); break;
-                        case 210: if ((j + 1) < regValues.Count()) _Mrfc_RefT = (float)Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
-                        case 212: if ((j + 1) < regValues.Count()) _Mrfc_RefP = (float)Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
+                        case 210: if ((j + 1) < regValues.Count()) _Mrfc_RefT = Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
+                        case 212: if ((j + 1) < regValues.Count()) _Mrfc_RefP = Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
                         /// Add 26-08-08
-                        case 214: if ((j + 1) < regValues.Count()) _PrmM_OrfT = (float)Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
-                        case 216: if ((j + 1) < regValues.Count()) _PrmM_OrfD = (float)Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
-                        case 218: if ((j + 1) < regValues.Count()) _PrmM_OrfA = (float)Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
-                        case 220: if ((j + 1) < regValues.Count()) _PrmM_TubT = (float)Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
-                        case 222: if ((j + 1) < regValues.Count()) _PrmM_TubD = (float)Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
-                        case 224: if ((j + 1) < regValues.Count()) _PrmM_TubA = (float)Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
-                        case 226: if ((j + 1) < regValues.Count()) _PrmM_Pift = (float)Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
-                        case 228: if ((j + 1) < regValues.Count()) _PrmM_Vdcf = (float)Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
+                        case 214: if ((j + 1) < regValues.Count()) _PrmM_OrfT = Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
+                        case 216: if ((j + 1) < regValues.Count()) _PrmM_OrfD = Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
+                        case 218: if ((j + 1) < regValues.Count()) _PrmM_OrfA = Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
+                        case 220: if ((j + 1) < regValues.Count()) _PrmM_TubT = Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
+                        case 222: if ((j + 1) < regValues.Count()) _PrmM_TubD = Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
+                        case 224: if ((j + 1) < regValues.Count()) _PrmM_TubA = Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
+                        case 226: if ((j + 1) < regValues.Count()) _PrmM_Pift = Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
+                        case 228: if ((j + 1) < regValues.Count()) _PrmM_Vdcf = Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
                         //12-03-01
-                        case 230: if ((_Vrsn >= 1029) && ((j + 1) < regValues.Count())) _PrmM_Tbia = (float)Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
-                        case 232: if ((_Vrsn >= 1030) && ((j + 1) < regValues.Count())) _PrmM_Pbia = (float)Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
-                        case 234: if ((_Vrsn >= 1030) && ((j + 1) < regValues.Count())) _PrmM_MaSg = (float)Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
+                        case 230: if ((_Vrsn >= 1029) && ((j + 1) < regValues.Count())) _PrmM_Tbia = Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
+                        case 232: if ((_Vrsn >= 1030) && ((j + 1) < regValues.Count())) _PrmM_Pbia = Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
+                        case 234: if ((_Vrsn >= 1030) && ((j + 1) < regValues.Count())) _PrmM_MaSg = Util.GetSingle(bSwapW, regValues[j], regValues[j + 1]); break;
                         // ccmf[6]
                         case 254: if ((_Vrsn >= 1029) && ((j + 5) < regValues.Count()))
                             {
@@ -220,7 +220,7 @@ namespace OBRITO
                                 for (i = 0; i < 6; i++)
                                 {
                                     // Scaled and used for firmware 1029 and later only.
-                                    _CcMf[i] = (float)((float)regValues[j + i] / 100d);
+                                    _CcMf[i] = (float)(regValues[j + i] / 100d);
                                 }
 
                             } break;
