@@ -748,17 +748,17 @@ namespace OBRITO
                     switch (startAddress - iStart + i)
                     {
                         case (int)Scfg.eScfg.aCkAS:
-                            _CkAS = (ushort)regValues[i];
+                            _CkAS = regValues[i];
                             break;
                         case (int)Scfg.eScfg.aSopt:
-                            _Sopt = (ushort)regValues[i];
+                            _Sopt = regValues[i];
                             break;
                         case (int)Scfg.eScfg.aClRH:
                             // Offsets 5 and 6 are skipped below version 1029, so the earlier
                             // values of _ClRH and _HvBs are kept.
                             if (_Vrsn < 1029)
                                 break;
-                            _ClRH = (ushort)regValues[i];
+                            _ClRH = regValues[i];
                             break;
                         case (int)Scfg.eScfg.aHvBs:
                             if (_Vrsn < 1029)
@@ -771,7 +771,7 @@ namespace OBRITO
                             // Offset 7 only exists from version 1031 on.
                             if (_Vrsn < 1031)
                                 break;
-                            _CaSl = (ushort)regValues[i];
+                            _CaSl = regValues[i];
                             break;
                         case (int)Scfg.eScfg.aPdsc:
                             // The text field spans PdscSize (10) registers from offset 10. It is
@@ -786,37 +786,37 @@ namespace OBRITO
                             _Pdsc = Util.GetString(_Vrsn, bSwapB, pdscSl, i, regValues);
                             break;
                         case (int)Scfg.eScfg.aPrmS_DfRd:
-                            _PrmS_DfRd = (Single)Util.GetSingle(bSwapW, (ushort)regValues[i], (ushort)regValues[i + 1]);
+                            _PrmS_DfRd = Util.GetSingle(bSwapW, regValues[i], regValues[i + 1]);
                             break;
                         case (int)Scfg.eScfg.aPrmS_Visc:
-                            _PrmS_Visc = (Single)Util.GetSingle(bSwapW, (ushort)regValues[i], (ushort)regValues[i + 1]);
+                            _PrmS_Visc = Util.GetSingle(bSwapW, regValues[i], regValues[i + 1]);
                             break;
                         case (int)Scfg.eScfg.aPrmS_IsXp:
-                            _PrmS_IsXp = (Single)Util.GetSingle(bSwapW, (ushort)regValues[i], (ushort)regValues[i + 1]);
+                            _PrmS_IsXp = Util.GetSingle(bSwapW, regValues[i], regValues[i + 1]);
                             break;
                         case (int)Scfg.eScfg.aPrmS_DfFv:
-                            _PrmS_DfFv = (Single)Util.GetSingle(bSwapW, (ushort)regValues[i], (ushort)regValues[i + 1]);
+                            _PrmS_DfFv = Util.GetSingle(bSwapW, regValues[i], regValues[i + 1]);
                             break;
                         case (int)Scfg.eScfg.aPrmS_KMfc:
-                            _PrmS_KMfc = (Single)Util.GetSingle(bSwapW, (ushort)regValues[i], (ushort)regValues[i + 1]);
+                            _PrmS_KMfc = Util.GetSingle(bSwapW, regValues[i], regValues[i + 1]);
                             break;
                         case (int)Scfg.eScfg.aPrmS_DfEg:
-                            _PrmS_DfEg = (Single)Util.GetSingle(bSwapW, (ushort)regValues[i], (ushort)regValues[i + 1]);
+                            _PrmS_DfEg = Util.GetSingle(bSwapW, regValues[i], regValues[i + 1]);
                             break;
                         case (int)Scfg.eScfg.aPrmS_DfDn:
-                            _PrmS_DfDn = (Single)Util.GetSingle(bSwapW, (ushort)regValues[i], (ushort)regValues[i + 1]);
+                            _PrmS_DfDn = Util.GetSingle(bSwapW, regValues[i], regValues[i + 1]);
                             break;
                         case (int)Scfg.eScfg.aPrmS_DfVp:
-                            _PrmS_DfVp = (Single)Util.GetSingle(bSwapW, (ushort)regValues[i], (ushort)regValues[i + 1]);
+                            _PrmS_DfVp = Util.GetSingle(bSwapW, regValues[i], regValues[i + 1]);
                             break;
                         // Offset 36 holds one of two values depending on version: BrnD below 1027
                         // and Saln from 1027 on. The getters apply the same split, so only the
                         // field that matches the version is ever visible.
                         case (int)Scfg.eScfg.aPrmS_BrnD:
                             if (_Vrsn < 1027)
-                                _PrmS_BrnD = (Single)Util.GetSingle(bSwapW, (ushort)regValues[i], (ushort)regValues[i + 1]);
+                                _PrmS_BrnD = Util.GetSingle(bSwapW, regValues[i], regValues[i + 1]);
                             else
-                                _PrmS_Saln = (Single)Util.GetSingle(bSwapW, (ushort)regValues[i], (ushort)regValues[i + 1]);
+                                _PrmS_Saln = Util.GetSingle(bSwapW, regValues[i], regValues[i + 1]);
                             break;
                         // Offsets 38 and 40 hold DfCt and DfCp below version 1030, and MaDs and
                         // MaDf from 1030 on. aPrmM_MaDs and aPrmM_MaDf share these values in
@@ -824,51 +824,51 @@ namespace OBRITO
                         // second label with the same value would not compile.
                         case (int)Scfg.eScfg.aPrmS_DfCt:
                             if (_Vrsn < 1030)
-                                _PrmS_DfCt = (Single)Util.GetSingle(bSwapW, (ushort)regValues[i], (ushort)regValues[i + 1]);
+                                _PrmS_DfCt = Util.GetSingle(bSwapW, regValues[i], regValues[i + 1]);
                             else
-                                _PrmS_MaDs = (Single)Util.GetSingle(bSwapW, (ushort)regValues[i], (ushort)regValues[i + 1]);
+                                _PrmS_MaDs = Util.GetSingle(bSwapW, regValues[i], regValues[i + 1]);
                             break;
                         case (int)Scfg.eScfg.aPrmS_DfCp:
                             if (_Vrsn < 1030)
-                                _PrmS_DfCp = (Single)Util.GetSingle(bSwapW, (ushort)regValues[i], (ushort)regValues[i + 1]);
+                                _PrmS_DfCp = Util.GetSingle(bSwapW, regValues[i], regValues[i + 1]);
                             else
-                                _PrmS_MaDf = (Single)Util.GetSingle(bSwapW, (ushort)regValues[i], (ushort)regValues[i + 1]);
+                                _PrmS_MaDf = Util.GetSingle(bSwapW, regValues[i], regValues[i + 1]);
                             break;
                         case (int)Scfg.eScfg.aPrmS_Shrk:
-                            _PrmS_Shrk = (Single)Util.GetSingle(bSwapW, (ushort)regValues[i], (ushort)regValues[i + 1]);
+                            _PrmS_Shrk = Util.GetSingle(bSwapW, regValues[i], regValues[i + 1]);
                             break;
                         case (int)Scfg.eScfg.aPrmS_Alfa:
-                            _PrmS_Alfa = (Single)Util.GetSingle(bSwapW, (ushort)regValues[i], (ushort)regValues[i + 1]);
+                            _PrmS_Alfa = Util.GetSingle(bSwapW, regValues[i], regValues[i + 1]);
                             break;
                         case (int)Scfg.eScfg.aMfia_Mfip0_Fctr:
-                            _Mfia_Mfip0_Fctr = (Single)Util.GetSingle(bSwapW, (ushort)regValues[i], (ushort)regValues[i + 1]);
+                            _Mfia_Mfip0_Fctr = Util.GetSingle(bSwapW, regValues[i], regValues[i + 1]);
                             break;
                         case (int)Scfg.eScfg.aMfia_Mfip0_Rate:
-                            _Mfia_Mfip0_Rate = (Single)Util.GetSingle(bSwapW, (ushort)regValues[i], (ushort)regValues[i + 1]);
+                            _Mfia_Mfip0_Rate = Util.GetSingle(bSwapW, regValues[i], regValues[i + 1]);
                             break;
                         case (int)Scfg.eScfg.aMfia_Mfip1_Fctr:
-                            _Mfia_Mfip1_Fctr = (Single)Util.GetSingle(bSwapW, (ushort)regValues[i], (ushort)regValues[i + 1]);
+                            _Mfia_Mfip1_Fctr = Util.GetSingle(bSwapW, regValues[i], regValues[i + 1]);
                             break;
                         case (int)Scfg.eScfg.aMfia_Mfip1_Rate:
-                            _Mfia_Mfip1_Rate = (Single)Util.GetSingle(bSwapW, (ushort)regValues[i], (ushort)regValues[i + 1]);
+                            _Mfia_Mfip1_Rate = Util.GetSingle(bSwapW, regValues[i], regValues[i + 1]);
                             break;
                         case (int)Scfg.eScfg.aMfia_Mfip2_Fctr:
-                            _Mfia_Mfip2_Fctr = (Single)Util.GetSingle(bSwapW, (ushort)regValues[i], (ushort)regValues[i + 1]);
+                            _Mfia_Mfip2_Fctr = Util.GetSingle(bSwapW, regValues[i], regValues[i + 1]);
                             break;
                         case (int)Scfg.eScfg.aMfia_Mfip2_Rate:
-                            _Mfia_Mfip2_Rate = (Single)Util.GetSingle(bSwapW, (ushort)regValues[i], (ushort)regValues[i + 1]);
+                            _Mfia_Mfip2_Rate = Util.GetSingle(bSwapW, regValues[i], regValues[i + 1]);
                             break;
                         case (int)Scfg.eScfg.aMfia_Mfip3_Fctr:
-                            _Mfia_Mfip3_Fctr = (Single)Util.GetSingle(bSwapW, (ushort)regValues[i], (ushort)regValues[i + 1]);
+                            _Mfia_Mfip3_Fctr = Util.GetSingle(bSwapW, regValues[i], regValues[i + 1]);
                             break;
                         case (int)Scfg.eScfg.aMfia_Mfip3_Rate:
-                            _Mfia_Mfip3_Rate = (Single)Util.GetSingle(bSwapW, (ushort)regValues[i], (ushort)regValues[i + 1]);
+                            _Mfia_Mfip3_Rate = Util.GetSingle(bSwapW, regValues[i], regValues[i + 1]);
                             break;
                         case (int)Scfg.eScfg.aMfia_Mfip4_Fctr:
-                            _Mfia_Mfip4_Fctr = (Single)Util.GetSingle(bSwapW, (ushort)regValues[i], (ushort)regValues[i + 1]);
+                            _Mfia_Mfip4_Fctr = Util.GetSingle(bSwapW, regValues[i], regValues[i + 1]);
                             break;
                         case (int)Scfg.eScfg.aMfia_Mfip4_Rate:
-                            _Mfia_Mfip4_Rate = (Single)Util.GetSingle(bSwapW, (ushort)regValues[i], (ushort)regValues[i + 1]);
+                            _Mfia_Mfip4_Rate = Util.GetSingle(bSwapW, regValues[i], regValues[i + 1]);
                             break;
                     }
                 }
