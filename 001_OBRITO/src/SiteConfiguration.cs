@@ -111,11 +111,11 @@ namespace OBRITO
             nSiteTimeout = 5000;                                                // Receive Timeout.
             // The default slave address is 244.
             nSiteSlaveAddress = 244;                                            // Meter Peripheral Slave Address.
-            bEventActiveHost = (bool)false;                                     // Event Active Host.
+            bEventActiveHost = false;                                     // Event Active Host.
             EventNumber = 0;                                                  // Event Number
-            bAlarmActiveHost = (bool)false;                                     // Alarm Active Host.
+            bAlarmActiveHost = false;                                     // Alarm Active Host.
             AlarmNumber = 0;                                                  // Alarm Number.
-	        UserAuthenticationEnable = (bool)false;
+	        UserAuthenticationEnable = false;
             OperatorIDEnable = false;
     	    // The default operator ID is 100, even though OperatorIDEnable starts as false.
     	    OperatorID = 100;                                                 // Operator ID
