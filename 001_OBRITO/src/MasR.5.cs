@@ -23,7 +23,7 @@ namespace OBRITO
 				// Each meter owns a 1000-register window above nIbas. For example, with nIbas = 0,
 				// meter 1 starts at 1000 and meter 3 starts at 3000. A _meterID of 0 or less moves
 				// the base below 1000 + nIbas.
-				int num = (int)((_meterID - 1) * 1000 + 1000 + nIbas);
+				int num = (int)((_meterID - 1) * nMofs + nMbas + nIbas);
 				// The upper bound is inclusive, so a block that starts exactly at num + MasRSize
 				// is still accepted. Only the start address is checked; a long block simply runs
 				// its later offsets into the default case.

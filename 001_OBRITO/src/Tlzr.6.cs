@@ -23,7 +23,7 @@ namespace OBRITO
                 // Each meter owns a 1000-register slice, and this block sits TlzrSize registers
                 // into it. For example, with _meterID = 2 and TlzrSize = 300, startAddr is 1000 +
                 // 300 = 1300.
-                int startAddr = (int)((_meterID-1)* 1000 + TlzrSize);
+                int startAddr = (int)((_meterID-1)* nMofs + TlzrSize);
                 // The upper bound is inclusive, so startAddress may equal startAddr + TlzrSize. A
                 // block starting past its first register is still accepted, and only the offsets
                 // it covers are decoded.
