@@ -633,7 +633,7 @@ namespace OBRITO
                     {
                         // The heating-value basis is read only from firmware 1029 onward. Earlier
                         // firmware and unknown HvBs codes leave it as NUL.
-                        if (moduleData.MdVf.Vrsn >= 1029)
+                        if (moduleData.MdVf.Vrsn >= (ushort)ClassMdvf.eVersion.Version1029)
                         {
                             switch ((byte)moduleData.ScfgList[_meterID - 1].HvBs)                  // HvBs
                             {
@@ -1565,7 +1565,7 @@ namespace OBRITO
                             _flowCal_v7_Configuration_HeatingValue = (float)(float)moduleData.MrslList[_meterID - 1].HtgV;
                             if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Msys == true)
                             {
-                                if (moduleData.MdVf.Vrsn < 1029)
+                                if (moduleData.MdVf.Vrsn < (ushort)ClassMdvf.eVersion.Version1029)
                                 {
                                     _flowCal_v7_Configuration_HeatingValue *= 1000f;
                                 }
@@ -1716,7 +1716,7 @@ namespace OBRITO
                     bool _UseC6plus = false;
                     // The C6+ lumping applies only from firmware 1029 when Cmap31 is true. Hexane
                     // then carries component 31, and heptane through decane are marked -32000.
-                    if (moduleData.MdVf.Vrsn >= 1029)
+                    if (moduleData.MdVf.Vrsn >= (ushort)ClassMdvf.eVersion.Version1029)
                     {
                         if (moduleData.McfgList[_meterID - 1].Cmap31 != null) // Cmap31/ C6+
                         {

@@ -168,7 +168,7 @@ namespace OBRITO
                 System.Single fltMrslCprm = -32000f;
                 // C-prime is read only when the device version is 1026 or higher. When the unit
                 // conversion fails, the raw archived value is kept.
-                if (newMdVf.Vrsn >= 1026)
+                if (newMdVf.Vrsn >= (ushort)ClassMdvf.eVersion.Version1026)
                 {
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Cprm", out fltMrslCprm))
                     {

@@ -547,7 +547,7 @@ namespace OBRITO
                 // C prime is read only when Vrsn is at least 1026. The raw value is converted to
                 // the exported units using the archive period and the configured unit system and
                 // units. If the conversion fails, the raw value is kept.
-                if (newMdVf.Vrsn >= 1026)
+                if (newMdVf.Vrsn >= (ushort)ClassMdvf.eVersion.Version1026)
                 {
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Cprm", out dblOrificeCPrime) == true)
                     {

@@ -337,7 +337,7 @@ namespace OBRITO
                         // Heating-value saturation comes from the stream configuration only for
                         // firmware 1029 and later. HvBs.Value throws if HvBs is null, and the
                         // catch then fails the whole record.
-                        if (moduleData.MdVf.Vrsn >= 1029)
+                        if (moduleData.MdVf.Vrsn >= (ushort)ClassMdvf.eVersion.Version1029)
                         {
                             switch (moduleData.ScfgList[_meterID - 1].HvBs.Value)
                             {
@@ -854,7 +854,7 @@ namespace OBRITO
                             // 1000 times smaller, so it is scaled up here. For example, 1.035
                             // becomes 1035.
                             if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Msys == true)
-                                if (moduleData.MdVf.Vrsn < 1029)
+                                if (moduleData.MdVf.Vrsn < (ushort)ClassMdvf.eVersion.Version1029)
                                     fHeatingValue *= 1000.0f;
                         }
                     _flowCal_v8.Configuration.HeatingValue = fHeatingValue;
@@ -965,7 +965,7 @@ namespace OBRITO
                     // On firmware 1029 and later with Cmap31 set, slot 31 carries a lumped
                     // hexane-plus value. Heptane through decane are then written as -32000 so the
                     // heavy fraction is not counted twice.
-                    if (moduleData.MdVf.Vrsn >= 1029)
+                    if (moduleData.MdVf.Vrsn >= (ushort)ClassMdvf.eVersion.Version1029)
                     {
                         if (moduleData.McfgList[_meterID - 1].Cmap31 != null)
                         {
