@@ -193,8 +193,8 @@ namespace OBRITO
                 // values stay at -32000 and are not multiplied.
                 if (Archive_GetAccumulations(bSwapW, RkCf.eAcmK.NetVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out fltNetStart, out fltNetEnd, out fltGasVolume))
                 {
-                    //kscf = 13
-                    if (newMcfg.UnCf_Vl_Ac == 13)
+                    //MMcf = 13
+                    if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                     {
                         fltGasVolume *= 1000;
                         fltNetStart *= 1000;
