@@ -2368,16 +2368,16 @@ namespace OBRITO
                         {
                             switch (moduleData.McfgList[_meterID - 1].Mcls_Mtyp_DnsU)
                             {
-                                case 0:
+                                case (byte)Mcfg.eMcls_Mtyp_DnsU.Kgm3:
                                     _flowCal_v7_Configuration_UnitForObservedDensity = 'K';
                                     break;
-                                case 1:
+                                case (byte)Mcfg.eMcls_Mtyp_DnsU.Rd60:
                                     _flowCal_v7_Configuration_UnitForObservedDensity = 'R';
                                     break;
-                                case 2:
+                                case (byte)Mcfg.eMcls_Mtyp_DnsU.Grav:
                                     _flowCal_v7_Configuration_UnitForObservedDensity = 'A';
                                     break;
-                                case 3:
+                                case (byte)Mcfg.eMcls_Mtyp_DnsU.Gpcc:
                                     _flowCal_v7_Configuration_UnitForObservedDensity = 'C';
                                     break;
                             }
@@ -3002,16 +3002,16 @@ namespace OBRITO
                         // point makes the cast throw.
                         switch ((int)moduleData.McfgList[_meterID - 1].Mcls_Mtyp_DnsU)                  // Mcls_Mtyp_DnsU
                         {
-                            case 0:
+                            case (int)Mcfg.eMcls_Mtyp_DnsU.Kgm3:
                                 densityUnit = 'K';
                                 break;
-                            case 1:
+                            case (int)Mcfg.eMcls_Mtyp_DnsU.Rd60:
                                 densityUnit = 'R';
                                 break;
-                            case 2:
+                            case (int)Mcfg.eMcls_Mtyp_DnsU.Grav:
                                 densityUnit = 'A';
                                 break;
-                            case 3:
+                            case (int)Mcfg.eMcls_Mtyp_DnsU.Gpcc:
                                 densityUnit = 'C';
                                 break;
                         }

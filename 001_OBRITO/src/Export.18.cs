@@ -1338,10 +1338,10 @@ namespace OBRITO
                         if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp_DnsU != null)
                             switch (moduleData.McfgList[_meterID - 1].Mcls_Mtyp_DnsU)
                             {
-                                case 0: cUnitForObservedDensity = 'K'; break;
-                                case 1: cUnitForObservedDensity = 'R'; break;
-                                case 2: cUnitForObservedDensity = 'A'; break;
-                                case 3: cUnitForObservedDensity = 'C'; break;
+                                case (byte)Mcfg.eMcls_Mtyp_DnsU.Kgm3: cUnitForObservedDensity = 'K'; break;
+                                case (byte)Mcfg.eMcls_Mtyp_DnsU.Rd60: cUnitForObservedDensity = 'R'; break;
+                                case (byte)Mcfg.eMcls_Mtyp_DnsU.Grav: cUnitForObservedDensity = 'A'; break;
+                                case (byte)Mcfg.eMcls_Mtyp_DnsU.Gpcc: cUnitForObservedDensity = 'C'; break;
                                 default: break;
                             }
                     _flowCal_v8.Configuration.UnitForObservedDensity = cUnitForObservedDensity;
@@ -1776,10 +1776,10 @@ namespace OBRITO
                     if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Msys != null)
                         switch ((int)moduleData.McfgList[_meterID - 1].Mcls_Mtyp_DnsU)
                         {
-                            case 0: _cDensityUnit = 'K'; break;
-                            case 1: _cDensityUnit = 'R'; break;
-                            case 2: _cDensityUnit = 'A'; break;
-                            case 3: _cDensityUnit = 'C'; break;
+                            case (int)Mcfg.eMcls_Mtyp_DnsU.Kgm3: _cDensityUnit = 'K'; break;
+                            case (int)Mcfg.eMcls_Mtyp_DnsU.Rd60: _cDensityUnit = 'R'; break;
+                            case (int)Mcfg.eMcls_Mtyp_DnsU.Grav: _cDensityUnit = 'A'; break;
+                            case (int)Mcfg.eMcls_Mtyp_DnsU.Gpcc: _cDensityUnit = 'C'; break;
                             default: break;
                         }
                     _flowCal_v8LiquidProduct.DensityUnit = _cDensityUnit;
