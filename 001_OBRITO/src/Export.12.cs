@@ -91,7 +91,7 @@ namespace OBRITO
                     // Only the low byte of Mcls_PrdG selects the product group: 0 is gas and 1 to
                     // 9 are liquid. Any other value leaves Type at its default and MeterType as
                     // NUL. A null Mcls_PrdG makes the int cast throw.
-                    switch (Convert.ToByte(_fn.LOBYTE((int)moduleData.McfgList[(int)_meterID - 1].Mcls_PrdG)))     // -> eMcls_PrdG
+                    switch (Convert.ToByte(_fn.LOBYTE((int)moduleData.McfgList[_meterID - 1].Mcls_PrdG)))     // -> eMcls_PrdG
                     {
                         case 0:     // Gas
                             _flowCal_v7.Configuration.Type = GallaTia.FlowCal_v7_Configuration.eType.Gas;
@@ -1562,7 +1562,7 @@ namespace OBRITO
                         // 1000. For example, 1.02 becomes 1020.
                         if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Msys != null) // ->Mcls_Mtyp_Msys
                         {
-                            _flowCal_v7_Configuration_HeatingValue = (float)(float)moduleData.MrslList[_meterID - 1].HtgV;
+                            _flowCal_v7_Configuration_HeatingValue = (float)moduleData.MrslList[_meterID - 1].HtgV;
                             if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Msys == true)
                             {
                                 if (moduleData.MdVf.Vrsn < (ushort)ClassMdvf.eVersion.Version1029)
@@ -1736,7 +1736,7 @@ namespace OBRITO
                             _flowCal_v7_Configuration_Hexane = (float)moduleData.ScazList[_meterID - 1].Molf(31);
                             _flowCal_v7_Configuration_Hexane *= 100;
                         }
-                        _flowCal_v7.Configuration.Hexane = (float)_flowCal_v7_Configuration_Hexane;
+                        _flowCal_v7.Configuration.Hexane = _flowCal_v7_Configuration_Hexane;
                         _flowCal_v7.Configuration.Heptane = (float)-32000;
                         _flowCal_v7.Configuration.Octane = (float)-32000;
                         _flowCal_v7.Configuration.Nonane = (float)-32000;
@@ -2916,7 +2916,7 @@ namespace OBRITO
                 {
                     GallaTia.FlowCal_v7_LiquidProduct flowCal_v7_LiquidProduct =
                         new GallaTia.FlowCal_v7_LiquidProduct();
-                    flowCal_v7_LiquidProduct.ProductIndex = (short)0;
+                    flowCal_v7_LiquidProduct.ProductIndex = 0;
                     string productName = string.Empty;
                     int productTable = -32000;
                     int productType = -32000;
@@ -3063,7 +3063,7 @@ namespace OBRITO
                             }
                         }
                     }
-                    flowCal_v7_LiquidProduct.KFactor = (float)kFactor;
+                    flowCal_v7_LiquidProduct.KFactor = kFactor;
 
 
                     // flowCal_v7_LiquidProduct.MeterFactor -
@@ -3077,7 +3077,7 @@ namespace OBRITO
                             meterFactor = (float)moduleData.MrslList[_meterID - 1].Mfac;
                         }
                     }
-                    flowCal_v7_LiquidProduct.MeterFactor = (float)meterFactor;
+                    flowCal_v7_LiquidProduct.MeterFactor = meterFactor;
 
 
                     // flowCal_v7_LiquidProduct.DensityMeterFactor -

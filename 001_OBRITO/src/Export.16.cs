@@ -223,56 +223,56 @@ namespace OBRITO
                     bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sS, out dblValue);
                     if (bStatus == true)
                     {
-                        newFlowCalHistoryLiquidType.UserDefined01 = (float)dblValue;
+                        newFlowCalHistoryLiquidType.UserDefined01 = dblValue;
                     }
 
                     sS = exportDataMap.ExportDataGroups[iExportByTypeLiquid].tExportDataGroupItem[iIdx++].tag;
                     bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sS, out dblValue);
                     if (bStatus == true)
                     {
-                        newFlowCalHistoryLiquidType.UserDefined02 = (float)dblValue;
+                        newFlowCalHistoryLiquidType.UserDefined02 = dblValue;
                     }
 
                     sS = exportDataMap.ExportDataGroups[iExportByTypeLiquid].tExportDataGroupItem[iIdx++].tag;
                     bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sS, out dblValue);
                     if (bStatus == true)
                     {
-                        newFlowCalHistoryLiquidType.UserDefined03 = (float)dblValue;
+                        newFlowCalHistoryLiquidType.UserDefined03 = dblValue;
                     }
 
                     sS = exportDataMap.ExportDataGroups[iExportByTypeLiquid].tExportDataGroupItem[iIdx++].tag;
                     bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sS, out dblValue);
                     if (bStatus == true)
                     {
-                        newFlowCalHistoryLiquidType.UserDefined04 = (float)dblValue;
+                        newFlowCalHistoryLiquidType.UserDefined04 = dblValue;
                     }
 
                     sS = exportDataMap.ExportDataGroups[iExportByTypeLiquid].tExportDataGroupItem[iIdx++].tag;
                     bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sS, out dblValue);
                     if (bStatus == true)
                     {
-                        newFlowCalHistoryLiquidType.UserDefined05 = (float)dblValue;
+                        newFlowCalHistoryLiquidType.UserDefined05 = dblValue;
                     }
 
                     sS = exportDataMap.ExportDataGroups[iExportByTypeLiquid].tExportDataGroupItem[iIdx++].tag;
                     bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sS, out dblValue);
                     if (bStatus == true)
                     {
-                        newFlowCalHistoryLiquidType.UserDefined06 = (float)dblValue;
+                        newFlowCalHistoryLiquidType.UserDefined06 = dblValue;
                     }
 
                     sS = exportDataMap.ExportDataGroups[iExportByTypeLiquid].tExportDataGroupItem[iIdx++].tag;
                     bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sS, out dblValue);
                     if (bStatus == true)
                     {
-                        newFlowCalHistoryLiquidType.UserDefined07 = (float)dblValue;
+                        newFlowCalHistoryLiquidType.UserDefined07 = dblValue;
                     }
 
                     sS = exportDataMap.ExportDataGroups[iExportByTypeLiquid].tExportDataGroupItem[iIdx++].tag;
                     bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sS, out dblValue);
                     if (bStatus == true)
                     {
-                        newFlowCalHistoryLiquidType.UserDefined08 = (float)dblValue;
+                        newFlowCalHistoryLiquidType.UserDefined08 = dblValue;
                     }
 
                     /*	
@@ -433,7 +433,7 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.ObservedDensityInAPIDegrees = fAPI;
 
                 // Product index is always exported as 0.
-                newFlowCalHistoryLiquidType.ProductIndex = (Int16)0;
+                newFlowCalHistoryLiquidType.ProductIndex = 0;
                 newFlowCalHistoryLiquidType.CoriolisDriveGain = -32000;
                 // 186 null characters fill the reserved tail of the fixed-size record.
                 newFlowCalHistoryLiquidType.Unused = string.Empty.PadRight(186, '\0');
@@ -489,11 +489,11 @@ namespace OBRITO
 
                 float dblSWPercent = -32000;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Wtrc", out dblSWPercent);
-                newFlowCalHistoryLiquidType.SWPercent = (float)dblSWPercent;
+                newFlowCalHistoryLiquidType.SWPercent = dblSWPercent;
 
                 float dblSWCorrection = -32000;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CswF", out dblSWCorrection);
-                newFlowCalHistoryLiquidType.SWCorrection = (float)dblSWCorrection;
+                newFlowCalHistoryLiquidType.SWCorrection = dblSWCorrection;
 
                 float dblPulses = -32000;
                 // Pulses are filled only for a device meter. Without a primary-element flag, the
@@ -528,7 +528,7 @@ namespace OBRITO
                     }
                 }
 
-                newFlowCalHistoryLiquidType.Pulses = (float)dblPulses;			// Reflect in FlowDataHistory (on request from FlowCal)
+                newFlowCalHistoryLiquidType.Pulses = dblPulses;			// Reflect in FlowDataHistory (on request from FlowCal)
 
                 float dblOrificeDifferential = -32000;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out dblOrificeDifferential);
@@ -541,7 +541,7 @@ namespace OBRITO
 
                 float dblOrificeExtension = -32000;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ixtf", out dblOrificeExtension);
-                newFlowCalHistoryLiquidType.OrificeExtension = (float)dblOrificeExtension;
+                newFlowCalHistoryLiquidType.OrificeExtension = dblOrificeExtension;
 
                 float dblOrificeCPrime = -32000;
                 // C prime is read only when Vrsn is at least 1026. The raw value is converted to
@@ -562,7 +562,7 @@ namespace OBRITO
                         }
                     }
                 }
-                newFlowCalHistoryLiquidType.OrificeCPrime = (float)dblOrificeCPrime;
+                newFlowCalHistoryLiquidType.OrificeCPrime = dblOrificeCPrime;
 
                 // These fields have no archive source and always export as -32000.
                 newFlowCalHistoryLiquidType.GasEquivalentVolume = -32000;				
@@ -571,11 +571,11 @@ namespace OBRITO
 
                 float dblMeterFactor = -32000;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Mfac", out dblMeterFactor);
-                newFlowCalHistoryLiquidType.MeterFactor = (float)dblMeterFactor;
+                newFlowCalHistoryLiquidType.MeterFactor = dblMeterFactor;
 
                 float dblKFactor = -32000;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Kfac", out dblKFactor);
-                newFlowCalHistoryLiquidType.KFactor = (float)dblKFactor;
+                newFlowCalHistoryLiquidType.KFactor = dblKFactor;
 
                 float dblEqlibVaporPress = -32000;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.VpsA", out dblEqlibVaporPress) == true)
@@ -584,19 +584,19 @@ namespace OBRITO
                     // read. A reading of 10 becomes 24.7, and the sentinel is never shifted.
                     dblEqlibVaporPress += 14.7f;
                 }
-                newFlowCalHistoryLiquidType.EquilibriumVaporPressure = (float)dblEqlibVaporPress;
+                newFlowCalHistoryLiquidType.EquilibriumVaporPressure = dblEqlibVaporPress;
 
                 float dblCorrectionFactor = -32000;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CtlC", out dblCorrectionFactor);
-                newFlowCalHistoryLiquidType.CTL = (float)dblCorrectionFactor;
+                newFlowCalHistoryLiquidType.CTL = dblCorrectionFactor;
 
                 dblValue = -32000;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CplC", out dblValue);
-                newFlowCalHistoryLiquidType.CPL = (float)dblValue;
+                newFlowCalHistoryLiquidType.CPL = dblValue;
 
                 dblValue = -32000;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CtpC", out dblValue);
-                newFlowCalHistoryLiquidType.CTPL = (float)dblValue;
+                newFlowCalHistoryLiquidType.CTPL = dblValue;
 
                 newFlowCalHistoryLiquidType.CCF = -32000;				
 
@@ -611,7 +611,7 @@ namespace OBRITO
                 {
                     dblValue = ((float)newScfg.PrmS_IsXp);
                 }
-                newFlowCalHistoryLiquidType.SpecificHeatRatio = (float)dblValue;
+                newFlowCalHistoryLiquidType.SpecificHeatRatio = dblValue;
 
                 // This is reached only if no step threw an exception.
                 bReturnStatus = true;

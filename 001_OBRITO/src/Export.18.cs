@@ -48,7 +48,7 @@ namespace OBRITO
 
                 // Bit 0 of exportData selects the configuration section. When it is clear no
                 // configuration fields are set and the 1024 bytes are not counted.
-                if (_fn.BIT(exportConfiguration.exportData, (byte)0))
+                if (_fn.BIT(exportConfiguration.exportData, 0))
                 {
                     string sMeterNumber = _meterID.ToString("00");
                     // Fixed 17-character field: longer text is cut and shorter text is padded with
@@ -255,9 +255,9 @@ namespace OBRITO
                     // is set, which takes precedence, and 68 when only daily (bit 4) is set.
                     // Otherwise -32000, which this record uses throughout as "no value".
                     int iDataResolution = -32000;
-                    if (_fn.BIT(exportConfiguration.exportData, (byte)3))
+                    if (_fn.BIT(exportConfiguration.exportData, 3))
                         iDataResolution = 72;
-                    else if (_fn.BIT(exportConfiguration.exportData, (byte)4))
+                    else if (_fn.BIT(exportConfiguration.exportData, 4))
                         iDataResolution = 68;
                     _flowCal_v8.Configuration.DataResolution = iDataResolution;
 
@@ -671,14 +671,14 @@ namespace OBRITO
                     float fSPLowAlarmSetpoint = -32000.0f;
                     if (moduleData.McfgList[_meterID - 1].IscM_Pres_ThrL != null)
                         if (moduleData.McfgList[_meterID - 1].IscM_Pres_Opts != null)
-                            if (_fn.BIT((ushort)moduleData.McfgList[_meterID - 1].IscM_Pres_Opts, (byte)0) == true)
+                            if (_fn.BIT((ushort)moduleData.McfgList[_meterID - 1].IscM_Pres_Opts, 0) == true)
                                 fSPLowAlarmSetpoint = (float)moduleData.McfgList[_meterID - 1].IscM_Pres_ThrL;
                     _flowCal_v8.Configuration.SPLowAlarmSetpoint = fSPLowAlarmSetpoint;
 
                     float fSPHighAlarmSetpoint = -32000.0f;
                     if (moduleData.McfgList[_meterID - 1].IscM_Pres_ThrH != null)
                         if (moduleData.McfgList[_meterID - 1].IscM_Pres_Opts != null)
-                            if (_fn.BIT((ushort)moduleData.McfgList[_meterID - 1].IscM_Pres_Opts, (byte)1) == true)
+                            if (_fn.BIT((ushort)moduleData.McfgList[_meterID - 1].IscM_Pres_Opts, 1) == true)
                                 fSPHighAlarmSetpoint = (float)moduleData.McfgList[_meterID - 1].IscM_Pres_ThrH;
                     _flowCal_v8.Configuration.SPHighAlarmSetpoint = fSPHighAlarmSetpoint;
 
@@ -705,14 +705,14 @@ namespace OBRITO
                     float fTemperatureLowAlarmSetpoint = -32000.0f;
                     if (moduleData.McfgList[_meterID - 1].IscM_Temp_ThrL != null)
                         if (moduleData.McfgList[_meterID - 1].IscM_Temp_Opts != null)
-                            if (_fn.BIT((ushort)moduleData.McfgList[_meterID - 1].IscM_Temp_Opts, (byte)0) == true)
+                            if (_fn.BIT((ushort)moduleData.McfgList[_meterID - 1].IscM_Temp_Opts, 0) == true)
                                 fTemperatureLowAlarmSetpoint = (float)moduleData.McfgList[_meterID - 1].IscM_Temp_ThrL;
                     _flowCal_v8.Configuration.TemperatureLowAlarmSetpoint = fTemperatureLowAlarmSetpoint;
 
                     float fTemperatureHighAlarmSetpoint = -32000.0f;
                     if (moduleData.McfgList[_meterID - 1].IscM_Temp_ThrH != null)
                         if (moduleData.McfgList[_meterID - 1].IscM_Temp_Opts != null)
-                            if (_fn.BIT((ushort)moduleData.McfgList[_meterID - 1].IscM_Temp_Opts, (byte)1) == true)
+                            if (_fn.BIT((ushort)moduleData.McfgList[_meterID - 1].IscM_Temp_Opts, 1) == true)
                                 fTemperatureHighAlarmSetpoint = (float)moduleData.McfgList[_meterID - 1].IscM_Temp_ThrH;
                     _flowCal_v8.Configuration.TemperatureHighAlarmSetpoint = fTemperatureHighAlarmSetpoint;
 
@@ -797,7 +797,7 @@ namespace OBRITO
                     short iContractHour = -32000;
                     if (moduleData.McfgList[_meterID - 1].Eopd_Dy != null)
                         if (moduleData.McfgList[_meterID - 1].MopC != null)
-                            if (_fn.BIT((ushort)moduleData.McfgList[_meterID - 1].MopC, (byte)12) == true)
+                            if (_fn.BIT((ushort)moduleData.McfgList[_meterID - 1].MopC, 12) == true)
                             {
                                 if (moduleData.Icfg.Eopd_Dy != null)
                                     iContractHour = (short)(moduleData.McfgList[_meterID - 1].Eopd_Dy / 60);
@@ -981,7 +981,7 @@ namespace OBRITO
                             fHexane = (float)moduleData.ScazList[_meterID - 1].Molf(31);
                             fHexane *= 100.0f;
                         }
-                        _flowCal_v8.Configuration.Hexane = (float)fHexane;
+                        _flowCal_v8.Configuration.Hexane = fHexane;
                         _flowCal_v8.Configuration.Heptane = -32000.0f;
                         _flowCal_v8.Configuration.Octane = -32000.0f;
                         _flowCal_v8.Configuration.Nonane = -32000.0f;
@@ -1203,7 +1203,7 @@ namespace OBRITO
                     char cUnitForAtmosphericPressure = '\0';
                     if (moduleData.Icfg.Iopt != null)
                     {
-                        if (_fn.BIT((ushort)moduleData.Icfg.Iopt, (byte)2) == true)
+                        if (_fn.BIT((ushort)moduleData.Icfg.Iopt, 2) == true)
                             cUnitForAtmosphericPressure = 'Q';
                         else
                             cUnitForAtmosphericPressure = 'P';
@@ -1378,14 +1378,14 @@ namespace OBRITO
                 }
                 // A start of -32000 tells the terminator that no configuration section was
                 // written.
-                int iMeterConfigurationStart = _fn.BIT(exportConfiguration.exportData, (byte)0) ? iConfigurationRecordOffset : -32000;
+                int iMeterConfigurationStart = _fn.BIT(exportConfiguration.exportData, 0) ? iConfigurationRecordOffset : -32000;
 
                 // Events
                 int iEventStart = iMappedBytes;
                 int iTimesstampStart = -32000;
                 int iTimesstampEnd = -32000;
 
-                if (_fn.BIT(exportConfiguration.exportData, (byte)1))
+                if (_fn.BIT(exportConfiguration.exportData, 1))
                 {
                     foreach (EventFact eventFact in moduleData.EventFactList)
                     {
@@ -1439,7 +1439,7 @@ namespace OBRITO
 
                 // Alarms
                 int iAlarmStart = iMappedBytes;
-                if (_fn.BIT(exportConfiguration.exportData, (byte)2))
+                if (_fn.BIT(exportConfiguration.exportData, 2))
                 {
                     foreach (AlarmFact alarmFact in moduleData.AlarmFactList)
                     {
@@ -1489,7 +1489,7 @@ namespace OBRITO
                     iHistoryType = (short)FlowCal_v8_PeriodicFlowDataHistory.eHistoryType.HistoryGasType2;
                 else
                     iHistoryType = (short)FlowCal_v8_PeriodicFlowDataHistory.eHistoryType.HistoryLiquidType13;
-                if (_fn.BIT(exportConfiguration.exportData, (byte)3))
+                if (_fn.BIT(exportConfiguration.exportData, 3))
                 {
                     UInt32 _tsSwpH = 0;
                     foreach (ArchiveFact archiveFact in moduleData.HourlyArchiveFactList)
@@ -1626,7 +1626,7 @@ namespace OBRITO
                     iDailyHistoryType = (short)FlowCal_v8_PeriodicFlowDataHistory.eHistoryType.HistoryGasType2;
                 else
                     iDailyHistoryType = (short)FlowCal_v8_PeriodicFlowDataHistory.eHistoryType.HistoryLiquidType13;
-                if (_fn.BIT(exportConfiguration.exportData, (byte)4))
+                if (_fn.BIT(exportConfiguration.exportData, 4))
                 {
                     // Unlike the hourly list, a null daily list is tolerated. Daily records are
                     // also not filtered by AcS0.
@@ -1706,7 +1706,7 @@ namespace OBRITO
                 {
                     FlowCal_v8_LiquidProduct _flowCal_v8LiquidProduct = new FlowCal_v8_LiquidProduct();
                     // Product 1
-                    _flowCal_v8LiquidProduct.ProductIndex = (short)0;
+                    _flowCal_v8LiquidProduct.ProductIndex = 0;
 
                     string sProductName = string.Empty;
                     int iLiquidProductTable = -32000;
@@ -1805,11 +1805,11 @@ namespace OBRITO
                         if (moduleData.MrslList[_meterID - 1].Kfac != null)
                             if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == true)
                                 _fKFactor = (float)moduleData.MrslList[_meterID - 1].Kfac;
-                    _flowCal_v8LiquidProduct.KFactor = (float)_fKFactor;
+                    _flowCal_v8LiquidProduct.KFactor = _fKFactor;
                     float _fMeterFactor = -32000.0f;
                     if (moduleData.MrslList[_meterID - 1].Mfac != null)
                         _fMeterFactor = (float)moduleData.MrslList[_meterID - 1].Mfac;
-                    _flowCal_v8LiquidProduct.MeterFactor = (float)_fMeterFactor;
+                    _flowCal_v8LiquidProduct.MeterFactor = _fMeterFactor;
                     float _fDensityMeterFactor = -32000.0f;
                     _flowCal_v8LiquidProduct.DensityMeterFactor = _fDensityMeterFactor;
                     int _iProveDate = -32000;
