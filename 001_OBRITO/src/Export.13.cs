@@ -243,11 +243,9 @@ namespace OBRITO
                 newFlowCalHistoryGasType.Fpv = fltMrslIfpv;
                 #endregion
 
-                int nGasPulse = -32000;
-                newFlowCalHistoryGasType.PulseIndexStart = nGasPulse;
+                newFlowCalHistoryGasType.PulseIndexStart = -32000;
 
-                int nGasVolume = -32000;
-                newFlowCalHistoryGasType.PulseIndexEnd = nGasVolume;
+                newFlowCalHistoryGasType.PulseIndexEnd = -32000;
 
                 //UnUsed9-12
                 newFlowCalHistoryGasType.RawVolumeIndexStart = -32000;

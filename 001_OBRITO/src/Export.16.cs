@@ -536,8 +536,7 @@ namespace OBRITO
 
                 // Pulse indexes are not taken from the archive and always export as -32000.
                 newFlowCalHistoryLiquidType.PulseIndexStart = -32000;
-                int iPulseIndexEnd = -32000;
-                newFlowCalHistoryLiquidType.PulseIndexEnd = iPulseIndexEnd;
+                newFlowCalHistoryLiquidType.PulseIndexEnd = -32000;
 
                 float dblOrificeExtension = -32000;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ixtf", out dblOrificeExtension);
