@@ -118,7 +118,7 @@ namespace OBRITO
                 else
                     bRetVal = Archive_GetAccumulations(bSwapW, RkCf.eAcmK.GrossVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out dblGVStart, out dblGVEnd, out dblGrossV);
                 
-                #region  Mantis# 4522 - Correct issue with volume being to small -- also Multiply IGV and Gross Volume by 1000 on request from FlowCal
+                #region Multiply IGV and Gross Volume by 1000 on request from FlowCal
 
                 // C - 10
                 if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
@@ -448,7 +448,7 @@ namespace OBRITO
                 // after a successful read.
                 if (bRetVal == true)
                 {
-                    #region Mantis# 4522 - Correct issue with volume being to small -- also Multiply NSV and Gross Volume by 1000 on request from FlowCal
+                    #region Multiply NSV and Gross Volume by 1000 on request from FlowCal
 
                     // C - 10
                     if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
@@ -471,7 +471,7 @@ namespace OBRITO
                 // Water volume is scaled the same way, and only when it was read.
                 if (bRetVal == true)
                 {
-                    #region Mantis# 4522 - Correct issue with volume being to small -- also Multiply SWV Volume by 1000 on request from FlowCal
+                    #region Multiply SWV Volume by 1000 on request from FlowCal
 
                     // C - 10
                     if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
