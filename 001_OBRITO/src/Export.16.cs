@@ -58,9 +58,9 @@ namespace OBRITO
                 // it.
                 newFlowCalHistoryLiquidType.FlowTime = iVal;
 
-                float dblObServedDensity				= -32000;
-                float dblCorrectedDensity				= -32000;
-                float dblUncorrectedDensity             = -32000;
+                float fObservedDensity				= -32000;
+                float fCorrectedDensity				= -32000;
+                float fUncorrectedDensity             = -32000;
                 // With no density-correction setting, all three densities stay -32000. True puts
                 // the one reading into both observed and corrected density; false puts it into
                 // uncorrected density only.
@@ -70,40 +70,40 @@ namespace OBRITO
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.DnsR", out fVal);
                     if (newMcfg.MopA_DnsC == true)
                     {
-                        dblObServedDensity = fVal;
-                        dblCorrectedDensity = fVal;
+                        fObservedDensity = fVal;
+                        fCorrectedDensity = fVal;
                     }
                     else
-                        dblUncorrectedDensity = fVal;
+                        fUncorrectedDensity = fVal;
                 }
-                newFlowCalHistoryLiquidType.ObservedDensity	= dblObServedDensity;				
-                newFlowCalHistoryLiquidType.CorrectedDensity= dblCorrectedDensity;				
-                newFlowCalHistoryLiquidType.UncorrectedDensity= dblUncorrectedDensity;				
+                newFlowCalHistoryLiquidType.ObservedDensity	= fObservedDensity;				
+                newFlowCalHistoryLiquidType.CorrectedDensity= fCorrectedDensity;				
+                newFlowCalHistoryLiquidType.UncorrectedDensity= fUncorrectedDensity;				
 
-                float dblTemperature = -32000;
-                Archive_GetTagValue( bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out dblTemperature );
-                newFlowCalHistoryLiquidType.DensityTemperature = dblTemperature;
-                float dblPressure = -32000;
-                Archive_GetTagValue( bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out dblPressure );
-                newFlowCalHistoryLiquidType.DensityPressure = dblPressure;
-                float dblDensity = -32000;
-                Archive_GetTagValue( bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DnsF", out dblDensity );
-                newFlowCalHistoryLiquidType.MeterFlowingDensity = dblDensity;
-                float dblMeterTemperature = -32000;
-                Archive_GetTagValue( bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out dblMeterTemperature );
-                newFlowCalHistoryLiquidType.MeterTemperature = dblMeterTemperature;
-                float dblMeterPressure = -32000;
-                Archive_GetTagValue( bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out dblMeterPressure );
-                newFlowCalHistoryLiquidType.MeterPressure = dblMeterPressure;
+                float fTemperature = -32000;
+                Archive_GetTagValue( bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out fTemperature );
+                newFlowCalHistoryLiquidType.DensityTemperature = fTemperature;
+                float fPressure = -32000;
+                Archive_GetTagValue( bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out fPressure );
+                newFlowCalHistoryLiquidType.DensityPressure = fPressure;
+                float fDensity = -32000;
+                Archive_GetTagValue( bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DnsF", out fDensity );
+                newFlowCalHistoryLiquidType.MeterFlowingDensity = fDensity;
+                float fMeterTemperature = -32000;
+                Archive_GetTagValue( bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out fMeterTemperature );
+                newFlowCalHistoryLiquidType.MeterTemperature = fMeterTemperature;
+                float fMeterPressure = -32000;
+                Archive_GetTagValue( bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out fMeterPressure );
+                newFlowCalHistoryLiquidType.MeterPressure = fMeterPressure;
 
-                float dblIGV    = -32000;
-                float dblStart  = -32000;
-                float dblEnd    = -32000; 
-                float dblGrossV = -32000;
-                float dblGVStart= -32000;
-                float dblGVEnd  = -32000;
+                float fIGV    = -32000;
+                float fStart  = -32000;
+                float fEnd    = -32000; 
+                float fGrossV = -32000;
+                float fGVStart= -32000;
+                float fGVEnd  = -32000;
                 bool bRetVal = false;
-                bool bUseDouble = false;
+                bool bIndicatedVolumeAvailable = false;
 
                 // MopA_NdcV selects which set is filled. True fills the indicated volume and its
                 // indexes; false or null fills gross volume. Only one set is read here, and the
@@ -111,12 +111,12 @@ namespace OBRITO
                 if( newMcfg.MopA_NdcV != null )
                 {
 					if (newMcfg.MopA_NdcV == true)
-						bUseDouble = Archive_GetAccumulations(bSwapW, RkCf.eAcmK.GrossVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out dblStart, out dblEnd, out dblIGV);
+						bIndicatedVolumeAvailable = Archive_GetAccumulations(bSwapW, RkCf.eAcmK.GrossVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out fStart, out fEnd, out fIGV);
 					else
-						bRetVal = Archive_GetAccumulations(bSwapW, RkCf.eAcmK.GrossVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out dblGVStart, out dblGVEnd, out dblGrossV);
+						bRetVal = Archive_GetAccumulations(bSwapW, RkCf.eAcmK.GrossVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out fGVStart, out fGVEnd, out fGrossV);
                 }
                 else
-                    bRetVal = Archive_GetAccumulations(bSwapW, RkCf.eAcmK.GrossVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out dblGVStart, out dblGVEnd, out dblGrossV);
+                    bRetVal = Archive_GetAccumulations(bSwapW, RkCf.eAcmK.GrossVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out fGVStart, out fGVEnd, out fGrossV);
                 
                 #region Multiply IGV and Gross Volume by 1000 on request from FlowCal
 
@@ -126,37 +126,37 @@ namespace OBRITO
                     // Scaling applies only to whichever set was actually read. For standard cubic
                     // feet every volume and index is multiplied by 1000, so a reading of 12.5 is
                     // exported as 12500.
-                    if (bUseDouble == true)
+                    if (bIndicatedVolumeAvailable == true)
                     {
-                        dblIGV *= 1000;
-                        dblStart *= 1000;
-                        dblEnd *= 1000;
+                        fIGV *= 1000;
+                        fStart *= 1000;
+                        fEnd *= 1000;
                     }
                     if (bRetVal == true)
                     {
-                        dblGrossV *= 1000;
-                        dblGVStart *= 1000;
-                        dblGVEnd *= 1000;
+                        fGrossV *= 1000;
+                        fGVStart *= 1000;
+                        fGVEnd *= 1000;
                     }
                 }
 
                 #endregion
 
-                newFlowCalHistoryLiquidType.IndicatedVolume = dblIGV;
-                newFlowCalHistoryLiquidType.IndicatedVolumeIndexStart = dblStart;
-                newFlowCalHistoryLiquidType.IndicatedVolumeIndexEnd = dblEnd;
-                newFlowCalHistoryLiquidType.GrossVolume = dblGrossV;
-                newFlowCalHistoryLiquidType.GrossVolumeIndexStart = dblGVStart;
-                newFlowCalHistoryLiquidType.GrossVolumeIndexEnd = dblGVEnd;
+                newFlowCalHistoryLiquidType.IndicatedVolume = fIGV;
+                newFlowCalHistoryLiquidType.IndicatedVolumeIndexStart = fStart;
+                newFlowCalHistoryLiquidType.IndicatedVolumeIndexEnd = fEnd;
+                newFlowCalHistoryLiquidType.GrossVolume = fGrossV;
+                newFlowCalHistoryLiquidType.GrossVolumeIndexStart = fGVStart;
+                newFlowCalHistoryLiquidType.GrossVolumeIndexEnd = fGVEnd;
 
                 // These variables are reused for gross standard volume, so they are reset first.
                 // Otherwise a failed read would leave the gross volume values in the standard
                 // fields.
-                dblGrossV = -32000;
-                dblGVStart = -32000;
-                dblGVEnd = -32000;
+                fGrossV = -32000;
+                fGVStart = -32000;
+                fGVEnd = -32000;
 
-                bRetVal = Archive_GetAccumulations(bSwapW, RkCf.eAcmK.GrossStandardVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out dblGVStart, out dblGVEnd, out dblGrossV);
+                bRetVal = Archive_GetAccumulations(bSwapW, RkCf.eAcmK.GrossStandardVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out fGVStart, out fGVEnd, out fGrossV);
 
                 #region  Multiply GSV by 1000 on request from FlowCal
 
@@ -167,26 +167,26 @@ namespace OBRITO
                     // C - 10
                     if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                     {
-                        dblGrossV *= 1000;
-                        dblGVStart *= 1000;
-                        dblGVEnd *= 1000;
+                        fGrossV *= 1000;
+                        fGVStart *= 1000;
+                        fGVEnd *= 1000;
                     }
                 }
 
                 #endregion
 
-                newFlowCalHistoryLiquidType.GrossStandardVolume = dblGrossV;
-                newFlowCalHistoryLiquidType.GrossStandardVolumeIndexStart = dblGVStart;
-                newFlowCalHistoryLiquidType.GrossStandardVolumeIndexEnd = dblGVEnd;
+                newFlowCalHistoryLiquidType.GrossStandardVolume = fGrossV;
+                newFlowCalHistoryLiquidType.GrossStandardVolumeIndexStart = fGVStart;
+                newFlowCalHistoryLiquidType.GrossStandardVolumeIndexEnd = fGVEnd;
 
-                float dblMass			= -32000;
-                float dblMassStart		= -32000;
-                float dblMassEnd		= -32000;
+                float fMass			= -32000;
+                float fMassStart		= -32000;
+                float fMassEnd		= -32000;
                 // Mass is never scaled; the thousandfold factor applies only to volumes.
-                Archive_GetAccumulations(bSwapW, RkCf.eAcmK.Mass, newMcfg, newArchiveConfiguration, newArchiveFact, out dblMassStart, out dblMassEnd, out dblMass);
-                newFlowCalHistoryLiquidType.Mass = dblMass;
-                newFlowCalHistoryLiquidType.MassIndexStart = dblMassStart;
-                newFlowCalHistoryLiquidType.MassIndexEnd = dblMassEnd;
+                Archive_GetAccumulations(bSwapW, RkCf.eAcmK.Mass, newMcfg, newArchiveConfiguration, newArchiveFact, out fMassStart, out fMassEnd, out fMass);
+                newFlowCalHistoryLiquidType.Mass = fMass;
+                newFlowCalHistoryLiquidType.MassIndexStart = fMassStart;
+                newFlowCalHistoryLiquidType.MassIndexEnd = fMassEnd;
                 newFlowCalHistoryLiquidType.UserDefined01 = -32000;                                                        //Should be in Archive
                 newFlowCalHistoryLiquidType.UserDefined02 = -32000;                                                        //Should be in Archive
                 newFlowCalHistoryLiquidType.UserDefined03 = -32000;                                                        //Should be in Archive
@@ -205,7 +205,7 @@ namespace OBRITO
                 string sI			            = string.Empty;
                 string sS				        = string.Empty;
                 string sValue                   = string.Empty;
-                float dblValue					= -32000;
+                float fValue					= -32000;
 
                 int ndx			                = 0;
                 int iIdx                        = 0;
@@ -220,59 +220,59 @@ namespace OBRITO
                 if ((exportDataMap.ExportDataGroups.Count > iExportByTypeLiquid) && (exportDataMap.ExportDataGroups[iExportByTypeLiquid].tExportDataGroupItem.Count >= 10))
                 {
                     sS = exportDataMap.ExportDataGroups[iExportByTypeLiquid].tExportDataGroupItem[iIdx++].tag;
-                    bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sS, out dblValue);
+                    bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sS, out fValue);
                     if (bStatus == true)
                     {
-                        newFlowCalHistoryLiquidType.UserDefined01 = dblValue;
+                        newFlowCalHistoryLiquidType.UserDefined01 = fValue;
                     }
 
                     sS = exportDataMap.ExportDataGroups[iExportByTypeLiquid].tExportDataGroupItem[iIdx++].tag;
-                    bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sS, out dblValue);
+                    bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sS, out fValue);
                     if (bStatus == true)
                     {
-                        newFlowCalHistoryLiquidType.UserDefined02 = dblValue;
+                        newFlowCalHistoryLiquidType.UserDefined02 = fValue;
                     }
 
                     sS = exportDataMap.ExportDataGroups[iExportByTypeLiquid].tExportDataGroupItem[iIdx++].tag;
-                    bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sS, out dblValue);
+                    bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sS, out fValue);
                     if (bStatus == true)
                     {
-                        newFlowCalHistoryLiquidType.UserDefined03 = dblValue;
+                        newFlowCalHistoryLiquidType.UserDefined03 = fValue;
                     }
 
                     sS = exportDataMap.ExportDataGroups[iExportByTypeLiquid].tExportDataGroupItem[iIdx++].tag;
-                    bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sS, out dblValue);
+                    bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sS, out fValue);
                     if (bStatus == true)
                     {
-                        newFlowCalHistoryLiquidType.UserDefined04 = dblValue;
+                        newFlowCalHistoryLiquidType.UserDefined04 = fValue;
                     }
 
                     sS = exportDataMap.ExportDataGroups[iExportByTypeLiquid].tExportDataGroupItem[iIdx++].tag;
-                    bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sS, out dblValue);
+                    bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sS, out fValue);
                     if (bStatus == true)
                     {
-                        newFlowCalHistoryLiquidType.UserDefined05 = dblValue;
+                        newFlowCalHistoryLiquidType.UserDefined05 = fValue;
                     }
 
                     sS = exportDataMap.ExportDataGroups[iExportByTypeLiquid].tExportDataGroupItem[iIdx++].tag;
-                    bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sS, out dblValue);
+                    bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sS, out fValue);
                     if (bStatus == true)
                     {
-                        newFlowCalHistoryLiquidType.UserDefined06 = dblValue;
+                        newFlowCalHistoryLiquidType.UserDefined06 = fValue;
                     }
 
                     sS = exportDataMap.ExportDataGroups[iExportByTypeLiquid].tExportDataGroupItem[iIdx++].tag;
-                    bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sS, out dblValue);
+                    bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sS, out fValue);
                     if (bStatus == true)
                     {
-                        newFlowCalHistoryLiquidType.UserDefined07 = dblValue;
+                        newFlowCalHistoryLiquidType.UserDefined07 = fValue;
                     }
 
                     sS = exportDataMap.ExportDataGroups[iExportByTypeLiquid].tExportDataGroupItem[iIdx++].tag;
-                    bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sS, out dblValue);
+                    bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sS, out fValue);
                     if (bStatus == true)
                     {
-                        newFlowCalHistoryLiquidType.UserDefined08 = dblValue;
+                        newFlowCalHistoryLiquidType.UserDefined08 = fValue;
                     }
 
                     /*	
@@ -412,7 +412,7 @@ namespace OBRITO
 
                 #endregion 
 
-                dblValue = -32000;
+                fValue = -32000;
                 float fAPI = -32000;
                 // Only one of the two fields is filled, chosen by the density unit. Relative
                 // density at 15 C goes to the relative-density field and API gravity goes to the
@@ -422,14 +422,14 @@ namespace OBRITO
                     switch( (uint)newMcfg.Mcls_Mtyp_DnsU.Value )
                     {
                         case (uint)Mcfg.eMcls_Mtyp_DnsU.Rd60:
-                            Archive_GetTagValue( bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.DnAT", out dblValue );
+                            Archive_GetTagValue( bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.DnAT", out fValue );
                             break;
                         case (uint)Mcfg.eMcls_Mtyp_DnsU.Grav:
                             Archive_GetTagValue( bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.DnAT", out fAPI );
                             break;
                     }
                 }
-                newFlowCalHistoryLiquidType.ObservedDensityInRelativeDensity = dblValue;
+                newFlowCalHistoryLiquidType.ObservedDensityInRelativeDensity = fValue;
                 newFlowCalHistoryLiquidType.ObservedDensityInAPIDegrees = fAPI;
 
                 // Product index is always exported as 0.
@@ -439,11 +439,11 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.Unused = string.Empty.PadRight(186, '\0');
 
 
-                float dblNetStandardVolume = -32000;
-                float dblNSVStart= -32000;
-                float dblNSVEnd  = -32000;
+                float fNetStandardVolume = -32000;
+                float fNSVStart= -32000;
+                float fNSVEnd  = -32000;
                 bRetVal = Archive_GetAccumulations( bSwapW, RkCf.eAcmK.NetVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out 
-                        dblNSVStart, out dblNSVEnd, out dblNetStandardVolume );
+                        fNSVStart, out fNSVEnd, out fNetStandardVolume );
                 // Net standard volume gets the same standard-cubic-feet scaling, applied only
                 // after a successful read.
                 if (bRetVal == true)
@@ -453,21 +453,21 @@ namespace OBRITO
                     // C - 10
                     if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                     {
-                        dblNetStandardVolume *= 1000;
-                        dblNSVStart *= 1000;
-                        dblNSVEnd *= 1000;
+                        fNetStandardVolume *= 1000;
+                        fNSVStart *= 1000;
+                        fNSVEnd *= 1000;
                     }
 
                     #endregion
                 }
-                newFlowCalHistoryLiquidType.NetStandardVolume = dblNetStandardVolume;
-                newFlowCalHistoryLiquidType.NetStandardVolumeIndexStart = dblNSVStart;
-                newFlowCalHistoryLiquidType.NetStandardVolumeIndexEnd = dblNSVEnd;
+                newFlowCalHistoryLiquidType.NetStandardVolume = fNetStandardVolume;
+                newFlowCalHistoryLiquidType.NetStandardVolumeIndexStart = fNSVStart;
+                newFlowCalHistoryLiquidType.NetStandardVolumeIndexEnd = fNSVEnd;
 
-                float dblSWVolume		= -32000;
-                float dblSWVolumeStart	= -32000;
-                float dblSWVolumeEnd	= -32000;
-                bRetVal = Archive_GetAccumulations( bSwapW, RkCf.eAcmK.WaterVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out dblSWVolumeStart, out dblSWVolumeEnd, out dblSWVolume );
+                float fSWVolume		= -32000;
+                float fSWVolumeStart	= -32000;
+                float fSWVolumeEnd	= -32000;
+                bRetVal = Archive_GetAccumulations( bSwapW, RkCf.eAcmK.WaterVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out fSWVolumeStart, out fSWVolumeEnd, out fSWVolume );
                 // Water volume is scaled the same way, and only when it was read.
                 if (bRetVal == true)
                 {
@@ -476,26 +476,26 @@ namespace OBRITO
                     // C - 10
                     if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                     {
-                        dblSWVolume *= 1000;
-                        dblSWVolumeStart *= 1000;
-                        dblSWVolumeEnd *= 1000;
+                        fSWVolume *= 1000;
+                        fSWVolumeStart *= 1000;
+                        fSWVolumeEnd *= 1000;
                     }
 
                     #endregion
                 }
-                newFlowCalHistoryLiquidType.SWVolume = dblSWVolume;
-                newFlowCalHistoryLiquidType.SWIndexStart = dblSWVolumeStart;
-                newFlowCalHistoryLiquidType.SWIndexEnd = dblSWVolumeEnd;
+                newFlowCalHistoryLiquidType.SWVolume = fSWVolume;
+                newFlowCalHistoryLiquidType.SWIndexStart = fSWVolumeStart;
+                newFlowCalHistoryLiquidType.SWIndexEnd = fSWVolumeEnd;
 
-                float dblSWPercent = -32000;
-                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Wtrc", out dblSWPercent);
-                newFlowCalHistoryLiquidType.SWPercent = dblSWPercent;
+                float fSWPercent = -32000;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Wtrc", out fSWPercent);
+                newFlowCalHistoryLiquidType.SWPercent = fSWPercent;
 
-                float dblSWCorrection = -32000;
-                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CswF", out dblSWCorrection);
-                newFlowCalHistoryLiquidType.SWCorrection = dblSWCorrection;
+                float fSWCorrection = -32000;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CswF", out fSWCorrection);
+                newFlowCalHistoryLiquidType.SWCorrection = fSWCorrection;
 
-                float dblPulses = -32000;
+                float fPulses = -32000;
                 // Pulses are filled only for a device meter. Without a primary-element flag, the
                 // pulse accumulation for the record's period is read. With it, pulses are derived
                 // from differential pressure.
@@ -508,7 +508,7 @@ namespace OBRITO
                             sS = "Macm.PlsK.Dy";
                         else
                             sS = "Macm.PlsK.Hr";
-                        Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sS, out dblPulses);
+                        Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sS, out fPulses);
                     }
                     else
                     {
@@ -522,95 +522,95 @@ namespace OBRITO
                                 // and nothing between may reassign that variable. For example, a
                                 // differential of 50 over a flow time of 3600 s gives 180000. If
                                 // the flow time read left the sentinel, pulses keep -32000.
-                                dblPulses = sngDifPressure * iVal;  // iVal holds the flow time read above
+                                fPulses = sngDifPressure * iVal;  // iVal holds the flow time read above
                             }
                         }
                     }
                 }
 
-                newFlowCalHistoryLiquidType.Pulses = dblPulses;			// Reflect in FlowDataHistory (on request from FlowCal)
+                newFlowCalHistoryLiquidType.Pulses = fPulses;			// Reflect in FlowDataHistory (on request from FlowCal)
 
-                float dblOrificeDifferential = -32000;
-                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out dblOrificeDifferential);
-                newFlowCalHistoryLiquidType.OrificeDifferential = dblOrificeDifferential;
+                float fOrificeDifferential = -32000;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out fOrificeDifferential);
+                newFlowCalHistoryLiquidType.OrificeDifferential = fOrificeDifferential;
 
                 // Pulse indexes are not taken from the archive and always export as -32000.
                 newFlowCalHistoryLiquidType.PulseIndexStart = -32000;
                 newFlowCalHistoryLiquidType.PulseIndexEnd = -32000;
 
-                float dblOrificeExtension = -32000;
-                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ixtf", out dblOrificeExtension);
-                newFlowCalHistoryLiquidType.OrificeExtension = dblOrificeExtension;
+                float fOrificeExtension = -32000;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ixtf", out fOrificeExtension);
+                newFlowCalHistoryLiquidType.OrificeExtension = fOrificeExtension;
 
-                float dblOrificeCPrime = -32000;
+                float fOrificeCPrime = -32000;
                 // C prime is read only when Vrsn is at least 1026. The raw value is converted to
                 // the exported units using the archive period and the configured unit system and
                 // units. If the conversion fails, the raw value is kept.
                 if (newMdVf.Vrsn >= (ushort)ClassMdvf.eVersion.Version1026)
                 {
-                    if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Cprm", out dblOrificeCPrime) == true)
+                    if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Cprm", out fOrificeCPrime) == true)
                     {
                         ArchiveFact.eArchiveType lArchiveType = newArchiveFact.ArchiveType;
                         bool? bMetricSystem = newMcfg.Mcls_Mtyp_Msys;
                         int? iFlowRateUnit = newMcfg.UnCf_Vl_Fr;
                         int? iPressureUnit = newMcfg.UnCf_Vl_Pd;
                         float lfCPrime;
-                        if (FlowCal_CPrime(lArchiveType, bMetricSystem, iFlowRateUnit, iPressureUnit, dblOrificeCPrime, out lfCPrime) == true)
+                        if (FlowCal_CPrime(lArchiveType, bMetricSystem, iFlowRateUnit, iPressureUnit, fOrificeCPrime, out lfCPrime) == true)
                         {
-                            dblOrificeCPrime = lfCPrime;
+                            fOrificeCPrime = lfCPrime;
                         }
                     }
                 }
-                newFlowCalHistoryLiquidType.OrificeCPrime = dblOrificeCPrime;
+                newFlowCalHistoryLiquidType.OrificeCPrime = fOrificeCPrime;
 
                 // These fields have no archive source and always export as -32000.
                 newFlowCalHistoryLiquidType.GasEquivalentVolume = -32000;				
                 newFlowCalHistoryLiquidType.GasEquivalentEnergy = -32000;				
                 newFlowCalHistoryLiquidType.DensitometerFactor = -32000;				
 
-                float dblMeterFactor = -32000;
-                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Mfac", out dblMeterFactor);
-                newFlowCalHistoryLiquidType.MeterFactor = dblMeterFactor;
+                float fMeterFactor = -32000;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Mfac", out fMeterFactor);
+                newFlowCalHistoryLiquidType.MeterFactor = fMeterFactor;
 
-                float dblKFactor = -32000;
-                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Kfac", out dblKFactor);
-                newFlowCalHistoryLiquidType.KFactor = dblKFactor;
+                float fKFactor = -32000;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Kfac", out fKFactor);
+                newFlowCalHistoryLiquidType.KFactor = fKFactor;
 
-                float dblEqlibVaporPress = -32000;
-                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.VpsA", out dblEqlibVaporPress) == true)
+                float fEqlibVaporPress = -32000;
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.VpsA", out fEqlibVaporPress) == true)
                 {
                     // 14.7 psi, standard atmospheric pressure, is added only when a value was
                     // read. A reading of 10 becomes 24.7, and the sentinel is never shifted.
-                    dblEqlibVaporPress += 14.7f;
+                    fEqlibVaporPress += 14.7f;
                 }
-                newFlowCalHistoryLiquidType.EquilibriumVaporPressure = dblEqlibVaporPress;
+                newFlowCalHistoryLiquidType.EquilibriumVaporPressure = fEqlibVaporPress;
 
-                float dblCorrectionFactor = -32000;
-                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CtlC", out dblCorrectionFactor);
-                newFlowCalHistoryLiquidType.CTL = dblCorrectionFactor;
+                float fCorrectionFactor = -32000;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CtlC", out fCorrectionFactor);
+                newFlowCalHistoryLiquidType.CTL = fCorrectionFactor;
 
-                dblValue = -32000;
-                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CplC", out dblValue);
-                newFlowCalHistoryLiquidType.CPL = dblValue;
+                fValue = -32000;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CplC", out fValue);
+                newFlowCalHistoryLiquidType.CPL = fValue;
 
-                dblValue = -32000;
-                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CtpC", out dblValue);
-                newFlowCalHistoryLiquidType.CTPL = dblValue;
+                fValue = -32000;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CtpC", out fValue);
+                newFlowCalHistoryLiquidType.CTPL = fValue;
 
                 newFlowCalHistoryLiquidType.CCF = -32000;				
 
-                dblValue = -32000;
-                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ivsc", out dblValue);
-                newFlowCalHistoryLiquidType.Viscosity = dblValue;
+                fValue = -32000;
+                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ivsc", out fValue);
+                newFlowCalHistoryLiquidType.Viscosity = fValue;
 
-                dblValue = -32000;
+                fValue = -32000;
                 // The specific heat ratio comes from station configuration, not the archive, and
                 // stays -32000 when it is not configured.
                 if (newScfg.PrmS_IsXp != null)
                 {
-                    dblValue = ((float)newScfg.PrmS_IsXp);
+                    fValue = ((float)newScfg.PrmS_IsXp);
                 }
-                newFlowCalHistoryLiquidType.SpecificHeatRatio = dblValue;
+                newFlowCalHistoryLiquidType.SpecificHeatRatio = fValue;
 
                 // This is reached only if no step threw an exception.
                 bReturnStatus = true;
