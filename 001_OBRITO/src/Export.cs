@@ -1019,9 +1019,9 @@ namespace OBRITO
         {
             // -32000 is the value returned on failure. Callers must check the bool rather than the
             // number.
-            nValue = -32000;
+            nValue = GallaTia.FlowCal.nNoValue;
 
-            float fValue = -32000f;
+            float fValue = GallaTia.FlowCal.fNoValue;
             try
             {
                 // This delegates to the float overload with the same arguments, and fails when
