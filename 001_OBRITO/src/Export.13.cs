@@ -61,7 +61,7 @@ namespace OBRITO
                 #region TimeStamp = Epoch(ArchiveFact.Hour|Day.ClosingTimestamp)
                 // -32000 marks a value that is missing or does not apply, and the same marker is
                 // used for every field below.
-                int _TimeStamp = -32000;
+                int _TimeStamp = FlowCal.nNoValue;
                 // The null check is on ClosingTimestamp, but the epoch value is computed from
                 // ArchiveFactDateTime.
                 if (newArchiveFact.ClosingTimestamp != null)
@@ -72,7 +72,7 @@ namespace OBRITO
                 #endregion
 
                 #region Duration=MrkS.RkvS.Day|Hr.RkvI.Durn
-                int nGasFlowDurn = -32000;
+                int nGasFlowDurn = FlowCal.nNoValue;
                 // The daily and hourly archives keep the same value under different tag paths, so
                 // the tag is chosen by archive type.
                 if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
@@ -82,13 +82,13 @@ namespace OBRITO
 
                 // If the device reports no duration, the nominal archive length is used: 86400
                 // seconds for a daily entry and 3600 for an hourly one.
-                if (nGasFlowDurn == -32000)
+                if (nGasFlowDurn == FlowCal.nNoValue)
                     nGasFlowDurn = (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily) ? 86400 : 3600;
                 #endregion
                 newFlowCalHistoryGasType.Duration = nGasFlowDurn;
 
                 #region FlowTime=MrkS.RkvS.Day|Hr.RkvI.Flsc
-                int nGasFlowTime = -32000;
+                int nGasFlowTime = FlowCal.nNoValue;
                 if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Flsc", out nGasFlowTime);
                 else
@@ -97,8 +97,8 @@ namespace OBRITO
                 newFlowCalHistoryGasType.FlowTime = nGasFlowTime;
 
                 #region Differential Pressure        
-                float fltEncodedGasDifferentialPressureX = -32000f;
-                float fltEncodedGasDifferentialPressureY = -32000f;
+                float fltEncodedGasDifferentialPressureX = FlowCal.fNoValue;
+                float fltEncodedGasDifferentialPressureY = FlowCal.fNoValue;
                 // Differential pressure is exported only when Mcls_Mtyp_Dvce is false. For the
                 // other meter type the same tag feeds the pulse calculation instead.
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out fltEncodedGasDifferentialPressureY))
@@ -110,7 +110,7 @@ namespace OBRITO
                 #endregion
 
                 #region Pulses
-                float fltGasPulses = -32000f;
+                float fltGasPulses = FlowCal.fNoValue;
                 // Pulses apply only when Mcls_Mtyp_Dvce is true. When Mcls_Mtyp_PriI is false, the
                 // archived daily or hourly pulse count is used. When it is true, pulses are
                 // derived as DifP times flow seconds.
@@ -128,13 +128,13 @@ namespace OBRITO
                     }
                     else
                     {
-                        float fltMrslInscDifP = -32000f;
+                        float fltMrslInscDifP = FlowCal.fNoValue;
                         if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out fltMrslInscDifP))
                         {
                             // nGasFlowTime is an int compared with a float literal, so this check
                             // passes unless the flow-time tag read left the -32000 marker. For
                             // example, 2.5 times 3600 seconds gives 9000.
-                            if (nGasFlowTime != -32000f)
+                            if (nGasFlowTime != FlowCal.fNoValue)
                                 fltGasPulses = fltMrslInscDifP * nGasFlowTime;
                         }
                     }
@@ -143,29 +143,29 @@ namespace OBRITO
                 #endregion
 
                 #region Gas Pressure & Temperature
-                float fltEncodedGasPressure = -32000f;
+                float fltEncodedGasPressure = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out fltEncodedGasPressure);
                 newFlowCalHistoryGasType.Pressure = fltEncodedGasPressure;
 
-                float fltEncodedGasTemperature = -32000f;
+                float fltEncodedGasTemperature = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out fltEncodedGasTemperature);
                 newFlowCalHistoryGasType.Temperature = fltEncodedGasTemperature;
                 #endregion
 
                 #region Extension Calculation
-                float fltMrslIxtf = -32000f;
+                float fltMrslIxtf = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ixtf", out fltMrslIxtf);
                 newFlowCalHistoryGasType.Extension = fltMrslIxtf;
                 #endregion
 
                 #region Unused4/Unused5
                 // These fields are not sourced and are always written as the -32000 marker.
-                newFlowCalHistoryGasType.RawVolume = -32000f;
-                newFlowCalHistoryGasType.RawMass = -32000f;
+                newFlowCalHistoryGasType.RawVolume = FlowCal.fNoValue;
+                newFlowCalHistoryGasType.RawMass = FlowCal.fNoValue;
                 #endregion
 
                 #region CPrime = UNCF_CPRM/UNCF_CPWR/UNCF_CPHR
-                System.Single fltMrslCprm = -32000f;
+                System.Single fltMrslCprm = FlowCal.fNoValue;
                 // C-prime is read only when the device version is 1026 or higher. When the unit
                 // conversion fails, the raw archived value is kept.
                 if (newMdVf.Vrsn >= (ushort)ClassMdvf.eVersion.Version1026)
@@ -181,13 +181,13 @@ namespace OBRITO
                 #endregion
 
                 #region Set FlowFactor
-                newFlowCalHistoryGasType.FlowFactor = -32000f;
+                newFlowCalHistoryGasType.FlowFactor = FlowCal.fNoValue;
                 #endregion
 
                 #region Volume & Volume Difference
-                float fltGasVolume = -32000f;
-                float fltNetStart = -32000f;
-                float fltNetEnd = -32000f;
+                float fltGasVolume = FlowCal.fNoValue;
+                float fltNetStart = FlowCal.fNoValue;
+                float fltNetEnd = FlowCal.fNoValue;
 
                 // Scaling is applied only when the accumulations were read. Otherwise all three
                 // values stay at -32000 and are not multiplied.
@@ -211,17 +211,17 @@ namespace OBRITO
                 #endregion
 
                 #region GasEnergy                            
-                float fltGasEnergy = -32000f;
-                float fltEgrsStart = -32000f;
-                float fltEngrEnd = -32000f;
+                float fltGasEnergy = FlowCal.fNoValue;
+                float fltEgrsStart = FlowCal.fNoValue;
+                float fltEngrEnd = FlowCal.fNoValue;
                 Archive_GetAccumulations(bSwapW, RkCf.eAcmK.Energy, newMcfg, newArchiveConfiguration, newArchiveFact, out fltEgrsStart, out fltEngrEnd, out fltGasEnergy);
                 newFlowCalHistoryGasType.Energy = fltGasEnergy;
                 #endregion
 
                 #region Mass & Mass Difference
-                float fltGasMass = -32000f;
-                float fltNetmStart = -32000f;
-                float fltNetmEnd = -32000f;
+                float fltGasMass = FlowCal.fNoValue;
+                float fltNetmStart = FlowCal.fNoValue;
+                float fltNetmEnd = FlowCal.fNoValue;
                 Archive_GetAccumulations(bSwapW, RkCf.eAcmK.Mass, newMcfg, newArchiveConfiguration, newArchiveFact, out fltNetmStart, out fltNetmEnd, out fltGasMass);
                 newFlowCalHistoryGasType.Mass = fltGasMass;
 
@@ -230,38 +230,38 @@ namespace OBRITO
                 #endregion
 
                 #region K-Factor, M-Factor & Fpv
-                float fltMrslKfac = -32000f;
+                float fltMrslKfac = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Kfac", out fltMrslKfac);
                 newFlowCalHistoryGasType.KFactor = fltMrslKfac;
 
-                float fltMrslMfac = -32000f;
+                float fltMrslMfac = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Mfac", out fltMrslMfac);
                 newFlowCalHistoryGasType.MFactor = fltMrslMfac;
 
-                float fltMrslIfpv = -32000f;
+                float fltMrslIfpv = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ifpv", out fltMrslIfpv);
                 newFlowCalHistoryGasType.Fpv = fltMrslIfpv;
                 #endregion
 
-                newFlowCalHistoryGasType.PulseIndexStart = -32000;
+                newFlowCalHistoryGasType.PulseIndexStart = FlowCal.nNoValue;
 
-                newFlowCalHistoryGasType.PulseIndexEnd = -32000;
+                newFlowCalHistoryGasType.PulseIndexEnd = FlowCal.nNoValue;
 
                 //UnUsed9-12
-                newFlowCalHistoryGasType.RawVolumeIndexStart = -32000;
-                newFlowCalHistoryGasType.RawMassIndexStart = -32000;
-                newFlowCalHistoryGasType.RawVolumeIndexEnd = -32000;
-                newFlowCalHistoryGasType.RawMassIndexEnd = -32000;
+                newFlowCalHistoryGasType.RawVolumeIndexStart = FlowCal.nNoValue;
+                newFlowCalHistoryGasType.RawMassIndexStart = FlowCal.nNoValue;
+                newFlowCalHistoryGasType.RawVolumeIndexEnd = FlowCal.nNoValue;
+                newFlowCalHistoryGasType.RawMassIndexEnd = FlowCal.nNoValue;
 
                 #region User Defined Group 8/9/10 [UserField8-17]
-                newFlowCalHistoryGasType.UserDefined01 = -32000f;
-                newFlowCalHistoryGasType.UserDefined02 = -32000f;
-                newFlowCalHistoryGasType.UserDefined03 = -32000f;
-                newFlowCalHistoryGasType.UserDefined04 = -32000f;
-                newFlowCalHistoryGasType.UserDefined05 = -32000f;
-                newFlowCalHistoryGasType.UserDefined06 = -32000f;
-                newFlowCalHistoryGasType.UserDefined07 = -32000f;
-                newFlowCalHistoryGasType.UserDefined08 = -32000f;
+                newFlowCalHistoryGasType.UserDefined01 = FlowCal.fNoValue;
+                newFlowCalHistoryGasType.UserDefined02 = FlowCal.fNoValue;
+                newFlowCalHistoryGasType.UserDefined03 = FlowCal.fNoValue;
+                newFlowCalHistoryGasType.UserDefined04 = FlowCal.fNoValue;
+                newFlowCalHistoryGasType.UserDefined05 = FlowCal.fNoValue;
+                newFlowCalHistoryGasType.UserDefined06 = FlowCal.fNoValue;
+                newFlowCalHistoryGasType.UserDefined07 = FlowCal.fNoValue;
+                newFlowCalHistoryGasType.UserDefined08 = FlowCal.fNoValue;
                 // The text user fields start as 11 NUL characters so that the fixed-width field is
                 // filled even when no mapping applies.
                 newFlowCalHistoryGasType.UserDefined09 = String.Empty.PadRight(11, '\0');
@@ -271,7 +271,7 @@ namespace OBRITO
                 string szOwner = String.Empty;
                 string szAttribute = String.Empty;
                 System.String szReadValue = String.Empty;
-                System.Single fltReadValue = -32000f;
+                System.Single fltReadValue = FlowCal.fNoValue;
                 int nPos = 0;
                 // Index 7 selects the eighth export data group. Items are taken in order: the
                 // first eight are numeric user fields 8-15, and the ninth and tenth are the text
@@ -402,7 +402,7 @@ namespace OBRITO
                 #endregion
 
                 #region Unused
-                newFlowCalHistoryGasType.GasDifferentialPressureY = -32000f;
+                newFlowCalHistoryGasType.GasDifferentialPressureY = FlowCal.fNoValue;
                 // The 44 NUL characters fill the reserved tail of the fixed-width record.
                 newFlowCalHistoryGasType.Unused138 = String.Empty.PadRight(44, '\0');
                 #endregion
