@@ -33,23 +33,23 @@ namespace OBRITO
             try
             {
                 // If the fact has no closing timestamp, the record timestamp stays -32000.
-                int Time_Stamp = -32000;
+                int Time_Stamp = GallaTia.FlowCal.nNoValue;
 				if(newArchiveFact.ClosingTimestamp != null)
 					Time_Stamp = (int)_fn._Epoch_FlowCal(newArchiveFact.ArchiveFactDateTime);
                 newFlowCalHistoryLiquidType.TimeStamp = Time_Stamp;
 
-                int iVal = -32000;
+                int iVal = GallaTia.FlowCal.nNoValue;
                 if( newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                     Archive_GetTagValue( bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Durn", out iVal );
                 else
                     Archive_GetTagValue( bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Hr.RkvI.Durn", out iVal );
                 // If no duration was archived, the nominal period is used instead: 86400 s for a
                 // day record, 3600 s for an hour record.
-                if( iVal == -32000 )
+                if( iVal == GallaTia.FlowCal.nNoValue )
                     iVal = newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily ? 86400 : 3600;
                 newFlowCalHistoryLiquidType.Duration = iVal;
 
-                iVal = -32000;
+                iVal = GallaTia.FlowCal.nNoValue;
                 if( newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily )
                     Archive_GetTagValue( bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Flsc", out iVal );
                 else
@@ -58,15 +58,15 @@ namespace OBRITO
                 // it.
                 newFlowCalHistoryLiquidType.FlowTime = iVal;
 
-                float fObservedDensity				= -32000;
-                float fCorrectedDensity				= -32000;
-                float fUncorrectedDensity             = -32000;
+                float fObservedDensity				= GallaTia.FlowCal.fNoValue;
+                float fCorrectedDensity				= GallaTia.FlowCal.fNoValue;
+                float fUncorrectedDensity             = GallaTia.FlowCal.fNoValue;
                 // With no density-correction setting, all three densities stay -32000. True puts
                 // the one reading into both observed and corrected density; false puts it into
                 // uncorrected density only.
                 if( newMcfg.MopA_DnsC != null )
                 {
-                    float fVal = -32000;
+                    float fVal = GallaTia.FlowCal.fNoValue;
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.DnsR", out fVal);
                     if (newMcfg.MopA_DnsC == true)
                     {
@@ -80,28 +80,28 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.CorrectedDensity= fCorrectedDensity;				
                 newFlowCalHistoryLiquidType.UncorrectedDensity= fUncorrectedDensity;				
 
-                float fTemperature = -32000;
+                float fTemperature = GallaTia.FlowCal.fNoValue;
                 Archive_GetTagValue( bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out fTemperature );
                 newFlowCalHistoryLiquidType.DensityTemperature = fTemperature;
-                float fPressure = -32000;
+                float fPressure = GallaTia.FlowCal.fNoValue;
                 Archive_GetTagValue( bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out fPressure );
                 newFlowCalHistoryLiquidType.DensityPressure = fPressure;
-                float fDensity = -32000;
+                float fDensity = GallaTia.FlowCal.fNoValue;
                 Archive_GetTagValue( bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DnsF", out fDensity );
                 newFlowCalHistoryLiquidType.MeterFlowingDensity = fDensity;
-                float fMeterTemperature = -32000;
+                float fMeterTemperature = GallaTia.FlowCal.fNoValue;
                 Archive_GetTagValue( bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out fMeterTemperature );
                 newFlowCalHistoryLiquidType.MeterTemperature = fMeterTemperature;
-                float fMeterPressure = -32000;
+                float fMeterPressure = GallaTia.FlowCal.fNoValue;
                 Archive_GetTagValue( bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out fMeterPressure );
                 newFlowCalHistoryLiquidType.MeterPressure = fMeterPressure;
 
-                float fIGV    = -32000;
-                float fStart  = -32000;
-                float fEnd    = -32000; 
-                float fGrossV = -32000;
-                float fGVStart= -32000;
-                float fGVEnd  = -32000;
+                float fIGV    = GallaTia.FlowCal.fNoValue;
+                float fStart  = GallaTia.FlowCal.fNoValue;
+                float fEnd    = GallaTia.FlowCal.fNoValue; 
+                float fGrossV = GallaTia.FlowCal.fNoValue;
+                float fGVStart= GallaTia.FlowCal.fNoValue;
+                float fGVEnd  = GallaTia.FlowCal.fNoValue;
                 bool bRetVal = false;
                 bool bIndicatedVolumeAvailable = false;
 
@@ -152,9 +152,9 @@ namespace OBRITO
                 // These variables are reused for gross standard volume, so they are reset first.
                 // Otherwise a failed read would leave the gross volume values in the standard
                 // fields.
-                fGrossV = -32000;
-                fGVStart = -32000;
-                fGVEnd = -32000;
+                fGrossV = GallaTia.FlowCal.fNoValue;
+                fGVStart = GallaTia.FlowCal.fNoValue;
+                fGVEnd = GallaTia.FlowCal.fNoValue;
 
                 bRetVal = Archive_GetAccumulations(bSwapW, RkCf.eAcmK.GrossStandardVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out fGVStart, out fGVEnd, out fGrossV);
 
@@ -179,22 +179,22 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.GrossStandardVolumeIndexStart = fGVStart;
                 newFlowCalHistoryLiquidType.GrossStandardVolumeIndexEnd = fGVEnd;
 
-                float fMass			= -32000;
-                float fMassStart		= -32000;
-                float fMassEnd		= -32000;
+                float fMass			= GallaTia.FlowCal.fNoValue;
+                float fMassStart		= GallaTia.FlowCal.fNoValue;
+                float fMassEnd		= GallaTia.FlowCal.fNoValue;
                 // Mass is never scaled; the thousandfold factor applies only to volumes.
                 Archive_GetAccumulations(bSwapW, RkCf.eAcmK.Mass, newMcfg, newArchiveConfiguration, newArchiveFact, out fMassStart, out fMassEnd, out fMass);
                 newFlowCalHistoryLiquidType.Mass = fMass;
                 newFlowCalHistoryLiquidType.MassIndexStart = fMassStart;
                 newFlowCalHistoryLiquidType.MassIndexEnd = fMassEnd;
-                newFlowCalHistoryLiquidType.UserDefined01 = -32000;                                                        //Should be in Archive
-                newFlowCalHistoryLiquidType.UserDefined02 = -32000;                                                        //Should be in Archive
-                newFlowCalHistoryLiquidType.UserDefined03 = -32000;                                                        //Should be in Archive
-                newFlowCalHistoryLiquidType.UserDefined04 = -32000;                                                        //Should be in Archive
-                newFlowCalHistoryLiquidType.UserDefined05 = -32000;                                                        //Should be in Archive
-                newFlowCalHistoryLiquidType.UserDefined06 = -32000;                                                        //Should be in Archive
-                newFlowCalHistoryLiquidType.UserDefined07 = -32000;                                                        //Should be in Archive
-                newFlowCalHistoryLiquidType.UserDefined08 = -32000;                                                        //Should be in Archive
+                newFlowCalHistoryLiquidType.UserDefined01 = GallaTia.FlowCal.fNoValue;                                                        //Should be in Archive
+                newFlowCalHistoryLiquidType.UserDefined02 = GallaTia.FlowCal.fNoValue;                                                        //Should be in Archive
+                newFlowCalHistoryLiquidType.UserDefined03 = GallaTia.FlowCal.fNoValue;                                                        //Should be in Archive
+                newFlowCalHistoryLiquidType.UserDefined04 = GallaTia.FlowCal.fNoValue;                                                        //Should be in Archive
+                newFlowCalHistoryLiquidType.UserDefined05 = GallaTia.FlowCal.fNoValue;                                                        //Should be in Archive
+                newFlowCalHistoryLiquidType.UserDefined06 = GallaTia.FlowCal.fNoValue;                                                        //Should be in Archive
+                newFlowCalHistoryLiquidType.UserDefined07 = GallaTia.FlowCal.fNoValue;                                                        //Should be in Archive
+                newFlowCalHistoryLiquidType.UserDefined08 = GallaTia.FlowCal.fNoValue;                                                        //Should be in Archive
                 // The text fields default to 11 null characters to fill their fixed width.
                 newFlowCalHistoryLiquidType.UserDefined09 = string.Empty.PadRight(11, '\0');                               //Should be in Archive
                 newFlowCalHistoryLiquidType.UserDefined10 = string.Empty.PadRight(11, '\0');
@@ -205,7 +205,7 @@ namespace OBRITO
                 string sI			            = string.Empty;
                 string sS				        = string.Empty;
                 string sValue                   = string.Empty;
-                float fValue					= -32000;
+                float fValue					= GallaTia.FlowCal.fNoValue;
 
                 int ndx			                = 0;
                 int iIdx                        = 0;
@@ -412,8 +412,8 @@ namespace OBRITO
 
                 #endregion 
 
-                fValue = -32000;
-                float fAPI = -32000;
+                fValue = GallaTia.FlowCal.fNoValue;
+                float fAPI = GallaTia.FlowCal.fNoValue;
                 // Only one of the two fields is filled, chosen by the density unit. Relative
                 // density at 15 C goes to the relative-density field and API gravity goes to the
                 // API field. Any other unit leaves both at -32000.
@@ -434,14 +434,14 @@ namespace OBRITO
 
                 // Product index is always exported as 0.
                 newFlowCalHistoryLiquidType.ProductIndex = 0;
-                newFlowCalHistoryLiquidType.CoriolisDriveGain = -32000;
+                newFlowCalHistoryLiquidType.CoriolisDriveGain = GallaTia.FlowCal.fNoValue;
                 // 186 null characters fill the reserved tail of the fixed-size record.
                 newFlowCalHistoryLiquidType.Unused = string.Empty.PadRight(186, '\0');
 
 
-                float fNetStandardVolume = -32000;
-                float fNSVStart= -32000;
-                float fNSVEnd  = -32000;
+                float fNetStandardVolume = GallaTia.FlowCal.fNoValue;
+                float fNSVStart= GallaTia.FlowCal.fNoValue;
+                float fNSVEnd  = GallaTia.FlowCal.fNoValue;
                 bRetVal = Archive_GetAccumulations( bSwapW, RkCf.eAcmK.NetVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out 
                         fNSVStart, out fNSVEnd, out fNetStandardVolume );
                 // Net standard volume gets the same standard-cubic-feet scaling, applied only
@@ -464,9 +464,9 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.NetStandardVolumeIndexStart = fNSVStart;
                 newFlowCalHistoryLiquidType.NetStandardVolumeIndexEnd = fNSVEnd;
 
-                float fSWVolume		= -32000;
-                float fSWVolumeStart	= -32000;
-                float fSWVolumeEnd	= -32000;
+                float fSWVolume		= GallaTia.FlowCal.fNoValue;
+                float fSWVolumeStart	= GallaTia.FlowCal.fNoValue;
+                float fSWVolumeEnd	= GallaTia.FlowCal.fNoValue;
                 bRetVal = Archive_GetAccumulations( bSwapW, RkCf.eAcmK.WaterVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out fSWVolumeStart, out fSWVolumeEnd, out fSWVolume );
                 // Water volume is scaled the same way, and only when it was read.
                 if (bRetVal == true)
@@ -487,15 +487,15 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.SWIndexStart = fSWVolumeStart;
                 newFlowCalHistoryLiquidType.SWIndexEnd = fSWVolumeEnd;
 
-                float fSWPercent = -32000;
+                float fSWPercent = GallaTia.FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Wtrc", out fSWPercent);
                 newFlowCalHistoryLiquidType.SWPercent = fSWPercent;
 
-                float fSWCorrection = -32000;
+                float fSWCorrection = GallaTia.FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CswF", out fSWCorrection);
                 newFlowCalHistoryLiquidType.SWCorrection = fSWCorrection;
 
-                float fPulses = -32000;
+                float fPulses = GallaTia.FlowCal.fNoValue;
                 // Pulses are filled only for a device meter. Without a primary-element flag, the
                 // pulse accumulation for the record's period is read. With it, pulses are derived
                 // from differential pressure.
@@ -512,10 +512,10 @@ namespace OBRITO
                     }
                     else
                     {
-                        float sngDifPressure = -32000;
+                        float sngDifPressure = GallaTia.FlowCal.fNoValue;
                         if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out sngDifPressure) == true)
                         {
-                            if (iVal != -32000)
+                            if (iVal != GallaTia.FlowCal.nNoValue)
                             {
                                 // The multiplier is the flow time read for the record, not the
                                 // duration, so the flow-time lookup must stay before this block
@@ -530,19 +530,19 @@ namespace OBRITO
 
                 newFlowCalHistoryLiquidType.Pulses = fPulses;			// Reflect in FlowDataHistory (on request from FlowCal)
 
-                float fOrificeDifferential = -32000;
+                float fOrificeDifferential = GallaTia.FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out fOrificeDifferential);
                 newFlowCalHistoryLiquidType.OrificeDifferential = fOrificeDifferential;
 
                 // Pulse indexes are not taken from the archive and always export as -32000.
-                newFlowCalHistoryLiquidType.PulseIndexStart = -32000;
-                newFlowCalHistoryLiquidType.PulseIndexEnd = -32000;
+                newFlowCalHistoryLiquidType.PulseIndexStart = GallaTia.FlowCal.dblNoValue;
+                newFlowCalHistoryLiquidType.PulseIndexEnd = GallaTia.FlowCal.dblNoValue;
 
-                float fOrificeExtension = -32000;
+                float fOrificeExtension = GallaTia.FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ixtf", out fOrificeExtension);
                 newFlowCalHistoryLiquidType.OrificeExtension = fOrificeExtension;
 
-                float fOrificeCPrime = -32000;
+                float fOrificeCPrime = GallaTia.FlowCal.fNoValue;
                 // C prime is read only when Vrsn is at least 1026. The raw value is converted to
                 // the exported units using the archive period and the configured unit system and
                 // units. If the conversion fails, the raw value is kept.
@@ -564,19 +564,19 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.OrificeCPrime = fOrificeCPrime;
 
                 // These fields have no archive source and always export as -32000.
-                newFlowCalHistoryLiquidType.GasEquivalentVolume = -32000;				
-                newFlowCalHistoryLiquidType.GasEquivalentEnergy = -32000;				
-                newFlowCalHistoryLiquidType.DensitometerFactor = -32000;				
+                newFlowCalHistoryLiquidType.GasEquivalentVolume = GallaTia.FlowCal.fNoValue;				
+                newFlowCalHistoryLiquidType.GasEquivalentEnergy = GallaTia.FlowCal.fNoValue;				
+                newFlowCalHistoryLiquidType.DensitometerFactor = GallaTia.FlowCal.fNoValue;				
 
-                float fMeterFactor = -32000;
+                float fMeterFactor = GallaTia.FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Mfac", out fMeterFactor);
                 newFlowCalHistoryLiquidType.MeterFactor = fMeterFactor;
 
-                float fKFactor = -32000;
+                float fKFactor = GallaTia.FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Kfac", out fKFactor);
                 newFlowCalHistoryLiquidType.KFactor = fKFactor;
 
-                float fEqlibVaporPress = -32000;
+                float fEqlibVaporPress = GallaTia.FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.VpsA", out fEqlibVaporPress) == true)
                 {
                     // 14.7 psi, standard atmospheric pressure, is added only when a value was
@@ -585,25 +585,25 @@ namespace OBRITO
                 }
                 newFlowCalHistoryLiquidType.EquilibriumVaporPressure = fEqlibVaporPress;
 
-                float fCorrectionFactor = -32000;
+                float fCorrectionFactor = GallaTia.FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CtlC", out fCorrectionFactor);
                 newFlowCalHistoryLiquidType.CTL = fCorrectionFactor;
 
-                fValue = -32000;
+                fValue = GallaTia.FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CplC", out fValue);
                 newFlowCalHistoryLiquidType.CPL = fValue;
 
-                fValue = -32000;
+                fValue = GallaTia.FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CtpC", out fValue);
                 newFlowCalHistoryLiquidType.CTPL = fValue;
 
-                newFlowCalHistoryLiquidType.CCF = -32000;				
+                newFlowCalHistoryLiquidType.CCF = GallaTia.FlowCal.fNoValue;				
 
-                fValue = -32000;
+                fValue = GallaTia.FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ivsc", out fValue);
                 newFlowCalHistoryLiquidType.Viscosity = fValue;
 
-                fValue = -32000;
+                fValue = GallaTia.FlowCal.fNoValue;
                 // The specific heat ratio comes from station configuration, not the archive, and
                 // stays -32000 when it is not configured.
                 if (newScfg.PrmS_IsXp != null)
