@@ -478,7 +478,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    int _flowCal_v7_Configuration_DataResolution = -32000;
+                    int _flowCal_v7_Configuration_DataResolution = GallaTia.FlowCal.nNoValue;
                     // When both hourly and daily history are requested, hourly wins and the
                     // resolution is 72. With neither requested, the field keeps -32000.
                     if (_fn.BIT(_exportData, 3))  // Hourly History
@@ -516,7 +516,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_GasPressureBase = -32000f;
+                    float _flowCal_v7_Configuration_GasPressureBase = GallaTia.FlowCal.fNoValue;
                     // The base pressure and base temperature are written only for gas meters.
                     // Liquid meters keep -32000 and use the liquid-product temperature base
                     // instead.
@@ -530,7 +530,7 @@ namespace OBRITO
 
 
                     // Gas
-                    float _flowCal_v7_Configuration_GasTemperatureBase = -32000f;
+                    float _flowCal_v7_Configuration_GasTemperatureBase = GallaTia.FlowCal.fNoValue;
                     if (_flowCal_v7.Configuration.Type == GallaTia.FlowCal_v7_Configuration.eType.Gas)
                     {
                         if (moduleData.McfgList[_meterID - 1].Mrfc_RefT != null)
@@ -541,7 +541,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_AtmosphericPressure = -32000f;
+                    float _flowCal_v7_Configuration_AtmosphericPressure = GallaTia.FlowCal.fNoValue;
                     // The atmospheric pressure comes from the instrument configuration, not the
                     // meter, so every meter on the device exports the same value.
                     if (moduleData.Icfg.PrmI_Brps != null)
@@ -550,9 +550,9 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    _flowCal_v7.Configuration.Altitude = -32000f;                          // Not Applicable
-                    _flowCal_v7.Configuration.Latitude = -32000f;                          // Not Applicable
-                    short _flowCal_v7_Configuration_LiquidProductIndex = -32000;
+                    _flowCal_v7.Configuration.Altitude = GallaTia.FlowCal.fNoValue;                          // Not Applicable
+                    _flowCal_v7.Configuration.Latitude = GallaTia.FlowCal.fNoValue;                          // Not Applicable
+                    short _flowCal_v7_Configuration_LiquidProductIndex = GallaTia.FlowCal.sNoValue;
                     // A liquid meter points at product index 0, which is the single liquid product
                     // added further down. A gas meter keeps -32000.
                     if (_flowCal_v7.Configuration.Type == GallaTia.FlowCal_v7_Configuration.eType.Liquid)
@@ -561,7 +561,7 @@ namespace OBRITO
                     }
                     _flowCal_v7.Configuration.LiquidProductIndex = _flowCal_v7_Configuration_LiquidProductIndex;
                     _flowCal_v7.Configuration.Unused130 = string.Empty.PadRight(8, char.MinValue);// Unused
-                    _flowCal_v7.Configuration.LiquidDensityMeterFactor = -32000f;          // Not Applicable
+                    _flowCal_v7.Configuration.LiquidDensityMeterFactor = GallaTia.FlowCal.fNoValue;          // Not Applicable
 
                     // Gas
                     char _flowCal_v7_Configuration_FpvMethod = char.MinValue;
@@ -598,7 +598,7 @@ namespace OBRITO
                     _flowCal_v7.Configuration.GasFactorFwsInUse = _flowCal_v7_Configuration_GasFactorFwsInUse;
 
                     // v4 & V7
-                    float _flowCal_v7_Configuration_GasFullWellStreamFactor = -32000f;
+                    float _flowCal_v7_Configuration_GasFullWellStreamFactor = GallaTia.FlowCal.fNoValue;
                     switch (_flowCal_v7.Configuration.Type)
                     {
                         case GallaTia.FlowCal_v7_Configuration.eType.Gas:
@@ -610,7 +610,7 @@ namespace OBRITO
 
 
                     // v4 & V7
-                    float _flowCal_v7_Configuration_FixedFactor = -32000f;
+                    float _flowCal_v7_Configuration_FixedFactor = GallaTia.FlowCal.fNoValue;
                     _flowCal_v7.Configuration.FixedFactor = _flowCal_v7_Configuration_FixedFactor;
 
 
@@ -688,7 +688,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_DefaultTemperature = -32000f;
+                    float _flowCal_v7_Configuration_DefaultTemperature = GallaTia.FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].IscM_Temp_RngL != null &&
                         moduleData.McfgList[_meterID - 1].IscM_Temp_RngH != null)
                     {
@@ -701,7 +701,7 @@ namespace OBRITO
 
 
                     // v4 & V7
-                    float _flowCal_v7_Configuration_ShrinkFactor = -32000f;
+                    float _flowCal_v7_Configuration_ShrinkFactor = GallaTia.FlowCal.fNoValue;
                     if (_flowCal_v7.Configuration.Type == GallaTia.FlowCal_v7_Configuration.eType.Liquid)
                     {
                         if (moduleData.ScfgList[_meterID - 1].PrmS_Shrk != null)
@@ -712,18 +712,18 @@ namespace OBRITO
 
 
                     // v4
-                    float _flowCal_v7_Configuration_StockTankDensity = -32000f;
+                    float _flowCal_v7_Configuration_StockTankDensity = GallaTia.FlowCal.fNoValue;
                     _flowCal_v7.Configuration.StockTankDensity = _flowCal_v7_Configuration_StockTankDensity;
 
 
                     // v4
-                    float _flowCal_v7_Configuration_StockTankSWPercentage = -32000f;
+                    float _flowCal_v7_Configuration_StockTankSWPercentage = GallaTia.FlowCal.fNoValue;
                     _flowCal_v7.Configuration.StockTankSWPercentage = _flowCal_v7_Configuration_StockTankSWPercentage;
 
                     _flowCal_v7.Configuration.Unused174 = string.Empty.PadRight(8, char.MinValue);             // Unused
 
                     // v4 & v7
-                    short _flowCal_v7_Configuration_GasNumberOfDials = -32000;
+                    short _flowCal_v7_Configuration_GasNumberOfDials = GallaTia.FlowCal.sNoValue;
                     if (_flowCal_v7.Configuration.Type == GallaTia.FlowCal_v7_Configuration.eType.Gas)
                     {
                         // The count is the number of characters in Arvr_Vl minus one. For example,
@@ -737,7 +737,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    short _flowCal_v7_Configuration_LiquidTotalizerDigits = -32000;
+                    short _flowCal_v7_Configuration_LiquidTotalizerDigits = GallaTia.FlowCal.sNoValue;
                     if (_flowCal_v7.Configuration.Type == GallaTia.FlowCal_v7_Configuration.eType.Liquid)
                     {
                         if (moduleData.McfgList[_meterID - 1].Arvr_Vl != null)
@@ -802,7 +802,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_MeterFactor = -32000f;
+                    float _flowCal_v7_Configuration_MeterFactor = GallaTia.FlowCal.fNoValue;
                     if (moduleData.MrslList[_meterID - 1].Mfac != null)
                         _flowCal_v7_Configuration_MeterFactor = (float)moduleData.MrslList[_meterID - 1].Mfac;
                     _flowCal_v7.Configuration.MeterFactor = _flowCal_v7_Configuration_MeterFactor;
@@ -810,7 +810,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_KFactor = -32000f;
+                    float _flowCal_v7_Configuration_KFactor = GallaTia.FlowCal.fNoValue;
                     // The K-factor is exported only for device meters that have both a class and a
                     // Kfac value.
                     if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp != null) // ->Mcls_Mtyp
@@ -828,7 +828,7 @@ namespace OBRITO
 
 
                     // v4
-                    float _flowCal_v7_Configuration_PipeLength = -32000f;
+                    float _flowCal_v7_Configuration_PipeLength = GallaTia.FlowCal.fNoValue;
                     switch (_flowCal_v7.Configuration.MeterType)
                     {
                         case 'T':// Turbine
@@ -872,7 +872,7 @@ namespace OBRITO
 
 
                     // v4
-                    float _flowCal_v7_Configuration_FlowingPressureEffect = -32000f;
+                    float _flowCal_v7_Configuration_FlowingPressureEffect = GallaTia.FlowCal.fNoValue;
                     switch (_flowCal_v7.Configuration.MeterType)
                     {
                         case 'T':// Turbine
@@ -883,7 +883,7 @@ namespace OBRITO
 
 
                     // v4
-                    float _flowCal_v7_Configuration_CalibrationPressure = -32000f;
+                    float _flowCal_v7_Configuration_CalibrationPressure = GallaTia.FlowCal.fNoValue;
                     switch (_flowCal_v7.Configuration.MeterType)
                     {
                         case 'T':// Turbine
@@ -899,7 +899,7 @@ namespace OBRITO
 
                     // v4 & v7
                     // Pipe - Parameters
-                    float _flowCal_v7_Configuration_PipeDiameter = -32000f;
+                    float _flowCal_v7_Configuration_PipeDiameter = GallaTia.FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].PrmM_TubD != null)             // -> PrmM_TubD
                         _flowCal_v7_Configuration_PipeDiameter = (float)moduleData.McfgList[_meterID - 1].PrmM_TubD;
                     _flowCal_v7.Configuration.PipeDiameter = _flowCal_v7_Configuration_PipeDiameter;
@@ -908,7 +908,7 @@ namespace OBRITO
 
                     // v4 & v7
                     // Pipe - Parameters
-                    float _flowCal_v7_Configuration_PipeReferenceTemperature = -32000f;
+                    float _flowCal_v7_Configuration_PipeReferenceTemperature = GallaTia.FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].PrmM_TubT != null)     // -> PrmM_TubT
                         _flowCal_v7_Configuration_PipeReferenceTemperature = (float)moduleData.McfgList[_meterID - 1].PrmM_TubT;
                     _flowCal_v7.Configuration.PipeReferenceTemperature = _flowCal_v7_Configuration_PipeReferenceTemperature;
@@ -967,7 +967,7 @@ namespace OBRITO
 
                     // v4 & v7
                     // Plate/Cone - Parameters
-                    float _flowCal_v7_Configuration_PlateConeDiameter = -32000f;
+                    float _flowCal_v7_Configuration_PlateConeDiameter = GallaTia.FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].PrmM_OrfD != null)    // -> PrmM_OrfD
                         _flowCal_v7_Configuration_PlateConeDiameter = (float)moduleData.McfgList[_meterID - 1].PrmM_OrfD;
                     _flowCal_v7.Configuration.PlateConeDiameter = _flowCal_v7_Configuration_PlateConeDiameter;
@@ -976,7 +976,7 @@ namespace OBRITO
 
                     // v4 & v7
                     // Plate/Cone - Parameters
-                    float _flowCal_v7_Configuration_PlateConeReferenceTemperature = -32000f;
+                    float _flowCal_v7_Configuration_PlateConeReferenceTemperature = GallaTia.FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].PrmM_OrfT != null)   // -> PrmM_OrfT
                         _flowCal_v7_Configuration_PlateConeReferenceTemperature = (float)moduleData.McfgList[_meterID - 1].PrmM_OrfT;
                     _flowCal_v7.Configuration.PlateConeReferenceTemperature = _flowCal_v7_Configuration_PlateConeReferenceTemperature;
@@ -1121,19 +1121,19 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_LowFlowCutoffSetpoint = -32000f;
+                    float _flowCal_v7_Configuration_LowFlowCutoffSetpoint = GallaTia.FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].PrmM_Pift != null)  // -> PrmM_Pift
                         _flowCal_v7_Configuration_LowFlowCutoffSetpoint = (float)moduleData.McfgList[_meterID - 1].PrmM_Pift;
                     _flowCal_v7.Configuration.LowFlowCutoffSetpoint = _flowCal_v7_Configuration_LowFlowCutoffSetpoint;
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_BackflowAlarmSetpoint = -32000f;
+                    float _flowCal_v7_Configuration_BackflowAlarmSetpoint = GallaTia.FlowCal.fNoValue;
                     _flowCal_v7.Configuration.BackflowAlarmSetpoint = _flowCal_v7_Configuration_BackflowAlarmSetpoint;
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_DPLowAlarmSetpoint = -32000f;
+                    float _flowCal_v7_Configuration_DPLowAlarmSetpoint = GallaTia.FlowCal.fNoValue;
                     // The differential-pressure alarms apply only when both device flags are
                     // false. The setpoint is used only when its enable bit in IscM_DifP_Opts is
                     // true.
@@ -1158,7 +1158,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_DPHighAlarmSetpoint = -32000f;
+                    float _flowCal_v7_Configuration_DPHighAlarmSetpoint = GallaTia.FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp != null) // -> Mcls_Mtyp
                     {
                         if (moduleData.McfgList[_meterID - 1].IscM_DifP_ThrH != null) // -> IscM_DifP_ThrH
@@ -1180,7 +1180,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_DPCalibrationRangeLow = -32000f;
+                    float _flowCal_v7_Configuration_DPCalibrationRangeLow = GallaTia.FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp != null) // -> Mcls_Mtyp
                     {
                         if (moduleData.McfgList[_meterID - 1].IscM_DifP_XmtL != null) // -> IscM_DifP_XmtL
@@ -1197,7 +1197,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_DPCalibrationRangeHigh = -32000f;
+                    float _flowCal_v7_Configuration_DPCalibrationRangeHigh = GallaTia.FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp != null) // -> Mcls_Mtyp
                     {
                         if (moduleData.McfgList[_meterID - 1].IscM_DifP_XmtH != null) // -> IscM_DifP_XmtH
@@ -1213,7 +1213,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_DPTransducerRangeLow = -32000f;
+                    float _flowCal_v7_Configuration_DPTransducerRangeLow = GallaTia.FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp != null) // -> Mcls_Mtyp
                     {
                         if (moduleData.McfgList[_meterID - 1].IscM_DifP_RngL != null) // -> IscM_DifP_RngL
@@ -1229,7 +1229,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_DPTransducerRangeHigh = -32000f;
+                    float _flowCal_v7_Configuration_DPTransducerRangeHigh = GallaTia.FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp != null) // -> Mcls_Mtyp
                     {
                         if (moduleData.McfgList[_meterID - 1].IscM_DifP_RngH != null) // -> IscM_DifP_RngH
@@ -1245,7 +1245,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_SPLowAlarmSetpoint = -32000f;
+                    float _flowCal_v7_Configuration_SPLowAlarmSetpoint = GallaTia.FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].IscM_Pres_ThrL != null) // -> IscM_Pres_ThrL
                     {
                         if (moduleData.McfgList[_meterID - 1].IscM_Pres_Opts != null) // -> IscM_Pres_Opts
@@ -1263,7 +1263,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_SPHighAlarmSetpoint = -32000f;
+                    float _flowCal_v7_Configuration_SPHighAlarmSetpoint = GallaTia.FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].IscM_Pres_ThrH != null) // -> IscM_Pres_ThrH
                     {
                         if (moduleData.McfgList[_meterID - 1].IscM_Pres_Opts != null) // -> IscM_Pres_Opts
@@ -1278,35 +1278,35 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_SPCalibrationRangeLow = -32000f;
+                    float _flowCal_v7_Configuration_SPCalibrationRangeLow = GallaTia.FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].IscM_Pres_XmtL != null) // -> IscM_Pres_XmtL
                         _flowCal_v7_Configuration_SPCalibrationRangeLow = (float)moduleData.McfgList[_meterID - 1].IscM_Pres_XmtL;
                     _flowCal_v7.Configuration.SPCalibrationRangeLow = _flowCal_v7_Configuration_SPCalibrationRangeLow;
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_SPCalibrationRangeHigh = -32000f;
+                    float _flowCal_v7_Configuration_SPCalibrationRangeHigh = GallaTia.FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].IscM_Pres_XmtH != null) // -> IscM_Pres_XmtH
                         _flowCal_v7_Configuration_SPCalibrationRangeHigh = (float)moduleData.McfgList[_meterID - 1].IscM_Pres_XmtH;
                     _flowCal_v7.Configuration.SPCalibrationRangeHigh = _flowCal_v7_Configuration_SPCalibrationRangeHigh;
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_SPTransducerRangeLow = -32000f;
+                    float _flowCal_v7_Configuration_SPTransducerRangeLow = GallaTia.FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].IscM_Pres_RngL != null) // -> IscM_Pres_RngL
                         _flowCal_v7_Configuration_SPTransducerRangeLow = (float)moduleData.McfgList[_meterID - 1].IscM_Pres_RngL;
                     _flowCal_v7.Configuration.SPTransducerRangeLow = _flowCal_v7_Configuration_SPTransducerRangeLow;
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_SPTransducerRangeHigh = -32000f;
+                    float _flowCal_v7_Configuration_SPTransducerRangeHigh = GallaTia.FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].IscM_Pres_RngH != null) // -> IscM_Pres_RngH
                         _flowCal_v7_Configuration_SPTransducerRangeHigh = (float)moduleData.McfgList[_meterID - 1].IscM_Pres_RngH;
                     _flowCal_v7.Configuration.SPTransducerRangeHigh = _flowCal_v7_Configuration_SPTransducerRangeHigh;
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_TemperatureLowAlarmSetpoint = -32000f;
+                    float _flowCal_v7_Configuration_TemperatureLowAlarmSetpoint = GallaTia.FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].IscM_Temp_ThrL != null)  // -> IscM_Temp_ThrL
                     {
                         if (moduleData.McfgList[_meterID - 1].IscM_Temp_Opts != null) // -> IscM_Temp_Opts
@@ -1324,7 +1324,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_TemperatureHighAlarmSetpoint = -32000f;
+                    float _flowCal_v7_Configuration_TemperatureHighAlarmSetpoint = GallaTia.FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].IscM_Temp_ThrH != null)   // -> IscM_Temp_ThrH
                     {
                         if (moduleData.McfgList[_meterID - 1].IscM_Temp_Opts != null) // ->IscM_Temp_Opts
@@ -1339,28 +1339,28 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_TemperatureCalibrationRangeLow = -32000f;
+                    float _flowCal_v7_Configuration_TemperatureCalibrationRangeLow = GallaTia.FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].IscM_Temp_XmtL != null) // -> IscM_Temp_XmtL
                         _flowCal_v7_Configuration_TemperatureCalibrationRangeLow = (float)moduleData.McfgList[_meterID - 1].IscM_Temp_XmtL;
                     _flowCal_v7.Configuration.TemperatureCalibrationRangeLow = _flowCal_v7_Configuration_TemperatureCalibrationRangeLow;
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_TemperatureCalibrationRangeHigh = -32000f;
+                    float _flowCal_v7_Configuration_TemperatureCalibrationRangeHigh = GallaTia.FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].IscM_Temp_XmtH != null) // -> IscM_Temp_XmtH
                         _flowCal_v7_Configuration_TemperatureCalibrationRangeHigh = (float)moduleData.McfgList[_meterID - 1].IscM_Temp_XmtH;
                     _flowCal_v7.Configuration.TemperatureCalibrationRangeHigh = _flowCal_v7_Configuration_TemperatureCalibrationRangeHigh;
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_TemperatureTransducerRangeLow = -32000f;
+                    float _flowCal_v7_Configuration_TemperatureTransducerRangeLow = GallaTia.FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].IscM_Temp_RngL != null) // -> IscM_Temp_RngL
                         _flowCal_v7_Configuration_TemperatureTransducerRangeLow = (float)moduleData.McfgList[_meterID - 1].IscM_Temp_RngL;
                     _flowCal_v7.Configuration.TemperatureTransducerRangeLow = _flowCal_v7_Configuration_TemperatureTransducerRangeLow;
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_TemperatureTransducerRangeHigh = -32000f;
+                    float _flowCal_v7_Configuration_TemperatureTransducerRangeHigh = GallaTia.FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].IscM_Temp_RngH != null) // -> IscM_Temp_RngH
                         _flowCal_v7_Configuration_TemperatureTransducerRangeHigh = (float)moduleData.McfgList[_meterID - 1].IscM_Temp_RngH;
                     _flowCal_v7.Configuration.TemperatureTransducerRangeHigh = _flowCal_v7_Configuration_TemperatureTransducerRangeHigh;
@@ -1456,7 +1456,7 @@ namespace OBRITO
                     _flowCal_v7.Configuration.FittingType = _flowCal_v7_Configuration_FittingType;
 
 
-                    short _flowCal_v7_Configuration_ContractHour =  -32000;
+                    short _flowCal_v7_Configuration_ContractHour =  GallaTia.FlowCal.sNoValue;
 
                     // v4 & v7
                     // Other
@@ -1487,12 +1487,12 @@ namespace OBRITO
 
                     // v4 &  v7
                     // Other
-                    short _flowCal_v7_Configuration_ContractDay = -32000;          
+                    short _flowCal_v7_Configuration_ContractDay = GallaTia.FlowCal.sNoValue;          
                     _flowCal_v7.Configuration.ContractDay = _flowCal_v7_Configuration_ContractDay;
 
                     // v4 & v7
                     // Other
-                    int _flowCal_v7_Configuration_MeterAccessDate = -32000;
+                    int _flowCal_v7_Configuration_MeterAccessDate = GallaTia.FlowCal.nNoValue;
                     // This field is always overwritten, so the -32000 default never reaches the
                     // file.
                     _flowCal_v7_Configuration_MeterAccessDate = (int)_fn._Epoch_FlowCal(moduleData.McfgList[_meterID - 1].McfgDateTime);   // McfgDateTime
@@ -1501,7 +1501,7 @@ namespace OBRITO
 
                     // v4 & v7
                     // Other
-                    int _flowCal_v7_Configuration_ColdStartDate = -32000;             // AppTime
+                    int _flowCal_v7_Configuration_ColdStartDate = GallaTia.FlowCal.nNoValue;             // AppTime
                     if (moduleData.Icfg.TsCs != null)                                 // TsCs 
                         _flowCal_v7_Configuration_ColdStartDate = (int)(moduleData.Icfg.TsCs + 21600);
                     _flowCal_v7.Configuration.ColdStartDate = _flowCal_v7_Configuration_ColdStartDate;
@@ -1510,7 +1510,7 @@ namespace OBRITO
 
                     // v4 & v7
                     // Other
-                    int _flowCal_v7_Configuration_WarmStartDate = -32000;
+                    int _flowCal_v7_Configuration_WarmStartDate = GallaTia.FlowCal.nNoValue;
                     if (moduleData.Iopr.TsWs != null)                                 // TsWs
                         _flowCal_v7_Configuration_WarmStartDate = (int)(moduleData.Iopr.TsWs + 21600);
                     _flowCal_v7.Configuration.WarmStartDate = _flowCal_v7_Configuration_WarmStartDate;
@@ -1531,7 +1531,7 @@ namespace OBRITO
 
 
                     // v4
-                    int _flowCal_v7_Configuration_Rotation = -32000;
+                    int _flowCal_v7_Configuration_Rotation = GallaTia.FlowCal.nNoValue;
                     _flowCal_v7.Configuration.Rotation = _flowCal_v7_Configuration_Rotation;
 
 
@@ -1552,7 +1552,7 @@ namespace OBRITO
 
 
                     _flowCal_v7.Configuration.Unused459 = char.MinValue;
-                    float _flowCal_v7_Configuration_HeatingValue = -32000f;
+                    float _flowCal_v7_Configuration_HeatingValue = GallaTia.FlowCal.fNoValue;
 
                     // v4 & v7
                     if (moduleData.MrslList[_meterID - 1].HtgV != null) // HtgV
@@ -1576,7 +1576,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_RelativeDensity = -32000f;
+                    float _flowCal_v7_Configuration_RelativeDensity = GallaTia.FlowCal.fNoValue;
                     if (_flowCal_v7.Configuration.Type == GallaTia.FlowCal_v7_Configuration.eType.Gas)
                     {
                         if (moduleData.ScfgList[_meterID - 1].PrmS_DfRd != null)
@@ -1586,7 +1586,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_Viscosity = -32000f;
+                    float _flowCal_v7_Configuration_Viscosity = GallaTia.FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp != null) // Mcls_Mtyp
                     {
                         if (moduleData.ScfgList[_meterID - 1].PrmS_Visc != null) // PrmS_Visc
@@ -1603,7 +1603,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_RatioOfSpecificHeats = -32000f;
+                    float _flowCal_v7_Configuration_RatioOfSpecificHeats = GallaTia.FlowCal.fNoValue;
                     if (moduleData.ScfgList[_meterID - 1].PrmS_IsXp != null)   // PrmS_Isxp
                         _flowCal_v7_Configuration_RatioOfSpecificHeats = (float)moduleData.ScfgList[_meterID - 1].PrmS_IsXp;
                     _flowCal_v7.Configuration.RatioOfSpecificHeats = _flowCal_v7_Configuration_RatioOfSpecificHeats;
@@ -1611,7 +1611,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_CarbonDioxide = -32000f;
+                    float _flowCal_v7_Configuration_CarbonDioxide = GallaTia.FlowCal.fNoValue;
                     // Mole fractions are turned into percentages by multiplying by 100. For
                     // example, 0.0215 becomes 2.15. A missing component keeps -32000.
                     if (moduleData.ScazList[_meterID - 1].Molf(2) != null) // CO2
@@ -1623,7 +1623,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_Nitrogen = -32000f;
+                    float _flowCal_v7_Configuration_Nitrogen = GallaTia.FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(1) != null)  // N2 
                     {
                         _flowCal_v7_Configuration_Nitrogen = (float)moduleData.ScazList[_meterID - 1].Molf(1);
@@ -1633,7 +1633,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_Methane = -32000f;
+                    float _flowCal_v7_Configuration_Methane = GallaTia.FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(0) != null)  // C1
                     {
                         _flowCal_v7_Configuration_Methane = (float)moduleData.ScazList[_meterID - 1].Molf(0);
@@ -1643,7 +1643,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_Ethane = -32000f;
+                    float _flowCal_v7_Configuration_Ethane = GallaTia.FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(3) != null)  // C2
                     {
                         _flowCal_v7_Configuration_Ethane = (float)moduleData.ScazList[_meterID - 1].Molf(3);
@@ -1653,7 +1653,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_Propane = -32000f;
+                    float _flowCal_v7_Configuration_Propane = GallaTia.FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(4) != null)  // C3 
                     {
                         _flowCal_v7_Configuration_Propane = (float)moduleData.ScazList[_meterID - 1].Molf(4);
@@ -1663,7 +1663,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_IsoButane = -32000f;
+                    float _flowCal_v7_Configuration_IsoButane = GallaTia.FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(10) != null)  // iC4 
                     {
                         _flowCal_v7_Configuration_IsoButane = (float)moduleData.ScazList[_meterID - 1].Molf(10);
@@ -1673,7 +1673,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_NButane = -32000f;
+                    float _flowCal_v7_Configuration_NButane = GallaTia.FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(11) != null)  // nC4 
                     {
                         _flowCal_v7_Configuration_NButane = (float)moduleData.ScazList[_meterID - 1].Molf(11);
@@ -1683,7 +1683,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_IsoPentane = -32000f;
+                    float _flowCal_v7_Configuration_IsoPentane = GallaTia.FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(12) != null)  // iC5 
                     {
                         _flowCal_v7_Configuration_IsoPentane = (float)moduleData.ScazList[_meterID - 1].Molf(12);
@@ -1693,7 +1693,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_NPentane = -32000f;
+                    float _flowCal_v7_Configuration_NPentane = GallaTia.FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(13) != null)  // nC5 
                     {
                         _flowCal_v7_Configuration_NPentane = (float)moduleData.ScazList[_meterID - 1].Molf(13);
@@ -1703,7 +1703,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_NeoPentane = -32000f;
+                    float _flowCal_v7_Configuration_NeoPentane = GallaTia.FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(21) != null)  // neoC5 
                     {
                         _flowCal_v7_Configuration_NeoPentane = (float)moduleData.ScazList[_meterID - 1].Molf(21);
@@ -1730,22 +1730,22 @@ namespace OBRITO
                     if (_UseC6plus)
                     {
                         // v4 & v7
-                        float _flowCal_v7_Configuration_Hexane = -32000f;
+                        float _flowCal_v7_Configuration_Hexane = GallaTia.FlowCal.fNoValue;
                         if (moduleData.ScazList[_meterID - 1].Molf(31) != null)
                         {
                             _flowCal_v7_Configuration_Hexane = (float)moduleData.ScazList[_meterID - 1].Molf(31);
                             _flowCal_v7_Configuration_Hexane *= 100;
                         }
                         _flowCal_v7.Configuration.Hexane = _flowCal_v7_Configuration_Hexane;
-                        _flowCal_v7.Configuration.Heptane = (float)-32000;
-                        _flowCal_v7.Configuration.Octane = (float)-32000;
-                        _flowCal_v7.Configuration.Nonane = (float)-32000;
-                        _flowCal_v7.Configuration.Decane = (float)-32000;
+                        _flowCal_v7.Configuration.Heptane = GallaTia.FlowCal.fNoValue;
+                        _flowCal_v7.Configuration.Octane = GallaTia.FlowCal.fNoValue;
+                        _flowCal_v7.Configuration.Nonane = GallaTia.FlowCal.fNoValue;
+                        _flowCal_v7.Configuration.Decane = GallaTia.FlowCal.fNoValue;
                     }
                     else
                     {
                         // v4 & v7
-                        float _flowCal_v7_Configuration_Hexane = -32000f;
+                        float _flowCal_v7_Configuration_Hexane = GallaTia.FlowCal.fNoValue;
                         // Without C6+ lumping, components 14 to 18 map one to one onto hexane
                         // through decane.
                         if (moduleData.ScazList[_meterID - 1].Molf(14) != null)
@@ -1757,7 +1757,7 @@ namespace OBRITO
 
 
                         // v4 & v7
-                        float _flowCal_v7_Configuration_Heptane = -32000f;
+                        float _flowCal_v7_Configuration_Heptane = GallaTia.FlowCal.fNoValue;
                         if (moduleData.ScazList[_meterID - 1].Molf(15) != null)
                         {
                             _flowCal_v7_Configuration_Heptane = (float)moduleData.ScazList[_meterID - 1].Molf(15);
@@ -1767,7 +1767,7 @@ namespace OBRITO
 
 
                         // v4 & v7
-                        float _flowCal_v7_Configuration_Octane = -32000f;
+                        float _flowCal_v7_Configuration_Octane = GallaTia.FlowCal.fNoValue;
                         if (moduleData.ScazList[_meterID - 1].Molf(16) != null)
                         {
                             _flowCal_v7_Configuration_Octane = (float)moduleData.ScazList[_meterID - 1].Molf(16);
@@ -1777,7 +1777,7 @@ namespace OBRITO
 
 
                         // v4 & v7
-                        float _flowCal_v7_Configuration_Nonane = -32000f;
+                        float _flowCal_v7_Configuration_Nonane = GallaTia.FlowCal.fNoValue;
                         if (moduleData.ScazList[_meterID - 1].Molf(17) != null)
                         {
                             _flowCal_v7_Configuration_Nonane = (float)moduleData.ScazList[_meterID - 1].Molf(17);
@@ -1787,7 +1787,7 @@ namespace OBRITO
 
 
                         // v4 & v7
-                        float _flowCal_v7_Configuration_Decane = -32000f;
+                        float _flowCal_v7_Configuration_Decane = GallaTia.FlowCal.fNoValue;
                         if (moduleData.ScazList[_meterID - 1].Molf(18) != null)
                         {
                             _flowCal_v7_Configuration_Decane = (float)moduleData.ScazList[_meterID - 1].Molf(18);
@@ -1798,7 +1798,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_Oxygen = -32000f;
+                    float _flowCal_v7_Configuration_Oxygen = GallaTia.FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(9) != null)
                     {
                         _flowCal_v7_Configuration_Oxygen = (float)moduleData.ScazList[_meterID - 1].Molf(9);
@@ -1808,7 +1808,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_Water = -32000f;
+                    float _flowCal_v7_Configuration_Water = GallaTia.FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(5) != null)
                     {
                         _flowCal_v7_Configuration_Water = (float)moduleData.ScazList[_meterID - 1].Molf(5);
@@ -1818,7 +1818,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_HydrogenSulfide = -32000f;
+                    float _flowCal_v7_Configuration_HydrogenSulfide = GallaTia.FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(6) != null)
                     {
                         _flowCal_v7_Configuration_HydrogenSulfide = (float)moduleData.ScazList[_meterID - 1].Molf(6);
@@ -1828,7 +1828,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_Helium = -32000f;
+                    float _flowCal_v7_Configuration_Helium = GallaTia.FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(19) != null)
                     {
                         _flowCal_v7_Configuration_Helium = (float)moduleData.ScazList[_meterID - 1].Molf(19);
@@ -1838,7 +1838,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_Hydrogen = -32000f;
+                    float _flowCal_v7_Configuration_Hydrogen = GallaTia.FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(7) != null)
                     {
                         _flowCal_v7_Configuration_Hydrogen = (float)moduleData.ScazList[_meterID - 1].Molf(7);
@@ -1848,7 +1848,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_CarbonMonoxide = -32000f;
+                    float _flowCal_v7_Configuration_CarbonMonoxide = GallaTia.FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(8) != null)
                     {
                         _flowCal_v7_Configuration_CarbonMonoxide = (float)moduleData.ScazList[_meterID - 1].Molf(8);
@@ -1858,7 +1858,7 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_Argon = -32000f;
+                    float _flowCal_v7_Configuration_Argon = GallaTia.FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(20) != null)
                     {
                         _flowCal_v7_Configuration_Argon = (float)moduleData.ScazList[_meterID - 1].Molf(20);
@@ -1870,21 +1870,21 @@ namespace OBRITO
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_Ethylene = -32000f;
+                    float _flowCal_v7_Configuration_Ethylene = GallaTia.FlowCal.fNoValue;
                     _flowCal_v7.Configuration.Ethylene = _flowCal_v7_Configuration_Ethylene;
 
 
 
 
                     // v4 & v7
-                    float _flowCal_v7_Configuration_Propylene = -32000f;
+                    float _flowCal_v7_Configuration_Propylene = GallaTia.FlowCal.fNoValue;
                     _flowCal_v7.Configuration.Propylene = _flowCal_v7_Configuration_Propylene;
 
 
 
 
                     // v7
-                    float _flowCal_v7_Configuration_WaterContent = -32000f;
+                    float _flowCal_v7_Configuration_WaterContent = GallaTia.FlowCal.fNoValue;
                     if (moduleData.ScfgList[_meterID - 1].PrmS_BrnD != null)
                         _flowCal_v7_Configuration_WaterContent = (float)moduleData.ScfgList[_meterID - 1].PrmS_BrnD;
                     _flowCal_v7.Configuration.WaterContent = _flowCal_v7_Configuration_WaterContent;
@@ -1892,7 +1892,7 @@ namespace OBRITO
 
 
                     // v7
-                    float _flowCal_v7_Configuration_HydrogenSulfideContent = -32000f;
+                    float _flowCal_v7_Configuration_HydrogenSulfideContent = GallaTia.FlowCal.fNoValue;
                     _flowCal_v7.Configuration.HydrogenSulfideContent = _flowCal_v7_Configuration_HydrogenSulfideContent;
 
 
@@ -2439,14 +2439,14 @@ namespace OBRITO
                 #region Records
                 // The configuration offset is reported only when bit 0 asked for the block;
                 // otherwise -32000 marks it as absent, even though the header was still counted.
-                int _mConfigurationStart = _fn.BIT(_exportData, 0) ? _mConfigurationPos : -32000;
+                int _mConfigurationStart = _fn.BIT(_exportData, 0) ? _mConfigurationPos : GallaTia.FlowCal.nNoValue;
 
                 // Meter Events
                 int _meterEventsPos = _moduleFileSize;
                 // -32000 means no timestamp has been seen yet. Every event, alarm, hourly and
                 // daily record widens this span.
-                int _epochEarliestRecord = -32000;
-                int _epochLatestRecord = -32000;
+                int _epochEarliestRecord = GallaTia.FlowCal.nNoValue;
+                int _epochLatestRecord = GallaTia.FlowCal.nNoValue;
 
                 if (_fn.BIT(_exportData, 1))    // Meter Events
                 {
@@ -2470,7 +2470,7 @@ namespace OBRITO
                                 }
 
                                 // The first row seeds both bounds, and later rows only widen them.
-                                if (_epochEarliestRecord == -32000)
+                                if (_epochEarliestRecord == GallaTia.FlowCal.nNoValue)
                                     _epochEarliestRecord = (int)rowEventTimeStamp;
                                 else
                                 {
@@ -2478,7 +2478,7 @@ namespace OBRITO
                                         _epochEarliestRecord = (int)rowEventTimeStamp;
                                 }
 
-                                if (_epochLatestRecord == -32000)
+                                if (_epochLatestRecord == GallaTia.FlowCal.nNoValue)
                                     _epochLatestRecord = (int)rowEventTimeStamp;
                                 else
                                 {
@@ -2510,7 +2510,7 @@ namespace OBRITO
                 }
                 // A section start is its recorded offset only if at least one record landed in it;
                 // an empty section reports -32000, not the offset where it would have begun.
-                int _meterEventsStart = _flowCal_v7.Events.Count > 0 ? _meterEventsPos : -32000;
+                int _meterEventsStart = _flowCal_v7.Events.Count > 0 ? _meterEventsPos : GallaTia.FlowCal.nNoValue;
 
 
                 // Meter Alarms
@@ -2534,7 +2534,7 @@ namespace OBRITO
                                     rowAlarmTimeStamp = flowCalAlarm.TimeStamp;
                                 }
 
-                                if (_epochEarliestRecord == -32000)
+                                if (_epochEarliestRecord == GallaTia.FlowCal.nNoValue)
                                     _epochEarliestRecord = (int)rowAlarmTimeStamp;
                                 else
                                 {
@@ -2542,7 +2542,7 @@ namespace OBRITO
                                         _epochEarliestRecord = (int)rowAlarmTimeStamp;
                                 }
 
-                                if (_epochLatestRecord == -32000)
+                                if (_epochLatestRecord == GallaTia.FlowCal.nNoValue)
                                     _epochLatestRecord = (int)rowAlarmTimeStamp;
                                 else
                                 {
@@ -2570,13 +2570,13 @@ namespace OBRITO
                 }
                 // This uses the same rule as events: with no alarm rows, the start is -32000 even
                 // if alarm export was requested.
-                int _meterAlarmsStart = _flowCal_v7.Alarms.Count > 0 ? _meterAlarmsPos : -32000;
+                int _meterAlarmsStart = _flowCal_v7.Alarms.Count > 0 ? _meterAlarmsPos : GallaTia.FlowCal.nNoValue;
 
 
                 // Peroidic History
                 int _flowDataHourlyPos = _moduleFileSize;
                 int _flowDataHourlyV7Archive = 0;
-                short _flowDataHourlyHistoryType = -32000;
+                short _flowDataHourlyHistoryType = GallaTia.FlowCal.sNoValue;
 
                 // The hourly history type is chosen only from gas or liquid. Gas uses type 2 and
                 // anything else uses type 13, so a meter with an unknown type exports as liquid.
@@ -2764,7 +2764,7 @@ namespace OBRITO
 
                             if (ifFlowHistoryRecordAdded)
                             {
-                                if (_epochEarliestRecord == -32000)
+                                if (_epochEarliestRecord == GallaTia.FlowCal.nNoValue)
                                     _epochEarliestRecord = (int)epochPeriodicFlowData;
                                 else
                                 {
@@ -2772,7 +2772,7 @@ namespace OBRITO
                                         _epochEarliestRecord = (int)epochPeriodicFlowData;
                                 }
 
-                                if (_epochLatestRecord == -32000)
+                                if (_epochLatestRecord == GallaTia.FlowCal.nNoValue)
                                     _epochLatestRecord = (int)epochPeriodicFlowData;
                                 else
                                 {
@@ -2785,7 +2785,7 @@ namespace OBRITO
                 }
                 // The hourly start depends on the count of records actually added, not on bit 3.
                 // An export with hourly history enabled but no matching rows reports -32000.
-                int _flowDataHourlyStart = _flowDataHourlyV7Archive > 0 ? _flowDataHourlyPos : -32000;
+                int _flowDataHourlyStart = _flowDataHourlyV7Archive > 0 ? _flowDataHourlyPos : GallaTia.FlowCal.nNoValue;
 
                 // Alternate History
                 int _alternateHistoryPos = _moduleFileSize;
@@ -2876,7 +2876,7 @@ namespace OBRITO
 
                                 if (ifAlternateFlowHistoryRecordAdded)
                                 {
-                                    if (_epochEarliestRecord == -32000)
+                                    if (_epochEarliestRecord == GallaTia.FlowCal.nNoValue)
                                         _epochEarliestRecord = (int)epochAlternateFlowData;
                                     else
                                     {
@@ -2889,7 +2889,7 @@ namespace OBRITO
                                     if (_epochEarliestRecord < 0)
                                         _epochEarliestRecord = 0;
 
-                                    if (_epochLatestRecord == -32000)
+                                    if (_epochLatestRecord == GallaTia.FlowCal.nNoValue)
                                         _epochLatestRecord = (int)epochAlternateFlowData;
                                     else
                                     {
@@ -2906,7 +2906,7 @@ namespace OBRITO
                 }
                 // The daily start also depends on rows added. Daily records are written to the
                 // alternate-history section, and the terminator reports them there.
-                int _alternateHistoryStart = _alternateHistoryV4Daily > 0 ? _alternateHistoryPos : -32000;
+                int _alternateHistoryStart = _alternateHistoryV4Daily > 0 ? _alternateHistoryPos : GallaTia.FlowCal.nNoValue;
 
 
                 // Liquid Product
@@ -2918,8 +2918,8 @@ namespace OBRITO
                         new GallaTia.FlowCal_v7_LiquidProduct();
                     flowCal_v7_LiquidProduct.ProductIndex = 0;
                     string productName = string.Empty;
-                    int productTable = -32000;
-                    int productType = -32000;
+                    int productTable = GallaTia.FlowCal.nNoValue;
+                    int productType = GallaTia.FlowCal.nNoValue;
                     if (moduleData.McfgList[_meterID - 1].Mcls_PrdG != null)
                     {
                         // Each product group's low byte selects the product name and table number.
@@ -2973,7 +2973,7 @@ namespace OBRITO
                         tempBaseUnit = (bool)moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Msys ? 'F' : 'C';
                     flowCal_v7_LiquidProduct.TempBaseUnit = tempBaseUnit;
 
-                    float temperatureBase = -32000f;
+                    float temperatureBase = GallaTia.FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Msys != null)
                     {
                         if (moduleData.McfgList[_meterID - 1].Mrfc_RefT != null)
@@ -2984,12 +2984,12 @@ namespace OBRITO
                     flowCal_v7_LiquidProduct.CompressibilityOption = char.MinValue;
 
 
-                    flowCal_v7_LiquidProduct.CompressibilityFactor = -32000f;
+                    flowCal_v7_LiquidProduct.CompressibilityFactor = GallaTia.FlowCal.fNoValue;
 
                     char compressibilityFactorUnit = char.MinValue;
                     flowCal_v7_LiquidProduct.CompressibilityFactorUnit = compressibilityFactorUnit;
 
-                    flowCal_v7_LiquidProduct.BaseDensityOverride = -32000f;                    // Not Applicable
+                    flowCal_v7_LiquidProduct.BaseDensityOverride = GallaTia.FlowCal.fNoValue;                    // Not Applicable
 
 
                     // flowCal_v7_LiquidProduct.DensityUnit -
@@ -3020,7 +3020,7 @@ namespace OBRITO
 
 
 
-                    float alpha = -32000f;
+                    float alpha = GallaTia.FlowCal.fNoValue;
                     if (moduleData.ScfgList[_meterID - 1].PrmS_Alfa != null)
                     {
                         alpha = (float)moduleData.ScfgList[_meterID - 1].PrmS_Alfa;
@@ -3036,7 +3036,7 @@ namespace OBRITO
 
 
                     // flowCal_v7_LiquidProduct.EVP -
-                    float evp = -32000f;
+                    float evp = GallaTia.FlowCal.fNoValue;
                     if (moduleData.ScfgList[_meterID - 1].PrmS_DfVp != null)
                 { evp = (float)moduleData.ScfgList[_meterID - 1].PrmS_DfVp; }
                     flowCal_v7_LiquidProduct.EVP = evp;
@@ -3052,7 +3052,7 @@ namespace OBRITO
                     flowCal_v7_LiquidProduct.Unused87 = string.Empty.PadRight(1, char.MinValue);                       // Unused
 
                     // flowCal_v7_LiquidProduct.KFactor -
-                    float kFactor = -32000f;
+                    float kFactor = GallaTia.FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce != null)
                     {
                         if (moduleData.MrslList[_meterID - 1].Kfac != null)
@@ -3067,7 +3067,7 @@ namespace OBRITO
 
 
                     // flowCal_v7_LiquidProduct.MeterFactor -
-                    float meterFactor = -32000f;
+                    float meterFactor = GallaTia.FlowCal.fNoValue;
                     // The meter factor here requires Kfac to be present as well as Mfac, unlike
                     // the configuration's MeterFactor.
                     if (moduleData.MrslList[_meterID - 1].Kfac != null)
@@ -3081,16 +3081,16 @@ namespace OBRITO
 
 
                     // flowCal_v7_LiquidProduct.DensityMeterFactor -
-                    float densityMeterFactor = -32000f;               // Not Applicable
+                    float densityMeterFactor = GallaTia.FlowCal.fNoValue;               // Not Applicable
                     flowCal_v7_LiquidProduct.DensityMeterFactor = densityMeterFactor;
 
 
                     // flowCal_v7_LiquidProduct.ProveDate -
-                    int proveDate = -32000;          // AppTime - Not Applicable
+                    int proveDate = GallaTia.FlowCal.nNoValue;          // AppTime - Not Applicable
                     flowCal_v7_LiquidProduct.ProveDate = proveDate;
 
                     // flowCal_v7_LiquidProduct.PycDate -
-                    int pycDate = -32000;            // AppTime - Not Applicable
+                    int pycDate = GallaTia.FlowCal.nNoValue;            // AppTime - Not Applicable
                     flowCal_v7_LiquidProduct.PycDate = pycDate;
 
                     // flowCal_v7_LiquidProduct.Unused108 -
@@ -3101,7 +3101,7 @@ namespace OBRITO
                     _liquidProductsCount++;
                 }
                 // At most one liquid product is ever added, so the count here is 0 or 1.
-                int _liquidProductsStart = _liquidProductsCount > 0 ? _liquidProductsPos : -32000;
+                int _liquidProductsStart = _liquidProductsCount > 0 ? _liquidProductsPos : GallaTia.FlowCal.nNoValue;
                 #endregion
 
                 #region Terminator
@@ -3133,18 +3133,18 @@ namespace OBRITO
                                             _terminatorMeterHostTag.PadRight(17, char.MinValue);
                 _flowCal_v7.Terminator.MeterHostTag = _terminatorMeterHostTag;
 
-                char _terminatorMeterConfigurationPresent = (_mConfigurationStart == -32000) ? 'N' : 'Y';
+                char _terminatorMeterConfigurationPresent = (_mConfigurationStart == GallaTia.FlowCal.nNoValue) ? 'N' : 'Y';
                 _flowCal_v7.Terminator.MeterConfigurationPresent = _terminatorMeterConfigurationPresent;
                 _flowCal_v7.Terminator.MeterConfigurationStart = _mConfigurationStart;
 
                 char _terminatorUserDefinedAttributesPresent = 'N';
                 _flowCal_v7.Terminator.UserDefinedAttributesPresent = _terminatorUserDefinedAttributesPresent;
-                int _terminatorUserDefinedAttributesStart = -32000;
+                int _terminatorUserDefinedAttributesStart = GallaTia.FlowCal.nNoValue;
                 _flowCal_v7.Terminator.UserDefinedAttributesStart = _terminatorUserDefinedAttributesStart;
 
                 char _terminatorUserDefinedCharacteristicsPresent = 'N';
                 _flowCal_v7.Terminator.UserDefinedCharacteristicsPresent = _terminatorUserDefinedCharacteristicsPresent;
-                int _terminatorUserDefinedCharacteristicsStart = -32000;
+                int _terminatorUserDefinedCharacteristicsStart = GallaTia.FlowCal.nNoValue;
                 _flowCal_v7.Terminator.UserDefinedCharacteristicsStart = _terminatorUserDefinedCharacteristicsStart;
 
                 // The counts are taken from the stored lists, so they include 'C' events that
@@ -3168,13 +3168,13 @@ namespace OBRITO
                 // alternate history below.
                 int _terminatorDailyHistoryCount = 0;
                 _flowCal_v7.Terminator.DailyHistoryCount = _terminatorDailyHistoryCount;
-                int _terminatorDailyHistoryStart = -32000;
+                int _terminatorDailyHistoryStart = GallaTia.FlowCal.nNoValue;
                 _flowCal_v7.Terminator.DailyHistoryStart = _terminatorDailyHistoryStart;
 
                 // Ultrasonic History
                 int _terminatorUltrasonicHistoryCount = 0;
                 _flowCal_v7.Terminator.UltrasonicHistoryCount = _terminatorUltrasonicHistoryCount;
-                int _terminatorUltrasonicHistoryStart = -32000;
+                int _terminatorUltrasonicHistoryStart = GallaTia.FlowCal.nNoValue;
                 _flowCal_v7.Terminator.UltrasonicHistoryStart = _terminatorUltrasonicHistoryStart;
 
                 int _terminatorLiquidProductsCount = _liquidProductsCount;
@@ -3184,12 +3184,12 @@ namespace OBRITO
 
                 int _terminatorBatchReportCount = 0;
                 _flowCal_v7.Terminator.BatchReportCount = _terminatorBatchReportCount;
-                int _terminatorBatchReportStart = -32000;
+                int _terminatorBatchReportStart = GallaTia.FlowCal.nNoValue;
                 _flowCal_v7.Terminator.BatchReportStart = _terminatorBatchReportStart;
 
                 int _terminatorBatchCustomDataCount = 0;
                 _flowCal_v7.Terminator.BatchCustomDataCount = _terminatorBatchCustomDataCount;
-                int _terminatorBatchCustomDataStart = -32000;
+                int _terminatorBatchCustomDataStart = GallaTia.FlowCal.nNoValue;
                 _flowCal_v7.Terminator.BatchCustomDataStart = _terminatorBatchCustomDataStart;
                 _flowCal_v7.Terminator.AlternateHistoryCount = _alternateHistoryV4Daily;
                 _flowCal_v7.Terminator.AlternateHistoryStart = _alternateHistoryStart;
