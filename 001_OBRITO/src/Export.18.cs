@@ -254,7 +254,7 @@ namespace OBRITO
                     // Resolution follows the history kind being exported: 72 when hourly (bit 3)
                     // is set, which takes precedence, and 68 when only daily (bit 4) is set.
                     // Otherwise -32000, which this record uses throughout as "no value".
-                    int iDataResolution = -32000;
+                    int iDataResolution = FlowCal.nNoValue;
                     if (_fn.BIT(exportConfiguration.exportData, 3))
                         iDataResolution = 72;
                     else if (_fn.BIT(exportConfiguration.exportData, 4))
@@ -276,7 +276,7 @@ namespace OBRITO
                     }
                     _flowCal_v8.Configuration.StaticPressureMeasurement = cStaticPressureMeasurement;
 
-                    float fGasPressureBase = -32000.0f;
+                    float fGasPressureBase = FlowCal.fNoValue;
                     // Base pressure and base temperature are filled only for gas meters. Liquid
                     // meters get -32000.
                     if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Gas)
@@ -286,7 +286,7 @@ namespace OBRITO
                     }
                     _flowCal_v8.Configuration.GasPressureBase = fGasPressureBase;
 
-                    float fGasTemperatureBase = -32000.0f;
+                    float fGasTemperatureBase = FlowCal.fNoValue;
                     if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Gas)
                     {
                         if (moduleData.McfgList[_meterID - 1].Mrfc_RefT != null)
@@ -294,22 +294,22 @@ namespace OBRITO
                     }
                     _flowCal_v8.Configuration.GasTemperatureBase = fGasTemperatureBase;
 
-                    float fAtmosphericPressure = -32000.0f;
+                    float fAtmosphericPressure = FlowCal.fNoValue;
                     if (moduleData.Icfg.PrmI_Brps != null)
                         fAtmosphericPressure = (float)moduleData.Icfg.PrmI_Brps;
                     _flowCal_v8.Configuration.AtmosphericPressure = fAtmosphericPressure;
 
-                    _flowCal_v8.Configuration.Altitude = -32000.0f;
-                    _flowCal_v8.Configuration.Latitude = -32000.0f;
+                    _flowCal_v8.Configuration.Altitude = FlowCal.fNoValue;
+                    _flowCal_v8.Configuration.Latitude = FlowCal.fNoValue;
 
-                    short _iLiquidProductIndex = -32000;
+                    short _iLiquidProductIndex = FlowCal.sNoValue;
                     // Liquid meters point at product index 0, which is the single product written
                     // in the products section below.
                     if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Liquid)
                         _iLiquidProductIndex = 0;
                     _flowCal_v8.Configuration.LiquidProductIndex = _iLiquidProductIndex;
                     _flowCal_v8.Configuration.Unused130 = String.Empty.PadRight(8, '\0');
-                    _flowCal_v8.Configuration.LiquidDensityMeterFactor = -32000.0f;
+                    _flowCal_v8.Configuration.LiquidDensityMeterFactor = FlowCal.fNoValue;
 
                     char cFpvMethod = '\0';
                     if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Gas)
@@ -322,10 +322,10 @@ namespace OBRITO
                     char cGasFactorFwsInUse = '\0';
                     _flowCal_v8.Configuration.GasFactorFwsInUse = cGasFactorFwsInUse;
 
-                    float fGasFullWellStreamFactor = -32000.0f;
+                    float fGasFullWellStreamFactor = FlowCal.fNoValue;
                     _flowCal_v8.Configuration.GasFullWellStreamFactor = fGasFullWellStreamFactor;
 
-                    float fFixedFactor = -32000.0f;
+                    float fFixedFactor = FlowCal.fNoValue;
                     _flowCal_v8.Configuration.FixedFactor = fFixedFactor;
 
                     char cGasEFMRelativeDensitySaturationCondition = '\0';
@@ -369,7 +369,7 @@ namespace OBRITO
                         }
                     }
                     _flowCal_v8.Configuration.HasDefaultTemperature = cHasDefaultTemperature;
-                    float fDefaultTemperature = -32000.0f;
+                    float fDefaultTemperature = FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].IscM_Temp_RngL != null)
                     {
                         if (moduleData.McfgList[_meterID - 1].IscM_Temp_RngH != null)
@@ -380,7 +380,7 @@ namespace OBRITO
                     }
                     _flowCal_v8.Configuration.DefaultTemperature = fDefaultTemperature;
 
-                    float fShrinkFactor = -32000.0f;
+                    float fShrinkFactor = FlowCal.fNoValue;
                     if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Liquid)
                     {
                         if (moduleData.ScfgList[_meterID - 1].PrmS_Shrk != null)
@@ -388,15 +388,15 @@ namespace OBRITO
                     }
                     _flowCal_v8.Configuration.ShrinkFactor = fShrinkFactor;
 
-                    float fStockTankDensity = -32000.0f;
+                    float fStockTankDensity = FlowCal.fNoValue;
                     _flowCal_v8.Configuration.StockTankDensity = fStockTankDensity;
 
-                    float fStockTankSWPercentage = -32000.0f;
+                    float fStockTankSWPercentage = FlowCal.fNoValue;
                     _flowCal_v8.Configuration.StockTankSWPercentage = fStockTankSWPercentage;
 
                     _flowCal_v8.Configuration.Unused174 = String.Empty.PadRight(8, '\0');
 
-                    short _iGasNumberOfDials = -32000;
+                    short _iGasNumberOfDials = FlowCal.sNoValue;
                     if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Gas)
                     {
                         if (moduleData.McfgList[_meterID - 1].Arvr_Vl != null)
@@ -404,7 +404,7 @@ namespace OBRITO
                     }
                     _flowCal_v8.Configuration.GasNumberOfDials = _iGasNumberOfDials;
 
-                    short _iLiquidTotalizerDigits = -32000;
+                    short _iLiquidTotalizerDigits = FlowCal.sNoValue;
                     if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Liquid)
                     {
                         if (moduleData.McfgList[_meterID - 1].Arvr_Vl != null)
@@ -444,12 +444,12 @@ namespace OBRITO
                     }
                     _flowCal_v8.Configuration.MeterFactorUsage = cMeterFactorUsage;
 
-                    float fMeterFactor = -32000.0f;
+                    float fMeterFactor = FlowCal.fNoValue;
                     if (moduleData.MrslList[_meterID - 1].Mfac != null)
                         fMeterFactor = (float)moduleData.MrslList[_meterID - 1].Mfac;
                     _flowCal_v8.Configuration.MeterFactor = fMeterFactor;
 
-                    float fKFactor = -32000.0f;
+                    float fKFactor = FlowCal.fNoValue;
                     // A K-factor is exported only for device-type meters. Other meters keep -32000
                     // even when Kfac is present.
                     if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp != null)
@@ -458,7 +458,7 @@ namespace OBRITO
                                 fKFactor = (float)moduleData.MrslList[_meterID - 1].Kfac;
                     _flowCal_v8.Configuration.KFactor = fKFactor;
 
-                    float fPipeLength = -32000.0f;
+                    float fPipeLength = FlowCal.fNoValue;
                     _flowCal_v8.Configuration.PipeLength = fPipeLength;
 
                     char cMeterFactorCurveType = '\0';
@@ -470,19 +470,19 @@ namespace OBRITO
                     char cFlowingPressureEnabled = '\0';
                     _flowCal_v8.Configuration.FlowingPressureEnabled = cFlowingPressureEnabled;
 
-                    float fFlowingPressureEffect = -32000.0f;
+                    float fFlowingPressureEffect = FlowCal.fNoValue;
                     _flowCal_v8.Configuration.FlowingPressureEffect = fFlowingPressureEffect;
 
-                    float fCalibrationPressure = -32000.0f;
+                    float fCalibrationPressure = FlowCal.fNoValue;
                     _flowCal_v8.Configuration.CalibrationPressure = fCalibrationPressure;
                     _flowCal_v8.Configuration.Unused210 = String.Empty.PadRight(20, '\0');
 
-                    float fPipeDiameter = -32000.0f;
+                    float fPipeDiameter = FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].PrmM_TubD != null)
                         fPipeDiameter = (float)moduleData.McfgList[_meterID - 1].PrmM_TubD;
                     _flowCal_v8.Configuration.PipeDiameter = fPipeDiameter;
 
-                    float fPipeReferenceTemperature = -32000.0f;
+                    float fPipeReferenceTemperature = FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].PrmM_TubT != null)
                         fPipeReferenceTemperature = (float)moduleData.McfgList[_meterID - 1].PrmM_TubT;
                     _flowCal_v8.Configuration.PipeReferenceTemperature = fPipeReferenceTemperature;
@@ -519,12 +519,12 @@ namespace OBRITO
                     _flowCal_v8.Configuration.PipeMaterial = cPipeMaterial;
                     _flowCal_v8.Configuration.Unused239 = '\0';
 
-                    float fPlateConeDiameter = -32000.0f;
+                    float fPlateConeDiameter = FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].PrmM_OrfD != null)
                         fPlateConeDiameter = (float)moduleData.McfgList[_meterID - 1].PrmM_OrfD;
                     _flowCal_v8.Configuration.PlateConeDiameter = fPlateConeDiameter;
 
-                    float fPlateConeReferenceTemperature = -32000.0f;
+                    float fPlateConeReferenceTemperature = FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].PrmM_OrfT != null)
                         fPlateConeReferenceTemperature = (float)moduleData.McfgList[_meterID - 1].PrmM_OrfT;
                     _flowCal_v8.Configuration.PlateConeReferenceTemperature = fPlateConeReferenceTemperature;
@@ -611,15 +611,15 @@ namespace OBRITO
                     char cFactorYUsed = '\0';
                     _flowCal_v8.Configuration.FactorYUsed = cFactorYUsed;
 
-                    float fLowFlowCutoffSetpoint = -32000.0f;
+                    float fLowFlowCutoffSetpoint = FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].PrmM_Pift != null)
                         fLowFlowCutoffSetpoint = (float)moduleData.McfgList[_meterID - 1].PrmM_Pift;
                     _flowCal_v8.Configuration.LowFlowCutoffSetpoint = fLowFlowCutoffSetpoint;
 
-                    float fBackflowAlarmSetpoint = -32000.0f;
+                    float fBackflowAlarmSetpoint = FlowCal.fNoValue;
                     _flowCal_v8.Configuration.BackflowAlarmSetpoint = fBackflowAlarmSetpoint;
 
-                    float fDPLowAlarmSetpoint = -32000.0f;
+                    float fDPLowAlarmSetpoint = FlowCal.fNoValue;
                     // DP alarm setpoints are exported only for differential meters (device and
                     // primary-input both false) and only when the matching option bit enables that
                     // threshold.
@@ -631,7 +631,7 @@ namespace OBRITO
                                         fDPLowAlarmSetpoint = (float)moduleData.McfgList[_meterID - 1].IscM_DifP_ThrL;
                     _flowCal_v8.Configuration.DPLowAlarmSetpoint = fDPLowAlarmSetpoint;
 
-                    float fDPHighAlarmSetpoint = -32000.0f;
+                    float fDPHighAlarmSetpoint = FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp != null)
                         if (moduleData.McfgList[_meterID - 1].IscM_DifP_ThrH != null)
                             if (moduleData.McfgList[_meterID - 1].IscM_DifP_Opts != null)
@@ -640,97 +640,97 @@ namespace OBRITO
                                         fDPHighAlarmSetpoint = (float)moduleData.McfgList[_meterID - 1].IscM_DifP_ThrH;
                     _flowCal_v8.Configuration.DPHighAlarmSetpoint = fDPHighAlarmSetpoint;
 
-                    float fDPCalibrationRangeLow = -32000.0f;
+                    float fDPCalibrationRangeLow = FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp != null)
                         if (moduleData.McfgList[_meterID - 1].IscM_DifP_XmtL != null)
                             if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == false && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_PriI == false)
                                 fDPCalibrationRangeLow = (float)moduleData.McfgList[_meterID - 1].IscM_DifP_XmtL;
                     _flowCal_v8.Configuration.DPCalibrationRangeLow = fDPCalibrationRangeLow;
 
-                    float fDPCalibrationRangeHigh = -32000.0f;
+                    float fDPCalibrationRangeHigh = FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp != null)
                         if (moduleData.McfgList[_meterID - 1].IscM_DifP_XmtH != null)
                             if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == false && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_PriI == false)
                                 fDPCalibrationRangeHigh = (float)moduleData.McfgList[_meterID - 1].IscM_DifP_XmtH;
                     _flowCal_v8.Configuration.DPCalibrationRangeHigh = fDPCalibrationRangeHigh;
 
-                    float fDPTransducerRangeLow = -32000.0f;
+                    float fDPTransducerRangeLow = FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp != null)
                         if (moduleData.McfgList[_meterID - 1].IscM_DifP_RngL != null)
                             if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == false && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_PriI == false)
                                 fDPTransducerRangeLow = (float)moduleData.McfgList[_meterID - 1].IscM_DifP_RngL;
                     _flowCal_v8.Configuration.DPTransducerRangeLow = fDPTransducerRangeLow;
 
-                    float fDPTransducerRangeHigh = -32000.0f;
+                    float fDPTransducerRangeHigh = FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp != null)
                         if (moduleData.McfgList[_meterID - 1].IscM_DifP_RngH != null)
                             if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == false && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_PriI == false)
                                 fDPTransducerRangeHigh = (float)moduleData.McfgList[_meterID - 1].IscM_DifP_RngH;
                     _flowCal_v8.Configuration.DPTransducerRangeHigh = fDPTransducerRangeHigh;
 
-                    float fSPLowAlarmSetpoint = -32000.0f;
+                    float fSPLowAlarmSetpoint = FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].IscM_Pres_ThrL != null)
                         if (moduleData.McfgList[_meterID - 1].IscM_Pres_Opts != null)
                             if (_fn.BIT((ushort)moduleData.McfgList[_meterID - 1].IscM_Pres_Opts, 0) == true)
                                 fSPLowAlarmSetpoint = (float)moduleData.McfgList[_meterID - 1].IscM_Pres_ThrL;
                     _flowCal_v8.Configuration.SPLowAlarmSetpoint = fSPLowAlarmSetpoint;
 
-                    float fSPHighAlarmSetpoint = -32000.0f;
+                    float fSPHighAlarmSetpoint = FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].IscM_Pres_ThrH != null)
                         if (moduleData.McfgList[_meterID - 1].IscM_Pres_Opts != null)
                             if (_fn.BIT((ushort)moduleData.McfgList[_meterID - 1].IscM_Pres_Opts, 1) == true)
                                 fSPHighAlarmSetpoint = (float)moduleData.McfgList[_meterID - 1].IscM_Pres_ThrH;
                     _flowCal_v8.Configuration.SPHighAlarmSetpoint = fSPHighAlarmSetpoint;
 
-                    float fSPCalibrationRangeLow = -32000.0f;
+                    float fSPCalibrationRangeLow = FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].IscM_Pres_XmtL != null)
                         fSPCalibrationRangeLow = (float)moduleData.McfgList[_meterID - 1].IscM_Pres_XmtL;
                     _flowCal_v8.Configuration.SPCalibrationRangeLow = fSPCalibrationRangeLow;
 
-                    float fSPCalibrationRangeHigh = -32000.0f;
+                    float fSPCalibrationRangeHigh = FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].IscM_Pres_XmtH != null)
                         fSPCalibrationRangeHigh = (float)moduleData.McfgList[_meterID - 1].IscM_Pres_XmtH;
                     _flowCal_v8.Configuration.SPCalibrationRangeHigh = fSPCalibrationRangeHigh;
 
-                    float fSPTransducerRangeLow = -32000.0f;
+                    float fSPTransducerRangeLow = FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].IscM_Pres_RngL != null)
                         fSPTransducerRangeLow = (float)moduleData.McfgList[_meterID - 1].IscM_Pres_RngL;
                     _flowCal_v8.Configuration.SPTransducerRangeLow = fSPTransducerRangeLow;
 
-                    float fSPTransducerRangeHigh = -32000.0f;
+                    float fSPTransducerRangeHigh = FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].IscM_Pres_RngH != null)
                         fSPTransducerRangeHigh = (float)moduleData.McfgList[_meterID - 1].IscM_Pres_RngH;
                     _flowCal_v8.Configuration.SPTransducerRangeHigh = fSPTransducerRangeHigh;
 
-                    float fTemperatureLowAlarmSetpoint = -32000.0f;
+                    float fTemperatureLowAlarmSetpoint = FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].IscM_Temp_ThrL != null)
                         if (moduleData.McfgList[_meterID - 1].IscM_Temp_Opts != null)
                             if (_fn.BIT((ushort)moduleData.McfgList[_meterID - 1].IscM_Temp_Opts, 0) == true)
                                 fTemperatureLowAlarmSetpoint = (float)moduleData.McfgList[_meterID - 1].IscM_Temp_ThrL;
                     _flowCal_v8.Configuration.TemperatureLowAlarmSetpoint = fTemperatureLowAlarmSetpoint;
 
-                    float fTemperatureHighAlarmSetpoint = -32000.0f;
+                    float fTemperatureHighAlarmSetpoint = FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].IscM_Temp_ThrH != null)
                         if (moduleData.McfgList[_meterID - 1].IscM_Temp_Opts != null)
                             if (_fn.BIT((ushort)moduleData.McfgList[_meterID - 1].IscM_Temp_Opts, 1) == true)
                                 fTemperatureHighAlarmSetpoint = (float)moduleData.McfgList[_meterID - 1].IscM_Temp_ThrH;
                     _flowCal_v8.Configuration.TemperatureHighAlarmSetpoint = fTemperatureHighAlarmSetpoint;
 
-                    float fTemperatureCalibrationRangeLow = -32000.0f;
+                    float fTemperatureCalibrationRangeLow = FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].IscM_Temp_XmtL != null)
                         fTemperatureCalibrationRangeLow = (float)moduleData.McfgList[_meterID - 1].IscM_Temp_XmtL;
                     _flowCal_v8.Configuration.TemperatureCalibrationRangeLow = fTemperatureCalibrationRangeLow;
 
-                    float fTemperatureCalibrationRangeHigh = -32000.0f;
+                    float fTemperatureCalibrationRangeHigh = FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].IscM_Temp_XmtH != null)
                         fTemperatureCalibrationRangeHigh = (float)moduleData.McfgList[_meterID - 1].IscM_Temp_XmtH;
                     _flowCal_v8.Configuration.TemperatureCalibrationRangeHigh = fTemperatureCalibrationRangeHigh;
 
-                    float fTemperatureTransducerRangeLow = -32000.0f;
+                    float fTemperatureTransducerRangeLow = FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].IscM_Temp_RngL != null)
                         fTemperatureTransducerRangeLow = (float)moduleData.McfgList[_meterID - 1].IscM_Temp_RngL;
                     _flowCal_v8.Configuration.TemperatureTransducerRangeLow = fTemperatureTransducerRangeLow;
-                    float fTemperatureTransducerRangeHigh = -32000.0f;
+                    float fTemperatureTransducerRangeHigh = FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].IscM_Temp_RngH != null)
                         fTemperatureTransducerRangeHigh = (float)moduleData.McfgList[_meterID - 1].IscM_Temp_RngH;
                     _flowCal_v8.Configuration.TemperatureTransducerRangeHigh = fTemperatureTransducerRangeHigh;
@@ -794,7 +794,7 @@ namespace OBRITO
                     // example, 420 minutes gives hour 7. MopC bit 12 selects the meter's own
                     // end-of-day, but both branches also require the instrument Eopd_Dy to be
                     // non-null.
-                    short iContractHour = -32000;
+                    short iContractHour = FlowCal.sNoValue;
                     if (moduleData.McfgList[_meterID - 1].Eopd_Dy != null)
                         if (moduleData.McfgList[_meterID - 1].MopC != null)
                             if (_fn.BIT((ushort)moduleData.McfgList[_meterID - 1].MopC, 12) == true)
@@ -809,19 +809,19 @@ namespace OBRITO
                             }
                     _flowCal_v8.Configuration.ContractHour = iContractHour;
 
-                    short iContractDay = -32000;
+                    short iContractDay = FlowCal.sNoValue;
                     _flowCal_v8.Configuration.ContractDay = iContractDay;
 
-                    int iMeterAccessDate = -32000;
+                    int iMeterAccessDate = FlowCal.nNoValue;
                     iMeterAccessDate = (int)_fn._Epoch_FlowCal(moduleData.McfgList[_meterID - 1].McfgDateTime);
                     _flowCal_v8.Configuration.MeterAccessDate = iMeterAccessDate;
 
-                    int iColdStartDate = -32000;
+                    int iColdStartDate = FlowCal.nNoValue;
                     if (moduleData.Icfg.TsCs != null)
                         iColdStartDate = (int)(moduleData.Icfg.TsCs + 21600u);
                     _flowCal_v8.Configuration.ColdStartDate = iColdStartDate;
 
-                    int iWarmStartDate = -32000;
+                    int iWarmStartDate = FlowCal.nNoValue;
                     if (moduleData.Iopr.TsWs != null)
                         iWarmStartDate = (int)(moduleData.Iopr.TsWs + 21600u);
                     _flowCal_v8.Configuration.WarmStartDate = iWarmStartDate;
@@ -832,7 +832,7 @@ namespace OBRITO
                     char cUseRTD = '\0';
                     _flowCal_v8.Configuration.UseRTD = cUseRTD;
 
-                    int iRotation = -32000;
+                    int iRotation = FlowCal.nNoValue;
                     _flowCal_v8.Configuration.Rotation = iRotation;
                     char cChartIndicator = '\0';
                     cChartIndicator = 'E';
@@ -845,7 +845,7 @@ namespace OBRITO
                     _flowCal_v8.Configuration.SampleType = cSampleType;
                     _flowCal_v8.Configuration.Unused459 = '\0';
 
-                    float fHeatingValue = -32000.0f;
+                    float fHeatingValue = FlowCal.fNoValue;
                     if (moduleData.MrslList[_meterID - 1].HtgV != null)
                         if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Msys != null)
                         {
@@ -858,7 +858,7 @@ namespace OBRITO
                                     fHeatingValue *= 1000.0f;
                         }
                     _flowCal_v8.Configuration.HeatingValue = fHeatingValue;
-                    float fRelativeDensity = -32000.0f;
+                    float fRelativeDensity = FlowCal.fNoValue;
                     if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Gas)
                     {
                         if (moduleData.ScfgList[_meterID - 1].PrmS_DfRd != null)
@@ -866,19 +866,19 @@ namespace OBRITO
                     }
                     _flowCal_v8.Configuration.RelativeDensity = fRelativeDensity;
 
-                    float fViscosity = -32000.0f;
+                    float fViscosity = FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp != null)
                         if (moduleData.ScfgList[_meterID - 1].PrmS_Visc != null)
                             if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == false && moduleData.McfgList[_meterID - 1].Mcls_Mtyp_PriI == false)
                                 fViscosity = (float)moduleData.ScfgList[_meterID - 1].PrmS_Visc;
                     _flowCal_v8.Configuration.Viscosity = fViscosity;
 
-                    float fRatioOfSpecificHeats = -32000.0f;
+                    float fRatioOfSpecificHeats = FlowCal.fNoValue;
                     if (moduleData.ScfgList[_meterID - 1].PrmS_IsXp != null)
                         fRatioOfSpecificHeats = (float)moduleData.ScfgList[_meterID - 1].PrmS_IsXp;
                     _flowCal_v8.Configuration.RatioOfSpecificHeats = fRatioOfSpecificHeats;
 
-                    float fCarbonDioxide = -32000.0f;
+                    float fCarbonDioxide = FlowCal.fNoValue;
                     // Composition entries are mole fractions and the record holds percentages. For
                     // example, 0.0125 CO2 becomes 1.25. The Molf indices are the flow computer's
                     // component slots, not the order of the fields written here.
@@ -889,7 +889,7 @@ namespace OBRITO
                     }
                     _flowCal_v8.Configuration.CarbonDioxide = fCarbonDioxide;
 
-                    float fNitrogen = -32000.0f;
+                    float fNitrogen = FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(1) != null)
                     {
                         fNitrogen = (float)moduleData.ScazList[_meterID - 1].Molf(1);
@@ -897,7 +897,7 @@ namespace OBRITO
                     }
                     _flowCal_v8.Configuration.Nitrogen = fNitrogen;
 
-                    float fMethane = -32000.0f;
+                    float fMethane = FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(0) != null)
                     {
                         fMethane = (float)moduleData.ScazList[_meterID - 1].Molf(0);
@@ -905,7 +905,7 @@ namespace OBRITO
                     }
                     _flowCal_v8.Configuration.Methane = fMethane;
 
-                    float fEthane = -32000.0f;
+                    float fEthane = FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(3) != null)
                     {
                         fEthane = (float)moduleData.ScazList[_meterID - 1].Molf(3);
@@ -913,7 +913,7 @@ namespace OBRITO
                     }
                     _flowCal_v8.Configuration.Ethane = fEthane;
 
-                    float fPropane = -32000.0f;
+                    float fPropane = FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(4) != null)
                     {
                         fPropane = (float)moduleData.ScazList[_meterID - 1].Molf(4);
@@ -921,7 +921,7 @@ namespace OBRITO
                     }
                     _flowCal_v8.Configuration.Propane = fPropane;
 
-                    float fIsoButane = -32000.0f;
+                    float fIsoButane = FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(10) != null)
                     {
                         fIsoButane = (float)moduleData.ScazList[_meterID - 1].Molf(10);
@@ -929,7 +929,7 @@ namespace OBRITO
                     }
                     _flowCal_v8.Configuration.IsoButane = fIsoButane;
 
-                    float fNButane = -32000.0f;
+                    float fNButane = FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(11) != null)
                     {
                         fNButane = (float)moduleData.ScazList[_meterID - 1].Molf(11);
@@ -937,7 +937,7 @@ namespace OBRITO
                     }
                     _flowCal_v8.Configuration.NButane = fNButane;
 
-                    float fIsoPentane = -32000.0f;
+                    float fIsoPentane = FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(12) != null)
                     {
                         fIsoPentane = (float)moduleData.ScazList[_meterID - 1].Molf(12);
@@ -945,7 +945,7 @@ namespace OBRITO
                     }
                     _flowCal_v8.Configuration.IsoPentane = fIsoPentane;
 
-                    float fNPentane = -32000.0f;
+                    float fNPentane = FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(13) != null)
                     {
                         fNPentane = (float)moduleData.ScazList[_meterID - 1].Molf(13);
@@ -953,7 +953,7 @@ namespace OBRITO
                     }
                     _flowCal_v8.Configuration.NPentane = fNPentane;
 
-                    float fNeoPentane = -32000.0f;
+                    float fNeoPentane = FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(21) != null)
                     {
                         fNeoPentane = (float)moduleData.ScazList[_meterID - 1].Molf(21);
@@ -975,21 +975,21 @@ namespace OBRITO
                     }
                     if (bHasExtendedComposition)
                     {
-                        float fHexane = -32000.0f;
+                        float fHexane = FlowCal.fNoValue;
                         if (moduleData.ScazList[_meterID - 1].Molf(31) != null)
                         {
                             fHexane = (float)moduleData.ScazList[_meterID - 1].Molf(31);
                             fHexane *= 100.0f;
                         }
                         _flowCal_v8.Configuration.Hexane = fHexane;
-                        _flowCal_v8.Configuration.Heptane = -32000.0f;
-                        _flowCal_v8.Configuration.Octane = -32000.0f;
-                        _flowCal_v8.Configuration.Nonane = -32000.0f;
-                        _flowCal_v8.Configuration.Decane = -32000.0f;
+                        _flowCal_v8.Configuration.Heptane = FlowCal.fNoValue;
+                        _flowCal_v8.Configuration.Octane = FlowCal.fNoValue;
+                        _flowCal_v8.Configuration.Nonane = FlowCal.fNoValue;
+                        _flowCal_v8.Configuration.Decane = FlowCal.fNoValue;
                     }
                     else
                     {
-                        float fHexane = -32000.0f;
+                        float fHexane = FlowCal.fNoValue;
                         if (moduleData.ScazList[_meterID - 1].Molf(14) != null)
                         {
                             fHexane = (float)moduleData.ScazList[_meterID - 1].Molf(14);
@@ -997,7 +997,7 @@ namespace OBRITO
                         }
                         _flowCal_v8.Configuration.Hexane = fHexane;
 
-                        float fHeptane = -32000.0f;
+                        float fHeptane = FlowCal.fNoValue;
                         if (moduleData.ScazList[_meterID - 1].Molf(15) != null)
                         {
                             fHeptane = (float)moduleData.ScazList[_meterID - 1].Molf(15);
@@ -1005,7 +1005,7 @@ namespace OBRITO
                         }
                         _flowCal_v8.Configuration.Heptane = fHeptane;
 
-                        float fOctane = -32000.0f;
+                        float fOctane = FlowCal.fNoValue;
                         if (moduleData.ScazList[_meterID - 1].Molf(16) != null)
                         {
                             fOctane = (float)moduleData.ScazList[_meterID - 1].Molf(16);
@@ -1013,7 +1013,7 @@ namespace OBRITO
                         }
                         _flowCal_v8.Configuration.Octane = fOctane;
 
-                        float fNonane = -32000.0f;
+                        float fNonane = FlowCal.fNoValue;
                         if (moduleData.ScazList[_meterID - 1].Molf(17) != null)
                         {
                             fNonane = (float)moduleData.ScazList[_meterID - 1].Molf(17);
@@ -1021,7 +1021,7 @@ namespace OBRITO
                         }
                         _flowCal_v8.Configuration.Nonane = fNonane;
 
-                        float fDecane = -32000.0f;
+                        float fDecane = FlowCal.fNoValue;
                         if (moduleData.ScazList[_meterID - 1].Molf(18) != null)
                         {
                             fDecane = (float)moduleData.ScazList[_meterID - 1].Molf(18);
@@ -1030,7 +1030,7 @@ namespace OBRITO
                         _flowCal_v8.Configuration.Decane = fDecane;
                     }
 
-                    float fOxygen = -32000.0f;
+                    float fOxygen = FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(9) != null)
                     {
                         fOxygen = (float)moduleData.ScazList[_meterID - 1].Molf(9);
@@ -1038,7 +1038,7 @@ namespace OBRITO
                     }
                     _flowCal_v8.Configuration.Oxygen = fOxygen;
 
-                    float fWater = -32000.0f;
+                    float fWater = FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(5) != null)
                     {
                         fWater = (float)moduleData.ScazList[_meterID - 1].Molf(5);
@@ -1046,7 +1046,7 @@ namespace OBRITO
                     }
                     _flowCal_v8.Configuration.Water = fWater;
 
-                    float fHydrogenSulfide = -32000.0f;
+                    float fHydrogenSulfide = FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(6) != null)
                     {
                         fHydrogenSulfide = (float)moduleData.ScazList[_meterID - 1].Molf(6);
@@ -1054,7 +1054,7 @@ namespace OBRITO
                     }
                     _flowCal_v8.Configuration.HydrogenSulfide = fHydrogenSulfide;
 
-                    float fHelium = -32000.0f;
+                    float fHelium = FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(19) != null)
                     {
                         fHelium = (float)moduleData.ScazList[_meterID - 1].Molf(19);
@@ -1062,7 +1062,7 @@ namespace OBRITO
                     }
                     _flowCal_v8.Configuration.Helium = fHelium;
 
-                    float fHydrogen = -32000.0f;
+                    float fHydrogen = FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(7) != null)
                     {
                         fHydrogen = (float)moduleData.ScazList[_meterID - 1].Molf(7);
@@ -1070,7 +1070,7 @@ namespace OBRITO
                     }
                     _flowCal_v8.Configuration.Hydrogen = fHydrogen;
 
-                    float fCarbonMonoxide = -32000.0f;
+                    float fCarbonMonoxide = FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(8) != null)
                     {
                         fCarbonMonoxide = (float)moduleData.ScazList[_meterID - 1].Molf(8);
@@ -1078,7 +1078,7 @@ namespace OBRITO
                     }
                     _flowCal_v8.Configuration.CarbonMonoxide = fCarbonMonoxide;
 
-                    float fArgon = -32000.0f;
+                    float fArgon = FlowCal.fNoValue;
                     if (moduleData.ScazList[_meterID - 1].Molf(20) != null)
                     {
                         fArgon = (float)moduleData.ScazList[_meterID - 1].Molf(20);
@@ -1086,18 +1086,18 @@ namespace OBRITO
                     }
                     _flowCal_v8.Configuration.Argon = fArgon;
 
-                    float fEthylene = -32000.0f;
+                    float fEthylene = FlowCal.fNoValue;
                     _flowCal_v8.Configuration.Ethylene = fEthylene;
 
-                    float fPropylene = -32000.0f;
+                    float fPropylene = FlowCal.fNoValue;
                     _flowCal_v8.Configuration.Propylene = fPropylene;
 
-                    float fWaterContent = -32000.0f;
+                    float fWaterContent = FlowCal.fNoValue;
                     if (moduleData.ScfgList[_meterID - 1].PrmS_BrnD != null)
                         fWaterContent = (float)moduleData.ScfgList[_meterID - 1].PrmS_BrnD;
                     _flowCal_v8.Configuration.WaterContent = fWaterContent;
 
-                    float fHydrogenSulfideContent = -32000.0f;
+                    float fHydrogenSulfideContent = FlowCal.fNoValue;
                     _flowCal_v8.Configuration.HydrogenSulfideContent = fHydrogenSulfideContent;
 
                     _flowCal_v8.Configuration.Unused580 = String.Empty.PadRight(20, '\0');
@@ -1378,12 +1378,12 @@ namespace OBRITO
                 }
                 // A start of -32000 tells the terminator that no configuration section was
                 // written.
-                int iMeterConfigurationStart = _fn.BIT(exportConfiguration.exportData, 0) ? iConfigurationRecordOffset : -32000;
+                int iMeterConfigurationStart = _fn.BIT(exportConfiguration.exportData, 0) ? iConfigurationRecordOffset : FlowCal.nNoValue;
 
                 // Events
                 int iEventStart = iMappedBytes;
-                int iTimesstampStart = -32000;
-                int iTimesstampEnd = -32000;
+                int iTimesstampStart = FlowCal.nNoValue;
+                int iTimesstampEnd = FlowCal.nNoValue;
 
                 if (_fn.BIT(exportConfiguration.exportData, 1))
                 {
@@ -1399,14 +1399,14 @@ namespace OBRITO
                                 // record, beginning from the -32000 sentinel. Timestamps are
                                 // unsigned and are cast to int; a value that wraps negative is
                                 // clamped to 0.
-                                if (iTimesstampStart == -32000)
+                                if (iTimesstampStart == FlowCal.nNoValue)
                                     iTimesstampStart = (int)iEventTimeStamp;
                                 else
                                     if (iTimesstampStart > iEventTimeStamp)
                                         iTimesstampStart = (int)iEventTimeStamp;
                                 if (iTimesstampStart < 0)
                                     iTimesstampStart = 0;
-                                if (iTimesstampEnd == -32000)
+                                if (iTimesstampEnd == FlowCal.nNoValue)
                                     iTimesstampEnd = (int)iEventTimeStamp;
                                 else
                                     if (iTimesstampEnd < iEventTimeStamp)
@@ -1435,7 +1435,7 @@ namespace OBRITO
                 }
                 // The event start is the offset before the first event, or -32000 when no events
                 // were added. Despite its name, this variable holds an offset, not a count.
-                int iEventCount = _flowCal_v8.Events.Count > 0 ? iEventStart : -32000;
+                int iEventCount = _flowCal_v8.Events.Count > 0 ? iEventStart : FlowCal.nNoValue;
 
                 // Alarms
                 int iAlarmStart = iMappedBytes;
@@ -1449,14 +1449,14 @@ namespace OBRITO
                             foreach (FlowCal_Alarm flowCal_Alarm in retFlowCal_AlarmRecords)
                             {
                                 uint iAlarmTimeStamp = flowCal_Alarm.TimeStamp;
-                                if (iTimesstampStart == -32000)
+                                if (iTimesstampStart == FlowCal.nNoValue)
                                     iTimesstampStart = (int)iAlarmTimeStamp;
                                 else
                                     if (iTimesstampStart > iAlarmTimeStamp)
                                         iTimesstampStart = (int)iAlarmTimeStamp;
                                 if (iTimesstampStart < 0)
                                     iTimesstampStart = 0;
-                                if (iTimesstampEnd == -32000)
+                                if (iTimesstampEnd == FlowCal.nNoValue)
                                     iTimesstampEnd = (int)iAlarmTimeStamp;
                                 else
                                     if (iTimesstampEnd < iAlarmTimeStamp)
@@ -1477,12 +1477,12 @@ namespace OBRITO
                         }
                     }
                 }
-                int iAlarmCount = _flowCal_v8.Alarms.Count > 0 ? iAlarmStart : -32000;
+                int iAlarmCount = _flowCal_v8.Alarms.Count > 0 ? iAlarmStart : FlowCal.nNoValue;
 
                 // History
                 int iHistoryStart = iMappedBytes;
                 int iHistoryCount = 0;
-                short iHistoryType = -32000;
+                short iHistoryType = FlowCal.sNoValue;
                 // Gas meters use history type 2 and everything else uses type 13. Only those two
                 // cases can be reached in the switch below.
                 if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Gas)
@@ -1597,14 +1597,14 @@ namespace OBRITO
                             // record is never applied.
                             if (bResultA)
                             {
-                                if (iTimesstampStart == -32000)
+                                if (iTimesstampStart == FlowCal.nNoValue)
                                     iTimesstampStart = (int)_tsSwpH;
                                 else
                                     if (iTimesstampStart > _tsSwpH)
                                     iTimesstampStart = (int)_tsSwpH;
                                 if (iTimesstampStart < 0)
                                     iTimesstampStart = 0;
-                                if (iTimesstampEnd == -32000)
+                                if (iTimesstampEnd == FlowCal.nNoValue)
                                     iTimesstampEnd = (int)_tsSwpH;
                                 else
                                     if (iTimesstampEnd < _tsSwpH)
@@ -1616,12 +1616,12 @@ namespace OBRITO
 
                     }
                 }
-                int iHistoryPresent = iHistoryCount > 0 ? iHistoryStart : -32000;
+                int iHistoryPresent = iHistoryCount > 0 ? iHistoryStart : FlowCal.nNoValue;
 
                 // Daily history
                 int iDailyHistoryStart = iMappedBytes;
                 int iDailyHistoryCount = 0;
-                short iDailyHistoryType = -32000;
+                short iDailyHistoryType = FlowCal.sNoValue;
                 if (_flowCal_v8.Configuration.Type == FlowCal_v8_Configuration.eType.Gas)
                     iDailyHistoryType = (short)FlowCal_v8_PeriodicFlowDataHistory.eHistoryType.HistoryGasType2;
                 else
@@ -1675,14 +1675,14 @@ namespace OBRITO
 
                                 if (bResultA)
                                 {
-                                    if (iTimesstampStart == -32000)
+                                    if (iTimesstampStart == FlowCal.nNoValue)
                                         iTimesstampStart = (int)_tsSwpD;
                                     else
                                         if (iTimesstampStart > _tsSwpD)
                                         iTimesstampStart = (int)_tsSwpD;
                                     if (iTimesstampStart < 0)
                                         iTimesstampStart = 0;
-                                    if (iTimesstampEnd == -32000)
+                                    if (iTimesstampEnd == FlowCal.nNoValue)
                                         iTimesstampEnd = (int)_tsSwpD;
                                     else
                                         if (iTimesstampEnd < _tsSwpD)
@@ -1695,7 +1695,7 @@ namespace OBRITO
                         }
                     }
                 }
-                int iDailyHistoryPresent = iDailyHistoryCount > 0 ? iDailyHistoryStart : -32000;
+                int iDailyHistoryPresent = iDailyHistoryCount > 0 ? iDailyHistoryStart : FlowCal.nNoValue;
 
                 // Products
                 int iLiquidProductCount = 0;
@@ -1709,8 +1709,8 @@ namespace OBRITO
                     _flowCal_v8LiquidProduct.ProductIndex = 0;
 
                     string sProductName = string.Empty;
-                    int iLiquidProductTable = -32000;
-                    int iLiquidProductType = -32000;
+                    int iLiquidProductTable = FlowCal.nNoValue;
+                    int iLiquidProductType = FlowCal.nNoValue;
                     // If Mcls_PrdG is null, the name stays empty and the table stays -32000. An
                     // unrecognized group gets "Unknown Product" and table 0.
                     if (moduleData.McfgList[_meterID - 1].Mcls_PrdG != null)
@@ -1757,7 +1757,7 @@ namespace OBRITO
                     if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Msys != null)
                         cTempBaseUnit = moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Msys == true ? 'F' : 'C';
                     _flowCal_v8LiquidProduct.TempBaseUnit = cTempBaseUnit;
-                    float fTemperatureBase = -32000.0f;
+                    float fTemperatureBase = FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Msys != null)
                         if (moduleData.McfgList[_meterID - 1].Mrfc_RefT != null)
                             fTemperatureBase = (float)moduleData.McfgList[_meterID - 1].Mrfc_RefT;
@@ -1765,12 +1765,12 @@ namespace OBRITO
 
                     char _cCompressibilityOption = '\0';
                     _flowCal_v8LiquidProduct.CompressibilityOption = _cCompressibilityOption;
-                    float _fCompressibilityFactor = -32000.0f;
+                    float _fCompressibilityFactor = FlowCal.fNoValue;
                     _flowCal_v8LiquidProduct.CompressibilityFactor = _fCompressibilityFactor;
                     char _cCompressibilityFactorUnit = '\0';
                     _flowCal_v8LiquidProduct.CompressibilityFactorUnit = _cCompressibilityFactorUnit;
 
-                    float _fBaseDensityOverride = -32000.0f;
+                    float _fBaseDensityOverride = FlowCal.fNoValue;
                     _flowCal_v8LiquidProduct.BaseDensityOverride = _fBaseDensityOverride;
                     char _cDensityUnit = '\0';
                     if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Msys != null)
@@ -1783,7 +1783,7 @@ namespace OBRITO
                             default: break;
                         }
                     _flowCal_v8LiquidProduct.DensityUnit = _cDensityUnit;
-                    float _fAlpha = -32000.0f;
+                    float _fAlpha = FlowCal.fNoValue;
                     if (moduleData.ScfgList[_meterID - 1].PrmS_Alfa != null)
                         _fAlpha = (float)moduleData.ScfgList[_meterID - 1].PrmS_Alfa;
                     _flowCal_v8LiquidProduct.Alpha = _fAlpha;
@@ -1791,7 +1791,7 @@ namespace OBRITO
                     if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Msys != null)
                         _cAlphaUnit = (moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Msys == true) ? 'F' : 'C';
                     _flowCal_v8LiquidProduct.AlphaUnit = _cAlphaUnit;
-                    float _fEVP = -32000.0f;
+                    float _fEVP = FlowCal.fNoValue;
                     if (moduleData.ScfgList[_meterID - 1].PrmS_DfVp != null)
                         _fEVP = (float)moduleData.ScfgList[_meterID - 1].PrmS_DfVp;
                     _flowCal_v8LiquidProduct.EVP = _fEVP;
@@ -1800,27 +1800,27 @@ namespace OBRITO
                         _cEVPUnit = (moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Msys == true) ? 'Q' : 'P';
                     _flowCal_v8LiquidProduct.EVPUnit = _cEVPUnit;
                     _flowCal_v8LiquidProduct.Unused87 = String.Empty.PadRight(1, '\0');
-                    float _fKFactor = -32000.0f;
+                    float _fKFactor = FlowCal.fNoValue;
                     if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce != null)
                         if (moduleData.MrslList[_meterID - 1].Kfac != null)
                             if (moduleData.McfgList[_meterID - 1].Mcls_Mtyp_Dvce == true)
                                 _fKFactor = (float)moduleData.MrslList[_meterID - 1].Kfac;
                     _flowCal_v8LiquidProduct.KFactor = _fKFactor;
-                    float _fMeterFactor = -32000.0f;
+                    float _fMeterFactor = FlowCal.fNoValue;
                     if (moduleData.MrslList[_meterID - 1].Mfac != null)
                         _fMeterFactor = (float)moduleData.MrslList[_meterID - 1].Mfac;
                     _flowCal_v8LiquidProduct.MeterFactor = _fMeterFactor;
-                    float _fDensityMeterFactor = -32000.0f;
+                    float _fDensityMeterFactor = FlowCal.fNoValue;
                     _flowCal_v8LiquidProduct.DensityMeterFactor = _fDensityMeterFactor;
-                    int _iProveDate = -32000;
+                    int _iProveDate = FlowCal.nNoValue;
                     _flowCal_v8LiquidProduct.ProveDate = _iProveDate;
-                    int _iPycDate = -32000;
+                    int _iPycDate = FlowCal.nNoValue;
                     _flowCal_v8LiquidProduct.PycDate = _iPycDate;
                     _flowCal_v8LiquidProduct.Unused108 = String.Empty.PadRight(20, '\0');
                     _flowCal_v8.LiquidProducts.Add(_flowCal_v8LiquidProduct);
                     iLiquidProductCount++;
                 }
-                int iLiquidProductPresent = iLiquidProductCount > 0 ? iLiquidProductStart : -32000;
+                int iLiquidProductPresent = iLiquidProductCount > 0 ? iLiquidProductStart : FlowCal.nNoValue;
 
                 // Terminator
                 string Verifier = "FLOWCAL";
@@ -1839,18 +1839,18 @@ namespace OBRITO
 
                 // Each Present flag is derived from its start offset, so the -32000 sentinel must
                 // be kept for any section that was not written.
-                char cMeterConfigurationPresent = iMeterConfigurationStart == -32000 ? 'N' : 'Y';
+                char cMeterConfigurationPresent = iMeterConfigurationStart == FlowCal.nNoValue ? 'N' : 'Y';
                 _flowCal_v8.Terminator.MeterConfigurationPresent = cMeterConfigurationPresent;
                 _flowCal_v8.Terminator.MeterConfigurationStart = iMeterConfigurationStart;
 
                 char cUserDefinedAttributesPresent = 'N';
                 _flowCal_v8.Terminator.UserDefinedAttributesPresent = cUserDefinedAttributesPresent;
-                int iUserDefinedAttributesStart = -32000;
+                int iUserDefinedAttributesStart = FlowCal.nNoValue;
                 _flowCal_v8.Terminator.UserDefinedAttributesStart = iUserDefinedAttributesStart;
 
                 char cUserDefinedCharacteristicsPresent = 'N';
                 _flowCal_v8.Terminator.UserDefinedCharacteristicsPresent = cUserDefinedCharacteristicsPresent;
-                int iUserDefinedCharacteristicsStart = -32000;
+                int iUserDefinedCharacteristicsStart = FlowCal.nNoValue;
                 _flowCal_v8.Terminator.UserDefinedCharacteristicsStart = iUserDefinedCharacteristicsStart;
 
                 int _meterEventCount = _flowCal_v8.Events.Count();
@@ -1871,11 +1871,11 @@ namespace OBRITO
                 // The terminator always reports daily history as absent. Daily records are
                 // reported through the alternate-history fields below instead.
                 _flowCal_v8.Terminator.DailyHistoryCount = 0;
-                _flowCal_v8.Terminator.DailyHistoryStart = -32000;
+                _flowCal_v8.Terminator.DailyHistoryStart = FlowCal.nNoValue;
 
                 int iUltrasonicHistoryCount = 0;
                 _flowCal_v8.Terminator.UltrasonicHistoryCount = iUltrasonicHistoryCount;
-                int iUltrasonicHistoryStart = -32000;
+                int iUltrasonicHistoryStart = FlowCal.nNoValue;
                 _flowCal_v8.Terminator.UltrasonicHistoryStart = iUltrasonicHistoryStart;
 
                 _flowCal_v8.Terminator.LiquidProductCount = iLiquidProductCount;
@@ -1883,11 +1883,11 @@ namespace OBRITO
 
                 int iBatchReportCount = 0;
                 _flowCal_v8.Terminator.BatchReportCount = iBatchReportCount;
-                int iBatchReportStart = -32000;
+                int iBatchReportStart = FlowCal.nNoValue;
                 _flowCal_v8.Terminator.BatchReportStart = iBatchReportStart;
                 int iBatchCustomDataCount = 0;
                 _flowCal_v8.Terminator.BatchCustomDataCount = iBatchCustomDataCount;
-                int iBatchCustomDataStart = -32000;
+                int iBatchCustomDataStart = FlowCal.nNoValue;
                 _flowCal_v8.Terminator.BatchCustomDataStart = iBatchCustomDataStart;
 
                 _flowCal_v8.Terminator.AlternateHistoryCount = iDailyHistoryCount;
