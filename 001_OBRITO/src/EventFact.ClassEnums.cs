@@ -31,7 +31,7 @@ namespace OBRITO
 
             /// <summary>
             /// Transmitter calibration: bits 22-20 scaling code, 19-16 calibration group, 15-0
-            /// the group's own fields (see EventFact.3.cs).
+            /// the group's own fields (see EventFact.TagProperties.cs).
             /// </summary>
             [Description("")]
             MeterDatumPointStreamDatumPoint_CrudeTransmitterCalibration = 5
