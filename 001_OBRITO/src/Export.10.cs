@@ -190,7 +190,7 @@ namespace OBRITO
                 // for example 2.5 becomes 2500. The found flags make sure only values actually
                 // read are scaled. Without them, a -32000 marker would become -32000000 and no
                 // longer be recognised as missing.
-                if (newMcfg.UnCf_Vl_Ac == 13)
+                if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                 {
                     if (bFoundVolume_Any)
                     {
@@ -233,7 +233,7 @@ namespace OBRITO
                 // read is multiplied by 1000.
                 if (bFoundVolume_Any)
                 {
-                    if (newMcfg.UnCf_Vl_Ac == 13)
+                    if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                     {
                         volume_accumulationStd *= 1000.0f;
                         volume_indexStartStd *= 1000.0f;
@@ -444,7 +444,7 @@ namespace OBRITO
                     // by 1000 only if it was read, so a missing value stays -32000.
                     if (bSuccess)
                     {
-                        if (newMcfg.UnCf_Vl_Ac == 13)
+                        if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                         {
                             netstdvol_accumulation *= 1000.0f;
                             netstdvol_indexStart *= 1000.0f;
@@ -473,7 +473,7 @@ namespace OBRITO
                     // Water volume uses the same found-then-scale rule as the other volumes.
                     if (bSuccess)
                     {
-                        if (newMcfg.UnCf_Vl_Ac == 13)
+                        if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                         {
                             sw_accumulation *= 1000.0f;
                             sw_indexStart *= 1000.0f;

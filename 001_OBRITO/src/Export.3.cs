@@ -529,9 +529,9 @@ namespace OBRITO
                 float volumeIndexEnd = -32000;
                 if (Archive_GetAccumulations(bSwapW, RkCf.eAcmK.NetVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out volumeIndexStart, out volumeIndexEnd, out totalVolume))
                 {
-                    // Accumulation unit code 13 is cubic meters, and the file expects those values
+                    // Accumulation unit code 13 is MMcf, and the file expects those values
                     // scaled by 1000. Other units pass through unchanged.
-                    if (newMcfg.UnCf_Vl_Ac == 13) //Cubic meter
+                    if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                     {
                         totalVolume *= 1000;
 

@@ -175,7 +175,7 @@ namespace OBRITO
                     // When UnCf_Vl_Ac is 13, all three volumes are multiplied by 1000 together so
                     // the totals and the indexes stay consistent. For example, 12.5 becomes 12500.
                     // This scaling applies only after a successful read.
-                    if (newMcfg.UnCf_Vl_Ac == 13)
+                    if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                     {
                         fTotalVolume *= 1000;
                         fStartTotVolume *= 1000;
@@ -497,7 +497,7 @@ namespace OBRITO
                     // When UnCf_Vl_Ac is 13, all three volumes are multiplied by 1000 together so
                     // the totals and the indexes stay consistent. For example, 12.5 becomes 12500.
                     // This scaling applies only after a successful read.
-                    if (newMcfg.UnCf_Vl_Ac == 13)
+                    if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                     {
                         fTotalVolume *= 1000;
                         fStartTotVolume *= 1000;

@@ -162,7 +162,7 @@ namespace OBRITO
 				if (Archive_GetAccumulations(bSwapW, RkCf.eAcmK.NetVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out lVStart, out lVEnd, out lVVal) == true)
 				{
 					// Accumulation unit code 13 is scaled by 1000, so 12.5 becomes 12500.
-					if (newMcfg.UnCf_Vl_Ac == 13)
+					if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
 					{
 						lVVal = lVVal * 1000.0f;
 						lVStart = lVStart * 1000.0f;

@@ -176,7 +176,7 @@ namespace OBRITO
                float fVolumeIndexEnd = -32000.0F;
                if (Archive_GetAccumulations(bSwapW, RkCf.eAcmK.NetVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out fVolumeIndexStart, out fVolumeIndexEnd, out fVolume))
                {
-                   if (newMcfg.UnCf_Vl_Ac == 13)
+                   if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                    {
                        // A volume unit code of 13 scales the accumulated volume and both index
                        // readings by 1000, so 12.5 becomes 12500. This happens only when the

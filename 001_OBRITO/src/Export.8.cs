@@ -228,7 +228,7 @@ namespace OBRITO
                 {
                     // Unit code 13 is scaled by 1000 on the total and on both indexes together, so
                     // they stay consistent with each other. Example: a total of 1.5 becomes 1500.
-                    if (newMcfg.UnCf_Vl_Ac == 13) // MMSCF
+                    if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF) // MMSCF
                     {
                         fVolume = fVolume * 1000;
                         fVolumeIndexStart = fVolumeIndexStart * 1000;

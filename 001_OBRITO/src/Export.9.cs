@@ -168,7 +168,7 @@ namespace OBRITO
                 // thousands. Each total and both index ends are scaled by 1000, so an archived 2.5
                 // is exported as 2500. Only a lookup that succeeded is scaled, which leaves the
                 // -32000 placeholders untouched.
-                if (newMcfg.UnCf_Vl_Ac == 13)
+                if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                 {
                     if (bGSVvolumeAvailable)
                     {
@@ -198,7 +198,7 @@ namespace OBRITO
                 bGSVvolumeAvailable = this.Archive_GetAccumulations(bSwapW, RkCf.eAcmK.GrossStandardVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out fGrossStandardVolumeStart, out fGrossStandardVolumeEnd, out fGrossStandardVolume);
                 if (bGSVvolumeAvailable)
                 {
-                    if (newMcfg.UnCf_Vl_Ac == 13)
+                    if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
                     {
                         fGrossStandardVolume *= 1000; // GSV Gross volume is in kiloUnits when using SUCF.
                         fGrossStandardVolumeStart *= 1000;
