@@ -571,7 +571,7 @@ namespace OBRITO
                     float fOrificeCPrime = -32000f;
                     // CPrime is read only when the device version is at least 1026. Older versions
                     // leave it at -32000.
-                    if ((((newMdVf.Vrsn >= 1026))))
+                    if (newMdVf.Vrsn >= (ushort)ClassMdvf.eVersion.Version1026)
                     {
                         if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Cprm", out fOrificeCPrime))
                         {

@@ -502,7 +502,7 @@ namespace OBRITO
                 // C-prime is read only when the device version is at least 1026; for older
                 // versions the field keeps -32000. If the unit conversion fails, the raw extracted
                 // value is kept rather than dropped.
-                if (newMdVf.Vrsn >= 1026)
+                if (newMdVf.Vrsn >= (ushort)ClassMdvf.eVersion.Version1026)
                 {
                     //CPrime (DataMap Extract C-Prime)
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Cprm", out cPrime_Extracted))

@@ -137,7 +137,7 @@ namespace OBRITO
                 // The && short-circuits, so Mrsl.Cprm is read only when Vrsn is 1026 or higher;
                 // older units keep the placeholder. If FlowCal_CPrime fails, the raw value that
                 // was read is kept.
-                if (newMdVf.Vrsn >= 1026 && 
+                if (newMdVf.Vrsn >= (ushort)ClassMdvf.eVersion.Version1026 && 
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Cprm", out fCPrime)) 
                 {
                     // Applicable also when unit is DP a V-Cone, so no need to check it
@@ -458,7 +458,7 @@ namespace OBRITO
                 // The && short-circuits, so Mrsl.Cprm is read only when Vrsn is 1026 or higher;
                 // older units keep the placeholder. If FlowCal_CPrime fails, the raw value that
                 // was read is kept.
-                if (newMdVf.Vrsn >= 1026 && 
+                if (newMdVf.Vrsn >= (ushort)ClassMdvf.eVersion.Version1026 && 
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Cprm", out fCPrime)) 
                 {
                     // Applicable also when unit is DP a V-Cone, so no need to check it
@@ -623,7 +623,7 @@ namespace OBRITO
                     // pass the value through unchanged.
                     if (newMcfg.Mcls_Mtyp_Msys == true) //Heat rate is already kWh/ft3 in Metric...
                     {
-                        if (newMdVf.Vrsn < 1029)
+                        if (newMdVf.Vrsn < (ushort)ClassMdvf.eVersion.Version1029)
                         {
                             fbtua = fbtua * 1000.0f;  // From kWh/ft3 to BTU/ft3 (expected in .dB), FlowCal_v5 works changing it to energy/m3 if necessary...
                         }
@@ -720,7 +720,7 @@ namespace OBRITO
                 bool bUsesC6Plus = false;
                 // C6+ is used only when Vrsn is 1029 or higher and Cmap31 is explicitly true. A
                 // null Cmap31 falls back to separate hexane and heptane values.
-                if (newMdVf.Vrsn >= 1029)
+                if (newMdVf.Vrsn >= (ushort)ClassMdvf.eVersion.Version1029)
                 {
                     if (newMcfg.Cmap31 != null)
                     {

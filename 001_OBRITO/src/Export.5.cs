@@ -129,7 +129,7 @@ namespace OBRITO
 					fValue = -32000.0f;
 					// The raw tag is read only from device version 1026 on. If FlowCal_CPrime
 					// fails, the unconverted tag value is exported as-is.
-					if (newMdVf.Vrsn >= 1026)	//v.1026(7000010)
+					if (newMdVf.Vrsn >= (ushort)ClassMdvf.eVersion.Version1026)	//v.1026(7000010)
 					{
 						if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Cprm", out fValue) == true)
 						{
@@ -290,7 +290,7 @@ namespace OBRITO
 					// device version is below 1029. For example, 1.038 becomes 1038.
 					if (newMcfg.Mcls_Mtyp_Msys == true)
 					{
-						if (newMdVf.Vrsn < 1029)	//v.1029(7000011)
+						if (newMdVf.Vrsn < (ushort)ClassMdvf.eVersion.Version1029)	//v.1029(7000011)
 						{
 							AvgHV = AvgHV * 1000;
 						}
@@ -376,7 +376,7 @@ namespace OBRITO
 
 				bIsHeptaneFromVarI = false;
 				// Cmap31 is honoured only from version 1029. A null value counts as false.
-				if (newMdVf.Vrsn >= 1029)	//v.1029(7000011)
+				if (newMdVf.Vrsn >= (ushort)ClassMdvf.eVersion.Version1029)	//v.1029(7000011)
 				{
 					if (newMcfg.Cmap31.HasValue)
 					{

@@ -158,7 +158,7 @@ namespace OBRITO
                float fCPrime = -32000.0F;
                // CPrime is read only when Vrsn is at least 1026. If the unit conversion fails, the
                // raw archive value is kept instead of the converted one.
-               if ((newMdVf.Vrsn >= 1026) && (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Cprm", out fCPrime)))
+               if ((newMdVf.Vrsn >= (ushort)ClassMdvf.eVersion.Version1026) && (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Cprm", out fCPrime)))
                {
                    float fCPrimeConvert;
                    if (FlowCal_CPrime(newArchiveFact.ArchiveType, newMcfg.Mcls_Mtyp_Msys, newMcfg.UnCf_Vl_Fr, newMcfg.UnCf_Vl_Pd, fCPrime, out fCPrimeConvert))
