@@ -36,7 +36,7 @@ namespace OBRITO
 					// to 4294935296. It is not stored as a negative value.
 					newFlowCalHistoryType.TimeStamp = (uint) iTimestamp;
 
-					fValue = Convert.ToSingle(-32000.0f);
+					fValue = -32000.0f;
 					bIsValid = false;
 					if(newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
 					{
@@ -53,7 +53,7 @@ namespace OBRITO
 						// Divides by 60, so for example 3600 becomes 60.
 						fValue = fValue / 60f;
 					}
-					newFlowCalHistoryType.FlowTime = Convert.ToSingle(fValue);
+					newFlowCalHistoryType.FlowTime = fValue;
 
 					f_AvgDiffPressure = -32000.0f;
 					float fDiffPressure = -32000.0f;
@@ -64,7 +64,7 @@ namespace OBRITO
 							f_AvgDiffPressure = fDiffPressure;
 						}
 					}
-					newFlowCalHistoryType.AverageDifferentialPressure = Convert.ToSingle(f_AvgDiffPressure);
+					newFlowCalHistoryType.AverageDifferentialPressure = f_AvgDiffPressure;
 
 					sngPulses = -32000.0f;
 					if (newMcfg.Mcls_Mtyp_Dvce == true)
@@ -93,36 +93,36 @@ namespace OBRITO
 								// missing.
 								if (fValue != -32000.0f)
 								{
-									sngPulses = Convert.ToSingle(sngPulsesWithContribution * fValue);
+									sngPulses = sngPulsesWithContribution * fValue;
 								}
 							}
 						}
 					}
-					newFlowCalHistoryType.Pulses = Convert.ToSingle(sngPulses);
+					newFlowCalHistoryType.Pulses = sngPulses;
 
 					//not sure what to pass here but I think -32000.0f is right.
-					newFlowCalHistoryType.LiquidMass = Convert.ToSingle(-32000.0f);
+					newFlowCalHistoryType.LiquidMass = -32000.0f;
 
 					sngPressure = -32000.0f;
 					Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out sngPressure);
-					newFlowCalHistoryType.AveragePressure = Convert.ToSingle(sngPressure);
+					newFlowCalHistoryType.AveragePressure = sngPressure;
 
 					sngTemperature = -32000.0f;
 					Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out sngTemperature);
-					newFlowCalHistoryType.AverageTemperature = Convert.ToSingle(sngTemperature);
+					newFlowCalHistoryType.AverageTemperature = sngTemperature;
 
 					sngExtension = -32000.0f;
 					Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ixtf", out sngExtension);
-					newFlowCalHistoryType.AverageExtension = Convert.ToSingle(sngExtension);
+					newFlowCalHistoryType.AverageExtension = sngExtension;
 
 					//not sure what to pass here but I think -32000.0f is right.
-					newFlowCalHistoryType.RawVolume = Convert.ToSingle(-32000.0f);
+					newFlowCalHistoryType.RawVolume = -32000.0f;
 
 					//not sure what to pass here but I think -32000.0f is right.
-					newFlowCalHistoryType.LiquidVolume = Convert.ToSingle(-32000.0f);
+					newFlowCalHistoryType.LiquidVolume = -32000.0f;
 
 					//not sure what to pass here but I think -32000.0f is right.
-					newFlowCalHistoryType.RawMass = Convert.ToSingle(-32000.0f);
+					newFlowCalHistoryType.RawMass = -32000.0f;
 
 					// fValue is reused here, so it is reset to keep the flow time from leaking
 					// into CPrime.
@@ -134,22 +134,22 @@ namespace OBRITO
 						if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Cprm", out fValue) == true)
 						{
 							float CPrime;
-							if (FlowCal_CPrime(newArchiveFact.ArchiveType, newMcfg.Mcls_Mtyp_Msys.Value, newMcfg.UnCf_Vl_Fr, newMcfg.UnCf_Vl_Pd, (float)fValue, out CPrime) == true)
+							if (FlowCal_CPrime(newArchiveFact.ArchiveType, newMcfg.Mcls_Mtyp_Msys.Value, newMcfg.UnCf_Vl_Fr, newMcfg.UnCf_Vl_Pd, fValue, out CPrime) == true)
 							{
 								fValue = CPrime;
 							}
 						}
 					}
-					newFlowCalHistoryType.CPrime = Convert.ToSingle(fValue);
+					newFlowCalHistoryType.CPrime = fValue;
 
 					fValue = -32000.0f;
-				newFlowCalHistoryType.FlowingConditionFactor = Convert.ToSingle(fValue);
+				newFlowCalHistoryType.FlowingConditionFactor = fValue;
 
 				//not sure what to pass here but I think -32000.0f is right.
-				newFlowCalHistoryType.LiquidEnergy = Convert.ToSingle(-32000.0f);
+				newFlowCalHistoryType.LiquidEnergy = -32000.0f;
 
 				//not sure what to pass here but I think -32000.0f is right.
-				newFlowCalHistoryType.CorrectedMass = Convert.ToSingle(-32000.0f);
+				newFlowCalHistoryType.CorrectedMass = -32000.0f;
 
 				float lVVal;
 				float lVStart, lVEnd;
@@ -169,7 +169,7 @@ namespace OBRITO
 						lVEnd = lVEnd * 1000.0f;
 					}
 				}
-				newFlowCalHistoryType.TotalVolume = Convert.ToSingle(lVVal);
+				newFlowCalHistoryType.TotalVolume = lVVal;
 
 				// The index is floored to a whole number, so 1234.7 becomes 1234 and -32000 stays
 				// -32000. A value beyond the Int32 range makes Convert.ToInt32 throw, and the
@@ -183,34 +183,34 @@ namespace OBRITO
 				lEStart = -32000;
 				lEEnd = -32000;
 				Archive_GetAccumulations(bSwapW, RkCf.eAcmK.Energy, newMcfg, newArchiveConfiguration, newArchiveFact, out lEStart, out lEEnd, out lEVal);
-				newFlowCalHistoryType.TotalEnergy = Convert.ToSingle(lEVal);
+				newFlowCalHistoryType.TotalEnergy = lEVal;
 
 				//not sure what to pass here but I think -32000.0f is right.
-				newFlowCalHistoryType.CumulativeVolume = Convert.ToSingle(-32000.0f);
+				newFlowCalHistoryType.CumulativeVolume = -32000.0f;
 
 				f_AvgKFac = -32000.0f;
 				Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Kfac", out f_AvgKFac);
-				newFlowCalHistoryType.AverageKFactor = Convert.ToSingle(f_AvgKFac);
+				newFlowCalHistoryType.AverageKFactor = f_AvgKFac;
 
 				f_AvgMFac = -32000.0f;
 				Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Mfac", out f_AvgMFac);
-				newFlowCalHistoryType.AverageMeterFactor = Convert.ToSingle(f_AvgMFac);
+				newFlowCalHistoryType.AverageMeterFactor = f_AvgMFac;
 
 				f_AvgFpv = -32000.0f;
 				Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ifpv", out f_AvgFpv);
-				newFlowCalHistoryType.AverageFpv = Convert.ToSingle(f_AvgFpv);
+				newFlowCalHistoryType.AverageFpv = f_AvgFpv;
 
 				//not sure what to pass here but I think -32000.0f is right.
-				newFlowCalHistoryType.RawVolumeIndexStart = Convert.ToSingle(-32000.0f);
+				newFlowCalHistoryType.RawVolumeIndexStart = -32000.0f;
 
 				//not sure what to pass here but I think -32000.0f is right.
-				newFlowCalHistoryType.RawVolumeIndexEnd = Convert.ToSingle(-32000.0f);
+				newFlowCalHistoryType.RawVolumeIndexEnd = -32000.0f;
 
 				// These lists are pre-filled so the indexed assignments below have slots to write
 				// to. Without this, any slot left unmapped would be absent instead of missing.
 				for (int i = 0; i < 8; i++)
 				{
-					newFlowCalHistoryType.UserDefinedField1.Add(Convert.ToSingle(-32000.0f));
+					newFlowCalHistoryType.UserDefinedField1.Add(-32000.0f);
 				}
 
 				for (int i = 0; i < 2; i++)
@@ -223,7 +223,7 @@ namespace OBRITO
 				String sContents = String.Empty;
 				String sTagValue2 = String.Empty;
 				String parms = String.Empty;
-				float parm = Convert.ToSingle(-32000.0f);
+				float parm = -32000.0f;
 				Int32 iExportDataGroupHistNumeric = 7;
 				bool bRetVal = false;
 
@@ -239,7 +239,7 @@ namespace OBRITO
 						bRetVal = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTagValue2, out parm);
 						if(bRetVal == true)
 						{
-							newFlowCalHistoryType.UserDefinedField1[i] = Convert.ToSingle(parm);
+							newFlowCalHistoryType.UserDefinedField1[i] = parm;
 						}
 					}
 
@@ -296,83 +296,83 @@ namespace OBRITO
 						}
 					}
 				}
-				newFlowCalHistoryType.AverageHeatingValue = Convert.ToSingle(AvgHV);
+				newFlowCalHistoryType.AverageHeatingValue = AvgHV;
 
 				float AvgSpecGrav = -32000.0f;
 				Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Gref", out AvgSpecGrav);
-				newFlowCalHistoryType.AverageSpecificGravity = Convert.ToSingle(AvgSpecGrav);
+				newFlowCalHistoryType.AverageSpecificGravity = AvgSpecGrav;
 
 				float AvgCarbDioxide = -32000.0f;
 				// Composition tags hold fractions and are exported as percentages, so 0.0125
 				// becomes 1.25. A missing value is not scaled.
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[02]", out AvgCarbDioxide))
 				{
-					AvgCarbDioxide = Convert.ToSingle(AvgCarbDioxide * 100);
+					AvgCarbDioxide = AvgCarbDioxide * 100;
 				}
-				newFlowCalHistoryType.CarbonDioxide = Convert.ToSingle(AvgCarbDioxide);
+				newFlowCalHistoryType.CarbonDioxide = AvgCarbDioxide;
 
 				float AvgNitrogen = -32000.0f;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[01]", out AvgNitrogen))
 				{
-					AvgNitrogen = Convert.ToSingle(AvgNitrogen * 100);
+					AvgNitrogen = AvgNitrogen * 100;
 				}
-				newFlowCalHistoryType.Nitrogen = Convert.ToSingle(AvgNitrogen);
+				newFlowCalHistoryType.Nitrogen = AvgNitrogen;
 
 				float AvgMethane = -32000.0f;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[00]", out AvgMethane))
 				{
-					AvgMethane = Convert.ToSingle(AvgMethane * 100);
+					AvgMethane = AvgMethane * 100;
 				}
-				newFlowCalHistoryType.Methane = Convert.ToSingle(AvgMethane);
+				newFlowCalHistoryType.Methane = AvgMethane;
 
 				float AvgEthane = -32000.0f;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[03]", out AvgEthane))
 				{
-					AvgEthane = Convert.ToSingle(AvgEthane * 100);
+					AvgEthane = AvgEthane * 100;
 				}
-				newFlowCalHistoryType.Ethane = Convert.ToSingle(AvgEthane);
+				newFlowCalHistoryType.Ethane = AvgEthane;
 
 				float AvgPropane = -32000.0f;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[04]", out AvgPropane))
 				{
-					AvgPropane = Convert.ToSingle(AvgPropane * 100);
+					AvgPropane = AvgPropane * 100;
 				}
-				newFlowCalHistoryType.Propane = Convert.ToSingle(AvgPropane);
+				newFlowCalHistoryType.Propane = AvgPropane;
 
 				float AvgIsoButane = -32000.0f;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[10]", out AvgIsoButane))
 				{
-					AvgIsoButane = Convert.ToSingle(AvgIsoButane * 100);
+					AvgIsoButane = AvgIsoButane * 100;
 				}
-				newFlowCalHistoryType.IsoButane = Convert.ToSingle(AvgIsoButane);
+				newFlowCalHistoryType.IsoButane = AvgIsoButane;
 
 				float AvgNButane = -32000.0f;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[11]", out AvgNButane))
 				{
-					AvgNButane = Convert.ToSingle(AvgNButane * 100);
+					AvgNButane = AvgNButane * 100;
 				}
-				newFlowCalHistoryType.NButane = Convert.ToSingle(AvgNButane);
+				newFlowCalHistoryType.NButane = AvgNButane;
 
 				float AvgIsoPentane = -32000.0f;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[12]", out AvgIsoPentane))
 				{
-					AvgIsoPentane = Convert.ToSingle(AvgIsoPentane * 100);
+					AvgIsoPentane = AvgIsoPentane * 100;
 				}
-				newFlowCalHistoryType.IsoPentane = Convert.ToSingle(AvgIsoPentane);
+				newFlowCalHistoryType.IsoPentane = AvgIsoPentane;
 
 				float AvgNPentane = -32000.0f;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[13]", out AvgNPentane))
 				{
-					AvgNPentane = Convert.ToSingle(AvgNPentane * 100);
+					AvgNPentane = AvgNPentane * 100;
 				}
-				newFlowCalHistoryType.NPentane = Convert.ToSingle(AvgNPentane);
+				newFlowCalHistoryType.NPentane = AvgNPentane;
 
 				float AvgNeoPentane = -32000.0f;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[21]", out AvgNeoPentane))
 				{
-					AvgNeoPentane = Convert.ToSingle(AvgNeoPentane * 100);
+					AvgNeoPentane = AvgNeoPentane * 100;
 				}
-				newFlowCalHistoryType.NeoPentane = Convert.ToSingle(AvgNeoPentane);
+				newFlowCalHistoryType.NeoPentane = AvgNeoPentane;
 
 				bIsHeptaneFromVarI = false;
 				// Cmap31 is honoured only from version 1029. A null value counts as false.
@@ -393,79 +393,79 @@ namespace OBRITO
 					float sngHexaneVarI = -32000.0f;
 					if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[31]", out sngHexaneVarI))
 					{
-						sngHexaneVarI = Convert.ToSingle(sngHexaneVarI * 100);
+						sngHexaneVarI = sngHexaneVarI * 100;
 					}
-					newFlowCalHistoryType.Hexane = Convert.ToSingle(sngHexaneVarI);
-					newFlowCalHistoryType.Heptane = Convert.ToSingle(-32000.0f);
-					newFlowCalHistoryType.Octane = Convert.ToSingle(-32000.0f);
-					newFlowCalHistoryType.Nonane = Convert.ToSingle(-32000.0f);
-					newFlowCalHistoryType.Decane = Convert.ToSingle(-32000.0f);
+					newFlowCalHistoryType.Hexane = sngHexaneVarI;
+					newFlowCalHistoryType.Heptane = -32000.0f;
+					newFlowCalHistoryType.Octane = -32000.0f;
+					newFlowCalHistoryType.Nonane = -32000.0f;
+					newFlowCalHistoryType.Decane = -32000.0f;
 				}
 				else
 				{
 					float AvgHexane = -32000.0f;
 					if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[14]", out AvgHexane))
 					{
-						AvgHexane = Convert.ToSingle(AvgHexane * 100);
+						AvgHexane = AvgHexane * 100;
 					}
-					newFlowCalHistoryType.Hexane = Convert.ToSingle(AvgHexane);
+					newFlowCalHistoryType.Hexane = AvgHexane;
 
 					float AvgHeptane = -32000.0f;
 					if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[15]", out AvgHeptane))
 					{
-						AvgHeptane = Convert.ToSingle(AvgHeptane * 100);
+						AvgHeptane = AvgHeptane * 100;
 					}
-					newFlowCalHistoryType.Heptane = Convert.ToSingle(AvgHeptane);
+					newFlowCalHistoryType.Heptane = AvgHeptane;
 
 					float AvgOctane = -32000.0f;
 					if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[16]", out AvgOctane))
 					{
-						AvgOctane = Convert.ToSingle(AvgOctane * 100);
+						AvgOctane = AvgOctane * 100;
 					}
-					newFlowCalHistoryType.Octane = Convert.ToSingle(AvgOctane);
+					newFlowCalHistoryType.Octane = AvgOctane;
 
 					float AvgNonane = -32000.0f;
 					if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[17]", out AvgNonane))
 					{
-						AvgNonane = Convert.ToSingle(AvgNonane * 100);
+						AvgNonane = AvgNonane * 100;
 					}
-					newFlowCalHistoryType.Nonane = Convert.ToSingle(AvgNonane);
+					newFlowCalHistoryType.Nonane = AvgNonane;
 
 					float AvgDecane = -32000.0f;
 					if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[18]", out AvgDecane))
 					{
-						AvgDecane = Convert.ToSingle(AvgDecane * 100);
+						AvgDecane = AvgDecane * 100;
 					}
-					newFlowCalHistoryType.Decane = Convert.ToSingle(AvgDecane);
+					newFlowCalHistoryType.Decane = AvgDecane;
 				}
 
 				float AvgOxygen = -32000.0f;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[09]", out AvgOxygen))
 				{
-					AvgOxygen = Convert.ToSingle(AvgOxygen * 100);
+					AvgOxygen = AvgOxygen * 100;
 				}
-				newFlowCalHistoryType.Oxygen = Convert.ToSingle(AvgOxygen);
+				newFlowCalHistoryType.Oxygen = AvgOxygen;
 
 				float AvgWater = -32000.0f;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[05]", out AvgWater))
 				{
-					AvgWater = Convert.ToSingle(AvgWater * 100);
+					AvgWater = AvgWater * 100;
 				}
-				newFlowCalHistoryType.Water = Convert.ToSingle(AvgWater);
+				newFlowCalHistoryType.Water = AvgWater;
 
 				float f_AvgH2S = -32000.0f;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[06]", out f_AvgH2S))
 				{
-					f_AvgH2S = Convert.ToSingle(f_AvgH2S * 100);
+					f_AvgH2S = f_AvgH2S * 100;
 				}
-				newFlowCalHistoryType.HydrogenSulfide = Convert.ToSingle(f_AvgH2S);
+				newFlowCalHistoryType.HydrogenSulfide = f_AvgH2S;
 
 				float AvgHelium = -32000.0f;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[19]", out AvgHelium))
 				{
-					AvgHelium = Convert.ToSingle(AvgHelium * 100);
+					AvgHelium = AvgHelium * 100;
 				}
-				newFlowCalHistoryType.Helium = Convert.ToSingle(AvgHelium);
+				newFlowCalHistoryType.Helium = AvgHelium;
 
 				float f_AvgCPrimeComponent = -32000.0f;
 				// A null PrmS_IsXp leaves the specific heat ratio missing.
@@ -473,32 +473,32 @@ namespace OBRITO
 				{
 					f_AvgCPrimeComponent = (float)newScfg.PrmS_IsXp;
 				}
-				newFlowCalHistoryType.SpecificHeatRatio = Convert.ToSingle(f_AvgCPrimeComponent);
+				newFlowCalHistoryType.SpecificHeatRatio = f_AvgCPrimeComponent;
 
 				float AvgViscosity = -32000.0f;
 				Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ivsc", out AvgViscosity);
-				newFlowCalHistoryType.Viscosity = Convert.ToSingle(AvgViscosity);
+				newFlowCalHistoryType.Viscosity = AvgViscosity;
 
 				float AvgHydrogen = -32000.0f;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[07]", out AvgHydrogen))
 				{
-					AvgHydrogen = Convert.ToSingle(AvgHydrogen * 100);
+					AvgHydrogen = AvgHydrogen * 100;
 				}
-				newFlowCalHistoryType.Hydrogen = Convert.ToSingle(AvgHydrogen);
+				newFlowCalHistoryType.Hydrogen = AvgHydrogen;
 
 				float AvgCarbMonoxide = -32000.0f;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[08]", out AvgCarbMonoxide))
 				{
-					AvgCarbMonoxide = Convert.ToSingle(AvgCarbMonoxide * 100);
+					AvgCarbMonoxide = AvgCarbMonoxide * 100;
 				}
-				newFlowCalHistoryType.CarbonMonoxide = Convert.ToSingle(AvgCarbMonoxide);
+				newFlowCalHistoryType.CarbonMonoxide = AvgCarbMonoxide;
 
 				float AvgArgon = -32000.0f;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[20]", out AvgArgon))
 				{
-					AvgArgon = Convert.ToSingle(AvgArgon * 100);
+					AvgArgon = AvgArgon * 100;
 				}
-				newFlowCalHistoryType.Argon = Convert.ToSingle(AvgArgon);
+				newFlowCalHistoryType.Argon = AvgArgon;
 
 				rValue = true;
 			}
