@@ -70,7 +70,7 @@ namespace OBRITO
                     }
                 }
 
-                newFlowCalHistoryType.AverageDifferentialPressure = (float)fAverageDp;
+                newFlowCalHistoryType.AverageDifferentialPressure = fAverageDp;
 
                 // Pulses
                 float fPulses = -32000;
@@ -108,24 +108,24 @@ namespace OBRITO
                     }
                 }
 
-                newFlowCalHistoryType.Pulses = (float)fPulses;
+                newFlowCalHistoryType.Pulses = fPulses;
 
                 newFlowCalHistoryType.LiquidMass = -32000;
 
                 // Pressures
                 float fPressure = -32000;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out fPressure);
-                newFlowCalHistoryType.AveragePressure = (float)fPressure;
+                newFlowCalHistoryType.AveragePressure = fPressure;
 
                 // Temperatures
                 float fTemperature = -32000;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out fTemperature);
-                newFlowCalHistoryType.AverageTemperature = (float)fTemperature;
+                newFlowCalHistoryType.AverageTemperature = fTemperature;
 
                 // Extension
                 float fExtension = -32000;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ixtf", out fExtension);
-                newFlowCalHistoryType.AverageExtension = (float)fExtension;
+                newFlowCalHistoryType.AverageExtension = fExtension;
 
                 // Averages
                 newFlowCalHistoryType.RawVolume = -32000;
@@ -149,7 +149,7 @@ namespace OBRITO
                             fCPrime = fTmp2;
                         } 
                 }
-                newFlowCalHistoryType.CPrime = (float)fCPrime;
+                newFlowCalHistoryType.CPrime = fCPrime;
 
                 // Flow Factor 
                 float fFlowFactor = -32000;
@@ -203,11 +203,11 @@ namespace OBRITO
 
                 float fKfactor = -32000;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Kfac", out fKfactor);
-                newFlowCalHistoryType.AverageKFactor = (float)fKfactor;
+                newFlowCalHistoryType.AverageKFactor = fKfactor;
 
                 float fMFactor = -32000;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Mfac", out fMFactor);
-                newFlowCalHistoryType.AverageMeterFactor = (float)fMFactor;
+                newFlowCalHistoryType.AverageMeterFactor = fMFactor;
                 float fAverageFpv = -32000;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ifpv", out fAverageFpv);
                 newFlowCalHistoryType.AverageFpv = fAverageFpv;
@@ -248,7 +248,7 @@ namespace OBRITO
                         {
                             // A failed read leaves the -32000 default in that slot, so each slot
                             // is independent of the others.
-                            newFlowCalHistoryType.UserDefinedField1[i] = (float)fTagV;
+                            newFlowCalHistoryType.UserDefinedField1[i] = fTagV;
                         }
                     }
 
@@ -294,10 +294,10 @@ namespace OBRITO
                 }
                 float fBtuSV = -32000;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.HtgV", out fBtuSV);
-                newFlowCalHistoryType.AverageBTU = (float)fBtuSV;
+                newFlowCalHistoryType.AverageBTU = fBtuSV;
                 float fGRef = -32000;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Gref", out fGRef);
-                newFlowCalHistoryType.AverageSpecificGravity = (float)fGRef;
+                newFlowCalHistoryType.AverageSpecificGravity = fGRef;
 
                 // CO2
                 float fGasComposition02 = -32000;
@@ -308,7 +308,7 @@ namespace OBRITO
                     fGasComposition02 = fGasComposition02 * 100.0f;  // From 0..1 to 0..100;
                 }
 
-                newFlowCalHistoryType.CarbonDioxide = (float)fGasComposition02;
+                newFlowCalHistoryType.CarbonDioxide = fGasComposition02;
 
                 // N2
                 float fGasComposition01 = -32000;
@@ -317,7 +317,7 @@ namespace OBRITO
                     fGasComposition01 = fGasComposition01 * 100.0f; // From 0..1 to 0..100
                 }
 
-                newFlowCalHistoryType.Nitrogen = (float)fGasComposition01;
+                newFlowCalHistoryType.Nitrogen = fGasComposition01;
 
                 bReturn = true;
             }
@@ -391,7 +391,7 @@ namespace OBRITO
                     }
                 }
 
-                newFlowCalHistoryType.AverageDifferentialPressure = (float)fAverageDp;
+                newFlowCalHistoryType.AverageDifferentialPressure = fAverageDp;
 
                 // Pulses
                 float fPulses = -32000;
@@ -429,24 +429,24 @@ namespace OBRITO
                     }
                 }
 
-                newFlowCalHistoryType.Pulses = (float)fPulses;
+                newFlowCalHistoryType.Pulses = fPulses;
 
                 newFlowCalHistoryType.LiquidMass = -32000;
 
                 // Pressures
                 float fPressure = -32000;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out fPressure);
-                newFlowCalHistoryType.AveragePressure = (float)fPressure;
+                newFlowCalHistoryType.AveragePressure = fPressure;
 
                 // Temperatures
                 float fTemperature = -32000;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out fTemperature);
-                newFlowCalHistoryType.AverageTemperature = (float)fTemperature;
+                newFlowCalHistoryType.AverageTemperature = fTemperature;
 
                 // Extension
                 float fExtension = -32000;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ixtf", out fExtension);
-                newFlowCalHistoryType.AverageExtension = (float)fExtension;
+                newFlowCalHistoryType.AverageExtension = fExtension;
 
                 // Averages
                 newFlowCalHistoryType.RawVolume = -32000;
@@ -471,7 +471,7 @@ namespace OBRITO
                             fCPrime = fTmp2;
                         } 
                 }
-                newFlowCalHistoryType.CPrime = (float)fCPrime;
+                newFlowCalHistoryType.CPrime = fCPrime;
 
                 // Flow Factor 
                 float fFlowFactor = -32000;
@@ -525,11 +525,11 @@ namespace OBRITO
 
                 float fKfactor = -32000;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Kfac", out fKfactor);
-                newFlowCalHistoryType.AverageKFactor = (float)fKfactor;
+                newFlowCalHistoryType.AverageKFactor = fKfactor;
 
                 float fMFactor = -32000;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Mfac", out fMFactor);
-                newFlowCalHistoryType.AverageMeterFactor = (float)fMFactor;
+                newFlowCalHistoryType.AverageMeterFactor = fMFactor;
                 float fAverageFpv = -32000;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ifpv", out fAverageFpv);
                 newFlowCalHistoryType.AverageFpv = fAverageFpv;
@@ -570,7 +570,7 @@ namespace OBRITO
                         {
                             // A failed read leaves the -32000 default in that slot, so each slot
                             // is independent of the others.
-                            newFlowCalHistoryType.UserDefinedField1[i] = (float)fTagV;
+                            newFlowCalHistoryType.UserDefinedField1[i] = fTagV;
                         }
                     }
 
@@ -629,10 +629,10 @@ namespace OBRITO
                         }
                     }
                 }
-                newFlowCalHistoryType.AverageHeatingValue = (float)fbtua;
+                newFlowCalHistoryType.AverageHeatingValue = fbtua;
                 float fGRef = -32000;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Gref", out fGRef);
-                newFlowCalHistoryType.AverageSpecificGravity = (float)fGRef;
+                newFlowCalHistoryType.AverageSpecificGravity = fGRef;
 
                 // CO2
                 float fGasComposition02 = -32000;
@@ -643,7 +643,7 @@ namespace OBRITO
                     fGasComposition02 = fGasComposition02 * 100.0f;  // From 0..1 to 0..100;
                 }
 
-                newFlowCalHistoryType.CarbonDioxide = (float)fGasComposition02;
+                newFlowCalHistoryType.CarbonDioxide = fGasComposition02;
 
                 // N2
                 float fGasComposition01 = -32000;
@@ -651,7 +651,7 @@ namespace OBRITO
                 {
                     fGasComposition01 = fGasComposition01 * 100.0f; // From 0..1 to 0..100
                 }
-                newFlowCalHistoryType.Nitrogen = (float)fGasComposition01;
+                newFlowCalHistoryType.Nitrogen = fGasComposition01;
 
                 // Methane
                 float fGasComposition00 = -32000;
@@ -659,7 +659,7 @@ namespace OBRITO
                 {
                     fGasComposition00 = fGasComposition00 * 100.0f;  // From 0..1 to 0..100;
                 }
-                newFlowCalHistoryType.Methane = (float)fGasComposition00;
+                newFlowCalHistoryType.Methane = fGasComposition00;
 
                 // Ethane
                 float fGasComposition03 = -32000;
@@ -667,7 +667,7 @@ namespace OBRITO
                 {
                     fGasComposition03 = fGasComposition03 * 100.0f;  // From 0..1 to 0..100;
                 }
-                newFlowCalHistoryType.Ethane = (float)fGasComposition03;
+                newFlowCalHistoryType.Ethane = fGasComposition03;
 
                 // Propane
                 float fGasComposition04 = -32000;
@@ -675,7 +675,7 @@ namespace OBRITO
                 {
                     fGasComposition04 = fGasComposition04 * 100.0f;  // From 0..1 to 0..100;
                 }
-                newFlowCalHistoryType.Propane = (float)fGasComposition04;
+                newFlowCalHistoryType.Propane = fGasComposition04;
 
                 // Iso-Butane
                 float fGasComposition10 = -32000;
@@ -683,7 +683,7 @@ namespace OBRITO
                 {
                     fGasComposition10 = fGasComposition10 * 100.0f;  // From 0..1 to 0..100;
                 }
-                newFlowCalHistoryType.IsoButane = (float)fGasComposition10;
+                newFlowCalHistoryType.IsoButane = fGasComposition10;
 
                 // Normal-Butane
                 float fGasComposition11 = -32000;
@@ -691,7 +691,7 @@ namespace OBRITO
                 {
                     fGasComposition11 = fGasComposition11 * 100.0f;  // From 0..1 to 0..100;
                 }
-                newFlowCalHistoryType.NButane = (float)fGasComposition11;
+                newFlowCalHistoryType.NButane = fGasComposition11;
 
                 // Iso-Pentane
                 float fGasComposition12 = -32000;
@@ -699,7 +699,7 @@ namespace OBRITO
                 {
                     fGasComposition12 = fGasComposition12 * 100.0f;  // From 0..1 to 0..100;
                 }
-                newFlowCalHistoryType.IsoPentane = (float)fGasComposition12;
+                newFlowCalHistoryType.IsoPentane = fGasComposition12;
 
                 // Normal-Pentane
                 float fGasComposition13 = -32000;
@@ -707,7 +707,7 @@ namespace OBRITO
                 {
                     fGasComposition13 = fGasComposition13 * 100.0f;  // From 0..1 to 0..100;
                 }
-                newFlowCalHistoryType.NPentane = (float)fGasComposition13;
+                newFlowCalHistoryType.NPentane = fGasComposition13;
 
                 // Neo-Pentane
                 float fGasComposition21 = -32000;
@@ -715,7 +715,7 @@ namespace OBRITO
                 {
                     fGasComposition21 = fGasComposition21 * 100.0f;  // From 0..1 to 0..100;
                 }
-                newFlowCalHistoryType.NeoPentane = (float)fGasComposition21;
+                newFlowCalHistoryType.NeoPentane = fGasComposition21;
 
                 bool bUsesC6Plus = false;
                 // C6+ is used only when Vrsn is 1029 or higher and Cmap31 is explicitly true. A
@@ -740,7 +740,7 @@ namespace OBRITO
                     }
                     // In C6+ mode the combined component is reported as hexane and heptane keeps
                     // the placeholder, so the heavy fraction is not counted twice.
-                    newFlowCalHistoryType.Hexane = (float)fGasComposition31;
+                    newFlowCalHistoryType.Hexane = fGasComposition31;
 
                     newFlowCalHistoryType.Heptane = -32000;
                 }
@@ -752,7 +752,7 @@ namespace OBRITO
                     {
                         fGasComposition14 = fGasComposition14 * 100.0f;  // From 0..1 to 0..100;
                     }
-                    newFlowCalHistoryType.Hexane = (float)fGasComposition14;
+                    newFlowCalHistoryType.Hexane = fGasComposition14;
 
                     // Heptane
                     float fGasComposition15 = -32000;
@@ -760,7 +760,7 @@ namespace OBRITO
                     {
                         fGasComposition15 = fGasComposition15 * 100.0f;  // From 0..1 to 0..100;
                     }
-                    newFlowCalHistoryType.Heptane = (float)fGasComposition15;
+                    newFlowCalHistoryType.Heptane = fGasComposition15;
                 }
                 // Oxygen
                 float fGasComposition09 = -32000;
@@ -768,7 +768,7 @@ namespace OBRITO
                 {
                     fGasComposition09 = fGasComposition09 * 100.0f;  // From 0..1 to 0..100;
                 }
-                newFlowCalHistoryType.Oxygen = (float)fGasComposition09;
+                newFlowCalHistoryType.Oxygen = fGasComposition09;
 
                 // Water
                 float fGasComposition05 = -32000;
@@ -776,7 +776,7 @@ namespace OBRITO
                 {
                     fGasComposition05 = fGasComposition05 * 100.0f;  // From 0..1 to 0..100;
                 }
-                newFlowCalHistoryType.Water = (float)fGasComposition05;
+                newFlowCalHistoryType.Water = fGasComposition05;
 
                 // H2S
                 float fGasComposition06 = -32000;
@@ -784,7 +784,7 @@ namespace OBRITO
                 {
                     fGasComposition06 = fGasComposition06 * 100.0f;  // From 0..1 to 0..100;
                 }
-                newFlowCalHistoryType.HydrogenSulfide = (float)fGasComposition06;
+                newFlowCalHistoryType.HydrogenSulfide = fGasComposition06;
 
                 // Helium
                 float fGasComposition19 = -32000;
@@ -792,7 +792,7 @@ namespace OBRITO
                 {
                     fGasComposition19 = fGasComposition19 * 100.0f;  // From 0..1 to 0..100;
                 }
-                newFlowCalHistoryType.Helium = (float)fGasComposition19;
+                newFlowCalHistoryType.Helium = fGasComposition19;
 
                 // SpecificHeatRatio
                 float fSpecHeatRatio = -32000;
