@@ -109,7 +109,7 @@ namespace OBRITO
                         fDifferentialPressure = fDifferentialPressureAvg;
                     }
                 }
-                newFlowCalHistoryGasType.DifferentialPressure = (float)(fDifferentialPressure);
+                newFlowCalHistoryGasType.DifferentialPressure = fDifferentialPressure;
 
                 #region pulses
                 /****************************************************/
@@ -150,7 +150,7 @@ namespace OBRITO
                         }
                     }
                 }
-                newFlowCalHistoryGasType.Pulses = (float)(fPulses);
+                newFlowCalHistoryGasType.Pulses = fPulses;
                 /****************************************************/
                 /* End: pulses                                      */
                 /****************************************************/
@@ -162,7 +162,7 @@ namespace OBRITO
                 /****************************************************/
                 float fPressure = -32000f;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out fPressure);
-                newFlowCalHistoryGasType.Pressure = (float)(fPressure);
+                newFlowCalHistoryGasType.Pressure = fPressure;
                 /****************************************************/
                 /* End: pressure                                    */
                 /****************************************************/
@@ -174,7 +174,7 @@ namespace OBRITO
                 /****************************************************/
                 float fTemperatureAvg = -32000f;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out fTemperatureAvg);
-                newFlowCalHistoryGasType.Temperature = (float)(fTemperatureAvg);
+                newFlowCalHistoryGasType.Temperature = fTemperatureAvg;
                 /****************************************************/
                 /* End: temperature                                 */
                 /****************************************************/
@@ -182,7 +182,7 @@ namespace OBRITO
 
                 float fExtension = -32000f;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ixtf", out fExtension);
-                newFlowCalHistoryGasType.Extension = (float)(fExtension);
+                newFlowCalHistoryGasType.Extension = fExtension;
 
                 // Raw volume and raw mass are always exported as the placeholder.
                 newFlowCalHistoryGasType.RawVolume = -32000f;
@@ -207,13 +207,13 @@ namespace OBRITO
                         }
                     }
                 }
-                newFlowCalHistoryGasType.CPrime = (float)(fCPrime);
+                newFlowCalHistoryGasType.CPrime = fCPrime;
                 /****************************************************/
                 /* End: cPrime                                      */
                 /****************************************************/
                 #endregion
 
-                newFlowCalHistoryGasType.FlowFactor = (float)(-32000f);
+                newFlowCalHistoryGasType.FlowFactor = -32000f;
 
                 #region volume
                 /****************************************************/
@@ -235,7 +235,7 @@ namespace OBRITO
                         fVolumeIndexEnd = fVolumeIndexEnd * 1000;
                     }
                 }
-                newFlowCalHistoryGasType.Volume = (float)(fVolume);
+                newFlowCalHistoryGasType.Volume = fVolume;
                 // Indexes are floored before the int conversion, so 12345.9 becomes 12345 and -0.5
                 // becomes -1. The -32000 placeholder passes through unchanged. A value outside the
                 // int range makes Convert.ToInt32 throw OverflowException, and the method then
@@ -257,7 +257,7 @@ namespace OBRITO
                 // The energy start and end indexes are read but not exported; only the energy
                 // total goes into the record.
                 Archive_GetAccumulations(bSwapW, RkCf.eAcmK.Energy, newMcfg, newArchiveConfiguration, newArchiveFact, out fEnergyIndexStart, out fEnergyIndexEnd, out fEnergy);
-                newFlowCalHistoryGasType.Energy = (float)(fEnergy);
+                newFlowCalHistoryGasType.Energy = fEnergy;
                 /****************************************************/
                 /* End: energy                                      */
                 /****************************************************/
@@ -271,7 +271,7 @@ namespace OBRITO
                 float fMassIndexStart = -32000f;
                 float fMassIndexEnd = -32000f;
                 Archive_GetAccumulations(bSwapW, RkCf.eAcmK.Mass, newMcfg, newArchiveConfiguration, newArchiveFact, out fMassIndexStart, out fMassIndexEnd, out fMass);
-                newFlowCalHistoryGasType.Mass = (float)(fMass);
+                newFlowCalHistoryGasType.Mass = fMass;
                 // Mass indexes follow the same floor-then-convert rule as the volume indexes,
                 // including the overflow behavior.
                 newFlowCalHistoryGasType.MassIndexStart = Convert.ToInt32(Math.Floor(fMassIndexStart));
@@ -287,7 +287,7 @@ namespace OBRITO
                 /****************************************************/
                 float fKfactor = -32000f;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Kfac", out fKfactor);
-                newFlowCalHistoryGasType.KFactor = (float)(fKfactor);
+                newFlowCalHistoryGasType.KFactor = fKfactor;
                 /****************************************************/
                 /* End: kFactor                                     */
                 /****************************************************/
@@ -299,7 +299,7 @@ namespace OBRITO
                 /****************************************************/
                 float fMfactor = -32000f;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Mfac", out fMfactor);
-                newFlowCalHistoryGasType.MFactor = (float)(fMfactor);
+                newFlowCalHistoryGasType.MFactor = fMfactor;
                 /****************************************************/
                 /* End: mFactor                                     */
                 /****************************************************/
@@ -311,7 +311,7 @@ namespace OBRITO
                 /****************************************************/
                 float fFpv = -32000f;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ifpv", out fFpv);
-                newFlowCalHistoryGasType.Fpv = (float)(fFpv);
+                newFlowCalHistoryGasType.Fpv = fFpv;
                 /****************************************************/
                 /* End: fpv                                         */
                 /****************************************************/
@@ -365,55 +365,55 @@ namespace OBRITO
                     bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fData);
                     if (bStatus == true)
                     {
-                        newFlowCalHistoryGasType.UserDefined01 = (float)(fData);
+                        newFlowCalHistoryGasType.UserDefined01 = fData;
                     }
 
                     sTag = exportDataMap.ExportDataGroups[nExportDataGroupItemID].tExportDataGroupItem[i++].tag;
                     bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fData);
                     if (bStatus == true)
                     {
-                        newFlowCalHistoryGasType.UserDefined02 = (float)(fData);
+                        newFlowCalHistoryGasType.UserDefined02 = fData;
                     }
                     
                     sTag = exportDataMap.ExportDataGroups[nExportDataGroupItemID].tExportDataGroupItem[i++].tag;
                     bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fData);
                     if (bStatus == true)
                     {
-                        newFlowCalHistoryGasType.UserDefined03 = (float)(fData);
+                        newFlowCalHistoryGasType.UserDefined03 = fData;
                     }
                     
                     sTag = exportDataMap.ExportDataGroups[nExportDataGroupItemID].tExportDataGroupItem[i++].tag;
                     bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fData);
                     if (bStatus == true)
                     {
-                        newFlowCalHistoryGasType.UserDefined04 = (float)(fData);
+                        newFlowCalHistoryGasType.UserDefined04 = fData;
                     }
                     sTag = exportDataMap.ExportDataGroups[nExportDataGroupItemID].tExportDataGroupItem[i++].tag;
                     bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fData);
                     if (bStatus == true)
                     {
-                        newFlowCalHistoryGasType.UserDefined05 = (float)(fData);
-                    }
-
-                    sTag = exportDataMap.ExportDataGroups[nExportDataGroupItemID].tExportDataGroupItem[i++].tag;
-                    bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fData);
-                    if (bStatus == true)
-                    {
-                        newFlowCalHistoryGasType.UserDefined06 = (float)(fData);
+                        newFlowCalHistoryGasType.UserDefined05 = fData;
                     }
 
                     sTag = exportDataMap.ExportDataGroups[nExportDataGroupItemID].tExportDataGroupItem[i++].tag;
                     bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fData);
                     if (bStatus == true)
                     {
-                        newFlowCalHistoryGasType.UserDefined07 = (float)(fData);
+                        newFlowCalHistoryGasType.UserDefined06 = fData;
                     }
 
                     sTag = exportDataMap.ExportDataGroups[nExportDataGroupItemID].tExportDataGroupItem[i++].tag;
                     bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fData);
                     if (bStatus == true)
                     {
-                        newFlowCalHistoryGasType.UserDefined08 = (float)(fData);
+                        newFlowCalHistoryGasType.UserDefined07 = fData;
+                    }
+
+                    sTag = exportDataMap.ExportDataGroups[nExportDataGroupItemID].tExportDataGroupItem[i++].tag;
+                    bStatus = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fData);
+                    if (bStatus == true)
+                    {
+                        newFlowCalHistoryGasType.UserDefined08 = fData;
                     }
 
                     sTag = exportDataMap.ExportDataGroups[nExportDataGroupItemID].tExportDataGroupItem[i++].tag;
@@ -493,7 +493,7 @@ namespace OBRITO
                 /****************************************************/
                 float fViscosity = -32000f;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ivsc", out fViscosity);
-                newFlowCalHistoryGasType.Viscosity = (float)(fViscosity);
+                newFlowCalHistoryGasType.Viscosity = fViscosity;
                 /****************************************************/
                 /* End: viscosity                                   */
                 /****************************************************/
@@ -517,7 +517,7 @@ namespace OBRITO
                         }
                     }
                 }
-                newFlowCalHistoryGasType.HeatingValue = (float)(fHeatingValue);
+                newFlowCalHistoryGasType.HeatingValue = fHeatingValue;
                 /****************************************************/
                 /* End: heatingValue                                */
                 /****************************************************/
@@ -529,7 +529,7 @@ namespace OBRITO
                 /****************************************************/
                 float fRelativeDensity = -32000f;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Gref", out fRelativeDensity);
-                newFlowCalHistoryGasType.RelativeDensity = (float)(fRelativeDensity);
+                newFlowCalHistoryGasType.RelativeDensity = fRelativeDensity;
                 /****************************************************/
                 /* End: relativeDensity                             */
                 /****************************************************/
@@ -547,7 +547,7 @@ namespace OBRITO
                 {
                     fCarbonDioxide *= 100;
                 }
-                newFlowCalHistoryGasType.CarbonDioxide = (float)(fCarbonDioxide);
+                newFlowCalHistoryGasType.CarbonDioxide = fCarbonDioxide;
                 /****************************************************/
                 /* End: co2                                         */
                 /****************************************************/
@@ -562,7 +562,7 @@ namespace OBRITO
                 {
                     fNitrogen *= 100;
                 }
-                newFlowCalHistoryGasType.Nitrogen = (float)(fNitrogen);
+                newFlowCalHistoryGasType.Nitrogen = fNitrogen;
                 /****************************************************/
                 /* End: nitrogen                                    */
                 /****************************************************/
@@ -577,7 +577,7 @@ namespace OBRITO
                 {
                     fMethane *= 100;
                 }
-                newFlowCalHistoryGasType.Methane = (float)(fMethane);
+                newFlowCalHistoryGasType.Methane = fMethane;
                 /****************************************************/
                 /* End: methane                                     */
                 /****************************************************/
@@ -592,7 +592,7 @@ namespace OBRITO
                 {
                     fEthane *= 100;
                 }
-                newFlowCalHistoryGasType.Ethane = (float)(fEthane);
+                newFlowCalHistoryGasType.Ethane = fEthane;
                 /****************************************************/
                 /* End: ethane                                      */
                 /****************************************************/
@@ -607,7 +607,7 @@ namespace OBRITO
                 {
                     fPropane *= 100;
                 }
-                newFlowCalHistoryGasType.Propane = (float)(fPropane);
+                newFlowCalHistoryGasType.Propane = fPropane;
                 /****************************************************/
                 /* End: propane                                     */
                 /****************************************************/
@@ -622,7 +622,7 @@ namespace OBRITO
                 {
                     fIsobutane *= 100;
                 }
-                newFlowCalHistoryGasType.IsoButane = (float)(fIsobutane);
+                newFlowCalHistoryGasType.IsoButane = fIsobutane;
                 /****************************************************/
                 /* End: Isobutane                                   */
                 /****************************************************/
@@ -637,7 +637,7 @@ namespace OBRITO
                 {
                     fNbutane *= 100;
                 }
-                newFlowCalHistoryGasType.NButane = (float)(fNbutane);
+                newFlowCalHistoryGasType.NButane = fNbutane;
                 /****************************************************/
                 /* End: Nbutane                                     */
                 /****************************************************/
@@ -652,7 +652,7 @@ namespace OBRITO
                 {
                     fIsopentane *= 100;
                 }
-                newFlowCalHistoryGasType.IsoPentane = (float)(fIsopentane);
+                newFlowCalHistoryGasType.IsoPentane = fIsopentane;
                 /****************************************************/
                 /* End: isopentane                                  */
                 /****************************************************/
@@ -667,7 +667,7 @@ namespace OBRITO
                 {
                     fNpentane *= 100;
                 }
-                newFlowCalHistoryGasType.NPentane = (float)(fNpentane);
+                newFlowCalHistoryGasType.NPentane = fNpentane;
                 /****************************************************/
                 /* End: Npentane                                    */
                 /****************************************************/
@@ -682,7 +682,7 @@ namespace OBRITO
                 {
                     fNeopentane *= 100;
                 }
-                newFlowCalHistoryGasType.NeoPentane = (float)(fNeopentane);
+                newFlowCalHistoryGasType.NeoPentane = fNeopentane;
                 /****************************************************/
                 /* End: Neopentane                                  */
                 /****************************************************/
@@ -711,7 +711,7 @@ namespace OBRITO
                     {
                         fHexane *= 100;
                     }
-                    newFlowCalHistoryGasType.Hexane = (float)(fHexane);
+                    newFlowCalHistoryGasType.Hexane = fHexane;
 
                     #region Heptane
                     /****************************************************/
@@ -722,7 +722,7 @@ namespace OBRITO
                     {
                         fHeptane *= 100;
                     }
-                    newFlowCalHistoryGasType.Heptane = (float)(fHeptane);
+                    newFlowCalHistoryGasType.Heptane = fHeptane;
                     /****************************************************/
                     /* End: Heptane                                     */
                     /****************************************************/
@@ -737,7 +737,7 @@ namespace OBRITO
                     {
                         fOctane *= 100;
                     }
-                    newFlowCalHistoryGasType.Octane = (float)(fOctane);
+                    newFlowCalHistoryGasType.Octane = fOctane;
                     /****************************************************/
                     /* End: Octane                                      */
                     /****************************************************/
@@ -752,7 +752,7 @@ namespace OBRITO
                     {
                         fNonane *= 100;
                     }
-                    newFlowCalHistoryGasType.Nonane = (float)(fNonane);
+                    newFlowCalHistoryGasType.Nonane = fNonane;
                     /****************************************************/
                     /* End: Nonane                                      */
                     /****************************************************/
@@ -767,7 +767,7 @@ namespace OBRITO
                     {
                         fDecane *= 100;
                     }
-                    newFlowCalHistoryGasType.Decane = (float)(fDecane);
+                    newFlowCalHistoryGasType.Decane = fDecane;
                     /****************************************************/
                     /* End: Decane                                      */
                     /****************************************************/
@@ -782,14 +782,14 @@ namespace OBRITO
                     {
                         fHexane *= 100;
                     }
-                    newFlowCalHistoryGasType.Hexane = (float)(fHexane);
+                    newFlowCalHistoryGasType.Hexane = fHexane;
 
                     #region Heptane
                     /****************************************************/
                     /* Start: Heptane                                   */
                     /****************************************************/
                     float fHeptane = -32000f;
-                    newFlowCalHistoryGasType.Heptane = (float)(fHeptane);
+                    newFlowCalHistoryGasType.Heptane = fHeptane;
                     /****************************************************/
                     /* End: Heptane                                     */
                     /****************************************************/
@@ -800,7 +800,7 @@ namespace OBRITO
                     /* Start: Octane                                    */
                     /****************************************************/
                     float fOctane = -32000f;
-                    newFlowCalHistoryGasType.Octane = (float)(fOctane);
+                    newFlowCalHistoryGasType.Octane = fOctane;
                     /****************************************************/
                     /* End: Octane                                      */
                     /****************************************************/
@@ -811,7 +811,7 @@ namespace OBRITO
                     /* Start: Nonane                                    */
                     /****************************************************/
                     float fNonane = -32000f;
-                    newFlowCalHistoryGasType.Nonane = (float)(fNonane);
+                    newFlowCalHistoryGasType.Nonane = fNonane;
                     /****************************************************/
                     /* End: Nonane                                      */
                     /****************************************************/
@@ -822,7 +822,7 @@ namespace OBRITO
                     /* Start: Decane                                    */
                     /****************************************************/
                     float fDecane = -32000f;
-                    newFlowCalHistoryGasType.Decane = (float)(fDecane);
+                    newFlowCalHistoryGasType.Decane = fDecane;
                     /****************************************************/
                     /* End: Decane                                      */
                     /****************************************************/
@@ -840,7 +840,7 @@ namespace OBRITO
                 float fEthylene = -32000f;
                 // Ethylene and propylene have no source tag and are always exported as the
                 // placeholder.
-                newFlowCalHistoryGasType.Ethylene = (float)(fEthylene);
+                newFlowCalHistoryGasType.Ethylene = fEthylene;
                 /****************************************************/
                 /* End: Ethylene                                    */
                 /****************************************************/
@@ -851,7 +851,7 @@ namespace OBRITO
                 /* Start: Propylene                                 */
                 /****************************************************/
                 float fPropylene = -32000f;
-                newFlowCalHistoryGasType.Propylene = (float)(fPropylene);
+                newFlowCalHistoryGasType.Propylene = fPropylene;
                 /****************************************************/
                 /* End: Propylene                                   */
                 /****************************************************/
@@ -866,7 +866,7 @@ namespace OBRITO
                 {
                     fH2 *= 100;
                 }
-                newFlowCalHistoryGasType.Hydrogen = (float)(fH2);
+                newFlowCalHistoryGasType.Hydrogen = fH2;
                 /****************************************************/
                 /* End: H2                                          */
                 /****************************************************/
@@ -881,7 +881,7 @@ namespace OBRITO
                 {
                     fCO *= 100;
                 }
-                newFlowCalHistoryGasType.CarbonMonoxide = (float)fCO;
+                newFlowCalHistoryGasType.CarbonMonoxide = fCO;
                 /****************************************************/
                 /* End: CO                                          */
                 /****************************************************/
@@ -896,7 +896,7 @@ namespace OBRITO
                 {
                     fArgon *= 100;
                 }
-                newFlowCalHistoryGasType.Argon = (float)(fArgon);
+                newFlowCalHistoryGasType.Argon = fArgon;
                 /****************************************************/
                 /* End: Argon                                       */
                 /****************************************************/
@@ -911,7 +911,7 @@ namespace OBRITO
                 {
                     fOxygen *= 100;
                 }
-                newFlowCalHistoryGasType.Oxygen = (float)(fOxygen);
+                newFlowCalHistoryGasType.Oxygen = fOxygen;
                 /****************************************************/
                 /* End: Oxygen                                      */
                 /****************************************************/
@@ -926,7 +926,7 @@ namespace OBRITO
                 {
                     fWater *= 100;
                 }
-                newFlowCalHistoryGasType.Water = (float)(fWater);
+                newFlowCalHistoryGasType.Water = fWater;
                 /****************************************************/
                 /* End: Water                                       */
                 /****************************************************/
@@ -943,7 +943,7 @@ namespace OBRITO
                 {
                     fH2O *= 100;
                 }
-                newFlowCalHistoryGasType.HydrogenSulfide = (float)(fH2O);
+                newFlowCalHistoryGasType.HydrogenSulfide = fH2O;
                 /****************************************************/
                 /* End: H2S                                         */
                 /****************************************************/
@@ -958,7 +958,7 @@ namespace OBRITO
                 {
                     fHelium *= 100;
                 }
-                newFlowCalHistoryGasType.Helium = (float)(fHelium);
+                newFlowCalHistoryGasType.Helium = fHelium;
                 /****************************************************/
                 /* End: Helium                                      */
                 /****************************************************/
