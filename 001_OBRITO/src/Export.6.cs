@@ -1012,8 +1012,8 @@ namespace OBRITO
                                 // Values are fixed to 10 characters, truncated or padded with
                                 // nulls.
                                 tValue = tValue.Length >= 10 ? tValue.Substring(0, 10) : tValue.PadRight(10, FlowCal.cNoValue);
-                                _flowCal_v5.Configuration.UserDefinedFields[(int)k] = tValue;
-                                this._debugWriteLine(string.Format("{0} {1} {2}", "UserDefinedFields:", k, _flowCal_v5.Configuration.UserDefinedFields[(int)k]));
+                                _flowCal_v5.Configuration.UserDefinedFields[k] = tValue;
+                                this._debugWriteLine(string.Format("{0} {1} {2}", "UserDefinedFields:", k, _flowCal_v5.Configuration.UserDefinedFields[k]));
                             }
                         }
                         // `k` advances even for skipped or unreadable tags, so slot `k` always
@@ -1114,9 +1114,9 @@ namespace OBRITO
                     // example, 0.015 gives 1.5. A null component keeps the invalid-float marker.
                     // The Molf indexes are not in field order, so each component must keep its own
                     // index.
-                    if ((float?)moduleData.ScazList[this._meterID - 1].Molf(2) is float TmpAcSz_MolFrac_CarbDio)
+                    if (moduleData.ScazList[this._meterID - 1].Molf(2) is float TmpAcSz_MolFrac_CarbDio)
                     {
-                        cCarbonDioxide = (float)TmpAcSz_MolFrac_CarbDio;
+                        cCarbonDioxide = TmpAcSz_MolFrac_CarbDio;
                         cCarbonDioxide = cCarbonDioxide * 100;
                     }
                     _flowCal_v5.Configuration.CarbonDioxide = cCarbonDioxide;
@@ -1124,9 +1124,9 @@ namespace OBRITO
 
                     // Nitrogen
                     float nNitrogen = FlowCal.fNoValue;
-                    if ((float?)moduleData.ScazList[this._meterID - 1].Molf(1) is float TmpAcSz_MolFrac_Ni)
+                    if (moduleData.ScazList[this._meterID - 1].Molf(1) is float TmpAcSz_MolFrac_Ni)
                     {
-                        nNitrogen = (float)TmpAcSz_MolFrac_Ni;
+                        nNitrogen = TmpAcSz_MolFrac_Ni;
                         nNitrogen = nNitrogen * 100;
                     }
                     _flowCal_v5.Configuration.Nitrogen = nNitrogen;
@@ -1134,9 +1134,9 @@ namespace OBRITO
 
                     // Methane
                     float mMethane = FlowCal.fNoValue;
-                    if ((float?)moduleData.ScazList[this._meterID - 1].Molf(0) is float TmpAcSz_MolFrac_Me)
+                    if (moduleData.ScazList[this._meterID - 1].Molf(0) is float TmpAcSz_MolFrac_Me)
                     {
-                        mMethane = (float)TmpAcSz_MolFrac_Me;
+                        mMethane = TmpAcSz_MolFrac_Me;
                         mMethane = mMethane * 100;
                     }
                     _flowCal_v5.Configuration.Methane = mMethane;
@@ -1144,9 +1144,9 @@ namespace OBRITO
 
                     // Ethane
                     float eEthane = FlowCal.fNoValue;
-                    if ((float?)moduleData.ScazList[this._meterID - 1].Molf(3) is float TmpAcSz_MolFrac_Et)
+                    if (moduleData.ScazList[this._meterID - 1].Molf(3) is float TmpAcSz_MolFrac_Et)
                     {
-                        eEthane = (float)TmpAcSz_MolFrac_Et;
+                        eEthane = TmpAcSz_MolFrac_Et;
                         eEthane = eEthane * 100;
                     }
                     _flowCal_v5.Configuration.Ethane = eEthane;
@@ -1154,9 +1154,9 @@ namespace OBRITO
 
                     // Propane
                     float pPropane = FlowCal.fNoValue;
-                    if ((float?)moduleData.ScazList[this._meterID - 1].Molf(4) is float TmpAcSz_MolFrac_Pr)
+                    if (moduleData.ScazList[this._meterID - 1].Molf(4) is float TmpAcSz_MolFrac_Pr)
                     {
-                        pPropane = (float)TmpAcSz_MolFrac_Pr;
+                        pPropane = TmpAcSz_MolFrac_Pr;
                         pPropane = pPropane * 100;
                     }
                     _flowCal_v5.Configuration.Propane = pPropane;
@@ -1164,9 +1164,9 @@ namespace OBRITO
 
                     // IsoButane
                     float iIsoButane = FlowCal.fNoValue;
-                    if ((float?)moduleData.ScazList[this._meterID - 1].Molf(10) is float TmpAcSz_MolFrac_Ius)
+                    if (moduleData.ScazList[this._meterID - 1].Molf(10) is float TmpAcSz_MolFrac_Ius)
                     {
-                        iIsoButane = (float)TmpAcSz_MolFrac_Ius;
+                        iIsoButane = TmpAcSz_MolFrac_Ius;
                         iIsoButane = iIsoButane * 100;
                     }
                     _flowCal_v5.Configuration.IsoButane = iIsoButane;
@@ -1174,9 +1174,9 @@ namespace OBRITO
 
                     // Butane
                     float bButane = FlowCal.fNoValue;
-                    if ((float?)moduleData.ScazList[this._meterID - 1].Molf(11) is float TmpAcSz_MolFrac_Bu)
+                    if (moduleData.ScazList[this._meterID - 1].Molf(11) is float TmpAcSz_MolFrac_Bu)
                     {
-                        bButane = (float)TmpAcSz_MolFrac_Bu;
+                        bButane = TmpAcSz_MolFrac_Bu;
                         bButane = bButane * 100;
                     }
                     _flowCal_v5.Configuration.Butane = bButane;
@@ -1184,9 +1184,9 @@ namespace OBRITO
 
                     // IsoPentane
                     float iIsoPentane = FlowCal.fNoValue;
-                    if ((float?)moduleData.ScazList[this._meterID - 1].Molf(12) is float TmpAcSz_MolFrac_Ips)
+                    if (moduleData.ScazList[this._meterID - 1].Molf(12) is float TmpAcSz_MolFrac_Ips)
                     {
-                        iIsoPentane = (float)TmpAcSz_MolFrac_Ips;
+                        iIsoPentane = TmpAcSz_MolFrac_Ips;
                         iIsoPentane = iIsoPentane * 100;
                     }
                     _flowCal_v5.Configuration.IsoPentane = iIsoPentane;
@@ -1194,9 +1194,9 @@ namespace OBRITO
 
                     // Pentane
                     float pPentane = FlowCal.fNoValue;
-                    if ((float?)moduleData.ScazList[this._meterID - 1].Molf(13) is float TmpAcSz_MolFrac_Pnt)
+                    if (moduleData.ScazList[this._meterID - 1].Molf(13) is float TmpAcSz_MolFrac_Pnt)
                     {
-                        pPentane = (float)TmpAcSz_MolFrac_Pnt;
+                        pPentane = TmpAcSz_MolFrac_Pnt;
                         pPentane = pPentane * 100;
                     }
                     _flowCal_v5.Configuration.Pentane = pPentane;
@@ -1204,9 +1204,9 @@ namespace OBRITO
 
                     // NeoPentane
                     float nNeoPentane = FlowCal.fNoValue;
-                    if ((float?)moduleData.ScazList[this._meterID - 1].Molf(21) is float TmpAcSz_MolFrac_Cg)
+                    if (moduleData.ScazList[this._meterID - 1].Molf(21) is float TmpAcSz_MolFrac_Cg)
                     {
-                        nNeoPentane = (float)TmpAcSz_MolFrac_Cg;
+                        nNeoPentane = TmpAcSz_MolFrac_Cg;
                         nNeoPentane = nNeoPentane * 100;
                     }
 
@@ -1230,9 +1230,9 @@ namespace OBRITO
                     if (bHexanePlus)
                     {
                         float hHexane = FlowCal.fNoValue;
-                        if ((float?)moduleData.ScazList[this._meterID - 1].Molf(31) is float TmpAcSz_MolFrac_Xhx)
+                        if (moduleData.ScazList[this._meterID - 1].Molf(31) is float TmpAcSz_MolFrac_Xhx)
                         {
-                            hHexane = (float)TmpAcSz_MolFrac_Xhx;
+                            hHexane = TmpAcSz_MolFrac_Xhx;
                             hHexane = hHexane * 100;
                         }
                         _flowCal_v5.Configuration.Hexane = hHexane;
@@ -1247,9 +1247,9 @@ namespace OBRITO
                     {
                         // Hexane
                         float hHexane = FlowCal.fNoValue;
-                        if ((float?)moduleData.ScazList[this._meterID - 1].Molf(14) is float TmpAcSz_MolFrac_Hx)
+                        if (moduleData.ScazList[this._meterID - 1].Molf(14) is float TmpAcSz_MolFrac_Hx)
                         {
-                            hHexane = (float)TmpAcSz_MolFrac_Hx;
+                            hHexane = TmpAcSz_MolFrac_Hx;
                             hHexane = hHexane * 100;
                         }
                         _flowCal_v5.Configuration.Hexane = hHexane;
@@ -1257,9 +1257,9 @@ namespace OBRITO
 
                         // Heptane
                         float hHeptane = FlowCal.fNoValue;
-                        if ((float?)moduleData.ScazList[this._meterID - 1].Molf(15) is float TmpAcSz_MolFrac_Hp)
+                        if (moduleData.ScazList[this._meterID - 1].Molf(15) is float TmpAcSz_MolFrac_Hp)
                         {
-                            hHeptane = (float)TmpAcSz_MolFrac_Hp;
+                            hHeptane = TmpAcSz_MolFrac_Hp;
                             hHeptane = hHeptane * 100;
                         }
                         _flowCal_v5.Configuration.Heptane = hHeptane;
@@ -1267,9 +1267,9 @@ namespace OBRITO
 
                         // Octane
                         float oOctane = FlowCal.fNoValue;
-                        if ((float?)moduleData.ScazList[this._meterID - 1].Molf(16) is float TmpAcSz_MolFrac_Oct)
+                        if (moduleData.ScazList[this._meterID - 1].Molf(16) is float TmpAcSz_MolFrac_Oct)
                         {
-                            oOctane = (float)TmpAcSz_MolFrac_Oct;
+                            oOctane = TmpAcSz_MolFrac_Oct;
                             oOctane = oOctane * 100;
                         }
                         _flowCal_v5.Configuration.Octane = oOctane;
@@ -1277,9 +1277,9 @@ namespace OBRITO
 
                         // Nonane
                         float nNonane = FlowCal.fNoValue;
-                        if ((float?)moduleData.ScazList[this._meterID - 1].Molf(17) is float TmpAcSz_MolFrac_Nan)
+                        if (moduleData.ScazList[this._meterID - 1].Molf(17) is float TmpAcSz_MolFrac_Nan)
                         {
-                            nNonane = (float)TmpAcSz_MolFrac_Nan;
+                            nNonane = TmpAcSz_MolFrac_Nan;
                             nNonane = nNonane * 100;
                         }
                         _flowCal_v5.Configuration.Nonane = nNonane;
@@ -1287,9 +1287,9 @@ namespace OBRITO
 
                         // Decane
                         float dDecane = FlowCal.fNoValue;
-                        if ((float?)moduleData.ScazList[this._meterID - 1].Molf(18) is float TmpAcSz_MolFrac_Dda)
+                        if (moduleData.ScazList[this._meterID - 1].Molf(18) is float TmpAcSz_MolFrac_Dda)
                         {
-                            dDecane = (float)TmpAcSz_MolFrac_Dda;
+                            dDecane = TmpAcSz_MolFrac_Dda;
                             dDecane = dDecane * 100;
                         }
                         _flowCal_v5.Configuration.Decane = dDecane;
@@ -1298,9 +1298,9 @@ namespace OBRITO
 
                     // Oxygen
                     float oOxygen = FlowCal.fNoValue;
-                    if ((float?)moduleData.ScazList[this._meterID - 1].Molf(9) is float TmpAcSz_MolFrac_Ox)
+                    if (moduleData.ScazList[this._meterID - 1].Molf(9) is float TmpAcSz_MolFrac_Ox)
                     {
-                        oOxygen = (float)TmpAcSz_MolFrac_Ox;
+                        oOxygen = TmpAcSz_MolFrac_Ox;
                         oOxygen = oOxygen * 100;
                     }
                     _flowCal_v5.Configuration.Oxygen = oOxygen;
@@ -1308,9 +1308,9 @@ namespace OBRITO
 
                     // Water
                     float wWater = FlowCal.fNoValue;
-                    if ((float?)moduleData.ScazList[this._meterID - 1].Molf(5) is float TmpAcSz_MolFrac_Wt)
+                    if (moduleData.ScazList[this._meterID - 1].Molf(5) is float TmpAcSz_MolFrac_Wt)
                     {
-                        wWater = (float)TmpAcSz_MolFrac_Wt;
+                        wWater = TmpAcSz_MolFrac_Wt;
                         wWater = wWater * 100;
                     }
                     _flowCal_v5.Configuration.Water = wWater;
@@ -1318,9 +1318,9 @@ namespace OBRITO
 
                     // Hydrogen Sulfide
                     float hHydrogenSulfide = FlowCal.fNoValue;
-                    if ((float?)moduleData.ScazList[this._meterID - 1].Molf(6) is float TmpAcSz_MolFrac_HS)
+                    if (moduleData.ScazList[this._meterID - 1].Molf(6) is float TmpAcSz_MolFrac_HS)
                     {
-                        hHydrogenSulfide = (float)TmpAcSz_MolFrac_HS;
+                        hHydrogenSulfide = TmpAcSz_MolFrac_HS;
                         hHydrogenSulfide = hHydrogenSulfide * 100;
                     }
                     _flowCal_v5.Configuration.HydrogenSulfide = hHydrogenSulfide;
@@ -1329,9 +1329,9 @@ namespace OBRITO
 
                     // Helium
                     float hHelium = FlowCal.fNoValue;
-                    if ((float?)moduleData.ScazList[this._meterID - 1].Molf(19) is float TmpAcSz_MolFrac_He)
+                    if (moduleData.ScazList[this._meterID - 1].Molf(19) is float TmpAcSz_MolFrac_He)
                     {
-                        hHelium = (float)TmpAcSz_MolFrac_He;
+                        hHelium = TmpAcSz_MolFrac_He;
                         hHelium = hHelium * 100;
                     }
                     _flowCal_v5.Configuration.Helium = hHelium;
@@ -1339,9 +1339,9 @@ namespace OBRITO
 
                     // Hydrogen
                     float hHydrogen = FlowCal.fNoValue;
-                    if ((float?)moduleData.ScazList[this._meterID - 1].Molf(7) is float TmpAcSz_MolFrac_Hydrogen)
+                    if (moduleData.ScazList[this._meterID - 1].Molf(7) is float TmpAcSz_MolFrac_Hydrogen)
                     {
-                        hHydrogen = (float)TmpAcSz_MolFrac_Hydrogen;
+                        hHydrogen = TmpAcSz_MolFrac_Hydrogen;
                         hHydrogen = hHydrogen * 100;
                     }
                     _flowCal_v5.Configuration.Hydrogen = hHydrogen;
@@ -1349,9 +1349,9 @@ namespace OBRITO
 
                     // Carbon Monoxide
                     float cCarbonMonoxide = FlowCal.fNoValue;
-                    if ((float?)moduleData.ScazList[this._meterID - 1].Molf(8) is float TmpAcSz_MolFrac_CarbMon)
+                    if (moduleData.ScazList[this._meterID - 1].Molf(8) is float TmpAcSz_MolFrac_CarbMon)
                     {
-                        cCarbonMonoxide = (float)TmpAcSz_MolFrac_CarbMon;
+                        cCarbonMonoxide = TmpAcSz_MolFrac_CarbMon;
                         cCarbonMonoxide = cCarbonMonoxide * 100;
                     }
                     _flowCal_v5.Configuration.CarbonMonoxide = cCarbonMonoxide;
@@ -1359,9 +1359,9 @@ namespace OBRITO
 
                     //Argon
                     float aArgon = FlowCal.fNoValue;
-                    if ((float?)moduleData.ScazList[this._meterID - 1].Molf(20) is float TmpAcSz_MolFrac_Arg)
+                    if (moduleData.ScazList[this._meterID - 1].Molf(20) is float TmpAcSz_MolFrac_Arg)
                     {
-                        aArgon = (float)TmpAcSz_MolFrac_Arg;
+                        aArgon = TmpAcSz_MolFrac_Arg;
                         aArgon = aArgon * 100;
                     }
                     _flowCal_v5.Configuration.Argon = aArgon;
