@@ -142,7 +142,7 @@ namespace OBRITO
                 {
                     // Applicable also when unit is DP a V-Cone, so no need to check it
                         if (FlowCal_CPrime(newArchiveFact.ArchiveType, newMcfg.Mcls_Mtyp_Msys,
-                                                          (int?)newMcfg.UnCf_Vl_Fr, (int?)newMcfg.UnCf_Vl_Pd,
+                                                          newMcfg.UnCf_Vl_Fr, newMcfg.UnCf_Vl_Pd,
                                                           fCPrime,
                                                           out float fTmp2))
                         {
@@ -464,7 +464,7 @@ namespace OBRITO
                     // Applicable also when unit is DP a V-Cone, so no need to check it
 
                         if (FlowCal_CPrime(newArchiveFact.ArchiveType, newMcfg.Mcls_Mtyp_Msys,
-                                                          (int?)newMcfg.UnCf_Vl_Fr, (int?)newMcfg.UnCf_Vl_Pd,
+                                                          newMcfg.UnCf_Vl_Fr, newMcfg.UnCf_Vl_Pd,
                                                           fCPrime,
                                                           out float fTmp2))
                         {

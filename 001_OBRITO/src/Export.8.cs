@@ -41,7 +41,7 @@ namespace OBRITO
                     nTimeStamp = (int)_fn._Epoch_FlowCal(newArchiveFact.ArchiveFactDateTime);
                    
                 }
-                newFlowCalHistoryGasType.TimeStamp = (int)(nTimeStamp);
+                newFlowCalHistoryGasType.TimeStamp = nTimeStamp;
                 /****************************************************/
                 /* End: timestamp                                   */
                 /****************************************************/
