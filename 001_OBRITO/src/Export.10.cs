@@ -555,8 +555,7 @@ namespace OBRITO
 
                 // PuslseIndexEnd
                 {
-                    int iPulseIndexEnd = -32000;
-                    newFlowCalHistoryLiquidType.PulseIndexEnd = iPulseIndexEnd;
+                    newFlowCalHistoryLiquidType.PulseIndexEnd = -32000d;
                 }
 
                 // OrificeExtension

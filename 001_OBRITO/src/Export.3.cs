@@ -517,9 +517,7 @@ namespace OBRITO
 
                 newFlowCalHistoryType.CPrime = cPrime_Extracted;
 
-                float flowingConditionFactor = -32000;
-
-                newFlowCalHistoryType.FlowingConditionFactor = flowingConditionFactor;
+                newFlowCalHistoryType.FlowingConditionFactor = -32000;
 
                 newFlowCalHistoryType.LiquidEnergy = -32000;
                 newFlowCalHistoryType.CorrectedMass = -32000;

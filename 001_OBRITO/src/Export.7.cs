@@ -227,12 +227,10 @@ namespace OBRITO
                newFlowCalHistoryGasType.Fpv = fFPV;
 
                //PulseIndexStart.
-               int nPulseIndexStart = -32000;
-               newFlowCalHistoryGasType.PulseIndexStart = nPulseIndexStart;
+               newFlowCalHistoryGasType.PulseIndexStart = -32000;
 
                //PulseIndexEnd.
-               int nPulseIndexEnd = -32000;
-               newFlowCalHistoryGasType.PulseIndexEnd = nPulseIndexEnd;
+               newFlowCalHistoryGasType.PulseIndexEnd = -32000;
 
                //RawVolumeIndexStart.
                newFlowCalHistoryGasType.RawVolumeIndexStart = -32000;

@@ -317,11 +317,9 @@ namespace OBRITO
                 /****************************************************/
                 #endregion
 
-                int nPulseIndexStart = -32000;
-                int nPulseIndexEnd = -32000;
                 // The pulse and raw-accumulation indexes are always exported as the placeholder.
-                newFlowCalHistoryGasType.PulseIndexStart = nPulseIndexStart;
-                newFlowCalHistoryGasType.PulseIndexEnd = nPulseIndexEnd;
+                newFlowCalHistoryGasType.PulseIndexStart = -32000;
+                newFlowCalHistoryGasType.PulseIndexEnd = -32000;
                 newFlowCalHistoryGasType.RawVolumeIndexStart = -32000;
                 newFlowCalHistoryGasType.RawMassIndexStart = -32000;
                 newFlowCalHistoryGasType.RawVolumeIndexEnd = -32000;
@@ -484,8 +482,7 @@ namespace OBRITO
                     }
                 }
                 // The ratio of specific heats is always exported as the placeholder.
-                float fRatioOfSpecificHeats = -32000f;
-                newFlowCalHistoryGasType.RatioOfSpecificHeats = fRatioOfSpecificHeats;
+                newFlowCalHistoryGasType.RatioOfSpecificHeats = -32000f;
                 
                 #region viscosity
                 /****************************************************/
