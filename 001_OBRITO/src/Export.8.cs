@@ -834,10 +834,9 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: Ethylene                                  */
                 /****************************************************/
-                float fEthylene = -32000f;
                 // Ethylene and propylene have no source tag and are always exported as the
                 // placeholder.
-                newFlowCalHistoryGasType.Ethylene = fEthylene;
+                newFlowCalHistoryGasType.Ethylene = -32000f;
                 /****************************************************/
                 /* End: Ethylene                                    */
                 /****************************************************/
@@ -847,8 +846,7 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: Propylene                                 */
                 /****************************************************/
-                float fPropylene = -32000f;
-                newFlowCalHistoryGasType.Propylene = fPropylene;
+                newFlowCalHistoryGasType.Propylene = -32000f;
                 /****************************************************/
                 /* End: Propylene                                   */
                 /****************************************************/
