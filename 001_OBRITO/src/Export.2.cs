@@ -547,10 +547,10 @@ namespace OBRITO
 			CPrime = _CPrime;
 			if (_Mcls_Mcls_Mtyp_Msys != null && _UnCf_Vl_Fr != null && _UnCf_Vl_Pd != null)
 			{
-				// The codes 7 and 3 are the target volume units, and 2 and 3 are the target
-				// periods. They must stay in step with the Mcfg.eUnCf_Vl and eUnCf_Pd values.
-				int iTemp1 = ((bool)_Mcls_Mcls_Mtyp_Msys == true ? 7/*_UnCfVl_Fr_fts3cubicfeet*/ : 3/*_UnCfVl_Fr_m3cubicmetre*/);
-				int iTemp2 = (archiveType == OBRITO.ArchiveFact.eArchiveType.hourly ? 2/*_UnCfVl_Pd_h "Hour"*/ : 3/*_UnCfVl_Pd_d "Day"*/);
+				// The target volume unit is cubic feet or cubic metres, and the target period is
+				// the archive's own period, hour or day.
+				int iTemp1 = ((bool)_Mcls_Mcls_Mtyp_Msys == true ? (int)Mcfg.eUnCf_Vl.CF : (int)Mcfg.eUnCf_Vl.M3);
+				int iTemp2 = (archiveType == OBRITO.ArchiveFact.eArchiveType.hourly ? (int)Mcfg.eUnCf_Pd.Hour : (int)Mcfg.eUnCf_Pd.Day);
 				float fTemp1 = 1F;
 				float fTemp2 = 1F;
 				// Both volume and period must match to skip the conversion. A matching volume with
