@@ -25,7 +25,7 @@ namespace OBRITO
                 //
                 // Main Meter - Channel Only Alarms
                 //
-                if (newAlarmFact.meterNumber == meterID && newAlarmFact.alarmClass == 2)
+                if (newAlarmFact.meterNumber == meterID && newAlarmFact.alarmClass == (byte)AlarmFact.eAlarmClass.MeterDatumPoint)
                 {
                     // Only the channel alarm block with group 0 and subgroup 0 is checked against
                     // the meter configuration. It is skipped when the meter is configured as a
@@ -88,7 +88,7 @@ namespace OBRITO
                         }
                     }
                 }
-                if (newAlarmFact.meterNumber == meterID && newAlarmFact.alarmClass == 2)
+                if (newAlarmFact.meterNumber == meterID && newAlarmFact.alarmClass == (byte)AlarmFact.eAlarmClass.MeterDatumPoint)
                 {
                     if (newAlarmFact.groupCode == 0 && newAlarmFact.subGroupCode == 2)
                     {
@@ -170,7 +170,7 @@ namespace OBRITO
                         }
                     }
                 }
-                if (newAlarmFact.meterNumber == meterID && newAlarmFact.alarmClass == 2)
+                if (newAlarmFact.meterNumber == meterID && newAlarmFact.alarmClass == (byte)AlarmFact.eAlarmClass.MeterDatumPoint)
                 {
                     if (newAlarmFact.groupCode == 0 && newAlarmFact.subGroupCode == 1)
                     {
@@ -253,12 +253,12 @@ namespace OBRITO
                 //
                 // Others such as diagnostic, configuration, etc
                 //
-                if (newAlarmFact.alarmClass == 0 || newAlarmFact.meterNumber == meterID)
+                if (newAlarmFact.alarmClass == (byte)AlarmFact.eAlarmClass.Special || newAlarmFact.meterNumber == meterID)
                 {
                     bool ecl2Alarm = false;
                     // Class 0 events with tag 2 get no summary text entry, but their detail lines
                     // can still be exported below.
-                    if (newAlarmFact.alarmClass == 0 && newAlarmFact.alarmTag == 2) { ecl2Alarm = true; }
+                    if (newAlarmFact.alarmClass == (byte)AlarmFact.eAlarmClass.Special && newAlarmFact.alarmTag == 2) { ecl2Alarm = true; }
                     if (!ecl2Alarm)
                     {
                         // The summary text is laid out as the alarm number padded to 4 digits, the
