@@ -549,13 +549,13 @@ namespace OBRITO
 			{
 				// The target volume unit is cubic feet or cubic metres, and the target period is
 				// the archive's own period, hour or day.
-				int iTemp1 = ((bool)_Mcls_Mcls_Mtyp_Msys == true ? (int)Mcfg.eUnCf_Vl.CF : (int)Mcfg.eUnCf_Vl.M3);
-				int iTemp2 = (archiveType == OBRITO.ArchiveFact.eArchiveType.hourly ? (int)Mcfg.eUnCf_Pd.Hour : (int)Mcfg.eUnCf_Pd.Day);
-				float fTemp1 = 1F;
-				float fTemp2 = 1F;
+				int iTargetVolumeUnit = ((bool)_Mcls_Mcls_Mtyp_Msys == true ? (int)Mcfg.eUnCf_Vl.CF : (int)Mcfg.eUnCf_Vl.M3);
+				int iTargetPeriodUnit = (archiveType == OBRITO.ArchiveFact.eArchiveType.hourly ? (int)Mcfg.eUnCf_Pd.Hour : (int)Mcfg.eUnCf_Pd.Day);
+				float fVolumeFactor = 1F;
+				float fPeriodFactor = 1F;
 				// Both volume and period must match to skip the conversion. A matching volume with
 				// another period still goes through both switches.
-				if ((int)_UnCf_Vl_Fr == iTemp1 && (int)_UnCf_Vl_Pd == iTemp2)
+				if ((int)_UnCf_Vl_Fr == iTargetVolumeUnit && (int)_UnCf_Vl_Pd == iTargetPeriodUnit)
 				{
 					// no conversion
 				}
@@ -563,34 +563,34 @@ namespace OBRITO
 				{
 					switch (_UnCf_Vl_Fr)
 					{
-						case (int)Mcfg.eUnCf_Vl.liters: if((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *=liters_to_cubic_feet; else fTemp1 *=liters_to_cubic_meters; break;
-						case (int)Mcfg.eUnCf_Vl.decaliters: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *=10.0f*liters_to_cubic_feet; else fTemp1 *=10.0f*liters_to_cubic_meters; break;
-						case (int)Mcfg.eUnCf_Vl.hectoliters: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *=100.0f*liters_to_cubic_feet; else fTemp1 *=100.0f*liters_to_cubic_meters; break;
-						case (int)Mcfg.eUnCf_Vl.M3: if((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= cubic_meters_to_cubic_feet; break;
-						case (int)Mcfg.eUnCf_Vl.E1M3: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 10.0f*cubic_meters_to_cubic_feet; else fTemp1 *= 10.0f; break;
-						case (int)Mcfg.eUnCf_Vl.E2M3: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 100.0f*cubic_meters_to_cubic_feet; else fTemp1 *= 100.0f; break;
-						case (int)Mcfg.eUnCf_Vl.E3M3: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 1000.0f*cubic_meters_to_cubic_feet; else fTemp1 *= 1000.0f; break;
-						case (int)Mcfg.eUnCf_Vl.CF: if((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 1.0f; else fTemp1 *= cubic_feet_to_cubic_meters; break;
-						case (int)Mcfg.eUnCf_Vl.E1CF: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 10.0f; else fTemp1 *= 10.0f * cubic_feet_to_cubic_meters; break;
-						case (int)Mcfg.eUnCf_Vl.CCF: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 100.0f; else fTemp1 *= 100.0f * cubic_feet_to_cubic_meters; break;
-						case (int)Mcfg.eUnCf_Vl.MCF: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 1000.0f; else fTemp1 *= 1000.0f * cubic_feet_to_cubic_meters; break;
-						case (int)Mcfg.eUnCf_Vl.E1MCF: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 10000.0f; else fTemp1 *= 10000.0f * cubic_feet_to_cubic_meters; break;
-						case (int)Mcfg.eUnCf_Vl.E2MCF: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 100000.0f; else fTemp1 *= 100000.0f * cubic_feet_to_cubic_meters; break;
-						case (int)Mcfg.eUnCf_Vl.MMCF: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 1000000.0f; else fTemp1 *= 1000000.0f * cubic_feet_to_cubic_meters; break;
-						case (int)Mcfg.eUnCf_Vl.EM3USG: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= liters_to_cubic_meters * gallons_to_cubic_feet; else fTemp1 *= liters_to_cubic_meters * gallons_to_cubic_meters; break;
-						case (int)Mcfg.eUnCf_Vl.EM2USG: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 0.01f * gallons_to_cubic_feet; else fTemp1 *= 0.01f * gallons_to_cubic_meters; break;
-						case (int)Mcfg.eUnCf_Vl.EM1USG: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 0.1f * gallons_to_cubic_feet; else fTemp1 *= 0.1f * gallons_to_cubic_meters; break;
-						case (int)Mcfg.eUnCf_Vl.USG: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= gallons_to_cubic_feet; else fTemp1 *= gallons_to_cubic_meters; break;
-						case (int)Mcfg.eUnCf_Vl.E1USG: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 10.0f * gallons_to_cubic_feet; else fTemp1 *= 10.0f * gallons_to_cubic_meters; break;
-						case (int)Mcfg.eUnCf_Vl.E2USG: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 100.0f * gallons_to_cubic_feet; else fTemp1 *= 100.0f * gallons_to_cubic_meters; break;
-						case (int)Mcfg.eUnCf_Vl.E3USG: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 1000.0f * gallons_to_cubic_feet; else fTemp1 *= 1000.0f * gallons_to_cubic_meters; break;
-						case (int)Mcfg.eUnCf_Vl.EM3BBL: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= liters_to_cubic_meters * barrels_to_cubic_feet; else fTemp1 *= liters_to_cubic_meters * barrels_to_cubic_meters; break;
-						case (int)Mcfg.eUnCf_Vl.EM2BBL: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 0.01f * barrels_to_cubic_feet; else fTemp1 *= 0.01f * barrels_to_cubic_meters; break;
-						case (int)Mcfg.eUnCf_Vl.EM1BBL: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 0.1f * barrels_to_cubic_feet; else fTemp1 *= 0.1f * barrels_to_cubic_meters; break;
-						case (int)Mcfg.eUnCf_Vl.BBL: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= barrels_to_cubic_feet; else fTemp1 *= barrels_to_cubic_meters; break;
-						case (int)Mcfg.eUnCf_Vl.E1BBL: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 10.0f * barrels_to_cubic_feet; else fTemp1 *= 10.0f * barrels_to_cubic_meters; break;
-						case (int)Mcfg.eUnCf_Vl.E2BBL: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 100.0f * barrels_to_cubic_feet; else fTemp1 *= 100.0f * barrels_to_cubic_meters; break;
-						case (int)Mcfg.eUnCf_Vl.E3BBL: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fTemp1 *= 1000.0f * barrels_to_cubic_feet; else fTemp1 *= 1000.0f * barrels_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.liters: if((bool)_Mcls_Mcls_Mtyp_Msys == true) fVolumeFactor *=liters_to_cubic_feet; else fVolumeFactor *=liters_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.decaliters: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fVolumeFactor *=10.0f*liters_to_cubic_feet; else fVolumeFactor *=10.0f*liters_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.hectoliters: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fVolumeFactor *=100.0f*liters_to_cubic_feet; else fVolumeFactor *=100.0f*liters_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.M3: if((bool)_Mcls_Mcls_Mtyp_Msys == true) fVolumeFactor *= cubic_meters_to_cubic_feet; break;
+						case (int)Mcfg.eUnCf_Vl.E1M3: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fVolumeFactor *= 10.0f*cubic_meters_to_cubic_feet; else fVolumeFactor *= 10.0f; break;
+						case (int)Mcfg.eUnCf_Vl.E2M3: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fVolumeFactor *= 100.0f*cubic_meters_to_cubic_feet; else fVolumeFactor *= 100.0f; break;
+						case (int)Mcfg.eUnCf_Vl.E3M3: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fVolumeFactor *= 1000.0f*cubic_meters_to_cubic_feet; else fVolumeFactor *= 1000.0f; break;
+						case (int)Mcfg.eUnCf_Vl.CF: if((bool)_Mcls_Mcls_Mtyp_Msys == true) fVolumeFactor *= 1.0f; else fVolumeFactor *= cubic_feet_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.E1CF: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fVolumeFactor *= 10.0f; else fVolumeFactor *= 10.0f * cubic_feet_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.CCF: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fVolumeFactor *= 100.0f; else fVolumeFactor *= 100.0f * cubic_feet_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.MCF: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fVolumeFactor *= 1000.0f; else fVolumeFactor *= 1000.0f * cubic_feet_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.E1MCF: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fVolumeFactor *= 10000.0f; else fVolumeFactor *= 10000.0f * cubic_feet_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.E2MCF: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fVolumeFactor *= 100000.0f; else fVolumeFactor *= 100000.0f * cubic_feet_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.MMCF: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fVolumeFactor *= 1000000.0f; else fVolumeFactor *= 1000000.0f * cubic_feet_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.EM3USG: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fVolumeFactor *= liters_to_cubic_meters * gallons_to_cubic_feet; else fVolumeFactor *= liters_to_cubic_meters * gallons_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.EM2USG: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fVolumeFactor *= 0.01f * gallons_to_cubic_feet; else fVolumeFactor *= 0.01f * gallons_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.EM1USG: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fVolumeFactor *= 0.1f * gallons_to_cubic_feet; else fVolumeFactor *= 0.1f * gallons_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.USG: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fVolumeFactor *= gallons_to_cubic_feet; else fVolumeFactor *= gallons_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.E1USG: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fVolumeFactor *= 10.0f * gallons_to_cubic_feet; else fVolumeFactor *= 10.0f * gallons_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.E2USG: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fVolumeFactor *= 100.0f * gallons_to_cubic_feet; else fVolumeFactor *= 100.0f * gallons_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.E3USG: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fVolumeFactor *= 1000.0f * gallons_to_cubic_feet; else fVolumeFactor *= 1000.0f * gallons_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.EM3BBL: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fVolumeFactor *= liters_to_cubic_meters * barrels_to_cubic_feet; else fVolumeFactor *= liters_to_cubic_meters * barrels_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.EM2BBL: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fVolumeFactor *= 0.01f * barrels_to_cubic_feet; else fVolumeFactor *= 0.01f * barrels_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.EM1BBL: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fVolumeFactor *= 0.1f * barrels_to_cubic_feet; else fVolumeFactor *= 0.1f * barrels_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.BBL: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fVolumeFactor *= barrels_to_cubic_feet; else fVolumeFactor *= barrels_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.E1BBL: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fVolumeFactor *= 10.0f * barrels_to_cubic_feet; else fVolumeFactor *= 10.0f * barrels_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.E2BBL: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fVolumeFactor *= 100.0f * barrels_to_cubic_feet; else fVolumeFactor *= 100.0f * barrels_to_cubic_meters; break;
+						case (int)Mcfg.eUnCf_Vl.E3BBL: if ((bool)_Mcls_Mcls_Mtyp_Msys == true) fVolumeFactor *= 1000.0f * barrels_to_cubic_feet; else fVolumeFactor *= 1000.0f * barrels_to_cubic_meters; break;
 						// An unlisted volume unit returns here, before the period switch, so
 						// CPrime is not changed.
 						default: return bReturn = false;
@@ -602,25 +602,25 @@ namespace OBRITO
 							// A per-second value gives a per-period value by multiplying by the
 							// seconds in the period. For example, 0.01 per second gives 36 per
 							// hour or 864 per day.
-							if (archiveType == OBRITO.ArchiveFact.eArchiveType.hourly) fTemp2 *= 3600.0f;
-							if (archiveType == OBRITO.ArchiveFact.eArchiveType.daily) fTemp2 *= 86400.0f;
+							if (archiveType == OBRITO.ArchiveFact.eArchiveType.hourly) fPeriodFactor *= 3600.0f;
+							if (archiveType == OBRITO.ArchiveFact.eArchiveType.daily) fPeriodFactor *= 86400.0f;
 							break;
 						case (int)Mcfg.eUnCf_Pd.Minute:
-							if (archiveType == OBRITO.ArchiveFact.eArchiveType.hourly) fTemp2 *= 60.0f;
-							if (archiveType == OBRITO.ArchiveFact.eArchiveType.daily) fTemp2 *= 1440.0f;
+							if (archiveType == OBRITO.ArchiveFact.eArchiveType.hourly) fPeriodFactor *= 60.0f;
+							if (archiveType == OBRITO.ArchiveFact.eArchiveType.daily) fPeriodFactor *= 1440.0f;
 							break;
 						// Hourly archives with an hour unit, and daily archives with a day unit,
 						// keep a factor of 1.
-						case (int)Mcfg.eUnCf_Pd.Hour: if (archiveType == OBRITO.ArchiveFact.eArchiveType.daily) fTemp2 *= 24.0f; break;
+						case (int)Mcfg.eUnCf_Pd.Hour: if (archiveType == OBRITO.ArchiveFact.eArchiveType.daily) fPeriodFactor *= 24.0f; break;
 						// A per-day unit on an hourly archive is divided, e.g. 48 per day gives 2
 						// per hour.
-						case (int)Mcfg.eUnCf_Pd.Day: if (archiveType == OBRITO.ArchiveFact.eArchiveType.hourly) fTemp2 /= 24.0f; break;
+						case (int)Mcfg.eUnCf_Pd.Day: if (archiveType == OBRITO.ArchiveFact.eArchiveType.hourly) fPeriodFactor /= 24.0f; break;
 						default: return bReturn = false;
 					}
 					// The volume factor is applied first and the period factor last. Any
 					// reordering must keep the intermediate value within float range.
-					CPrime = (CPrime * fTemp1);
-					CPrime = (CPrime * fTemp2);
+					CPrime = (CPrime * fVolumeFactor);
+					CPrime = (CPrime * fPeriodFactor);
 					bReturn = true;
 				}
 			}
