@@ -345,7 +345,7 @@ namespace OBRITO
                 string sData = string.Empty;
                 float fData = -32000f;
                 int i = 0;
-                int nString = 0;
+                int nDelimiter = 0;
                 // Export group 7 holds the user-chosen tags. Items 0 to 7 map in order to
                 // UserDefined01 to UserDefined08, and items 8 and 9 map to the text fields
                 // UserDefined09 and UserDefined10.
@@ -419,11 +419,11 @@ namespace OBRITO
                         // A text tag is split at its first dot. It needs a dot that is not the
                         // last character; otherwise the field stays NUL-padded. Example:
                         // "Archive.ABC" gives source "Archive" and label "ABC".
-                        nString = sTag.IndexOf('.');
-                        if ((nString >= 0) && (nString < sTag.Length - 1))
+                        nDelimiter = sTag.IndexOf('.');
+                        if ((nDelimiter >= 0) && (nDelimiter < sTag.Length - 1))
                         {
-                            sSource = sTag.Substring(0, nString);
-                            sLabel = sTag.Substring(nString + 1, sTag.Length - nString - 1);
+                            sSource = sTag.Substring(0, nDelimiter);
+                            sLabel = sTag.Substring(nDelimiter + 1, sTag.Length - nDelimiter - 1);
                             // A source of "Archive" reads the label from the archive fact itself.
                             // Any other source passes the whole tag to the normal tag lookup.
                             if (sSource == "Archive")
@@ -454,11 +454,11 @@ namespace OBRITO
                     {
                         // This parses the tenth item with the same rules as the ninth, writing to
                         // UserDefined10.
-                        nString = sTag.IndexOf('.');
-                        if ((nString >= 0) && (nString < sTag.Length - 1))
+                        nDelimiter = sTag.IndexOf('.');
+                        if ((nDelimiter >= 0) && (nDelimiter < sTag.Length - 1))
                         {
-                            sSource = sTag.Substring(0, nString);
-                            sLabel = sTag.Substring(nString + 1, sTag.Length - nString - 1);
+                            sSource = sTag.Substring(0, nDelimiter);
+                            sLabel = sTag.Substring(nDelimiter + 1, sTag.Length - nDelimiter - 1);
                             if (sSource == "Archive")
                             {
                                 bStatus = newArchiveFact.GetValue(sLabel, out sData);
@@ -931,14 +931,13 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: H2S                                       */
                 /****************************************************/
-                float fH2O = -32000f;
-                // This block fills HydrogenSulfide from index 06. The local variable name does not
-                // change which field it writes.
-                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[06]", out fH2O) == true)
+                float fH2S = -32000f;
+                // This block fills HydrogenSulfide from index 06.
+                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[06]", out fH2S) == true)
                 {
-                    fH2O *= 100;
+                    fH2S *= 100;
                 }
-                newFlowCalHistoryGasType.HydrogenSulfide = fH2O;
+                newFlowCalHistoryGasType.HydrogenSulfide = fH2S;
                 /****************************************************/
                 /* End: H2S                                         */
                 /****************************************************/
