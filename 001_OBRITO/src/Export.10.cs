@@ -281,11 +281,11 @@ namespace OBRITO
                 string tag = string.Empty;
                 // The user-defined tags come from export data group 8 of the map. That group must
                 // have at least 10 items. Items 0 to 7 feed the numeric fields and items 8 and 9
-                // feed the text fields, taken in order by iChar.
+                // feed the text fields, taken in order by iIndex.
                 int i_UDx = 8;
 
                 float fDataValue = -32000f;
-                int iChar = 0;
+                int iIndex = 0;
 
                 string sDataValue = string.Empty;
                 bool bSuccess = false;
@@ -298,7 +298,7 @@ namespace OBRITO
                     {
                         // UDF 1 thru 8
 
-                        tag = exportDataMap.ExportDataGroups[i_UDx].tExportDataGroupItem[iChar++].tag;
+                        tag = exportDataMap.ExportDataGroups[i_UDx].tExportDataGroupItem[iIndex++].tag;
                         // If a tag read fails, the field keeps -32000. fDataValue is not copied
                         // across, so a value left over from an earlier read cannot leak into a
                         // later field.
@@ -308,49 +308,49 @@ namespace OBRITO
                             newFlowCalHistoryLiquidType.UserDefined01 = fDataValue;
                         }
 
-                        tag = exportDataMap.ExportDataGroups[i_UDx].tExportDataGroupItem[iChar++].tag;
+                        tag = exportDataMap.ExportDataGroups[i_UDx].tExportDataGroupItem[iIndex++].tag;
                         bSuccess = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, tag, out fDataValue);
                         if (bSuccess)
                         {
                             newFlowCalHistoryLiquidType.UserDefined02 = fDataValue;
                         }
 
-                        tag = exportDataMap.ExportDataGroups[i_UDx].tExportDataGroupItem[iChar++].tag;
+                        tag = exportDataMap.ExportDataGroups[i_UDx].tExportDataGroupItem[iIndex++].tag;
                         bSuccess = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, tag, out fDataValue);
                         if (bSuccess)
                         {
                             newFlowCalHistoryLiquidType.UserDefined03 = fDataValue;
                         }
 
-                        tag = exportDataMap.ExportDataGroups[i_UDx].tExportDataGroupItem[iChar++].tag;
+                        tag = exportDataMap.ExportDataGroups[i_UDx].tExportDataGroupItem[iIndex++].tag;
                         bSuccess = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, tag, out fDataValue);
                         if (bSuccess)
                         {
                             newFlowCalHistoryLiquidType.UserDefined04 = fDataValue;
                         }
 
-                        tag = exportDataMap.ExportDataGroups[i_UDx].tExportDataGroupItem[iChar++].tag;
+                        tag = exportDataMap.ExportDataGroups[i_UDx].tExportDataGroupItem[iIndex++].tag;
                         bSuccess = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, tag, out fDataValue);
                         if (bSuccess)
                         {
                             newFlowCalHistoryLiquidType.UserDefined05 = fDataValue;
                         }
 
-                        tag = exportDataMap.ExportDataGroups[i_UDx].tExportDataGroupItem[iChar++].tag;
+                        tag = exportDataMap.ExportDataGroups[i_UDx].tExportDataGroupItem[iIndex++].tag;
                         bSuccess = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, tag, out fDataValue);
                         if (bSuccess)
                         {
                             newFlowCalHistoryLiquidType.UserDefined06 = fDataValue;
                         }
 
-                        tag = exportDataMap.ExportDataGroups[i_UDx].tExportDataGroupItem[iChar++].tag;
+                        tag = exportDataMap.ExportDataGroups[i_UDx].tExportDataGroupItem[iIndex++].tag;
                         bSuccess = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, tag, out fDataValue);
                         if (bSuccess)
                         {
                             newFlowCalHistoryLiquidType.UserDefined07 = fDataValue;
                         }
 
-                        tag = exportDataMap.ExportDataGroups[i_UDx].tExportDataGroupItem[iChar++].tag;
+                        tag = exportDataMap.ExportDataGroups[i_UDx].tExportDataGroupItem[iIndex++].tag;
                         bSuccess = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, tag, out fDataValue);
                         if (bSuccess)
                         {
@@ -359,7 +359,7 @@ namespace OBRITO
 
                         // UDF 9 thru 10
 
-                        tag = exportDataMap.ExportDataGroups[i_UDx].tExportDataGroupItem[iChar++].tag;
+                        tag = exportDataMap.ExportDataGroups[i_UDx].tExportDataGroupItem[iIndex++].tag;
                         // The text tags must look like "prefix.suffix" with a non-empty suffix. A
                         // tag with no dot, or one ending in a dot, is skipped and the field keeps
                         // its NUL padding.
@@ -395,7 +395,7 @@ namespace OBRITO
                             }
                         }
 
-                        tag = exportDataMap.ExportDataGroups[i_UDx].tExportDataGroupItem[iChar++].tag;
+                        tag = exportDataMap.ExportDataGroups[i_UDx].tExportDataGroupItem[iIndex++].tag;
                         iDelimiter = tag.IndexOf('.');
                         // The same prefix and suffix rules and the same 11-character width apply
                         // to field 10.

@@ -267,9 +267,9 @@ namespace OBRITO
                //UserDefined10.
                newFlowCalHistoryGasType.UserDefined10 = string.Empty.PadRight(11, '\0');
 
-               string tag1 = string.Empty;
-               string tag2 = string.Empty;
-               string o = string.Empty;
+               string sSource = string.Empty;
+               string sLabel = string.Empty;
+               string sTag = string.Empty;
                string sValueString = string.Empty;
                float fValue = -32000.0F;
                int i = 0;
@@ -282,91 +282,91 @@ namespace OBRITO
                if ((exportDataMap.ExportDataGroups.Count > ExportDataGroupIndex) && (exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem.Count >= 10))
                {
                    //UserDefined01.
-                   o = exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem[i++].tag;
+                   sTag = exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem[i++].tag;
                    // fValue is reassigned on every read, so a failed lookup must not write it. The
                    // valueFound check keeps the placeholder in that case.
-                   valueFound= Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, o, out fValue);
+                   valueFound= Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fValue);
                    if (valueFound)
                    {
                        newFlowCalHistoryGasType.UserDefined01 = fValue;
                    }
 
                    //UserDefined02.
-                   o = exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem[i++].tag;
-                   valueFound = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, o, out fValue);
+                   sTag = exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem[i++].tag;
+                   valueFound = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fValue);
                    if (valueFound)
                    {
                        newFlowCalHistoryGasType.UserDefined02 = fValue;
                    }
 
                    //UserDefined03.
-                   o = exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem[i++].tag;
-                   valueFound = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, o, out fValue);
+                   sTag = exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem[i++].tag;
+                   valueFound = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fValue);
                    if (valueFound)
                    {
                        newFlowCalHistoryGasType.UserDefined03 = fValue;
                    }
 
                    //UserDefined04.
-                   o = exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem[i++].tag;
-                   valueFound = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, o, out fValue);
+                   sTag = exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem[i++].tag;
+                   valueFound = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fValue);
                    if (valueFound)
                    {
                        newFlowCalHistoryGasType.UserDefined04 = fValue;
                    }
 
                    //UserDefined05.
-                   o = exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem[i++].tag;
-                   valueFound = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, o, out fValue);
+                   sTag = exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem[i++].tag;
+                   valueFound = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fValue);
                    if (valueFound)
                    {
                        newFlowCalHistoryGasType.UserDefined05 = fValue;
                    }
 
                    //UserDefined06.
-                   o = exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem[i++].tag;
-                   valueFound = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, o, out fValue);
+                   sTag = exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem[i++].tag;
+                   valueFound = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fValue);
                    if (valueFound)
                    {
                        newFlowCalHistoryGasType.UserDefined06 = fValue;
                    }
 
                    //UserDefined07.
-                   o = exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem[i++].tag;
-                   valueFound = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, o, out fValue);
+                   sTag = exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem[i++].tag;
+                   valueFound = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fValue);
                    if (valueFound)
                    {
                        newFlowCalHistoryGasType.UserDefined07 = fValue;
                    }
 
                    //UserDefined08.
-                   o = exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem[i++].tag;
-                   valueFound = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, o, out fValue);
+                   sTag = exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem[i++].tag;
+                   valueFound = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out fValue);
                    if (valueFound)
                    {
                        newFlowCalHistoryGasType.UserDefined08 = fValue;
                    }
 
                    //UserDefined09.
-                   o = exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem[i++].tag;
-                   index = o.IndexOf('.');
+                   sTag = exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem[i++].tag;
+                   index = sTag.IndexOf('.');
                    // The tag must contain a dot that is not its last character. Otherwise
                    // UserDefined09 stays as 11 null characters.
-                   if (index >= 0 && index < o.Length - 1)
+                   if (index >= 0 && index < sTag.Length - 1)
                    {
-                       tag1 = o.Substring(0, index);
-                       tag2 = o.Substring(index + 1, o.Length - index - 1);
+                       sSource = sTag.Substring(0, index);
+                       sLabel = sTag.Substring(index + 1, sTag.Length - index - 1);
 
                        // An "Archive." prefix reads the named field straight from the archive
                        // record. Any other tag goes through the regular tag lookup with the full
                        // name.
-                       if (tag1 == "Archive")
+                       if (sSource == "Archive")
                        {
-                           valueFound = newArchiveFact.GetValue(tag2, out sValueString);
+                           valueFound = newArchiveFact.GetValue(sLabel, out sValueString);
                        }
                        else
                        {
-                           valueFound = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, o, out sValueString);
+                           valueFound = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out sValueString);
                        }
 
                        if (valueFound)
@@ -385,22 +385,22 @@ namespace OBRITO
                    }
 
                    //UserDefined10.
-                   o = exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem[i++].tag;
-                   index = o.IndexOf('.');
+                   sTag = exportDataMap.ExportDataGroups[ExportDataGroupIndex].tExportDataGroupItem[i++].tag;
+                   index = sTag.IndexOf('.');
                    // This applies the same dot rule and the same 11-character width as
                    // UserDefined09, using the tenth group item.
-                   if (index >= 0 && index < o.Length - 1)
+                   if (index >= 0 && index < sTag.Length - 1)
                    {
-                       tag1 = o.Substring(0, index);
-                       tag2 = o.Substring(index + 1, o.Length - index - 1);
+                       sSource = sTag.Substring(0, index);
+                       sLabel = sTag.Substring(index + 1, sTag.Length - index - 1);
 
-                       if (tag1 == "Archive")
+                       if (sSource == "Archive")
                        {
-                           valueFound = newArchiveFact.GetValue(tag2, out sValueString);
+                           valueFound = newArchiveFact.GetValue(sLabel, out sValueString);
                        }
                        else
                        {
-                           valueFound = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, o, out sValueString);
+                           valueFound = Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, sTag, out sValueString);
                        }
 
                        if (valueFound)

@@ -237,7 +237,7 @@ namespace OBRITO
                 float fTagValue = -32000;
 
                 int iIndex = 0;
-                int iIndex2 = 0;
+                int iDelimiter = 0;
                 // User-defined values come from the export group at position 8 only. The whole
                 // block is skipped unless that group exists and holds at least ten items, so a
                 // short map leaves all ten user fields at their placeholders.
@@ -321,11 +321,11 @@ namespace OBRITO
                     // one that ends in a dot, is skipped, and the field keeps its eleven-NUL
                     // placeholder. For example, "Archive.Batch" splits into table "Archive" and
                     // column "Batch".
-                    iIndex2 = stagName.IndexOf('.');
-                    if ((iIndex2 >= 0) && (iIndex2 < (stagName.Length - 1)))
+                    iDelimiter = stagName.IndexOf('.');
+                    if ((iDelimiter >= 0) && (iDelimiter < (stagName.Length - 1)))
                     {
-                        sTableName = stagName.Substring(0, iIndex2);
-                        sColumnName = stagName.Substring(iIndex2 + 1, stagName.Length - iIndex2 - 1);
+                        sTableName = stagName.Substring(0, iDelimiter);
+                        sColumnName = stagName.Substring(iDelimiter + 1, stagName.Length - iDelimiter - 1);
                         // Only the literal table name "Archive" reads a column straight from the
                         // archive record. Every other table name is passed whole to the tag
                         // lookup, just as the float slots are.
@@ -352,11 +352,11 @@ namespace OBRITO
                     }
 
                     stagName = exportDataMap.ExportDataGroups[iExportDataGroupIndex].tExportDataGroupItem[iIndex++].tag;
-                    iIndex2 = stagName.IndexOf('.');
-                    if ((iIndex2 >= 0) && (iIndex2 < (stagName.Length - 1)))
+                    iDelimiter = stagName.IndexOf('.');
+                    if ((iDelimiter >= 0) && (iDelimiter < (stagName.Length - 1)))
                     {
-                        sTableName = stagName.Substring(0, iIndex2);
-                        sColumnName = stagName.Substring(iIndex2 + 1, stagName.Length - iIndex2 - 1);
+                        sTableName = stagName.Substring(0, iDelimiter);
+                        sColumnName = stagName.Substring(iDelimiter + 1, stagName.Length - iDelimiter - 1);
                         if (sTableName == "Archive")
                         {
                             bTagValueAvailable = newArchiveFact.GetValue(sColumnName, out sTagValue);
