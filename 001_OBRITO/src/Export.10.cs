@@ -31,7 +31,7 @@ namespace OBRITO
             {
                 // TimeStamp
 
-                int iTimeRecorded = -32000;
+                int iTimeRecorded = FlowCal.nNoValue;
                 // A value is written only when a closing timestamp exists. The conversion uses
                 // ArchiveFactDateTime, not ClosingTimestamp, so the null check only gates whether
                 // a time is written at all.
@@ -43,7 +43,7 @@ namespace OBRITO
 
                 // Duration
 
-                int iDuration = -32000;
+                int iDuration = FlowCal.nNoValue;
                 // The daily and hourly archives keep duration under different tags, so the tag is
                 // chosen by archive type.
                 if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
@@ -57,7 +57,7 @@ namespace OBRITO
                 // If no duration was archived, the full period length is used instead. That is
                 // 86400 seconds for a daily record and 3600 for an hourly one, so Duration is
                 // never exported as the missing marker.
-                if (iDuration == -32000)
+                if (iDuration == FlowCal.nNoValue)
                 {
                     iDuration = (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily) ? 86400 : 3600;
                 }
@@ -65,7 +65,7 @@ namespace OBRITO
 
                 // FlowTime
 
-                int iFlowTime = -32000;
+                int iFlowTime = FlowCal.nNoValue;
                 // Unlike Duration, FlowTime gets no fallback. It stays -32000 when the tag is
                 // absent, and the Pulses calculation below checks for that marker.
                 if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
@@ -80,15 +80,15 @@ namespace OBRITO
 
                 // Densities
 
-                float fDensityObserved = -32000f;
-                float fDensityCorrected = -32000f;
-                float fDensityUncorrected = -32000f;
+                float fDensityObserved = FlowCal.fNoValue;
+                float fDensityCorrected = FlowCal.fNoValue;
+                float fDensityUncorrected = FlowCal.fNoValue;
                 // A null MopA_DnsC means the density mode is unknown, so all three densities stay
                 // -32000. When it is true, the one archived density fills both observed and
                 // corrected. When it is false, it fills only uncorrected.
                 if (newMcfg.MopA_DnsC != null)
                 {
-                    float fDensityAny = -32000f;
+                    float fDensityAny = FlowCal.fNoValue;
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.DnsR", out fDensityAny);
                     if (newMcfg.MopA_DnsC == true)
                     {
@@ -104,38 +104,38 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.CorrectedDensity = fDensityCorrected;
                 newFlowCalHistoryLiquidType.UncorrectedDensity = fDensityUncorrected;
 
-                float fDensityTemperature = -32000f;
+                float fDensityTemperature = FlowCal.fNoValue;
                 // Density temperature and meter temperature are read from the same tag, so they
                 // always hold the same value. Density pressure and meter pressure below share a
                 // tag in the same way.
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out fDensityTemperature);
                 newFlowCalHistoryLiquidType.DensityTemperature = fDensityTemperature;
 
-                float fDensityPressure = -32000f;
+                float fDensityPressure = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out fDensityPressure);
                 newFlowCalHistoryLiquidType.DensityPressure = fDensityPressure;
 
-                float fMeterFlowingDensity = -32000f;
+                float fMeterFlowingDensity = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DnsF", out fMeterFlowingDensity);
                 newFlowCalHistoryLiquidType.MeterFlowingDensity = fMeterFlowingDensity;
 
-                float fMeterTemperature = -32000f;
+                float fMeterTemperature = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out fMeterTemperature);
                 newFlowCalHistoryLiquidType.MeterTemperature = fMeterTemperature;
 
-                float fMeterPressure = -32000f;
+                float fMeterPressure = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out fMeterPressure);
                 newFlowCalHistoryLiquidType.MeterPressure = fMeterPressure;
 
                 // Volumes
 
-                float volume_accumulation = -32000f;
-                float volume_indexStart = -32000f;
-                float volume_indexEnd = -32000f;
+                float volume_accumulation = FlowCal.fNoValue;
+                float volume_indexStart = FlowCal.fNoValue;
+                float volume_indexEnd = FlowCal.fNoValue;
 
-                float volume_accumulationGross = -32000f;
-                float volume_indexStartGross = -32000f;
-                float volume_indexEndGross = -32000f;
+                float volume_accumulationGross = FlowCal.fNoValue;
+                float volume_indexStartGross = FlowCal.fNoValue;
+                float volume_indexEndGross = FlowCal.fNoValue;
 
                 bool bFoundVolume_Any = false;
                 bool bFoundVolume_Gross = false;
@@ -215,9 +215,9 @@ namespace OBRITO
 
                 // GrossStandardVolume
 
-                float volume_accumulationStd = -32000f;
-                float volume_indexStartStd = -32000f;
-                float volume_indexEndStd = -32000f;
+                float volume_accumulationStd = FlowCal.fNoValue;
+                float volume_indexStartStd = FlowCal.fNoValue;
+                float volume_indexEndStd = FlowCal.fNoValue;
 
                 // bFoundVolume_Any is reused here for the standard volume. Its earlier value has
                 // already been used by the scaling step above.
@@ -246,9 +246,9 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.GrossStandardVolumeIndexEnd = volume_indexEndStd;
 
                 // Mass
-                float mass_accumulation = -32000f;
-                float mass_indexStart = -32000f;
-                float mass_indexEnd = -32000f;
+                float mass_accumulation = FlowCal.fNoValue;
+                float mass_indexStart = FlowCal.fNoValue;
+                float mass_indexEnd = FlowCal.fNoValue;
                 // Mass gets no unit scaling, whatever the value of UnCf_Vl_Ac.
                 Archive_GetAccumulations(bSwapW,
                     RkCf.eAcmK.Mass,
@@ -264,14 +264,14 @@ namespace OBRITO
 
                 // User Defined
 
-                newFlowCalHistoryLiquidType.UserDefined01 = -32000f;
-                newFlowCalHistoryLiquidType.UserDefined02 = -32000f;
-                newFlowCalHistoryLiquidType.UserDefined03 = -32000f;
-                newFlowCalHistoryLiquidType.UserDefined04 = -32000f;
-                newFlowCalHistoryLiquidType.UserDefined05 = -32000f;
-                newFlowCalHistoryLiquidType.UserDefined06 = -32000f;
-                newFlowCalHistoryLiquidType.UserDefined07 = -32000f;
-                newFlowCalHistoryLiquidType.UserDefined08 = -32000f;
+                newFlowCalHistoryLiquidType.UserDefined01 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined02 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined03 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined04 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined05 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined06 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined07 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined08 = FlowCal.fNoValue;
                 newFlowCalHistoryLiquidType.UserDefined09 = String.Empty.PadRight(11, '\0');
                 newFlowCalHistoryLiquidType.UserDefined10 = String.Empty.PadRight(11, '\0');
 
@@ -284,7 +284,7 @@ namespace OBRITO
                 // feed the text fields, taken in order by iIndex.
                 int i_UDx = 8;
 
-                float fDataValue = -32000f;
+                float fDataValue = FlowCal.fNoValue;
                 int iIndex = 0;
 
                 string sDataValue = string.Empty;
@@ -428,9 +428,9 @@ namespace OBRITO
 
                 // NetStandardVolume
                 {
-                    float netstdvol_accumulation = -32000f;
-                    float netstdvol_indexStart = -32000f;
-                    float netstdvol_indexEnd = -32000f;
+                    float netstdvol_accumulation = FlowCal.fNoValue;
+                    float netstdvol_indexStart = FlowCal.fNoValue;
+                    float netstdvol_indexEnd = FlowCal.fNoValue;
 
                     bSuccess = Archive_GetAccumulations(bSwapW,
                         RkCf.eAcmK.NetVolume,
@@ -458,9 +458,9 @@ namespace OBRITO
 
                 // SWVolume
                 {
-                    float sw_accumulation = -32000f;
-                    float sw_indexStart = -32000f;
-                    float sw_indexEnd = -32000f;
+                    float sw_accumulation = FlowCal.fNoValue;
+                    float sw_indexStart = FlowCal.fNoValue;
+                    float sw_indexEnd = FlowCal.fNoValue;
 
                     bSuccess = Archive_GetAccumulations(bSwapW,
                         RkCf.eAcmK.WaterVolume,
@@ -486,18 +486,18 @@ namespace OBRITO
                 }
 
                 // SWPercent
-                float fWTRC = -32000f;
+                float fWTRC = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Wtrc", out fWTRC);
                 newFlowCalHistoryLiquidType.SWPercent = fWTRC;
 
                 // SWCorrection
-                float fSWCorrection = -32000f;
+                float fSWCorrection = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CswF", out fSWCorrection);
                 newFlowCalHistoryLiquidType.SWCorrection = fSWCorrection;
 
                 // Pulses
                 {
-                    float fPulses = -32000f;
+                    float fPulses = FlowCal.fNoValue;
                     // Pulses are filled only when Mcls_Mtyp_Dvce is true. When Mcls_Mtyp_PriI is
                     // false, the archived pulse count for the period is used. When it is true,
                     // pulses are estimated from flow time.
@@ -520,7 +520,7 @@ namespace OBRITO
                         }
                         else
                         {
-                            float fDifferentialPressure = -32000f;
+                            float fDifferentialPressure = FlowCal.fNoValue;
                             if (Archive_GetTagValue(
                                 bSwapW,
                                 newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP",
@@ -530,7 +530,7 @@ namespace OBRITO
                                 // stops the estimate when FlowTime is missing. For example, a
                                 // differential pressure of 2.5 with FlowTime 3600 gives 9000
                                 // pulses.
-                                if (iFlowTime != -32000f)
+                                if (iFlowTime != FlowCal.fNoValue)
                                 {
                                     fPulses = fDifferentialPressure * iFlowTime;
                                 }
@@ -542,7 +542,7 @@ namespace OBRITO
 
                 // OrificeDifferential
                 {
-                    float fOrificeDifferential = -32000f;
+                    float fOrificeDifferential = FlowCal.fNoValue;
                     // This reads the same differential pressure tag that the pulse estimate uses.
                     Archive_GetTagValue(
                        bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP",
@@ -551,23 +551,23 @@ namespace OBRITO
                 }
 
                 // PulseIndexStart
-                newFlowCalHistoryLiquidType.PulseIndexStart = -32000d;
+                newFlowCalHistoryLiquidType.PulseIndexStart = FlowCal.dblNoValue;
 
                 // PuslseIndexEnd
                 {
-                    newFlowCalHistoryLiquidType.PulseIndexEnd = -32000d;
+                    newFlowCalHistoryLiquidType.PulseIndexEnd = FlowCal.dblNoValue;
                 }
 
                 // OrificeExtension
                 {
-                    float fOrificeExtension = -32000f;
+                    float fOrificeExtension = FlowCal.fNoValue;
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ixtf", out fOrificeExtension);
                     newFlowCalHistoryLiquidType.OrificeExtension = fOrificeExtension;
                 }
 
                 // OrificeCPrime
                 {
-                    float fOrificeCPrime = -32000f;
+                    float fOrificeCPrime = FlowCal.fNoValue;
                     // CPrime is read only when the device version is at least 1026. Older versions
                     // leave it at -32000.
                     if (newMdVf.Vrsn >= (ushort)ClassMdvf.eVersion.Version1026)
@@ -587,31 +587,31 @@ namespace OBRITO
                 }
 
                 // GasEquivalentVolume
-                newFlowCalHistoryLiquidType.GasEquivalentVolume = -32000f;
+                newFlowCalHistoryLiquidType.GasEquivalentVolume = FlowCal.fNoValue;
 
                 // GasEquivalentEnergy
-                newFlowCalHistoryLiquidType.GasEquivalentEnergy = -32000f;
+                newFlowCalHistoryLiquidType.GasEquivalentEnergy = FlowCal.fNoValue;
 
                 // DensitometerFactor
-                newFlowCalHistoryLiquidType.DensitometerFactor = -32000f;
+                newFlowCalHistoryLiquidType.DensitometerFactor = FlowCal.fNoValue;
 
                 // MeterFactor
                 {
-                    float fMeterFactor = -32000f;
+                    float fMeterFactor = FlowCal.fNoValue;
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Mfac", out fMeterFactor);
                     newFlowCalHistoryLiquidType.MeterFactor = fMeterFactor;
                 }
 
                 // KFactor
                 {
-                    float fKFactor = -32000f;
+                    float fKFactor = FlowCal.fNoValue;
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Kfac", out fKFactor);
                     newFlowCalHistoryLiquidType.KFactor = fKFactor;
                 }
 
                 // EquilibriumVaporPressure
                 {
-                    float fEVP = -32000f;
+                    float fEVP = FlowCal.fNoValue;
                     // The offset is added only when the value was read, so a missing value stays
                     // exactly -32000 rather than becoming -31985.3.
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.VpsA", out fEVP))
@@ -624,37 +624,37 @@ namespace OBRITO
 
                 // CTL
                 {
-                    float fCTL = -32000f;
+                    float fCTL = FlowCal.fNoValue;
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CtlC", out fCTL);
                     newFlowCalHistoryLiquidType.CTL = fCTL;
                 }
 
                 // CPL
                 {
-                    float fCPL = -32000f;
+                    float fCPL = FlowCal.fNoValue;
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CplC", out fCPL);
                     newFlowCalHistoryLiquidType.CPL = fCPL;
                 }
 
                 // CTPL
                 {
-                    float fCTPL = -32000f;
+                    float fCTPL = FlowCal.fNoValue;
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.CtpC", out fCTPL);
                     newFlowCalHistoryLiquidType.CTPL = fCTPL;
                 }
 
                 // CCF
-                newFlowCalHistoryLiquidType.CCF = -32000f;
+                newFlowCalHistoryLiquidType.CCF = FlowCal.fNoValue;
 
                 // Viscosity
                 {
-                    float fViscosity = -32000f;
+                    float fViscosity = FlowCal.fNoValue;
                     Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ivsc", out fViscosity);
                     newFlowCalHistoryLiquidType.Viscosity = fViscosity;
                 }
 
                 // SpecificHeatRatio
-                float fSpecificHeatRatio = -32000f;
+                float fSpecificHeatRatio = FlowCal.fNoValue;
                 // A null PrmS_IsXp leaves the missing marker. Otherwise the value is cast to float
                 // for export.
                 if (newScfg.PrmS_IsXp != null)

@@ -237,7 +237,7 @@ namespace OBRITO
 			ushort? tagValueLowValue;
 			string dictionarySectionName = string.Empty;
 			string realDictionaryTagName = string.Empty;
-			value = -32000F;
+			value = FlowCal.fNoValue;
 			try
 			{
 				index = dictionaryTagName.IndexOf('.');
@@ -312,7 +312,7 @@ namespace OBRITO
 			int tagValueRegister;
 			ushort? tagValueHighValue;
 			ushort? tagValueLowValue;
-			value = -32000F;
+			value = FlowCal.fNoValue;
 			try
 			{
 				for (index = 0; index < 100; index++)
@@ -380,7 +380,7 @@ namespace OBRITO
 		/// </summary>
 		private bool Archive_GetAccumulations(bool bSwapW, RkCf.eAcmK acmK, Mcfg newMcfg, RkCf newRkCf, ArchiveFact newArchiveFact, out float fStartIndex, out float fEndIndex, out float fPeriodValue)
 		{
-			fStartIndex = -32000F; bool bStartIndex = false; fEndIndex = -32000F; bool bEndIndex = false; fPeriodValue = -32000F; bool bPeriodValue = false;
+			fStartIndex = FlowCal.fNoValue; bool bStartIndex = false; fEndIndex = FlowCal.fNoValue; bool bEndIndex = false; fPeriodValue = FlowCal.fNoValue; bool bPeriodValue = false;
 			bool bReturn = false;
 			try
 			{

@@ -19,7 +19,7 @@ namespace OBRITO
 
                 // -32000 marks a missing value throughout this file. If saneValue is null, every
                 // start and stop entry below carries -32000.
-                float saneValue = (float)-32000; if (newAlarmFact.rawValue != null) { float rawValue = (float)newAlarmFact.rawValue; }
+                float saneValue = FlowCal.fNoValue; if (newAlarmFact.rawValue != null) { float rawValue = (float)newAlarmFact.rawValue; }
                 if (newAlarmFact.saneValue != null) { saneValue = (float)newAlarmFact.saneValue; }
 
                 //
@@ -417,14 +417,14 @@ namespace OBRITO
 
             try
             {
-                int timestamp = -32000;
+                int timestamp = FlowCal.nNoValue;
                 // The timestamp is set only when a closing timestamp exists. The value itself
                 // comes from ArchiveFactDateTime. When there is no closing timestamp, -32000 is
                 // cast to uint, which produces a large wrapped value.
                 if (newArchiveFact.ClosingTimestamp != null) { timestamp = (int)_fn._Epoch_FlowCal(newArchiveFact.ArchiveFactDateTime); }
                 newFlowCalHistoryType.TimeStamp = (uint)timestamp;
 
-                float flowTime = -32000;
+                float flowTime = FlowCal.fNoValue;
                 bool bSuccess = false;
                 if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                 {
@@ -443,8 +443,8 @@ namespace OBRITO
                 }
                 newFlowCalHistoryType.FlowTime = flowTime;
 
-                float averageDifferentialPressure = -32000;
-                float dif_pres = -32000; if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out dif_pres))
+                float averageDifferentialPressure = FlowCal.fNoValue;
+                float dif_pres = FlowCal.fNoValue; if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out dif_pres))
                 {
                     // Differential pressure is reported only for meters not configured as a
                     // device.
@@ -453,7 +453,7 @@ namespace OBRITO
 
                 newFlowCalHistoryType.AverageDifferentialPressure = averageDifferentialPressure;
 
-                float pulses = -32000;
+                float pulses = FlowCal.fNoValue;
                 // Pulses apply only to device meters. For the primary input type, pulses are
                 // computed as the value read from the DifP tag times the flow time in minutes, and
                 // only when the flow time was read.
@@ -469,10 +469,10 @@ namespace OBRITO
                     }
                     else
                     {
-                        float calculated_IntegratedPulses = -32000;
+                        float calculated_IntegratedPulses = FlowCal.fNoValue;
                         if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out calculated_IntegratedPulses))
                         {
-                            if (flowTime != -32000)
+                            if (flowTime != FlowCal.fNoValue)
                             {
                                 pulses = calculated_IntegratedPulses * flowTime;
                             }
@@ -482,22 +482,22 @@ namespace OBRITO
 
                 newFlowCalHistoryType.Pulses = pulses;
 
-                newFlowCalHistoryType.LiquidMass = -32000;
+                newFlowCalHistoryType.LiquidMass = FlowCal.fNoValue;
 
-                float averagePressure = -32000; Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out averagePressure);
+                float averagePressure = FlowCal.fNoValue; Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out averagePressure);
                 newFlowCalHistoryType.AveragePressure = averagePressure;
 
-                float averageTemperature = -32000; Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out averageTemperature);
+                float averageTemperature = FlowCal.fNoValue; Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out averageTemperature);
                 newFlowCalHistoryType.AverageTemperature = averageTemperature;
 
-                float averageExtension = -32000; Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ixtf", out averageExtension);
+                float averageExtension = FlowCal.fNoValue; Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ixtf", out averageExtension);
                 newFlowCalHistoryType.AverageExtension = averageExtension;
 
-                newFlowCalHistoryType.RawVolume = -32000;
+                newFlowCalHistoryType.RawVolume = FlowCal.fNoValue;
 
-                newFlowCalHistoryType.LiquidVolume = -32000;
-                newFlowCalHistoryType.RawMass = -32000;
-                float cPrime_Extracted = -32000;
+                newFlowCalHistoryType.LiquidVolume = FlowCal.fNoValue;
+                newFlowCalHistoryType.RawMass = FlowCal.fNoValue;
+                float cPrime_Extracted = FlowCal.fNoValue;
 
                 // C-prime is read only when the device version is at least 1026; for older
                 // versions the field keeps -32000. If the unit conversion fails, the raw extracted
@@ -517,14 +517,14 @@ namespace OBRITO
 
                 newFlowCalHistoryType.CPrime = cPrime_Extracted;
 
-                newFlowCalHistoryType.FlowingConditionFactor = -32000;
+                newFlowCalHistoryType.FlowingConditionFactor = FlowCal.fNoValue;
 
-                newFlowCalHistoryType.LiquidEnergy = -32000;
-                newFlowCalHistoryType.CorrectedMass = -32000;
+                newFlowCalHistoryType.LiquidEnergy = FlowCal.fNoValue;
+                newFlowCalHistoryType.CorrectedMass = FlowCal.fNoValue;
 
-                float totalVolume = -32000;
-                float volumeIndexStart = -32000;
-                float volumeIndexEnd = -32000;
+                float totalVolume = FlowCal.fNoValue;
+                float volumeIndexStart = FlowCal.fNoValue;
+                float volumeIndexEnd = FlowCal.fNoValue;
                 if (Archive_GetAccumulations(bSwapW, RkCf.eAcmK.NetVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out volumeIndexStart, out volumeIndexEnd, out totalVolume))
                 {
                     // Accumulation unit code 13 is MMcf, and the file expects those values
@@ -546,29 +546,29 @@ namespace OBRITO
 
                 newFlowCalHistoryType.VolumeIndexEnd = (float)Convert.ToInt64(Math.Floor(volumeIndexEnd));
 
-                float totalEnergy = -32000;
-                float energyEnergyStart = -32000;
-                float energyEnergyEnd = -32000;
+                float totalEnergy = FlowCal.fNoValue;
+                float energyEnergyStart = FlowCal.fNoValue;
+                float energyEnergyEnd = FlowCal.fNoValue;
                 Archive_GetAccumulations(bSwapW, RkCf.eAcmK.Energy, newMcfg, newArchiveConfiguration, newArchiveFact, out energyEnergyStart, out energyEnergyEnd, out totalEnergy);
                 newFlowCalHistoryType.TotalEnergy = totalEnergy;
 
-                newFlowCalHistoryType.CumulativeVolume = -32000;
+                newFlowCalHistoryType.CumulativeVolume = FlowCal.fNoValue;
 
-                float kFactor = -32000; Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Kfac", out kFactor);
+                float kFactor = FlowCal.fNoValue; Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Kfac", out kFactor);
                 newFlowCalHistoryType.AverageKFactor = kFactor;
 
-                float meterFactor = -32000; Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Mfac", out meterFactor);
+                float meterFactor = FlowCal.fNoValue; Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Mfac", out meterFactor);
                 newFlowCalHistoryType.AverageMeterFactor = meterFactor;
 
-                float averageFpv = -32000; Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ifpv", out averageFpv);
+                float averageFpv = FlowCal.fNoValue; Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ifpv", out averageFpv);
                 newFlowCalHistoryType.AverageFpv = averageFpv;
 
-                newFlowCalHistoryType.RawVolumeIndexStart = -32000;
-                newFlowCalHistoryType.RawVolumeIndexEnd = -32000;
+                newFlowCalHistoryType.RawVolumeIndexStart = FlowCal.fNoValue;
+                newFlowCalHistoryType.RawVolumeIndexEnd = FlowCal.fNoValue;
 
                 // All user defined slots are filled with -32000 or NUL-padded strings first. This
                 // way slots with no mapping or a failed read still have defined content.
-                for (int j = 0; j < 8; j++) { newFlowCalHistoryType.UserDefinedField1.Add(-32000); }
+                for (int j = 0; j < 8; j++) { newFlowCalHistoryType.UserDefinedField1.Add(FlowCal.fNoValue); }
                 for (int j = 0; j < 2; j++) { newFlowCalHistoryType.UserDefinedField2.Add(string.Empty.PadRight(10, Convert.ToChar(0))); }
 
                 //
@@ -580,7 +580,7 @@ namespace OBRITO
                 string tag = string.Empty;
                 string value = string.Empty;
 
-                float fValue = -32000;
+                float fValue = FlowCal.fNoValue;
 
                 int nSeperatorPosition = 0;
                 int nGroupIndex = 7;

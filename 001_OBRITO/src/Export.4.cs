@@ -25,7 +25,7 @@ namespace OBRITO
 
             try
             {
-                int iTimeStamp = -32000;
+                int iTimeStamp = FlowCal.nNoValue;
 
                 if (newArchiveFact.ClosingTimestamp != null)
                 {
@@ -36,7 +36,7 @@ namespace OBRITO
                 // value, not a negative number.
                 newFlowCalHistoryType.TimeStamp = (uint)iTimeStamp;
 
-                float fTagValue = -32000;
+                float fTagValue = FlowCal.fNoValue;
                 bool bTagResult = false;
 
                 if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
@@ -57,8 +57,8 @@ namespace OBRITO
 
                 newFlowCalHistoryType.FlowTime = fTagValue;
 
-                float fTmp = -32000;
-                float fAverageDp = -32000;
+                float fTmp = FlowCal.fNoValue;
+                float fAverageDp = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out fTmp))
                 {
                     // Differential pressure is reported only when Mcls_Mtyp_Dvce is false.
@@ -73,7 +73,7 @@ namespace OBRITO
                 newFlowCalHistoryType.AverageDifferentialPressure = fAverageDp;
 
                 // Pulses
-                float fPulses = -32000;
+                float fPulses = FlowCal.fNoValue;
 
                 if (newMcfg.Mcls_Mtyp_Dvce == true)
                 {
@@ -92,7 +92,7 @@ namespace OBRITO
                     }
                     else
                     {
-                        float fTagValueDp = -32000; // DP
+                        float fTagValueDp = FlowCal.fNoValue; // DP
 
                         if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out fTagValueDp))
                         {
@@ -100,7 +100,7 @@ namespace OBRITO
                             // product uses flow time in minutes, after the division above, so
                             // moving this block above that step changes the result. For example,
                             // 2.5 × 60 = 150.
-                            if (fTagValue != -32000)
+                            if (fTagValue != FlowCal.fNoValue)
                             {
                                 fPulses = fTagValueDp * fTagValue;
                             }
@@ -110,30 +110,30 @@ namespace OBRITO
 
                 newFlowCalHistoryType.Pulses = fPulses;
 
-                newFlowCalHistoryType.LiquidMass = -32000;
+                newFlowCalHistoryType.LiquidMass = FlowCal.fNoValue;
 
                 // Pressures
-                float fPressure = -32000;
+                float fPressure = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out fPressure);
                 newFlowCalHistoryType.AveragePressure = fPressure;
 
                 // Temperatures
-                float fTemperature = -32000;
+                float fTemperature = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out fTemperature);
                 newFlowCalHistoryType.AverageTemperature = fTemperature;
 
                 // Extension
-                float fExtension = -32000;
+                float fExtension = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ixtf", out fExtension);
                 newFlowCalHistoryType.AverageExtension = fExtension;
 
                 // Averages
-                newFlowCalHistoryType.RawVolume = -32000;
-                newFlowCalHistoryType.LiquidVolume = -32000;
-                newFlowCalHistoryType.RawMass = -32000;
+                newFlowCalHistoryType.RawVolume = FlowCal.fNoValue;
+                newFlowCalHistoryType.LiquidVolume = FlowCal.fNoValue;
+                newFlowCalHistoryType.RawMass = FlowCal.fNoValue;
 
                 // C Prime
-                float fCPrime = -32000;
+                float fCPrime = FlowCal.fNoValue;
                 // The && short-circuits, so Mrsl.Cprm is read only when Vrsn is 1026 or higher;
                 // older units keep the placeholder. If FlowCal_CPrime fails, the raw value that
                 // was read is kept.
@@ -152,22 +152,22 @@ namespace OBRITO
                 newFlowCalHistoryType.CPrime = fCPrime;
 
                 // Flow Factor 
-                float fFlowFactor = -32000;
+                float fFlowFactor = FlowCal.fNoValue;
 
                 newFlowCalHistoryType.FlowingConditionFactor = fFlowFactor;
 
                 // Liquid Energy
-                float fLiquidEnergy = -32000;
+                float fLiquidEnergy = FlowCal.fNoValue;
                 newFlowCalHistoryType.LiquidEnergy = fLiquidEnergy;
 
                 // Calculated Mass = Volume * Density (Corrected)
-                float fCalculatedMass = -32000;
+                float fCalculatedMass = FlowCal.fNoValue;
                 newFlowCalHistoryType.CorrectedMass = fCalculatedMass;
 
                 // Volume Indexes
-                float fStartTotVolume = -32000;
-                float fEndTotVolume = -32000;
-                float fTotalVolume = -32000;
+                float fStartTotVolume = FlowCal.fNoValue;
+                float fEndTotVolume = FlowCal.fNoValue;
+                float fTotalVolume = FlowCal.fNoValue;
 
                 if (Archive_GetAccumulations(bSwapW, RkCf.eAcmK.NetVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out fStartTotVolume, out fEndTotVolume, out fTotalVolume))
                 {
@@ -190,31 +190,31 @@ namespace OBRITO
                 newFlowCalHistoryType.VolumeIndexEnd = Convert.ToInt64(Math.Floor(fEndTotVolume));
 
                 // Energy totals
-                float fStartTotEnergy = -32000;
-                float fEndTotEnergy = -32000;
-                float fTotalEnergy = -32000;
+                float fStartTotEnergy = FlowCal.fNoValue;
+                float fEndTotEnergy = FlowCal.fNoValue;
+                float fTotalEnergy = FlowCal.fNoValue;
                 // The result of the accumulation read is not checked. The record takes whatever
                 // total comes back, and no unit scaling is applied to energy.
                 Archive_GetAccumulations(bSwapW, RkCf.eAcmK.Energy, newMcfg, newArchiveConfiguration, newArchiveFact, out fStartTotEnergy, out fEndTotEnergy, out fTotalEnergy);
                 newFlowCalHistoryType.TotalEnergy = fTotalEnergy;
                 
-                float fCumulativeVolume = -32000;
+                float fCumulativeVolume = FlowCal.fNoValue;
                 newFlowCalHistoryType.CumulativeVolume = fCumulativeVolume;
 
-                float fKfactor = -32000;
+                float fKfactor = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Kfac", out fKfactor);
                 newFlowCalHistoryType.AverageKFactor = fKfactor;
 
-                float fMFactor = -32000;
+                float fMFactor = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Mfac", out fMFactor);
                 newFlowCalHistoryType.AverageMeterFactor = fMFactor;
-                float fAverageFpv = -32000;
+                float fAverageFpv = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ifpv", out fAverageFpv);
                 newFlowCalHistoryType.AverageFpv = fAverageFpv;
 
                 // Raw volume index
-                newFlowCalHistoryType.RawVolumeIndexStart = -32000;
-                newFlowCalHistoryType.RawVolumeIndexEnd = -32000;
+                newFlowCalHistoryType.RawVolumeIndexStart = FlowCal.fNoValue;
+                newFlowCalHistoryType.RawVolumeIndexEnd = FlowCal.fNoValue;
 
                 // Now, 8-Float UserDefinedField1, 2-char UserDefinedField2
                 for (int i = 0; i < 8; i++)
@@ -222,7 +222,7 @@ namespace OBRITO
                     // The lists must be pre-filled here because the loops below write by index, so
                     // removing this fill makes those writes throw. Each text field defaults to ten
                     // NUL characters.
-                    newFlowCalHistoryType.UserDefinedField1.Add(-32000);
+                    newFlowCalHistoryType.UserDefinedField1.Add(FlowCal.fNoValue);
                 }
                 for (int i = 0; i < 2; i++)
                 {
@@ -230,7 +230,7 @@ namespace OBRITO
                 }
 
                 string szOb01 = string.Empty, szOb02 = string.Empty, szMem = string.Empty, szTag = string.Empty;
-                float fTagV = -32000;
+                float fTagV = FlowCal.fNoValue;
                 int iPointPos = 0;
                 int iSelector = 7; // Selector about user defined custom tags
                 bool bSuccess = false;
@@ -292,15 +292,15 @@ namespace OBRITO
                         }
                     }
                 }
-                float fBtuSV = -32000;
+                float fBtuSV = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.HtgV", out fBtuSV);
                 newFlowCalHistoryType.AverageBTU = fBtuSV;
-                float fGRef = -32000;
+                float fGRef = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Gref", out fGRef);
                 newFlowCalHistoryType.AverageSpecificGravity = fGRef;
 
                 // CO2
-                float fGasComposition02 = -32000;
+                float fGasComposition02 = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[02]", out fGasComposition02))
                 {
                     // Mole fractions are scaled to percent only after a successful read, for
@@ -311,7 +311,7 @@ namespace OBRITO
                 newFlowCalHistoryType.CarbonDioxide = fGasComposition02;
 
                 // N2
-                float fGasComposition01 = -32000;
+                float fGasComposition01 = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[01]", out fGasComposition01))
                 {
                     fGasComposition01 = fGasComposition01 * 100.0f; // From 0..1 to 0..100
@@ -346,7 +346,7 @@ namespace OBRITO
 
             try
             {
-                int iTimeStamp = -32000;
+                int iTimeStamp = FlowCal.nNoValue;
 
                 if (newArchiveFact.ClosingTimestamp != null)
                 {
@@ -357,7 +357,7 @@ namespace OBRITO
                 // value, not a negative number.
                 newFlowCalHistoryType.TimeStamp = (uint)iTimeStamp;
 
-                float fTagValue = -32000;
+                float fTagValue = FlowCal.fNoValue;
                 bool bTagResult = false;
 
                 if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
@@ -378,8 +378,8 @@ namespace OBRITO
 
                 newFlowCalHistoryType.FlowTime = fTagValue;
 
-                float fTmp = -32000;
-                float fAverageDp = -32000;
+                float fTmp = FlowCal.fNoValue;
+                float fAverageDp = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out fTmp))
                 {
                     // Differential pressure is reported only when Mcls_Mtyp_Dvce is false.
@@ -394,7 +394,7 @@ namespace OBRITO
                 newFlowCalHistoryType.AverageDifferentialPressure = fAverageDp;
 
                 // Pulses
-                float fPulses = -32000;
+                float fPulses = FlowCal.fNoValue;
 
                 if (newMcfg.Mcls_Mtyp_Dvce == true)
                 {
@@ -413,7 +413,7 @@ namespace OBRITO
                     }
                     else
                     {
-                        float fTagValueDp = -32000; // DP
+                        float fTagValueDp = FlowCal.fNoValue; // DP
 
                         if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out fTagValueDp))
                         {
@@ -421,7 +421,7 @@ namespace OBRITO
                             // product uses flow time in minutes, after the division above, so
                             // moving this block above that step changes the result. For example,
                             // 2.5 × 60 = 150.
-                            if (fTagValue != -32000)
+                            if (fTagValue != FlowCal.fNoValue)
                             {
                                 fPulses = fTagValueDp * fTagValue;
                             }
@@ -431,30 +431,30 @@ namespace OBRITO
 
                 newFlowCalHistoryType.Pulses = fPulses;
 
-                newFlowCalHistoryType.LiquidMass = -32000;
+                newFlowCalHistoryType.LiquidMass = FlowCal.fNoValue;
 
                 // Pressures
-                float fPressure = -32000;
+                float fPressure = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out fPressure);
                 newFlowCalHistoryType.AveragePressure = fPressure;
 
                 // Temperatures
-                float fTemperature = -32000;
+                float fTemperature = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out fTemperature);
                 newFlowCalHistoryType.AverageTemperature = fTemperature;
 
                 // Extension
-                float fExtension = -32000;
+                float fExtension = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ixtf", out fExtension);
                 newFlowCalHistoryType.AverageExtension = fExtension;
 
                 // Averages
-                newFlowCalHistoryType.RawVolume = -32000;
-                newFlowCalHistoryType.LiquidVolume = -32000;
-                newFlowCalHistoryType.RawMass = -32000;
+                newFlowCalHistoryType.RawVolume = FlowCal.fNoValue;
+                newFlowCalHistoryType.LiquidVolume = FlowCal.fNoValue;
+                newFlowCalHistoryType.RawMass = FlowCal.fNoValue;
 
                 // C Prime
-                float fCPrime = -32000;
+                float fCPrime = FlowCal.fNoValue;
                 // The && short-circuits, so Mrsl.Cprm is read only when Vrsn is 1026 or higher;
                 // older units keep the placeholder. If FlowCal_CPrime fails, the raw value that
                 // was read is kept.
@@ -474,22 +474,22 @@ namespace OBRITO
                 newFlowCalHistoryType.CPrime = fCPrime;
 
                 // Flow Factor 
-                float fFlowFactor = -32000;
+                float fFlowFactor = FlowCal.fNoValue;
 
                 newFlowCalHistoryType.FlowingConditionFactor = fFlowFactor;
 
                 // Liquid Energy
-                float fLiquidEnergy = -32000;
+                float fLiquidEnergy = FlowCal.fNoValue;
                 newFlowCalHistoryType.LiquidEnergy = fLiquidEnergy;
 
                 // Calculated Mass = Volume * Density (Corrected)
-                float fCalculatedMass = -32000;
+                float fCalculatedMass = FlowCal.fNoValue;
                 newFlowCalHistoryType.CorrectedMass = fCalculatedMass;
 
                 // Volume Indexes
-                float fStartTotVolume = -32000;
-                float fEndTotVolume = -32000;
-                float fTotalVolume = -32000;
+                float fStartTotVolume = FlowCal.fNoValue;
+                float fEndTotVolume = FlowCal.fNoValue;
+                float fTotalVolume = FlowCal.fNoValue;
 
                 if (Archive_GetAccumulations(bSwapW, RkCf.eAcmK.NetVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out fStartTotVolume, out fEndTotVolume, out fTotalVolume))
                 {
@@ -512,31 +512,31 @@ namespace OBRITO
                 newFlowCalHistoryType.VolumeIndexEnd = Convert.ToInt64(Math.Floor(fEndTotVolume));
 
                 // Energy totals
-                float fStartTotEnergy = -32000;
-                float fEndTotEnergy = -32000;
-                float fTotalEnergy = -32000;
+                float fStartTotEnergy = FlowCal.fNoValue;
+                float fEndTotEnergy = FlowCal.fNoValue;
+                float fTotalEnergy = FlowCal.fNoValue;
                 // The result of the accumulation read is not checked. The record takes whatever
                 // total comes back, and no unit scaling is applied to energy.
                 Archive_GetAccumulations(bSwapW, RkCf.eAcmK.Energy, newMcfg, newArchiveConfiguration, newArchiveFact, out fStartTotEnergy, out fEndTotEnergy, out fTotalEnergy);
                 newFlowCalHistoryType.TotalEnergy = fTotalEnergy;
                 
-                float fCumulativeVolume = -32000;
+                float fCumulativeVolume = FlowCal.fNoValue;
                 newFlowCalHistoryType.CumulativeVolume = fCumulativeVolume;
 
-                float fKfactor = -32000;
+                float fKfactor = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Kfac", out fKfactor);
                 newFlowCalHistoryType.AverageKFactor = fKfactor;
 
-                float fMFactor = -32000;
+                float fMFactor = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Mfac", out fMFactor);
                 newFlowCalHistoryType.AverageMeterFactor = fMFactor;
-                float fAverageFpv = -32000;
+                float fAverageFpv = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ifpv", out fAverageFpv);
                 newFlowCalHistoryType.AverageFpv = fAverageFpv;
 
                 // Raw volume index
-                newFlowCalHistoryType.RawVolumeIndexStart = -32000;
-                newFlowCalHistoryType.RawVolumeIndexEnd = -32000;
+                newFlowCalHistoryType.RawVolumeIndexStart = FlowCal.fNoValue;
+                newFlowCalHistoryType.RawVolumeIndexEnd = FlowCal.fNoValue;
 
                 // Now, 8-Float UserDefinedField1, 2-char UserDefinedField2
                 for (int i = 0; i < 8; i++)
@@ -544,7 +544,7 @@ namespace OBRITO
                     // The lists must be pre-filled here because the loops below write by index, so
                     // removing this fill makes those writes throw. Each text field defaults to ten
                     // NUL characters.
-                    newFlowCalHistoryType.UserDefinedField1.Add(-32000);
+                    newFlowCalHistoryType.UserDefinedField1.Add(FlowCal.fNoValue);
                 }
                 for (int i = 0; i < 2; i++)
                 {
@@ -552,7 +552,7 @@ namespace OBRITO
                 }
 
                 string szOb01 = string.Empty, szOb02 = string.Empty, szMem = string.Empty, szTag = string.Empty;
-                float fTagV = -32000;
+                float fTagV = FlowCal.fNoValue;
                 int iPointPos = 0;
                 int iSelector = 7; // Selector about user defined custom tags
                 bool bSuccess = false;
@@ -615,7 +615,7 @@ namespace OBRITO
                     }
                 }
                 // Special for new protocol
-                float fbtua = -32000;
+                float fbtua = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.HtgV", out fbtua))  // Display can be either kWh/m3 or kWh/ft3
                 {
                     // The value is multiplied by 1000 only for metric units on versions below
@@ -630,12 +630,12 @@ namespace OBRITO
                     }
                 }
                 newFlowCalHistoryType.AverageHeatingValue = fbtua;
-                float fGRef = -32000;
+                float fGRef = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Gref", out fGRef);
                 newFlowCalHistoryType.AverageSpecificGravity = fGRef;
 
                 // CO2
-                float fGasComposition02 = -32000;
+                float fGasComposition02 = FlowCal.fNoValue;
                 // Mole fractions are scaled to percent only after a successful read, for example
                 // 0.0125 becomes 1.25. The same rule applies to every component below.
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[02]", out fGasComposition02))
@@ -646,7 +646,7 @@ namespace OBRITO
                 newFlowCalHistoryType.CarbonDioxide = fGasComposition02;
 
                 // N2
-                float fGasComposition01 = -32000;
+                float fGasComposition01 = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[01]", out fGasComposition01))
                 {
                     fGasComposition01 = fGasComposition01 * 100.0f; // From 0..1 to 0..100
@@ -654,7 +654,7 @@ namespace OBRITO
                 newFlowCalHistoryType.Nitrogen = fGasComposition01;
 
                 // Methane
-                float fGasComposition00 = -32000;
+                float fGasComposition00 = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[00]", out fGasComposition00))
                 {
                     fGasComposition00 = fGasComposition00 * 100.0f;  // From 0..1 to 0..100;
@@ -662,7 +662,7 @@ namespace OBRITO
                 newFlowCalHistoryType.Methane = fGasComposition00;
 
                 // Ethane
-                float fGasComposition03 = -32000;
+                float fGasComposition03 = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[03]", out fGasComposition03))
                 {
                     fGasComposition03 = fGasComposition03 * 100.0f;  // From 0..1 to 0..100;
@@ -670,7 +670,7 @@ namespace OBRITO
                 newFlowCalHistoryType.Ethane = fGasComposition03;
 
                 // Propane
-                float fGasComposition04 = -32000;
+                float fGasComposition04 = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[04]", out fGasComposition04))
                 {
                     fGasComposition04 = fGasComposition04 * 100.0f;  // From 0..1 to 0..100;
@@ -678,7 +678,7 @@ namespace OBRITO
                 newFlowCalHistoryType.Propane = fGasComposition04;
 
                 // Iso-Butane
-                float fGasComposition10 = -32000;
+                float fGasComposition10 = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[10]", out fGasComposition10))
                 {
                     fGasComposition10 = fGasComposition10 * 100.0f;  // From 0..1 to 0..100;
@@ -686,7 +686,7 @@ namespace OBRITO
                 newFlowCalHistoryType.IsoButane = fGasComposition10;
 
                 // Normal-Butane
-                float fGasComposition11 = -32000;
+                float fGasComposition11 = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[11]", out fGasComposition11))
                 {
                     fGasComposition11 = fGasComposition11 * 100.0f;  // From 0..1 to 0..100;
@@ -694,7 +694,7 @@ namespace OBRITO
                 newFlowCalHistoryType.NButane = fGasComposition11;
 
                 // Iso-Pentane
-                float fGasComposition12 = -32000;
+                float fGasComposition12 = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[12]", out fGasComposition12))
                 {
                     fGasComposition12 = fGasComposition12 * 100.0f;  // From 0..1 to 0..100;
@@ -702,7 +702,7 @@ namespace OBRITO
                 newFlowCalHistoryType.IsoPentane = fGasComposition12;
 
                 // Normal-Pentane
-                float fGasComposition13 = -32000;
+                float fGasComposition13 = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[13]", out fGasComposition13))
                 {
                     fGasComposition13 = fGasComposition13 * 100.0f;  // From 0..1 to 0..100;
@@ -710,7 +710,7 @@ namespace OBRITO
                 newFlowCalHistoryType.NPentane = fGasComposition13;
 
                 // Neo-Pentane
-                float fGasComposition21 = -32000;
+                float fGasComposition21 = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[21]", out fGasComposition21))
                 {
                     fGasComposition21 = fGasComposition21 * 100.0f;  // From 0..1 to 0..100;
@@ -733,7 +733,7 @@ namespace OBRITO
 
                 if (bUsesC6Plus == true)
                 {   // Hexane
-                    float fGasComposition31 = -32000;
+                    float fGasComposition31 = FlowCal.fNoValue;
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[31]", out fGasComposition31))
                     {
                         fGasComposition31 = fGasComposition31 * 100.0f;  // From 0..1 to 0..100;
@@ -742,12 +742,12 @@ namespace OBRITO
                     // the placeholder, so the heavy fraction is not counted twice.
                     newFlowCalHistoryType.Hexane = fGasComposition31;
 
-                    newFlowCalHistoryType.Heptane = -32000;
+                    newFlowCalHistoryType.Heptane = FlowCal.fNoValue;
                 }
                 else
                 {
                     // Hexane
-                    float fGasComposition14 = -32000;
+                    float fGasComposition14 = FlowCal.fNoValue;
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[14]", out fGasComposition14))
                     {
                         fGasComposition14 = fGasComposition14 * 100.0f;  // From 0..1 to 0..100;
@@ -755,7 +755,7 @@ namespace OBRITO
                     newFlowCalHistoryType.Hexane = fGasComposition14;
 
                     // Heptane
-                    float fGasComposition15 = -32000;
+                    float fGasComposition15 = FlowCal.fNoValue;
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[15]", out fGasComposition15))
                     {
                         fGasComposition15 = fGasComposition15 * 100.0f;  // From 0..1 to 0..100;
@@ -763,7 +763,7 @@ namespace OBRITO
                     newFlowCalHistoryType.Heptane = fGasComposition15;
                 }
                 // Oxygen
-                float fGasComposition09 = -32000;
+                float fGasComposition09 = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[09]", out fGasComposition09))
                 {
                     fGasComposition09 = fGasComposition09 * 100.0f;  // From 0..1 to 0..100;
@@ -771,7 +771,7 @@ namespace OBRITO
                 newFlowCalHistoryType.Oxygen = fGasComposition09;
 
                 // Water
-                float fGasComposition05 = -32000;
+                float fGasComposition05 = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[05]", out fGasComposition05))
                 {
                     fGasComposition05 = fGasComposition05 * 100.0f;  // From 0..1 to 0..100;
@@ -779,7 +779,7 @@ namespace OBRITO
                 newFlowCalHistoryType.Water = fGasComposition05;
 
                 // H2S
-                float fGasComposition06 = -32000;
+                float fGasComposition06 = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[06]", out fGasComposition06))
                 {
                     fGasComposition06 = fGasComposition06 * 100.0f;  // From 0..1 to 0..100;
@@ -787,7 +787,7 @@ namespace OBRITO
                 newFlowCalHistoryType.HydrogenSulfide = fGasComposition06;
 
                 // Helium
-                float fGasComposition19 = -32000;
+                float fGasComposition19 = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[19]", out fGasComposition19))
                 {
                     fGasComposition19 = fGasComposition19 * 100.0f;  // From 0..1 to 0..100;
@@ -795,7 +795,7 @@ namespace OBRITO
                 newFlowCalHistoryType.Helium = fGasComposition19;
 
                 // SpecificHeatRatio
-                float fSpecHeatRatio = -32000;
+                float fSpecHeatRatio = FlowCal.fNoValue;
                 // This value comes from the configuration, not from the archive. A null value
                 // keeps the placeholder.
                 if (newScfg.PrmS_IsXp != null)
@@ -805,7 +805,7 @@ namespace OBRITO
                 newFlowCalHistoryType.SpecificHeatRatio = fSpecHeatRatio;
 
                 // Viscosity
-                float fViscosity = -32000;
+                float fViscosity = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ivsc", out fViscosity);
                 newFlowCalHistoryType.Viscosity = fViscosity;
 

@@ -22,7 +22,7 @@ namespace OBRITO
 			newFlowCalHistoryType = new FlowCal_v5_HistoryType4();
 			try
 			{
-				Int32 iTimestamp = -32000;
+				Int32 iTimestamp = FlowCal.nNoValue;
 				float fValue;
 				bool bIsValid;
 				float f_AvgDiffPressure, sngPulses, sngPressure, sngTemperature, sngExtension;
@@ -36,7 +36,7 @@ namespace OBRITO
 					// to 4294935296. It is not stored as a negative value.
 					newFlowCalHistoryType.TimeStamp = (uint) iTimestamp;
 
-					fValue = -32000.0f;
+					fValue = FlowCal.fNoValue;
 					bIsValid = false;
 					if(newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
 					{
@@ -55,8 +55,8 @@ namespace OBRITO
 					}
 					newFlowCalHistoryType.FlowTime = fValue;
 
-					f_AvgDiffPressure = -32000.0f;
-					float fDiffPressure = -32000.0f;
+					f_AvgDiffPressure = FlowCal.fNoValue;
+					float fDiffPressure = FlowCal.fNoValue;
 					if(Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out fDiffPressure) == true)
 					{
 						if (newMcfg.Mcls_Mtyp_Dvce == false)
@@ -66,7 +66,7 @@ namespace OBRITO
 					}
 					newFlowCalHistoryType.AverageDifferentialPressure = f_AvgDiffPressure;
 
-					sngPulses = -32000.0f;
+					sngPulses = FlowCal.fNoValue;
 					if (newMcfg.Mcls_Mtyp_Dvce == true)
 					{
 						if (newMcfg.Mcls_Mtyp_PriI == false)
@@ -84,14 +84,14 @@ namespace OBRITO
 						}
 						else
 						{
-							float sngPulsesWithContribution = -32000.0f;
+							float sngPulsesWithContribution = FlowCal.fNoValue;
 							if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out sngPulsesWithContribution) == true)
 							{
 								// This reads fValue, which still holds the flow time computed
 								// above. Moving any later assignment to fValue above this block
 								// changes the pulse result. A missing flow time leaves the pulses
 								// missing.
-								if (fValue != -32000.0f)
+								if (fValue != FlowCal.fNoValue)
 								{
 									sngPulses = sngPulsesWithContribution * fValue;
 								}
@@ -101,32 +101,32 @@ namespace OBRITO
 					newFlowCalHistoryType.Pulses = sngPulses;
 
 					//not sure what to pass here but I think -32000.0f is right.
-					newFlowCalHistoryType.LiquidMass = -32000.0f;
+					newFlowCalHistoryType.LiquidMass = FlowCal.fNoValue;
 
-					sngPressure = -32000.0f;
+					sngPressure = FlowCal.fNoValue;
 					Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out sngPressure);
 					newFlowCalHistoryType.AveragePressure = sngPressure;
 
-					sngTemperature = -32000.0f;
+					sngTemperature = FlowCal.fNoValue;
 					Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out sngTemperature);
 					newFlowCalHistoryType.AverageTemperature = sngTemperature;
 
-					sngExtension = -32000.0f;
+					sngExtension = FlowCal.fNoValue;
 					Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ixtf", out sngExtension);
 					newFlowCalHistoryType.AverageExtension = sngExtension;
 
 					//not sure what to pass here but I think -32000.0f is right.
-					newFlowCalHistoryType.RawVolume = -32000.0f;
+					newFlowCalHistoryType.RawVolume = FlowCal.fNoValue;
 
 					//not sure what to pass here but I think -32000.0f is right.
-					newFlowCalHistoryType.LiquidVolume = -32000.0f;
+					newFlowCalHistoryType.LiquidVolume = FlowCal.fNoValue;
 
 					//not sure what to pass here but I think -32000.0f is right.
-					newFlowCalHistoryType.RawMass = -32000.0f;
+					newFlowCalHistoryType.RawMass = FlowCal.fNoValue;
 
 					// fValue is reused here, so it is reset to keep the flow time from leaking
 					// into CPrime.
-					fValue = -32000.0f;
+					fValue = FlowCal.fNoValue;
 					// The raw tag is read only from device version 1026 on. If FlowCal_CPrime
 					// fails, the unconverted tag value is exported as-is.
 					if (newMdVf.Vrsn >= (ushort)ClassMdvf.eVersion.Version1026)	//v.1026(7000010)
@@ -142,20 +142,20 @@ namespace OBRITO
 					}
 					newFlowCalHistoryType.CPrime = fValue;
 
-					fValue = -32000.0f;
+					fValue = FlowCal.fNoValue;
 				newFlowCalHistoryType.FlowingConditionFactor = fValue;
 
 				//not sure what to pass here but I think -32000.0f is right.
-				newFlowCalHistoryType.LiquidEnergy = -32000.0f;
+				newFlowCalHistoryType.LiquidEnergy = FlowCal.fNoValue;
 
 				//not sure what to pass here but I think -32000.0f is right.
-				newFlowCalHistoryType.CorrectedMass = -32000.0f;
+				newFlowCalHistoryType.CorrectedMass = FlowCal.fNoValue;
 
 				float lVVal;
 				float lVStart, lVEnd;
-				lVVal = -32000;
-				lVStart = -32000;
-				lVEnd = -32000;
+				lVVal = FlowCal.fNoValue;
+				lVStart = FlowCal.fNoValue;
+				lVEnd = FlowCal.fNoValue;
 
 				// The start, end and total values are only scaled when the read succeeds, so a
 				// failed read keeps -32000 in all three.
@@ -179,38 +179,38 @@ namespace OBRITO
 
 				float lEVal, lEStart, lEEnd;
 
-				lEVal = -32000;
-				lEStart = -32000;
-				lEEnd = -32000;
+				lEVal = FlowCal.fNoValue;
+				lEStart = FlowCal.fNoValue;
+				lEEnd = FlowCal.fNoValue;
 				Archive_GetAccumulations(bSwapW, RkCf.eAcmK.Energy, newMcfg, newArchiveConfiguration, newArchiveFact, out lEStart, out lEEnd, out lEVal);
 				newFlowCalHistoryType.TotalEnergy = lEVal;
 
 				//not sure what to pass here but I think -32000.0f is right.
-				newFlowCalHistoryType.CumulativeVolume = -32000.0f;
+				newFlowCalHistoryType.CumulativeVolume = FlowCal.fNoValue;
 
-				f_AvgKFac = -32000.0f;
+				f_AvgKFac = FlowCal.fNoValue;
 				Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Kfac", out f_AvgKFac);
 				newFlowCalHistoryType.AverageKFactor = f_AvgKFac;
 
-				f_AvgMFac = -32000.0f;
+				f_AvgMFac = FlowCal.fNoValue;
 				Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Mfac", out f_AvgMFac);
 				newFlowCalHistoryType.AverageMeterFactor = f_AvgMFac;
 
-				f_AvgFpv = -32000.0f;
+				f_AvgFpv = FlowCal.fNoValue;
 				Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ifpv", out f_AvgFpv);
 				newFlowCalHistoryType.AverageFpv = f_AvgFpv;
 
 				//not sure what to pass here but I think -32000.0f is right.
-				newFlowCalHistoryType.RawVolumeIndexStart = -32000.0f;
+				newFlowCalHistoryType.RawVolumeIndexStart = FlowCal.fNoValue;
 
 				//not sure what to pass here but I think -32000.0f is right.
-				newFlowCalHistoryType.RawVolumeIndexEnd = -32000.0f;
+				newFlowCalHistoryType.RawVolumeIndexEnd = FlowCal.fNoValue;
 
 				// These lists are pre-filled so the indexed assignments below have slots to write
 				// to. Without this, any slot left unmapped would be absent instead of missing.
 				for (int i = 0; i < 8; i++)
 				{
-					newFlowCalHistoryType.UserDefinedField1.Add(-32000.0f);
+					newFlowCalHistoryType.UserDefinedField1.Add(FlowCal.fNoValue);
 				}
 
 				for (int i = 0; i < 2; i++)
@@ -223,7 +223,7 @@ namespace OBRITO
 				String sContents = String.Empty;
 				String sTagValue2 = String.Empty;
 				String parms = String.Empty;
-				float parm = -32000.0f;
+				float parm = FlowCal.fNoValue;
 				Int32 iExportDataGroupHistNumeric = 7;
 				bool bRetVal = false;
 
@@ -283,7 +283,7 @@ namespace OBRITO
 					}
 				}
 
-				float AvgHV = -32000.0f;
+				float AvgHV = FlowCal.fNoValue;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.HtgV", out AvgHV))
 				{
 					// The heating value is scaled by 1000 only when Mcls_Mtyp_Msys is true and the
@@ -298,11 +298,11 @@ namespace OBRITO
 				}
 				newFlowCalHistoryType.AverageHeatingValue = AvgHV;
 
-				float AvgSpecGrav = -32000.0f;
+				float AvgSpecGrav = FlowCal.fNoValue;
 				Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Gref", out AvgSpecGrav);
 				newFlowCalHistoryType.AverageSpecificGravity = AvgSpecGrav;
 
-				float AvgCarbDioxide = -32000.0f;
+				float AvgCarbDioxide = FlowCal.fNoValue;
 				// Composition tags hold fractions and are exported as percentages, so 0.0125
 				// becomes 1.25. A missing value is not scaled.
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[02]", out AvgCarbDioxide))
@@ -311,63 +311,63 @@ namespace OBRITO
 				}
 				newFlowCalHistoryType.CarbonDioxide = AvgCarbDioxide;
 
-				float AvgNitrogen = -32000.0f;
+				float AvgNitrogen = FlowCal.fNoValue;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[01]", out AvgNitrogen))
 				{
 					AvgNitrogen = AvgNitrogen * 100;
 				}
 				newFlowCalHistoryType.Nitrogen = AvgNitrogen;
 
-				float AvgMethane = -32000.0f;
+				float AvgMethane = FlowCal.fNoValue;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[00]", out AvgMethane))
 				{
 					AvgMethane = AvgMethane * 100;
 				}
 				newFlowCalHistoryType.Methane = AvgMethane;
 
-				float AvgEthane = -32000.0f;
+				float AvgEthane = FlowCal.fNoValue;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[03]", out AvgEthane))
 				{
 					AvgEthane = AvgEthane * 100;
 				}
 				newFlowCalHistoryType.Ethane = AvgEthane;
 
-				float AvgPropane = -32000.0f;
+				float AvgPropane = FlowCal.fNoValue;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[04]", out AvgPropane))
 				{
 					AvgPropane = AvgPropane * 100;
 				}
 				newFlowCalHistoryType.Propane = AvgPropane;
 
-				float AvgIsoButane = -32000.0f;
+				float AvgIsoButane = FlowCal.fNoValue;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[10]", out AvgIsoButane))
 				{
 					AvgIsoButane = AvgIsoButane * 100;
 				}
 				newFlowCalHistoryType.IsoButane = AvgIsoButane;
 
-				float AvgNButane = -32000.0f;
+				float AvgNButane = FlowCal.fNoValue;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[11]", out AvgNButane))
 				{
 					AvgNButane = AvgNButane * 100;
 				}
 				newFlowCalHistoryType.NButane = AvgNButane;
 
-				float AvgIsoPentane = -32000.0f;
+				float AvgIsoPentane = FlowCal.fNoValue;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[12]", out AvgIsoPentane))
 				{
 					AvgIsoPentane = AvgIsoPentane * 100;
 				}
 				newFlowCalHistoryType.IsoPentane = AvgIsoPentane;
 
-				float AvgNPentane = -32000.0f;
+				float AvgNPentane = FlowCal.fNoValue;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[13]", out AvgNPentane))
 				{
 					AvgNPentane = AvgNPentane * 100;
 				}
 				newFlowCalHistoryType.NPentane = AvgNPentane;
 
-				float AvgNeoPentane = -32000.0f;
+				float AvgNeoPentane = FlowCal.fNoValue;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[21]", out AvgNeoPentane))
 				{
 					AvgNeoPentane = AvgNeoPentane * 100;
@@ -390,48 +390,48 @@ namespace OBRITO
 				// exported as missing.
 				if (bIsHeptaneFromVarI == true)
 				{
-					float sngHexaneVarI = -32000.0f;
+					float sngHexaneVarI = FlowCal.fNoValue;
 					if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[31]", out sngHexaneVarI))
 					{
 						sngHexaneVarI = sngHexaneVarI * 100;
 					}
 					newFlowCalHistoryType.Hexane = sngHexaneVarI;
-					newFlowCalHistoryType.Heptane = -32000.0f;
-					newFlowCalHistoryType.Octane = -32000.0f;
-					newFlowCalHistoryType.Nonane = -32000.0f;
-					newFlowCalHistoryType.Decane = -32000.0f;
+					newFlowCalHistoryType.Heptane = FlowCal.fNoValue;
+					newFlowCalHistoryType.Octane = FlowCal.fNoValue;
+					newFlowCalHistoryType.Nonane = FlowCal.fNoValue;
+					newFlowCalHistoryType.Decane = FlowCal.fNoValue;
 				}
 				else
 				{
-					float AvgHexane = -32000.0f;
+					float AvgHexane = FlowCal.fNoValue;
 					if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[14]", out AvgHexane))
 					{
 						AvgHexane = AvgHexane * 100;
 					}
 					newFlowCalHistoryType.Hexane = AvgHexane;
 
-					float AvgHeptane = -32000.0f;
+					float AvgHeptane = FlowCal.fNoValue;
 					if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[15]", out AvgHeptane))
 					{
 						AvgHeptane = AvgHeptane * 100;
 					}
 					newFlowCalHistoryType.Heptane = AvgHeptane;
 
-					float AvgOctane = -32000.0f;
+					float AvgOctane = FlowCal.fNoValue;
 					if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[16]", out AvgOctane))
 					{
 						AvgOctane = AvgOctane * 100;
 					}
 					newFlowCalHistoryType.Octane = AvgOctane;
 
-					float AvgNonane = -32000.0f;
+					float AvgNonane = FlowCal.fNoValue;
 					if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[17]", out AvgNonane))
 					{
 						AvgNonane = AvgNonane * 100;
 					}
 					newFlowCalHistoryType.Nonane = AvgNonane;
 
-					float AvgDecane = -32000.0f;
+					float AvgDecane = FlowCal.fNoValue;
 					if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[18]", out AvgDecane))
 					{
 						AvgDecane = AvgDecane * 100;
@@ -439,35 +439,35 @@ namespace OBRITO
 					newFlowCalHistoryType.Decane = AvgDecane;
 				}
 
-				float AvgOxygen = -32000.0f;
+				float AvgOxygen = FlowCal.fNoValue;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[09]", out AvgOxygen))
 				{
 					AvgOxygen = AvgOxygen * 100;
 				}
 				newFlowCalHistoryType.Oxygen = AvgOxygen;
 
-				float AvgWater = -32000.0f;
+				float AvgWater = FlowCal.fNoValue;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[05]", out AvgWater))
 				{
 					AvgWater = AvgWater * 100;
 				}
 				newFlowCalHistoryType.Water = AvgWater;
 
-				float f_AvgH2S = -32000.0f;
+				float f_AvgH2S = FlowCal.fNoValue;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[06]", out f_AvgH2S))
 				{
 					f_AvgH2S = f_AvgH2S * 100;
 				}
 				newFlowCalHistoryType.HydrogenSulfide = f_AvgH2S;
 
-				float AvgHelium = -32000.0f;
+				float AvgHelium = FlowCal.fNoValue;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[19]", out AvgHelium))
 				{
 					AvgHelium = AvgHelium * 100;
 				}
 				newFlowCalHistoryType.Helium = AvgHelium;
 
-				float f_AvgCPrimeComponent = -32000.0f;
+				float f_AvgCPrimeComponent = FlowCal.fNoValue;
 				// A null PrmS_IsXp leaves the specific heat ratio missing.
 				if (newScfg.PrmS_IsXp.HasValue)
 				{
@@ -475,25 +475,25 @@ namespace OBRITO
 				}
 				newFlowCalHistoryType.SpecificHeatRatio = f_AvgCPrimeComponent;
 
-				float AvgViscosity = -32000.0f;
+				float AvgViscosity = FlowCal.fNoValue;
 				Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ivsc", out AvgViscosity);
 				newFlowCalHistoryType.Viscosity = AvgViscosity;
 
-				float AvgHydrogen = -32000.0f;
+				float AvgHydrogen = FlowCal.fNoValue;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[07]", out AvgHydrogen))
 				{
 					AvgHydrogen = AvgHydrogen * 100;
 				}
 				newFlowCalHistoryType.Hydrogen = AvgHydrogen;
 
-				float AvgCarbMonoxide = -32000.0f;
+				float AvgCarbMonoxide = FlowCal.fNoValue;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[08]", out AvgCarbMonoxide))
 				{
 					AvgCarbMonoxide = AvgCarbMonoxide * 100;
 				}
 				newFlowCalHistoryType.CarbonMonoxide = AvgCarbMonoxide;
 
-				float AvgArgon = -32000.0f;
+				float AvgArgon = FlowCal.fNoValue;
 				if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[20]", out AvgArgon))
 				{
 					AvgArgon = AvgArgon * 100;

@@ -43,7 +43,7 @@ namespace OBRITO
            try
            {
                //Timestamp.
-               int nTimeStamp = -32000;
+               int nTimeStamp = GallaTia.FlowCal.nNoValue;
                // The record timestamp is converted only when a closing timestamp exists. Otherwise
                // it keeps the -32000 placeholder that marks a missing value.
                if (newArchiveFact.ClosingTimestamp != null)
@@ -53,7 +53,7 @@ namespace OBRITO
                newFlowCalHistoryGasType.TimeStamp = nTimeStamp;
 
                //Accumulation duration.
-               int nDuration = -32000;
+               int nDuration = GallaTia.FlowCal.nNoValue;
                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                {
                    Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Durn", out nDuration);
@@ -62,7 +62,7 @@ namespace OBRITO
                {
                    Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Hr.RkvI.Durn", out nDuration);
                }
-               if (nDuration == -32000)
+               if (nDuration == GallaTia.FlowCal.nNoValue)
                {
                    // When the archive carries no duration, it falls back to one full period: 86400
                    // seconds for a daily record and 3600 for an hourly one. Flowing time gets no
@@ -72,7 +72,7 @@ namespace OBRITO
                newFlowCalHistoryGasType.Duration = nDuration;
 
                //Flowing time.
-               int nFlowTime = -32000;
+               int nFlowTime = GallaTia.FlowCal.nNoValue;
                if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                {
                    Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Flsc", out nFlowTime);
@@ -84,8 +84,8 @@ namespace OBRITO
                newFlowCalHistoryGasType.FlowTime = nFlowTime;
 
                //Get Differential Pressure.
-               float fDifferentialPressure = -32000.0F;
-               float fDifferentialPressureTemp =-32000.0F;
+               float fDifferentialPressure = GallaTia.FlowCal.fNoValue;
+               float fDifferentialPressureTemp =GallaTia.FlowCal.fNoValue;
                if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out fDifferentialPressureTemp))
                {
                    // Differential pressure is exported only when Mcls_Mtyp_Dvce is false. With it
@@ -98,7 +98,7 @@ namespace OBRITO
                newFlowCalHistoryGasType.DifferentialPressure = fDifferentialPressure;
 
                //Get Pulses.
-               float fPulses = -32000.0F;
+               float fPulses = GallaTia.FlowCal.fNoValue;
                // Pulses are filled only when Mcls_Mtyp_Dvce is true. A Mcls_Mtyp_PriI of false
                // reads the daily or hourly pulse accumulator, and true derives the value from
                // differential pressure.
@@ -119,13 +119,13 @@ namespace OBRITO
                    }
                    else
                    {
-                       float fDifferentialPressureContinuous = -32000.0F;
+                       float fDifferentialPressureContinuous = GallaTia.FlowCal.fNoValue;
                        if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out fDifferentialPressureContinuous))
                        {
                            // The float placeholder compares equal to the int placeholder, so this
                            // skips the product when flowing time was not read. For example, 2.5
                            // times 3600 seconds gives 9000.
-                           if (nFlowTime != -32000.0F)
+                           if (nFlowTime != GallaTia.FlowCal.fNoValue)
                            {
                                // On this branch the Pulses field holds the differential pressure
                                // multiplied by the flowing time in seconds, and not a pulse count.
@@ -137,25 +137,25 @@ namespace OBRITO
                newFlowCalHistoryGasType.Pulses = fPulses;
 
                //Get Static Pressure.
-               float fPressure = -32000.0F;
+               float fPressure = GallaTia.FlowCal.fNoValue;
                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out fPressure);
                newFlowCalHistoryGasType.Pressure = fPressure;
 
                //Get Temperature.
-               float fTemperature = -32000.0F;
+               float fTemperature = GallaTia.FlowCal.fNoValue;
                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out fTemperature);
                newFlowCalHistoryGasType.Temperature = fTemperature;
 
                //Get Extension.
-               float nExtension = -32000.0F;
+               float nExtension = GallaTia.FlowCal.fNoValue;
                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ixtf", out nExtension);
                newFlowCalHistoryGasType.Extension = nExtension;
 
-               newFlowCalHistoryGasType.RawVolume = -32000.0F;
-               newFlowCalHistoryGasType.RawMass = -32000.0F;
+               newFlowCalHistoryGasType.RawVolume = GallaTia.FlowCal.fNoValue;
+               newFlowCalHistoryGasType.RawMass = GallaTia.FlowCal.fNoValue;
 
                //Get CPrime.
-               float fCPrime = -32000.0F;
+               float fCPrime = GallaTia.FlowCal.fNoValue;
                // CPrime is read only when Vrsn is at least 1026. If the unit conversion fails, the
                // raw archive value is kept instead of the converted one.
                if ((newMdVf.Vrsn >= (ushort)ClassMdvf.eVersion.Version1026) && (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Cprm", out fCPrime)))
@@ -168,12 +168,12 @@ namespace OBRITO
                }
                newFlowCalHistoryGasType.CPrime = fCPrime;
 
-               newFlowCalHistoryGasType.FlowFactor = -32000.0F;
+               newFlowCalHistoryGasType.FlowFactor = GallaTia.FlowCal.fNoValue;
 
                //Get Volume.
-               float fVolume = -32000.0F;
-               float fVolumeIndexStart = -32000.0F;
-               float fVolumeIndexEnd = -32000.0F;
+               float fVolume = GallaTia.FlowCal.fNoValue;
+               float fVolumeIndexStart = GallaTia.FlowCal.fNoValue;
+               float fVolumeIndexEnd = GallaTia.FlowCal.fNoValue;
                if (Archive_GetAccumulations(bSwapW, RkCf.eAcmK.NetVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out fVolumeIndexStart, out fVolumeIndexEnd, out fVolume))
                {
                    if (newMcfg.UnCf_Vl_Ac == (byte)Mcfg.eUnCf_Vl.MMCF)
@@ -194,72 +194,72 @@ namespace OBRITO
                newFlowCalHistoryGasType.VolumeIndexEnd = Convert.ToInt32((Math.Floor(fVolumeIndexEnd)));
 
                //Get Energy.
-               float fEnergy = -32000.0F;
-               float fEnergyIndexStart = -32000.0F;
-               float fEnergyIndexEnd = -32000.0F;
+               float fEnergy = GallaTia.FlowCal.fNoValue;
+               float fEnergyIndexStart = GallaTia.FlowCal.fNoValue;
+               float fEnergyIndexEnd = GallaTia.FlowCal.fNoValue;
                // Energy index start and end are read but not written to the record. Only the
                // energy total is exported.
                Archive_GetAccumulations(bSwapW, RkCf.eAcmK.Energy, newMcfg, newArchiveConfiguration, newArchiveFact, out fEnergyIndexStart, out fEnergyIndexEnd, out fEnergy);
                newFlowCalHistoryGasType.Energy = fEnergy;
 
                //Get Mass.
-               float fMass = -32000.0F;
-               float fMassIndexStart = -32000.0F;
-               float fMassIndexEnd = -32000.0F;
+               float fMass = GallaTia.FlowCal.fNoValue;
+               float fMassIndexStart = GallaTia.FlowCal.fNoValue;
+               float fMassIndexEnd = GallaTia.FlowCal.fNoValue;
                Archive_GetAccumulations(bSwapW, RkCf.eAcmK.Mass, newMcfg, newArchiveConfiguration, newArchiveFact, out fMassIndexStart, out fMassIndexEnd, out fMass);
                newFlowCalHistoryGasType.Mass = fMass;
                newFlowCalHistoryGasType.MassIndexStart = Convert.ToInt32((Math.Floor(fMassIndexStart)));
                newFlowCalHistoryGasType.MassIndexEnd = Convert.ToInt32((Math.Floor(fMassIndexEnd)));
 
                //Get KFac.
-               float fKFac = -32000.0F;
+               float fKFac = GallaTia.FlowCal.fNoValue;
                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Kfac", out fKFac);
                newFlowCalHistoryGasType.KFactor = fKFac;
 
                //Get MFac.
-               float fMFac = -32000.0F;
+               float fMFac = GallaTia.FlowCal.fNoValue;
                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Mfac", out fMFac);
                newFlowCalHistoryGasType.MFactor = fMFac;
 
                //Get FPV.
-               float fFPV = -32000.0F;
+               float fFPV = GallaTia.FlowCal.fNoValue;
                Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ifpv", out fFPV);
                newFlowCalHistoryGasType.Fpv = fFPV;
 
                //PulseIndexStart.
-               newFlowCalHistoryGasType.PulseIndexStart = -32000;
+               newFlowCalHistoryGasType.PulseIndexStart = GallaTia.FlowCal.nNoValue;
 
                //PulseIndexEnd.
-               newFlowCalHistoryGasType.PulseIndexEnd = -32000;
+               newFlowCalHistoryGasType.PulseIndexEnd = GallaTia.FlowCal.nNoValue;
 
                //RawVolumeIndexStart.
-               newFlowCalHistoryGasType.RawVolumeIndexStart = -32000;
+               newFlowCalHistoryGasType.RawVolumeIndexStart = GallaTia.FlowCal.nNoValue;
                //RawMassIndexStart.
-               newFlowCalHistoryGasType.RawMassIndexStart = -32000;
+               newFlowCalHistoryGasType.RawMassIndexStart = GallaTia.FlowCal.nNoValue;
                //RawVolumeIndexEnd.
-               newFlowCalHistoryGasType.RawVolumeIndexEnd = -32000;
+               newFlowCalHistoryGasType.RawVolumeIndexEnd = GallaTia.FlowCal.nNoValue;
                //RawMassIndexEnd.
-               newFlowCalHistoryGasType.RawMassIndexEnd = -32000;
+               newFlowCalHistoryGasType.RawMassIndexEnd = GallaTia.FlowCal.nNoValue;
                //UserDefined01.
-               newFlowCalHistoryGasType.UserDefined01 = -32000.0F;
+               newFlowCalHistoryGasType.UserDefined01 = GallaTia.FlowCal.fNoValue;
                //UserDefined02.
-               newFlowCalHistoryGasType.UserDefined02 = -32000.0F;
+               newFlowCalHistoryGasType.UserDefined02 = GallaTia.FlowCal.fNoValue;
                //UserDefined03.
-               newFlowCalHistoryGasType.UserDefined03 = -32000.0F;
+               newFlowCalHistoryGasType.UserDefined03 = GallaTia.FlowCal.fNoValue;
                //UserDefined04.
-               newFlowCalHistoryGasType.UserDefined04 = -32000.0F;
+               newFlowCalHistoryGasType.UserDefined04 = GallaTia.FlowCal.fNoValue;
 
                //UserDefined05.
-               newFlowCalHistoryGasType.UserDefined05 = -32000.0F;
+               newFlowCalHistoryGasType.UserDefined05 = GallaTia.FlowCal.fNoValue;
 
                //UserDefined06.
-               newFlowCalHistoryGasType.UserDefined06 = -32000.0F;
+               newFlowCalHistoryGasType.UserDefined06 = GallaTia.FlowCal.fNoValue;
 
                //UserDefined07.
-               newFlowCalHistoryGasType.UserDefined07 = -32000.0F;
+               newFlowCalHistoryGasType.UserDefined07 = GallaTia.FlowCal.fNoValue;
 
                //UserDefined08.
-               newFlowCalHistoryGasType.UserDefined08 = -32000.0F;
+               newFlowCalHistoryGasType.UserDefined08 = GallaTia.FlowCal.fNoValue;
 
                //UserDefined09.
                newFlowCalHistoryGasType.UserDefined09 = string.Empty.PadRight(11, '\0');
@@ -271,7 +271,7 @@ namespace OBRITO
                string sLabel = string.Empty;
                string sTag = string.Empty;
                string sValueString = string.Empty;
-               float fValue = -32000.0F;
+               float fValue = GallaTia.FlowCal.fNoValue;
                int i = 0;
                int index = 0;
                int ExportDataGroupIndex = 7;

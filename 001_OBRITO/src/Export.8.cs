@@ -32,7 +32,7 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: timestamp                                 */
                 /****************************************************/
-                int nTimeStamp = -32000;
+                int nTimeStamp = FlowCal.nNoValue;
                 // A timestamp is written only when the fact has a closing timestamp; otherwise the
                 // field stays -32000. The epoch value is computed from ArchiveFactDateTime, not
                 // from the closing timestamp itself.
@@ -51,7 +51,7 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: duration                                  */
                 /****************************************************/
-                int nDuration = -32000;
+                int nDuration = FlowCal.nNoValue;
                 // Daily facts read the day-archive tag and every other archive type reads the
                 // hour-archive tag. This same daily/hourly split is repeated for flow time and
                 // pulses.
@@ -66,7 +66,7 @@ namespace OBRITO
                 // If the duration still equals the placeholder after the read, a nominal period
                 // length is used instead: 86400 seconds for a daily fact, 3600 for any other type.
                 // Duration is therefore never exported as -32000.
-                if (nDuration == -32000)
+                if (nDuration == FlowCal.nNoValue)
                 {
                     nDuration = (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily ? 86400 : 3600);
                 }
@@ -80,7 +80,7 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: flowTime                                  */
                 /****************************************************/
-                int nFlowTime = -32000;
+                int nFlowTime = FlowCal.nNoValue;
                 // Flow time has no nominal fallback, unlike duration. It may stay -32000, and the
                 // pulse calculation below checks for that.
                 if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
@@ -97,8 +97,8 @@ namespace OBRITO
                 /****************************************************/
                 #endregion
 
-                float fDifferentialPressure = -32000f;
-                float fDifferentialPressureAvg = -32000f;
+                float fDifferentialPressure = FlowCal.fNoValue;
+                float fDifferentialPressureAvg = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out fDifferentialPressureAvg))
                 {
                     // Differential pressure is exported only when Mcls_Mtyp_Dvce is false. The
@@ -115,7 +115,7 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: pulses                                    */
                 /****************************************************/
-                float fPulses = -32000f;
+                float fPulses = FlowCal.fNoValue;
                 if (newMcfg.Mcls_Mtyp_Dvce == true)
                 {
                     // When Mcls_Mtyp_PriI is false, the accumulated pulse count is read directly
@@ -136,14 +136,14 @@ namespace OBRITO
                     }
                     else
                     {
-                        float fPulsesRateAvg = -32000f;
+                        float fPulsesRateAvg = FlowCal.fNoValue;
                         if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out fPulsesRateAvg) == true)
                         {
                             // Multiplying by the -32000 placeholder would produce a large bogus
                             // count, so the product is formed only when flow time was actually
                             // read. Example: a rate of 2.5 with a flow time of 3600 s gives 9000
                             // pulses.
-                            if (nFlowTime != -32000f)
+                            if (nFlowTime != FlowCal.fNoValue)
                             {
                                 fPulses = fPulsesRateAvg * nFlowTime;
                             }
@@ -160,7 +160,7 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: pressure                                  */
                 /****************************************************/
-                float fPressure = -32000f;
+                float fPressure = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out fPressure);
                 newFlowCalHistoryGasType.Pressure = fPressure;
                 /****************************************************/
@@ -172,7 +172,7 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: temperature                               */
                 /****************************************************/
-                float fTemperatureAvg = -32000f;
+                float fTemperatureAvg = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out fTemperatureAvg);
                 newFlowCalHistoryGasType.Temperature = fTemperatureAvg;
                 /****************************************************/
@@ -180,19 +180,19 @@ namespace OBRITO
                 /****************************************************/
                 #endregion
 
-                float fExtension = -32000f;
+                float fExtension = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ixtf", out fExtension);
                 newFlowCalHistoryGasType.Extension = fExtension;
 
                 // Raw volume and raw mass are always exported as the placeholder.
-                newFlowCalHistoryGasType.RawVolume = -32000f;
-                newFlowCalHistoryGasType.RawMass = -32000f;
+                newFlowCalHistoryGasType.RawVolume = FlowCal.fNoValue;
+                newFlowCalHistoryGasType.RawMass = FlowCal.fNoValue;
 
                 #region cPrime
                 /****************************************************/
                 /* Start: cPrime                                    */
                 /****************************************************/
-                float fCPrime = -32000f;
+                float fCPrime = FlowCal.fNoValue;
                 // C prime is exported only for device versions 1026 and later; older versions keep
                 // -32000. If FlowCal_CPrime cannot convert the value, the unconverted archive
                 // value is exported unchanged.
@@ -213,15 +213,15 @@ namespace OBRITO
                 /****************************************************/
                 #endregion
 
-                newFlowCalHistoryGasType.FlowFactor = -32000f;
+                newFlowCalHistoryGasType.FlowFactor = FlowCal.fNoValue;
 
                 #region volume
                 /****************************************************/
                 /* Start: volume                                    */
                 /****************************************************/
-                float fVolume = -32000f;
-                float fVolumeIndexStart = -32000f;
-                float fVolumeIndexEnd = -32000f;
+                float fVolume = FlowCal.fNoValue;
+                float fVolumeIndexStart = FlowCal.fNoValue;
+                float fVolumeIndexEnd = FlowCal.fNoValue;
                 // The three volume figures are scaled only when the accumulation read succeeds, so
                 // the -32000 placeholders are never multiplied.
                 if (Archive_GetAccumulations(bSwapW, RkCf.eAcmK.NetVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out fVolumeIndexStart, out fVolumeIndexEnd, out fVolume) == true)
@@ -251,9 +251,9 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: energy                                    */
                 /****************************************************/
-                float fEnergy = -32000f;
-                float fEnergyIndexStart = -32000f;
-                float fEnergyIndexEnd = -32000f;
+                float fEnergy = FlowCal.fNoValue;
+                float fEnergyIndexStart = FlowCal.fNoValue;
+                float fEnergyIndexEnd = FlowCal.fNoValue;
                 // The energy start and end indexes are read but not exported; only the energy
                 // total goes into the record.
                 Archive_GetAccumulations(bSwapW, RkCf.eAcmK.Energy, newMcfg, newArchiveConfiguration, newArchiveFact, out fEnergyIndexStart, out fEnergyIndexEnd, out fEnergy);
@@ -267,9 +267,9 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: mass                                      */
                 /****************************************************/
-                float fMass = -32000f;
-                float fMassIndexStart = -32000f;
-                float fMassIndexEnd = -32000f;
+                float fMass = FlowCal.fNoValue;
+                float fMassIndexStart = FlowCal.fNoValue;
+                float fMassIndexEnd = FlowCal.fNoValue;
                 Archive_GetAccumulations(bSwapW, RkCf.eAcmK.Mass, newMcfg, newArchiveConfiguration, newArchiveFact, out fMassIndexStart, out fMassIndexEnd, out fMass);
                 newFlowCalHistoryGasType.Mass = fMass;
                 // Mass indexes follow the same floor-then-convert rule as the volume indexes,
@@ -285,7 +285,7 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: kFactor                                   */
                 /****************************************************/
-                float fKfactor = -32000f;
+                float fKfactor = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Kfac", out fKfactor);
                 newFlowCalHistoryGasType.KFactor = fKfactor;
                 /****************************************************/
@@ -297,7 +297,7 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: mFactor                                   */
                 /****************************************************/
-                float fMfactor = -32000f;
+                float fMfactor = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Mfac", out fMfactor);
                 newFlowCalHistoryGasType.MFactor = fMfactor;
                 /****************************************************/
@@ -309,7 +309,7 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: fpv                                       */
                 /****************************************************/
-                float fFpv = -32000f;
+                float fFpv = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ifpv", out fFpv);
                 newFlowCalHistoryGasType.Fpv = fFpv;
                 /****************************************************/
@@ -318,22 +318,22 @@ namespace OBRITO
                 #endregion
 
                 // The pulse and raw-accumulation indexes are always exported as the placeholder.
-                newFlowCalHistoryGasType.PulseIndexStart = -32000;
-                newFlowCalHistoryGasType.PulseIndexEnd = -32000;
-                newFlowCalHistoryGasType.RawVolumeIndexStart = -32000;
-                newFlowCalHistoryGasType.RawMassIndexStart = -32000;
-                newFlowCalHistoryGasType.RawVolumeIndexEnd = -32000;
-                newFlowCalHistoryGasType.RawMassIndexEnd = -32000;
+                newFlowCalHistoryGasType.PulseIndexStart = FlowCal.nNoValue;
+                newFlowCalHistoryGasType.PulseIndexEnd = FlowCal.nNoValue;
+                newFlowCalHistoryGasType.RawVolumeIndexStart = FlowCal.nNoValue;
+                newFlowCalHistoryGasType.RawMassIndexStart = FlowCal.nNoValue;
+                newFlowCalHistoryGasType.RawVolumeIndexEnd = FlowCal.nNoValue;
+                newFlowCalHistoryGasType.RawMassIndexEnd = FlowCal.nNoValue;
                 // All user-defined fields are preset to the placeholder, so any field the mapped
                 // tags cannot supply still holds a defined value.
-                newFlowCalHistoryGasType.UserDefined01 = -32000f;
-                newFlowCalHistoryGasType.UserDefined02 = -32000f;
-                newFlowCalHistoryGasType.UserDefined03 = -32000f;
-                newFlowCalHistoryGasType.UserDefined04 = -32000f;
-                newFlowCalHistoryGasType.UserDefined05 = -32000f;
-                newFlowCalHistoryGasType.UserDefined06 = -32000f;
-                newFlowCalHistoryGasType.UserDefined07 = -32000f;
-                newFlowCalHistoryGasType.UserDefined08 = -32000f;
+                newFlowCalHistoryGasType.UserDefined01 = FlowCal.fNoValue;
+                newFlowCalHistoryGasType.UserDefined02 = FlowCal.fNoValue;
+                newFlowCalHistoryGasType.UserDefined03 = FlowCal.fNoValue;
+                newFlowCalHistoryGasType.UserDefined04 = FlowCal.fNoValue;
+                newFlowCalHistoryGasType.UserDefined05 = FlowCal.fNoValue;
+                newFlowCalHistoryGasType.UserDefined06 = FlowCal.fNoValue;
+                newFlowCalHistoryGasType.UserDefined07 = FlowCal.fNoValue;
+                newFlowCalHistoryGasType.UserDefined08 = FlowCal.fNoValue;
                 // The two text fields are fixed-width: exactly 11 characters, padded with NUL
                 // characters. An unfilled field is 11 NULs.
                 newFlowCalHistoryGasType.UserDefined09 = ((string)(String.Empty)).PadRight(11, (char)(0));
@@ -343,7 +343,7 @@ namespace OBRITO
                 string sLabel = string.Empty;
                 string sTag = string.Empty;
                 string sData = string.Empty;
-                float fData = -32000f;
+                float fData = FlowCal.fNoValue;
                 int i = 0;
                 int nDelimiter = 0;
                 // Export group 7 holds the user-chosen tags. Items 0 to 7 map in order to
@@ -482,13 +482,13 @@ namespace OBRITO
                     }
                 }
                 // The ratio of specific heats is always exported as the placeholder.
-                newFlowCalHistoryGasType.RatioOfSpecificHeats = -32000f;
+                newFlowCalHistoryGasType.RatioOfSpecificHeats = FlowCal.fNoValue;
                 
                 #region viscosity
                 /****************************************************/
                 /* Start: viscosity                                 */
                 /****************************************************/
-                float fViscosity = -32000f;
+                float fViscosity = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Ivsc", out fViscosity);
                 newFlowCalHistoryGasType.Viscosity = fViscosity;
                 /****************************************************/
@@ -500,7 +500,7 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: heatingValue                              */
                 /****************************************************/
-                float fHeatingValue = -32000f;
+                float fHeatingValue = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.HtgV", out fHeatingValue) == true)
                 {
                     // The heating value is multiplied by 1000 only when Mcls_Mtyp_Msys is true and
@@ -524,7 +524,7 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: relativeDensity                           */
                 /****************************************************/
-                float fRelativeDensity = -32000f;
+                float fRelativeDensity = FlowCal.fNoValue;
                 Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.Gref", out fRelativeDensity);
                 newFlowCalHistoryGasType.RelativeDensity = fRelativeDensity;
                 /****************************************************/
@@ -536,7 +536,7 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: co2                                       */
                 /****************************************************/
-                float fCarbonDioxide = -32000f;
+                float fCarbonDioxide = FlowCal.fNoValue;
                 // Each composition tag holds a mole fraction, converted here to a percentage only
                 // on a successful read. Example: 0.0125 becomes 1.25. The bracketed index selects
                 // the component, so the indexes must stay matched to their fields.
@@ -554,7 +554,7 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: nitrogen                                  */
                 /****************************************************/
-                float fNitrogen = -32000f;
+                float fNitrogen = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[01]", out fNitrogen) == true)
                 {
                     fNitrogen *= 100;
@@ -569,7 +569,7 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: methane                                   */
                 /****************************************************/
-                float fMethane = -32000f;
+                float fMethane = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[00]", out fMethane) == true)
                 {
                     fMethane *= 100;
@@ -584,7 +584,7 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: ethane                                    */
                 /****************************************************/
-                float fEthane = -32000f;
+                float fEthane = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[03]", out fEthane) == true)
                 {
                     fEthane *= 100;
@@ -599,7 +599,7 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: propane                                   */
                 /****************************************************/
-                float fPropane = -32000f;
+                float fPropane = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[04]", out fPropane) == true)
                 {
                     fPropane *= 100;
@@ -614,7 +614,7 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: Isobutane                                 */
                 /****************************************************/
-                float fIsobutane = -32000f;
+                float fIsobutane = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[10]", out fIsobutane) == true)
                 {
                     fIsobutane *= 100;
@@ -629,7 +629,7 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: Nbutane                                   */
                 /****************************************************/
-                float fNbutane = -32000f;
+                float fNbutane = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[11]", out fNbutane) == true)
                 {
                     fNbutane *= 100;
@@ -644,7 +644,7 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: isopentane                                */
                 /****************************************************/
-                float fIsopentane = -32000f;
+                float fIsopentane = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[12]", out fIsopentane) == true)
                 {
                     fIsopentane *= 100;
@@ -659,7 +659,7 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: Npentane                                  */
                 /****************************************************/
-                float fNpentane = -32000f;
+                float fNpentane = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[13]", out fNpentane) == true)
                 {
                     fNpentane *= 100;
@@ -674,7 +674,7 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: Neopentane                                */
                 /****************************************************/
-                float fNeopentane = -32000f;
+                float fNeopentane = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[21]", out fNeopentane) == true)
                 {
                     fNeopentane *= 100;
@@ -703,7 +703,7 @@ namespace OBRITO
                 }                
                 if (bClsMtypMsysIpHc60 == false)
                 {
-                    float fHexane = -32000f;
+                    float fHexane = FlowCal.fNoValue;
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[14]", out fHexane) == true)
                     {
                         fHexane *= 100;
@@ -714,7 +714,7 @@ namespace OBRITO
                     /****************************************************/
                     /* Start: Heptane                                   */
                     /****************************************************/
-                    float fHeptane = -32000f;
+                    float fHeptane = FlowCal.fNoValue;
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[15]", out fHeptane) == true)
                     {
                         fHeptane *= 100;
@@ -729,7 +729,7 @@ namespace OBRITO
                     /****************************************************/
                     /* Start: Octane                                    */
                     /****************************************************/
-                    float fOctane = -32000f;
+                    float fOctane = FlowCal.fNoValue;
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[16]", out fOctane) == true)
                     {
                         fOctane *= 100;
@@ -744,7 +744,7 @@ namespace OBRITO
                     /****************************************************/
                     /* Start: Nonane                                    */
                     /****************************************************/
-                    float fNonane = -32000f;
+                    float fNonane = FlowCal.fNoValue;
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[17]", out fNonane) == true)
                     {
                         fNonane *= 100;
@@ -759,7 +759,7 @@ namespace OBRITO
                     /****************************************************/
                     /* Start: Decane                                    */
                     /****************************************************/
-                    float fDecane = -32000f;
+                    float fDecane = FlowCal.fNoValue;
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[18]", out fDecane) == true)
                     {
                         fDecane *= 100;
@@ -772,7 +772,7 @@ namespace OBRITO
                 }
                 else
                 {
-                    float fHexane = -32000f;
+                    float fHexane = FlowCal.fNoValue;
                     // In this branch index 31 is the only heavy-component value read, and it is
                     // exported as hexane.
                     if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[31]", out fHexane) == true)
@@ -785,7 +785,7 @@ namespace OBRITO
                     /****************************************************/
                     /* Start: Heptane                                   */
                     /****************************************************/
-                    float fHeptane = -32000f;
+                    float fHeptane = FlowCal.fNoValue;
                     newFlowCalHistoryGasType.Heptane = fHeptane;
                     /****************************************************/
                     /* End: Heptane                                     */
@@ -796,7 +796,7 @@ namespace OBRITO
                     /****************************************************/
                     /* Start: Octane                                    */
                     /****************************************************/
-                    float fOctane = -32000f;
+                    float fOctane = FlowCal.fNoValue;
                     newFlowCalHistoryGasType.Octane = fOctane;
                     /****************************************************/
                     /* End: Octane                                      */
@@ -807,7 +807,7 @@ namespace OBRITO
                     /****************************************************/
                     /* Start: Nonane                                    */
                     /****************************************************/
-                    float fNonane = -32000f;
+                    float fNonane = FlowCal.fNoValue;
                     newFlowCalHistoryGasType.Nonane = fNonane;
                     /****************************************************/
                     /* End: Nonane                                      */
@@ -818,7 +818,7 @@ namespace OBRITO
                     /****************************************************/
                     /* Start: Decane                                    */
                     /****************************************************/
-                    float fDecane = -32000f;
+                    float fDecane = FlowCal.fNoValue;
                     newFlowCalHistoryGasType.Decane = fDecane;
                     /****************************************************/
                     /* End: Decane                                      */
@@ -836,7 +836,7 @@ namespace OBRITO
                 /****************************************************/
                 // Ethylene and propylene have no source tag and are always exported as the
                 // placeholder.
-                newFlowCalHistoryGasType.Ethylene = -32000f;
+                newFlowCalHistoryGasType.Ethylene = FlowCal.fNoValue;
                 /****************************************************/
                 /* End: Ethylene                                    */
                 /****************************************************/
@@ -846,7 +846,7 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: Propylene                                 */
                 /****************************************************/
-                newFlowCalHistoryGasType.Propylene = -32000f;
+                newFlowCalHistoryGasType.Propylene = FlowCal.fNoValue;
                 /****************************************************/
                 /* End: Propylene                                   */
                 /****************************************************/
@@ -856,7 +856,7 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: H2                                        */
                 /****************************************************/
-                float fH2 = -32000f;
+                float fH2 = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[07]", out fH2) == true)
                 {
                     fH2 *= 100;
@@ -871,7 +871,7 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: CO                                        */
                 /****************************************************/
-                float fCO = -32000f;
+                float fCO = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[08]", out fCO) == true)
                 {
                     fCO *= 100;
@@ -886,7 +886,7 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: Argon                                     */
                 /****************************************************/
-                float fArgon = -32000f;
+                float fArgon = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[20]", out fArgon) == true)
                 {
                     fArgon *= 100;
@@ -901,7 +901,7 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: Oxygen                                    */
                 /****************************************************/
-                float fOxygen = -32000f;
+                float fOxygen = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[09]", out fOxygen) == true)
                 {
                     fOxygen *= 100;
@@ -916,7 +916,7 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: Water                                     */
                 /****************************************************/
-                float fWater = -32000f;
+                float fWater = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[05]", out fWater) == true)
                 {
                     fWater *= 100;
@@ -931,7 +931,7 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: H2S                                       */
                 /****************************************************/
-                float fH2S = -32000f;
+                float fH2S = FlowCal.fNoValue;
                 // This block fills HydrogenSulfide from index 06.
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[06]", out fH2S) == true)
                 {
@@ -947,7 +947,7 @@ namespace OBRITO
                 /****************************************************/
                 /* Start: Helium                                    */
                 /****************************************************/
-                float fHelium = -32000f;
+                float fHelium = FlowCal.fNoValue;
                 if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Scaz.Molf[19]", out fHelium) == true)
                 {
                     fHelium *= 100;

@@ -62,14 +62,14 @@ namespace OBRITO
                 // The timestamp stays at the placeholder unless the record carries a closing
                 // timestamp. When it does, the value is converted to the export's epoch seconds
                 // and narrowed to int.
-                int iTimeStamp = -32000;
+                int iTimeStamp = FlowCal.nNoValue;
                 if (newArchiveFact.ClosingTimestamp != null)
                 {
                     iTimeStamp = (int)this._fn._Epoch_FlowCal(newArchiveFact.ArchiveFactDateTime);
                 }
                 newFlowCalHistoryLiquidType.TimeStamp = iTimeStamp;
 
-                int iDuration = -32000;
+                int iDuration = FlowCal.nNoValue;
                 // Every archive type other than Daily reads the hourly tag.
                 if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                 {
@@ -82,13 +82,13 @@ namespace OBRITO
                 // Duration falls back to the nominal period length when the archive lacks the tag:
                 // 86400 seconds for a daily record and 3600 seconds for any other type. Flow time
                 // has no such fallback and keeps its placeholder.
-                if (iDuration == -32000)
+                if (iDuration == FlowCal.nNoValue)
                 {
                     iDuration = (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily ? 86400 : 3600);
                 }
                 newFlowCalHistoryLiquidType.Duration = iDuration;
 
-                int iFlowTime = -32000;
+                int iFlowTime = FlowCal.nNoValue;
                 if (newArchiveFact.ArchiveType == ArchiveFact.eArchiveType.daily)
                 {
                     this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "MrkS.RkvS.Dy.RkvI.Flsc", out iFlowTime);
@@ -101,11 +101,11 @@ namespace OBRITO
 
                 // Every value starts at -32000, the placeholder for missing data. A failed lookup
                 // leaves that value in place.
-                float fObservedDensity = -32000;
-                float fCorrectedDensity = -32000;
-                float fUncorrectedDensity = -32000;
-                float fDensityCoeff = -32000;
-                float fIndicatedSGValue = -32000;
+                float fObservedDensity = FlowCal.fNoValue;
+                float fCorrectedDensity = FlowCal.fNoValue;
+                float fUncorrectedDensity = FlowCal.fNoValue;
+                float fDensityCoeff = FlowCal.fNoValue;
+                float fIndicatedSGValue = FlowCal.fNoValue;
                 bool bObservedDensityAvailable = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DnsF", out fIndicatedSGValue);
                 bool bDensityCoeffAvailable = this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.HydC", out fDensityCoeff);
                 // Observed density is the indicated value multiplied by the coefficient, and it
@@ -125,32 +125,32 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.CorrectedDensity = fCorrectedDensity;
                 newFlowCalHistoryLiquidType.UncorrectedDensity = fUncorrectedDensity;
 
-                float fDensityTemperature = -32000;
+                float fDensityTemperature = FlowCal.fNoValue;
                 this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out fDensityTemperature);
                 newFlowCalHistoryLiquidType.DensityTemperature = fDensityTemperature;
 
-                float fDensityPressure = -32000;
+                float fDensityPressure = FlowCal.fNoValue;
                 this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out fDensityPressure);
                 newFlowCalHistoryLiquidType.DensityPressure = fDensityPressure;
 
-                float fMeterFlowingDensity = -32000;
+                float fMeterFlowingDensity = FlowCal.fNoValue;
                 this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.DnAT", out fMeterFlowingDensity);
                 newFlowCalHistoryLiquidType.MeterFlowingDensity = fMeterFlowingDensity;
 
-                float fMeterTemperature = -32000;
+                float fMeterTemperature = FlowCal.fNoValue;
                 this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Temp", out fMeterTemperature);
                 newFlowCalHistoryLiquidType.MeterTemperature = fMeterTemperature;
 
-                float fMeterPressure = -32000;
+                float fMeterPressure = FlowCal.fNoValue;
                 this.Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.Pres", out fMeterPressure);
                 newFlowCalHistoryLiquidType.MeterPressure = fMeterPressure;
 
-                float fIndicatedVolume = -32000;
-                float fIndicatedVolumeStart = -32000;
-                float fIndicatedVolumeEnd = -32000;
-                float fGrossVolume = -32000;
-                float fGrossVolumeStart = -32000;
-                float fGrossVolumeEnd = -32000;
+                float fIndicatedVolume = FlowCal.fNoValue;
+                float fIndicatedVolumeStart = FlowCal.fNoValue;
+                float fIndicatedVolumeEnd = FlowCal.fNoValue;
+                float fGrossVolume = FlowCal.fNoValue;
+                float fGrossVolumeStart = FlowCal.fNoValue;
+                float fGrossVolumeEnd = FlowCal.fNoValue;
                 bool bPRVvolumeAvailable = false;
                 bool bGSVvolumeAvailable = false;
                 // The same GrossVolume accumulation lands in the Indicated fields when MopA_NdcV
@@ -190,9 +190,9 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.GrossVolumeIndexStart = fGrossVolumeStart;
                 newFlowCalHistoryLiquidType.GrossVolumeIndexEnd = fGrossVolumeEnd;
 
-                float fGrossStandardVolume = -32000;
-                float fGrossStandardVolumeStart = -32000;
-                float fGrossStandardVolumeEnd = -32000;
+                float fGrossStandardVolume = FlowCal.fNoValue;
+                float fGrossStandardVolumeStart = FlowCal.fNoValue;
+                float fGrossStandardVolumeEnd = FlowCal.fNoValue;
                 // bGSVvolumeAvailable is reused here. From this point it reflects only the
                 // standard-volume lookup, not the gross one above.
                 bGSVvolumeAvailable = this.Archive_GetAccumulations(bSwapW, RkCf.eAcmK.GrossStandardVolume, newMcfg, newArchiveConfiguration, newArchiveFact, out fGrossStandardVolumeStart, out fGrossStandardVolumeEnd, out fGrossStandardVolume);
@@ -209,22 +209,22 @@ namespace OBRITO
                 newFlowCalHistoryLiquidType.GrossStandardVolumeIndexStart = fGrossStandardVolumeStart;
                 newFlowCalHistoryLiquidType.GrossStandardVolumeIndexEnd = fGrossStandardVolumeEnd;
 
-                float fMass = -32000;
-                float fMassStart = -32000;
-                float fMassEnd = -32000;
+                float fMass = FlowCal.fNoValue;
+                float fMassStart = FlowCal.fNoValue;
+                float fMassEnd = FlowCal.fNoValue;
                 bool bMassAvailable = this.Archive_GetAccumulations(bSwapW, RkCf.eAcmK.Mass, newMcfg, newArchiveConfiguration, newArchiveFact, out fMassStart, out fMassEnd, out fMass);
                 newFlowCalHistoryLiquidType.Mass = fMass;
                 newFlowCalHistoryLiquidType.MassIndexStart = fMassStart;
                 newFlowCalHistoryLiquidType.MassIndexEnd = fMassEnd;
 
-                newFlowCalHistoryLiquidType.UserDefined01 = -32000;
-                newFlowCalHistoryLiquidType.UserDefined02 = -32000;
-                newFlowCalHistoryLiquidType.UserDefined03 = -32000;
-                newFlowCalHistoryLiquidType.UserDefined04 = -32000;
-                newFlowCalHistoryLiquidType.UserDefined05 = -32000;
-                newFlowCalHistoryLiquidType.UserDefined06 = -32000;
-                newFlowCalHistoryLiquidType.UserDefined07 = -32000;
-                newFlowCalHistoryLiquidType.UserDefined08 = -32000;
+                newFlowCalHistoryLiquidType.UserDefined01 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined02 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined03 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined04 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined05 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined06 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined07 = FlowCal.fNoValue;
+                newFlowCalHistoryLiquidType.UserDefined08 = FlowCal.fNoValue;
                 // The string placeholders are eleven NUL characters rather than an empty string,
                 // so the field still fills its full fixed width when no tag is mapped or found.
                 newFlowCalHistoryLiquidType.UserDefined09 = String.Empty.PadRight(11,'\0');
@@ -234,7 +234,7 @@ namespace OBRITO
                 string sColumnName;
                 string sTagValue = string.Empty;
                 string stagName = string.Empty;
-                float fTagValue = -32000;
+                float fTagValue = FlowCal.fNoValue;
 
                 int iIndex = 0;
                 int iDelimiter = 0;
