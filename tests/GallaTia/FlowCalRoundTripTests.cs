@@ -11,7 +11,7 @@ namespace DraroZo.Tests
 {
     /// <summary>
     /// FlowCal files written with FlowCal_Export and read back with FlowCal_Import. The objects are
-    /// laid out as OBRITO's exporter fills them (Export.6.cs v5, Export.12.cs v7, Export.18.cs v8):
+    /// laid out as OBRITO's exporter fills them (Export.V5Mapping.cs v5, Export.V7Mapping.cs v7, Export.V8Mapping.cs v8):
     /// padded header, configuration, events and alarms, history of the meter's gas or liquid type,
     /// and a terminator whose counts and offsets are summed from the record sizes the classes
     /// declare. Every field the file carries gets its own value, so a field read from the wrong
