@@ -131,7 +131,7 @@ namespace OBRITO
                         float fltMrslInscDifP = FlowCal.fNoValue;
                         if (Archive_GetTagValue(bSwapW, newArchiveConfiguration, newArchiveFact, "Mrsl.InSc.DifP", out fltMrslInscDifP))
                         {
-                            // nGasFlowTime is an int compared with a float literal, so this check
+                            // nGasFlowTime is an int compared with a float constant, so this check
                             // passes unless the flow-time tag read left the -32000 marker. For
                             // example, 2.5 times 3600 seconds gives 9000.
                             if (nGasFlowTime != FlowCal.fNoValue)
