@@ -1,4 +1,4 @@
-// Stand-in for the SQL Server database that WELBERIA (WELBERIA) calls through System.Data.SqlClient.
+// Stand-in for the SQL Server database that WELBERIA calls through System.Data.SqlClient.
 // Written from its callers (WELBERIA's 162 stored-procedure calls and what OBRITO reads back), not from
 // any server's code. It speaks the part of TDS 7.4 that Mono's SqlClient uses (pre-login without
 // encryption, login, RPC, SQL batch, transaction-manager requests, attention) and carries out every
