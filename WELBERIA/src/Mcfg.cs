@@ -637,7 +637,7 @@ namespace WELBERIA
                 parNmet.Value = Nmet;
                 cmd.Parameters.Add(parNmet);
 
-                SqlParameter parCmap = new SqlParameter("@Cmap", SqlDbType.Int);
+                SqlParameter parCmap = new SqlParameter("@Cmap", SqlDbType.BigInt);
                 parCmap.Direction = ParameterDirection.Input;
                 parCmap.IsNullable = true;
                 parCmap.Value = Cmap;

@@ -247,6 +247,22 @@ namespace DraroZo.Tests
         }
 
         [Fact]
+        public void MeterConfigurationWithEveryComponentMappedIsMergedAndReadBack()
+        {
+            Site site = NewSite(NewCustomer());
+            // Merge takes one argument a register; those a test leaves out are sent as NULL.
+            System.Reflection.MethodInfo merge = typeof(WELBERIA.Mcfg).GetMethod("Merge");
+            object[] args = merge.GetParameters().Select(p => p.ParameterType == typeof(DateTime) ? new DateTime(2024, 3, 5)
+                : p.ParameterType == typeof(long) ? (object)0L : null).ToArray();
+            args[0] = site.siteID;
+            args[1] = 1L;
+            // A map with component 31 set, as Mcfg.Cmap31 decodes it, is above Int32.MaxValue.
+            args[merge.GetParameters().Single(p => p.Name == "Cmap").Position] = (long?)0xFFFFFFFF;
+            Assert.NotEqual(-1L, (long)merge.Invoke(new WELBERIA.Mcfg(), args));
+            Assert.Equal(0xFFFFFFFFL, Convert.ToInt64(new WELBERIA.Mcfg().Get(site.siteID, 1).Rows[0]["Cmap"]));
+        }
+
+        [Fact]
         public void ExceptionLogged()
         {
             Assert.Equal(0, WELBERIA.ExceptionLog.AddExceptionLog(new InvalidOperationException("logged by a test"), "DataLayerTests"));
