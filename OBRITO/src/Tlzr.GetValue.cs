@@ -77,17 +77,19 @@ namespace OBRITO
                 value = ( TlCp_Dy_TlCv_Ms_AcEP_FpAc.HasValue ? TlCp_Dy_TlCv_Ms_AcEP_FpAc.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Dy.TlCv.Ms.Totl"   )
+            // The AcEP tags name no part; the AcEN tags name theirs, so each of the six is
+            // reached by its own tag in every quantity and period.
+            if(tag == "TlCp.Dy.TlCv.Ms.AcEN.Totl"   )
             {
                 value = ( TlCp_Dy_TlCv_Ms_AcEN_Totl.HasValue ? TlCp_Dy_TlCv_Ms_AcEN_Totl.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Dy.TlCv.Ms.Rsdu"   )
+            if(tag == "TlCp.Dy.TlCv.Ms.AcEN.Rsdu"   )
             {
                 value = ( TlCp_Dy_TlCv_Ms_AcEN_Rsdu.HasValue ? TlCp_Dy_TlCv_Ms_AcEN_Rsdu.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Dy.TlCv.Ms"   )
+            if(tag == "TlCp.Dy.TlCv.Ms.AcEN"   )
             {
                 value = ( TlCp_Dy_TlCv_Ms_AcEN_FpAc.HasValue ? TlCp_Dy_TlCv_Ms_AcEN_FpAc.ToString() : string.Empty );
                 return true;
@@ -136,17 +138,17 @@ namespace OBRITO
                 value = ( TlCp_Dy_TlCv_Eg_AcEP_FpAc.HasValue ? TlCp_Dy_TlCv_Eg_AcEP_FpAc.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Dy.TlCv.Eg.Totl"   )
+            if(tag == "TlCp.Dy.TlCv.Eg.AcEN.Totl"   )
             {
                 value = ( TlCp_Dy_TlCv_Eg_AcEN_Totl.HasValue ? TlCp_Dy_TlCv_Eg_AcEN_Totl.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Dy.TlCv.Eg.Rsdu"   )
+            if(tag == "TlCp.Dy.TlCv.Eg.AcEN.Rsdu"   )
             {
                 value = ( TlCp_Dy_TlCv_Eg_AcEN_Rsdu.HasValue ? TlCp_Dy_TlCv_Eg_AcEN_Rsdu.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Dy.TlCv.Eg"   )
+            if(tag == "TlCp.Dy.TlCv.Eg.AcEN"   )
             {
                 value = ( TlCp_Dy_TlCv_Eg_AcEN_FpAc.HasValue ? TlCp_Dy_TlCv_Eg_AcEN_FpAc.ToString() : string.Empty );
                 return true;
@@ -191,17 +193,17 @@ namespace OBRITO
                 value = ( TlCp_Dy_TlCv_Nt_AcEP_FpAc.HasValue ? TlCp_Dy_TlCv_Nt_AcEP_FpAc.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Dy.TlCv.Nt.Totl"   )
+            if(tag == "TlCp.Dy.TlCv.Nt.AcEN.Totl"   )
             {
                 value = ( TlCp_Dy_TlCv_Nt_AcEN_Totl.HasValue ? TlCp_Dy_TlCv_Nt_AcEN_Totl.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Dy.TlCv.Nt.Rsdu"   )
+            if(tag == "TlCp.Dy.TlCv.Nt.AcEN.Rsdu"   )
             {
                 value = ( TlCp_Dy_TlCv_Nt_AcEN_Rsdu.HasValue ? TlCp_Dy_TlCv_Nt_AcEN_Rsdu.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Dy.TlCv.Nt"   )
+            if(tag == "TlCp.Dy.TlCv.Nt.AcEN"   )
             {
                 value = ( TlCp_Dy_TlCv_Nt_AcEN_FpAc.HasValue ? TlCp_Dy_TlCv_Nt_AcEN_FpAc.ToString() : string.Empty );
                 return true;
@@ -246,17 +248,17 @@ namespace OBRITO
                 value = ( TlCp_Dy_TlCv_Gr_AcEP_FpAc.HasValue ? TlCp_Dy_TlCv_Gr_AcEP_FpAc.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Dy.TlCv.Gr.Totl"   )
+            if(tag == "TlCp.Dy.TlCv.Gr.AcEN.Totl"   )
             {
                 value = ( TlCp_Dy_TlCv_Gr_AcEN_Totl.HasValue ? TlCp_Dy_TlCv_Gr_AcEN_Totl.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Dy.TlCv.Gr.Rsdu"   )
+            if(tag == "TlCp.Dy.TlCv.Gr.AcEN.Rsdu"   )
             {
                 value = ( TlCp_Dy_TlCv_Gr_AcEN_Rsdu.HasValue ? TlCp_Dy_TlCv_Gr_AcEN_Rsdu.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Dy.TlCv.Gr"   )
+            if(tag == "TlCp.Dy.TlCv.Gr.AcEN"   )
             {
                 value = ( TlCp_Dy_TlCv_Gr_AcEN_FpAc.HasValue ? TlCp_Dy_TlCv_Gr_AcEN_FpAc.ToString() : string.Empty );
                 return true;
@@ -301,17 +303,17 @@ namespace OBRITO
                 value = ( TlCp_Dy_TlCv_St_AcEP_FpAc.HasValue ? TlCp_Dy_TlCv_St_AcEP_FpAc.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Dy.TlCv.St.Totl"   )
+            if(tag == "TlCp.Dy.TlCv.St.AcEN.Totl"   )
             {
                 value = ( TlCp_Dy_TlCv_St_AcEN_Totl.HasValue ? TlCp_Dy_TlCv_St_AcEN_Totl.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Dy.TlCv.St.Rsdu"   )
+            if(tag == "TlCp.Dy.TlCv.St.AcEN.Rsdu"   )
             {
                 value = ( TlCp_Dy_TlCv_St_AcEN_Rsdu.HasValue ? TlCp_Dy_TlCv_St_AcEN_Rsdu.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Dy.TlCv.St"   )
+            if(tag == "TlCp.Dy.TlCv.St.AcEN"   )
             {
                 value = ( TlCp_Dy_TlCv_St_AcEN_FpAc.HasValue ? TlCp_Dy_TlCv_St_AcEN_FpAc.ToString() : string.Empty );
                 return true;
@@ -356,17 +358,17 @@ namespace OBRITO
                 value = ( TlCp_Dy_TlCv_Wt_AcEP_FpAc.HasValue ? TlCp_Dy_TlCv_Wt_AcEP_FpAc.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Dy.TlCv.Wt.Totl"   )
+            if(tag == "TlCp.Dy.TlCv.Wt.AcEN.Totl"   )
             {
                 value = ( TlCp_Dy_TlCv_Wt_AcEN_Totl.HasValue ? TlCp_Dy_TlCv_Wt_AcEN_Totl.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Dy.TlCv.Wt.Rsdu"   )
+            if(tag == "TlCp.Dy.TlCv.Wt.AcEN.Rsdu"   )
             {
                 value = ( TlCp_Dy_TlCv_Wt_AcEN_Rsdu.HasValue ? TlCp_Dy_TlCv_Wt_AcEN_Rsdu.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Dy.TlCv.Wt"   )
+            if(tag == "TlCp.Dy.TlCv.Wt.AcEN"   )
             {
                 value = ( TlCp_Dy_TlCv_Wt_AcEN_FpAc.HasValue ? TlCp_Dy_TlCv_Wt_AcEN_FpAc.ToString() : string.Empty );
                 return true;
@@ -425,17 +427,17 @@ namespace OBRITO
                 value = ( TlCp_Mo_TlCv_Ms_AcEP_FpAc.HasValue ? TlCp_Mo_TlCv_Ms_AcEP_FpAc.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Mo.TlCv.Ms.Totl"   )
+            if(tag == "TlCp.Mo.TlCv.Ms.AcEN.Totl"   )
             {
                 value = ( TlCp_Mo_TlCv_Ms_AcEN_Totl.HasValue ? TlCp_Mo_TlCv_Ms_AcEN_Totl.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Mo.TlCv.Ms.Rsdu"   )
+            if(tag == "TlCp.Mo.TlCv.Ms.AcEN.Rsdu"   )
             {
                 value = ( TlCp_Mo_TlCv_Ms_AcEN_Rsdu.HasValue ? TlCp_Mo_TlCv_Ms_AcEN_Rsdu.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Mo.TlCv.Ms"   )
+            if(tag == "TlCp.Mo.TlCv.Ms.AcEN"   )
             {
                 value = ( TlCp_Mo_TlCv_Ms_AcEN_FpAc.HasValue ? TlCp_Mo_TlCv_Ms_AcEN_FpAc.ToString() : string.Empty );
                 return true;
@@ -480,17 +482,17 @@ namespace OBRITO
                 value = ( TlCp_Mo_TlCv_Eg_AcEP_FpAc.HasValue ? TlCp_Mo_TlCv_Eg_AcEP_FpAc.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Mo.TlCv.Eg.Totl"   )
+            if(tag == "TlCp.Mo.TlCv.Eg.AcEN.Totl"   )
             {
                 value = ( TlCp_Mo_TlCv_Eg_AcEN_Totl.HasValue ? TlCp_Mo_TlCv_Eg_AcEN_Totl.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Mo.TlCv.Eg.Rsdu"   )
+            if(tag == "TlCp.Mo.TlCv.Eg.AcEN.Rsdu"   )
             {
                 value = ( TlCp_Mo_TlCv_Eg_AcEN_Rsdu.HasValue ? TlCp_Mo_TlCv_Eg_AcEN_Rsdu.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Mo.TlCv.Eg"   )
+            if(tag == "TlCp.Mo.TlCv.Eg.AcEN"   )
             {
                 value = ( TlCp_Mo_TlCv_Eg_AcEN_FpAc.HasValue ? TlCp_Mo_TlCv_Eg_AcEN_FpAc.ToString() : string.Empty );
                 return true;
@@ -535,17 +537,17 @@ namespace OBRITO
                 value = ( TlCp_Mo_TlCv_Nt_AcEP_FpAc.HasValue ? TlCp_Mo_TlCv_Nt_AcEP_FpAc.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Mo.TlCv.Nt.Totl"   )
+            if(tag == "TlCp.Mo.TlCv.Nt.AcEN.Totl"   )
             {
                 value = ( TlCp_Mo_TlCv_Nt_AcEN_Totl.HasValue ? TlCp_Mo_TlCv_Nt_AcEN_Totl.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Mo.TlCv.Nt.Rsdu"   )
+            if(tag == "TlCp.Mo.TlCv.Nt.AcEN.Rsdu"   )
             {
                 value = ( TlCp_Mo_TlCv_Nt_AcEN_Rsdu.HasValue ? TlCp_Mo_TlCv_Nt_AcEN_Rsdu.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Mo.TlCv.Nt"   )
+            if(tag == "TlCp.Mo.TlCv.Nt.AcEN"   )
             {
                 value = ( TlCp_Mo_TlCv_Nt_AcEN_FpAc.HasValue ? TlCp_Mo_TlCv_Nt_AcEN_FpAc.ToString() : string.Empty );
                 return true;
@@ -590,17 +592,17 @@ namespace OBRITO
                 value = ( TlCp_Mo_TlCv_Gr_AcEP_FpAc.HasValue ? TlCp_Mo_TlCv_Gr_AcEP_FpAc.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Mo.TlCv.Gr.Totl"   )
+            if(tag == "TlCp.Mo.TlCv.Gr.AcEN.Totl"   )
             {
                 value = ( TlCp_Mo_TlCv_Gr_AcEN_Totl.HasValue ? TlCp_Mo_TlCv_Gr_AcEN_Totl.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Mo.TlCv.Gr.Rsdu"   )
+            if(tag == "TlCp.Mo.TlCv.Gr.AcEN.Rsdu"   )
             {
                 value = ( TlCp_Mo_TlCv_Gr_AcEN_Rsdu.HasValue ? TlCp_Mo_TlCv_Gr_AcEN_Rsdu.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Mo.TlCv.Gr"   )
+            if(tag == "TlCp.Mo.TlCv.Gr.AcEN"   )
             {
                 value = ( TlCp_Mo_TlCv_Gr_AcEN_FpAc.HasValue ? TlCp_Mo_TlCv_Gr_AcEN_FpAc.ToString() : string.Empty );
                 return true;
@@ -645,17 +647,17 @@ namespace OBRITO
                 value = ( TlCp_Mo_TlCv_St_AcEP_FpAc.HasValue ? TlCp_Mo_TlCv_St_AcEP_FpAc.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Mo.TlCv.St.Totl"   )
+            if(tag == "TlCp.Mo.TlCv.St.AcEN.Totl"   )
             {
                 value = ( TlCp_Mo_TlCv_St_AcEN_Totl.HasValue ? TlCp_Mo_TlCv_St_AcEN_Totl.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Mo.TlCv.St.Rsdu"   )
+            if(tag == "TlCp.Mo.TlCv.St.AcEN.Rsdu"   )
             {
                 value = ( TlCp_Mo_TlCv_St_AcEN_Rsdu.HasValue ? TlCp_Mo_TlCv_St_AcEN_Rsdu.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Mo.TlCv.St"   )
+            if(tag == "TlCp.Mo.TlCv.St.AcEN"   )
             {
                 value = ( TlCp_Mo_TlCv_St_AcEN_FpAc.HasValue ? TlCp_Mo_TlCv_St_AcEN_FpAc.ToString() : string.Empty );
                 return true;
@@ -700,17 +702,17 @@ namespace OBRITO
                 value = ( TlCp_Mo_TlCv_Wt_AcEP_FpAc.HasValue ? TlCp_Mo_TlCv_Wt_AcEP_FpAc.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Mo.TlCv.Wt.Totl"   )
+            if(tag == "TlCp.Mo.TlCv.Wt.AcEN.Totl"   )
             {
                 value = ( TlCp_Mo_TlCv_Wt_AcEN_Totl.HasValue ? TlCp_Mo_TlCv_Wt_AcEN_Totl.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Mo.TlCv.Wt.Rsdu"   )
+            if(tag == "TlCp.Mo.TlCv.Wt.AcEN.Rsdu"   )
             {
                 value = ( TlCp_Mo_TlCv_Wt_AcEN_Rsdu.HasValue ? TlCp_Mo_TlCv_Wt_AcEN_Rsdu.ToString() : string.Empty );
                 return true;
             }
-            if(tag == "TlCp.Mo.TlCv.Wt"   )
+            if(tag == "TlCp.Mo.TlCv.Wt.AcEN"   )
             {
                 value = ( TlCp_Mo_TlCv_Wt_AcEN_FpAc.HasValue ? TlCp_Mo_TlCv_Wt_AcEN_FpAc.ToString() : string.Empty );
                 return true;

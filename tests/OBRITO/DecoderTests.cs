@@ -195,6 +195,24 @@ namespace DraroZo.Tests
         }
 
         [Fact]
+        public void Tlzr_GetValue_ReturnsAcEPAndAcENApart()
+        {
+            ushort[] regs = new ushort[Tlzr.TlzrSize];
+            Put32(regs, 0, 111, false);                         // daily Ms AcEP total
+            Put32(regs, 6, 222, false);                         // daily Ms AcEN total
+            PutFloat(regs, 32, 2.5f, false);                    // daily Eg AcEN residue
+            PutFloat(regs, 280, 7.5f, false);                   // monthly Wt AcEN value
+            Tlzr tlzr = new Tlzr { meterID = 1 };
+            Assert.True(tlzr.Parse(false, false, 1030, Tlzr.TlzrSize, regs));
+
+            string[] tags = { "TlCp.Dy.TlCv.Ms.Totl", "TlCp.Dy.TlCv.Ms.AcEN.Totl", "TlCp.Dy.TlCv.Eg.AcEN.Rsdu", "TlCp.Mo.TlCv.Wt.AcEN" };
+            string[] values = new string[tags.Length];
+            for (int k = 0; k < tags.Length; k++)
+                Assert.True(tlzr.GetValue(tags[k], out values[k]), tags[k]);
+            Assert.Equal(new[] { "111", "222", 2.5f.ToString(), 7.5f.ToString() }, values);
+        }
+
+        [Fact]
         public void ArchiveFact_TryParse_KeepsAllHundredItems()
         {
             // Closing timestamp, then 100 items valued 1..100.
