@@ -570,9 +570,8 @@ namespace OBRITO
         }
 
         /// <summary>
-        /// Enlists in the caller's transaction but still rolls it back on SqlException and closes
-        /// and disposes the caller's connection in finally. The caller cannot use either one
-        /// afterward, not even to commit.
+        /// Enlists in the caller's transaction and leaves the connection open and the transaction
+        /// uncommitted, so the caller commits or rolls back by the result.
         /// </summary>
         public bool REMOVE(SqlConnection conn, SqlTransaction transaction)
         {
@@ -591,7 +590,7 @@ namespace OBRITO
             }
             catch (SqlException sqlex)
             {
-                transaction.Rollback();
+                retVal = false;
                 string strFunctionName = "OBRITO.Role.REMOVE(" + RoleID.ToString() + ")";
                 ExceptionLog.AddExceptionLog(sqlex, strFunctionName);
             }
@@ -600,11 +599,6 @@ namespace OBRITO
                 string strFunctionName = "OBRITO.Role.REMOVE(" + RoleID.ToString() + ")";
                 ExceptionLog.AddExceptionLog(ex, strFunctionName);
                 retVal = false;
-            }
-            finally
-            {
-                conn.Close();
-                conn.Dispose();
             }
 
             return retVal;

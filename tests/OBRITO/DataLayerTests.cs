@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.Linq;
 using OBRITO;
 using Xunit;
@@ -177,6 +178,16 @@ namespace DraroZo.Tests
             Assert.Equal("True", new UserConfiguration().Get(user.userID, UserConfiguration.eComponents.View, UserConfiguration.eParameters.ShowDisabledSites));
             Assert.True(setting.Remove());
             Assert.Equal(String.Empty, new UserConfiguration().Get(user.userID, UserConfiguration.eComponents.View, UserConfiguration.eParameters.ShowDisabledSites));
+
+            // A role removed in the caller's transaction leaves the caller free to commit it.
+            using (SqlConnection conn = new SqlConnection(WELBERIA.Configuration.SQLDatabaseConnection))
+            {
+                conn.Open();
+                SqlTransaction transaction = conn.BeginTransaction();
+                Assert.True(role.REMOVE(conn, transaction));
+                transaction.Commit();
+            }
+            Assert.False(new Role().Get(role.RoleID));
         }
 
         [Fact]
