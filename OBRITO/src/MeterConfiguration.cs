@@ -10,7 +10,8 @@ namespace OBRITO
     /// <summary>
     /// Meter settings that serialize to XML under the root MeterConfiguration. The default
     /// constructor sizes every list to the fixed length that Equals later walks, so the two have to
-    /// change together.
+    /// change together. The lists are arrays because the XML serializer replaces an array with the
+    /// stored entries, where it would add them after the entries of a list the constructor filled.
     /// </summary>
     [Serializable()]
     [XmlRoot("MeterConfiguration")]
@@ -37,10 +38,10 @@ namespace OBRITO
         /// false.
         /// </summary>
         [XmlAttribute("nMetrPlcA")]
-        public List<Int64> nMetrPlcA { get; set; }
+        public Int64[] nMetrPlcA { get; set; }
 
         [XmlElement("tMetrIscl")]
-        public List<InputScalingConfiguration> tMetrIscl { get; set; }
+        public InputScalingConfiguration[] tMetrIscl { get; set; }
 
         [XmlAttribute("mMetrCmap")]
         public Int64 mMetrCmap { get; set; }
@@ -97,34 +98,34 @@ namespace OBRITO
         public UnitsConfiguration tMetrUnCf { get; set; }
 
         [XmlAttribute("nMetrArvr")]
-        public List<Int64> nMetrArvr { get; set; }
+        public Int64[] nMetrArvr { get; set; }
 
         [XmlAttribute("eMetrRaSl")]
-        public List<int> eMetrRaSl { get; set; }
+        public int[] eMetrRaSl { get; set; }
 
         [XmlAttribute("eMetrDmtT")]
         public int eMetrDmtT { get; set; }
 
         [XmlAttribute("fMetrDmtC")]
-        public List<float> fMetrDmtC { get; set; }
+        public float[] fMetrDmtC { get; set; }
 
         [XmlAttribute("nMetrBprZ")]
-        public List<int> nMetrBprZ { get; set; }
+        public int[] nMetrBprZ { get; set; }
 
         [XmlAttribute("nMetrBprV")]
-        public List<int> nMetrBprV { get; set; }
+        public int[] nMetrBprV { get; set; }
 
         [XmlElement("tMetrRkCf")]
-        public List<ArchiveConfiguration> tMetrRkCf { get; set; }
+        public ArchiveConfiguration[] tMetrRkCf { get; set; }
 
         [XmlElement("tMetrRkhd")]
-        public List<ArchiveFileHeaderConfiguration> tMetrRkhd { get; set; }
+        public ArchiveFileHeaderConfiguration[] tMetrRkhd { get; set; }
 
         [XmlElement("tMetrStrm")]
-        public List<StreamConfiguration> tMetrStrm { get; set; }
+        public StreamConfiguration[] tMetrStrm { get; set; }
 
         [XmlElement("tMetrScaz")]
-        public List<StreamComponentAnalysisConfiguration> tMetrScaz { get; set; }
+        public StreamComponentAnalysisConfiguration[] tMetrScaz { get; set; }
 
         /// <summary>
         /// Constructor
@@ -138,16 +139,16 @@ namespace OBRITO
             tMetrMcls = new MeterClassificationConfiguration();                 // Meter Classification.
             tMetrDvId = new DeviceIdentificationConfiguration();                // Device Identification.
             sMetrNKfc = String.Empty;                                           // GAPB: NX KFactor.
-            nMetrPlcA = new List<Int64>();                                      // Peripheral Location Array.
+            nMetrPlcA = new Int64[4];                                           // Peripheral Location Array.
             // Four entries, matching the four compared in Equals.
-            for (Int32 i = 0; i < 4; i++) nMetrPlcA.Add(0);
-            tMetrIscl = new List<InputScalingConfiguration>();                  // Array of Input Scaling Configuration.
+            for (Int32 i = 0; i < 4; i++) nMetrPlcA[i] = 0;
+            tMetrIscl = new InputScalingConfiguration[4];                       // Array of Input Scaling Configuration.
             // Four input scaling slots, each a separate new instance so that changing one does not
             // change another.
             for (Int32 i = 0; i < 4; i++)
             {
                 InputScalingConfiguration tNewInputScaling = new InputScalingConfiguration();
-                tMetrIscl.Add(tNewInputScaling);
+                tMetrIscl[i] = tNewInputScaling;
             }
             mMetrCmap = 0;                                                      // Calculation Method Activation Portion Map.
             nMetrNmet = 0;                                                      // Number of Meter Runs.
@@ -167,49 +168,49 @@ namespace OBRITO
             tMetrZpSa = new AnalysisPrecisionStreamSlotAssignmentConfiguration();// Analysis Peripheral Stream Assignment.
             nMetrPlrv = 0;                                                      // Peripheral Location Redundancy Voting.
             tMetrUnCf = new UnitsConfiguration();                               // Unit Configuration.
-            nMetrArvr = new List<Int64>();                                      // Array of Archive Re-Validation Record.
+            nMetrArvr = new Int64[2];                                           // Array of Archive Re-Validation Record.
             // Two entries, matching the two compared in Equals.
-            for (Int32 i = 0; i < 2; i++) nMetrArvr.Add(0);
-            eMetrRaSl = new List<int>();                                        // Array of Restart Action.
+            for (Int32 i = 0; i < 2; i++) nMetrArvr[i] = 0;
+            eMetrRaSl = new int[3];                                             // Array of Restart Action.
             // Three entries, matching the three compared in Equals.
-            for (Int32 i = 0; i < 3; i++) eMetrRaSl.Add(0);
+            for (Int32 i = 0; i < 3; i++) eMetrRaSl[i] = 0;
             eMetrDmtT = 0;                                                      // Discharge Temperature Calculation Type.
-            fMetrDmtC = new List<float>();                                      // Discharge Temperature Correction.
+            fMetrDmtC = new float[13];                                          // Discharge Temperature Correction.
             // Thirteen entries, matching the thirteen compared in Equals.
-            for (Int32 i = 0; i < 13; i++) fMetrDmtC.Add(0);
-            nMetrBprZ = new List<int>();                                        // Battery Powered Z-Meter Mode Selection.
+            for (Int32 i = 0; i < 13; i++) fMetrDmtC[i] = 0;
+            nMetrBprZ = new int[24];                                            // Battery Powered Z-Meter Mode Selection.
             // Twenty-four entries, matching the twenty-four compared in Equals.
-            for (Int32 i = 0; i < 24; i++) nMetrBprZ.Add(0);
-            nMetrBprV = new List<int>();                                        // Battery Powered Vortex Meter Mode Selection.
+            for (Int32 i = 0; i < 24; i++) nMetrBprZ[i] = 0;
+            nMetrBprV = new int[11];                                            // Battery Powered Vortex Meter Mode Selection.
             // Eleven entries, matching the eleven compared in Equals.
-            for (Int32 i = 0; i < 11; i++) nMetrBprV.Add(0);
-            tMetrRkCf = new List<ArchiveConfiguration>();                       // Archive Configuration.
+            for (Int32 i = 0; i < 11; i++) nMetrBprV[i] = 0;
+            tMetrRkCf = new ArchiveConfiguration[1];                            // Archive Configuration.
             // A single archive configuration slot, since Equals compares only index 0.
             for (Int32 i = 0; i < 1; i++)
             {
                 ArchiveConfiguration tNewArchiveConfiguration = new ArchiveConfiguration();
-                tMetrRkCf.Add(tNewArchiveConfiguration);
+                tMetrRkCf[i] = tNewArchiveConfiguration;
             }
-            tMetrRkhd = new List<ArchiveFileHeaderConfiguration>();             // Archive File Header.
+            tMetrRkhd = new ArchiveFileHeaderConfiguration[1];                  // Archive File Header.
             // A single archive file header slot, since Equals compares only index 0.
             for (Int32 i = 0; i < 1; i++)
             {
                 ArchiveFileHeaderConfiguration tNewArchiveFileHeader = new ArchiveFileHeaderConfiguration();
-                tMetrRkhd.Add(tNewArchiveFileHeader);
+                tMetrRkhd[i] = tNewArchiveFileHeader;
             }
-            tMetrStrm = new List<StreamConfiguration>();                        // Array of Stream Configuration.
+            tMetrStrm = new StreamConfiguration[4];                             // Array of Stream Configuration.
             // Four stream slots, matching the four compared in Equals.
             for (Int32 i = 0; i < 4; i++)
             {
                 StreamConfiguration tNewStreamConfiguration = new StreamConfiguration();
-                tMetrStrm.Add(tNewStreamConfiguration);
+                tMetrStrm[i] = tNewStreamConfiguration;
             }
-            tMetrScaz = new List<StreamComponentAnalysisConfiguration>();       // Array of Stream Component Analysis Configuration.
+            tMetrScaz = new StreamComponentAnalysisConfiguration[4];            // Array of Stream Component Analysis Configuration.
             // Four stream component analysis slots, matching the four compared in Equals.
             for (Int32 i = 0; i < 4; i++)
             {
                 StreamComponentAnalysisConfiguration tNewStreamComponentAnalysisConfiguration = new StreamComponentAnalysisConfiguration();
-                tMetrScaz.Add(tNewStreamComponentAnalysisConfiguration);
+                tMetrScaz[i] = tNewStreamComponentAnalysisConfiguration;
             }
         }
 

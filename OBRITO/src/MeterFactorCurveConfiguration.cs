@@ -7,14 +7,15 @@ namespace OBRITO
     [System.Xml.Serialization.XmlRoot("MeterFactorCurveConfiguration")]
     public class MeterFactorCurveConfiguration : System.IEquatable<MeterFactorCurveConfiguration>
     {
-        // constructor
+        // constructor; the points are an array so that the XML serializer replaces them with the
+        // stored points instead of adding those after these five
         public MeterFactorCurveConfiguration()
         {
-            tCrvgMfip = new List<MeterFactorCurveDataPointConfiguration>();
+            tCrvgMfip = new MeterFactorCurveDataPointConfiguration[5];
             for (int eMfipCounter = 0; eMfipCounter < 5; eMfipCounter++)
             {
                 MeterFactorCurveDataPointConfiguration newMeterFactorCurveDataPointConfiguration = new MeterFactorCurveDataPointConfiguration();
-                tCrvgMfip.Add(newMeterFactorCurveDataPointConfiguration);
+                tCrvgMfip[eMfipCounter] = newMeterFactorCurveDataPointConfiguration;
             }
         }
 
@@ -44,6 +45,6 @@ namespace OBRITO
 
         //All Properties
         [System.Xml.Serialization.XmlElement("tCrvgMfip")]
-        public List<MeterFactorCurveDataPointConfiguration> tCrvgMfip { get; set; }
+        public MeterFactorCurveDataPointConfiguration[] tCrvgMfip { get; set; }
     }
 }

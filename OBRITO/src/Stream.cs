@@ -558,21 +558,22 @@ namespace OBRITO
 	{
 		/// <summary>
 		/// Both unit lists start with exactly nine entries (zeros and empty strings). Equals
-		/// depends on that count.
+		/// depends on that count. They are arrays so that the XML serializer replaces them with the
+		/// stored entries rather than adding those after these nine.
 		/// </summary>
 		public UnitsConfiguration()
 		{
 			this.eUnCfKfMq = 0;
 			this.eUnCfKfPd = 0;
-			this.nUnCfUnit = new List<int>();
+			this.nUnCfUnit = new int[9];
 			for (Int32 i = 0; i < 9; i++)
 			{
-				this.nUnCfUnit.Add(0);
+				this.nUnCfUnit[i] = 0;
 			}
-			this.sUnCfUnit = new List<String>();
+			this.sUnCfUnit = new String[9];
 			for (Int32 i = 0; i < 9; i++)
 			{
-				this.sUnCfUnit.Add(string.Empty);
+				this.sUnCfUnit[i] = string.Empty;
 			}
 			this.sUnCfFrIn = string.Empty;
 		}
@@ -643,9 +644,9 @@ namespace OBRITO
 		[XmlAttribute("eUnCfKfPd")]
 		public int eUnCfKfPd { get; set; }
 		[XmlAttribute("nUnCfUnit")]
-		public List<Int32> nUnCfUnit { get; set; }
+		public Int32[] nUnCfUnit { get; set; }
 		[XmlAttribute("sUnCfUnit")]
-		public List<String> sUnCfUnit { get; set; }
+		public String[] sUnCfUnit { get; set; }
 		[XmlAttribute("sUnCfFrIn")]
 		public String sUnCfFrIn { get; set; }
 	}

@@ -77,9 +77,17 @@ namespace DraroZo.Tests
         {
             Customer customer = NewCustomer();
             Site site = NewSite(customer);
-            Meter meter = new Meter(site, 0, "Meter 1", "meter", true, new OBRITO.MeterConfiguration(), new List<Stream>());
+            // Saved values other than the defaults load back in their own slots.
+            OBRITO.MeterConfiguration meterConfiguration = new OBRITO.MeterConfiguration();
+            meterConfiguration.nMetrPlcA[0] = 7;
+            meterConfiguration.tMetrStrm[0].tStrmCrvg.tCrvgMfip[0].fMfipFctr = 1.01f;
+            meterConfiguration.tMetrUnCf.nUnCfUnit[0] = 5;
+            meterConfiguration.tMetrUnCf.sUnCfUnit[0] = "MCF";
+            Meter meter = new Meter(site, 0, "Meter 1", "meter", true, meterConfiguration, new List<Stream>());
             Assert.True(meter.Add());
-            Stream stream = new Stream(meter, 0, "Stream 1", "stream", true, new StreamConfiguration());
+            StreamConfiguration streamConfiguration = new StreamConfiguration();
+            streamConfiguration.tStrmCrvg.tCrvgMfip[4].fMfipRate = 250f;
+            Stream stream = new Stream(meter, 0, "Stream 1", "stream", true, streamConfiguration);
             Assert.True(stream.Add());
             Prover prover = new Prover(site, 0, "Prover 1", "prover", true, new ProverConfiguration());
             Assert.True(prover.Add());
@@ -90,9 +98,13 @@ namespace DraroZo.Tests
             List<Meter> meters;
             Assert.True(new Meter().GetAll(read, out meters));
             Assert.Equal("Meter 1", Assert.Single(meters).meterName);
+            Assert.Equal(meterConfiguration.nMetrPlcA, meters[0].meterConfiguration.nMetrPlcA);
+            Assert.True(meterConfiguration.tMetrStrm[0].Equals(meters[0].meterConfiguration.tMetrStrm[0]));
+            Assert.True(meterConfiguration.tMetrUnCf.Equals(meters[0].meterConfiguration.tMetrUnCf));
             List<Stream> streams;
             Assert.True(new Stream().GetAll(meters[0], out streams));
             Assert.Equal(stream.streamID, Assert.Single(streams).streamID);
+            Assert.True(streamConfiguration.Equals(streams[0].streamConfiguration));
             List<Prover> provers;
             Assert.True(new Prover().GetAll(read, out provers));
             Assert.Equal("Prover 1", Assert.Single(provers).proverName);
