@@ -13,27 +13,28 @@ namespace OBRITO
     public class AnalysisPrecisionStreamSlotAssignmentConfiguration : IEquatable<AnalysisPrecisionStreamSlotAssignmentConfiguration>
     {
         /// <summary>
-        /// Constructor loads lists for enough mappings for 4 streams.  If a user wants mappings
-        /// for more streams, lists can be expanded outside the constructor via.  :  To get more
+        /// Constructor loads arrays for enough mappings for 4 streams.  If a user wants mappings
+        /// for more streams, longer arrays can be set outside the constructor via.  :  To get more
         /// streams,
         /// AnalysisPrecisionStreamSlotAssignmentConfiguration newAP = new ....();
-        /// newAP.eZpSaZprc.Add(x); .. where x is a value ...  and 
-        /// newAP.iZpSaZslt.Add(y)...  where y is a value ... 
+        /// newAP.eZpSaZprc = new int[] { ... }; .. where ... are the values ...  and 
+        /// newAP.iZpSaZslt = new int[] { ... }; .. where ... are the values ... 
+        /// The XML serializer, too, sets the arrays it reads in place of these four entries.
         /// </summary>
         public AnalysisPrecisionStreamSlotAssignmentConfiguration()
         {
-            // Both lists start with four zero entries so Equals can index positions 0 to 3 without
+            // Both arrays start with four zero entries so Equals can index positions 0 to 3 without
             // adding anything first.
-            this.eZpSaZprc = new List<int>();
+            this.eZpSaZprc = new int[4];
             for (int i = 0; i < 4; i++)
             {
-                this.eZpSaZprc.Add(0);
+                this.eZpSaZprc[i] = 0;
             }
 
-            this.iZpSaZslt = new List<int>();
+            this.iZpSaZslt = new int[4];
             for (int i = 0; i < 4; i++)
             {
-                this.iZpSaZslt.Add(0);
+                this.iZpSaZslt[i] = 0;
             }
 
         }
@@ -78,10 +79,10 @@ namespace OBRITO
         //Property
 
         [XmlAttribute("eZpSaZprc")]
-        public List<int> eZpSaZprc { get; set; }
+        public int[] eZpSaZprc { get; set; }
 
         [XmlAttribute("iZpSaZslt")]
-        public List<int> iZpSaZslt { get; set; }
+        public int[] iZpSaZslt { get; set; }
 
 
 

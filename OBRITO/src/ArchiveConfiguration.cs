@@ -19,12 +19,12 @@ namespace OBRITO
             eRkCfAcmK = 0;
             nRkCfXsiz = 0;
             
-            aRkCfRkIt = new List<int>();
+            aRkCfRkIt = new int[37];
             // The loop runs from 2 to 38, so the list gets 37 zero entries; index ii - 2 maps item
             // 2 to position 0 and item 38 to position 36.
             for (int ii = 2; ii < 39; ii++)
             {
-                aRkCfRkIt.Add(0);
+                aRkCfRkIt[ii - 2] = 0;
             }
 
         }
@@ -78,7 +78,7 @@ namespace OBRITO
         public int nRkCfXsiz { get; set; }
 
         [XmlAttribute("aRkCfRkIt")]
-        public List<int> aRkCfRkIt { get; set; }
+        public int[] aRkCfRkIt { get; set; }
 
         
     }//ArchiveConfiguration

@@ -94,17 +94,17 @@ namespace OBRITO
         /// makes the comparison fail and return false.
         /// </summary>
         [XmlAttribute("fPrvrVlmt")]
-        public List<Single> fPrvrVlmt { get; set; }
+        public Single[] fPrvrVlmt { get; set; }
 
         [XmlAttribute("nPrvrPlcA")]
-        public List<Int64> nPrvrPlcA { get; set; }
+        public Int64[] nPrvrPlcA { get; set; }
         
         /// <summary>
         /// Five input scaling slots, which is one more than the meter uses. The constructor creates
         /// 5 and Equals compares every entry present.
         /// </summary>
         [XmlElement("tPrvrIscl")]
-        public List<InputScalingConfiguration> tPrvrIscl { get; set; }
+        public InputScalingConfiguration[] tPrvrIscl { get; set; }
 
         [XmlElement("tPrvrDvId")]
         public DeviceIdentificationConfiguration tPrvrDvId { get; set; }
@@ -137,18 +137,18 @@ namespace OBRITO
             fPrvrPvDi = 0f;                                                     // Pulser Periodic Deviation Constant.
             fPrvrPvTh = 0f;                                                     // Prover Thermal Expansion Constant.
             fPrvrPvEm = 0f;                                                     // Prover Elastic Modulus Constant.
-            fPrvrVlmt = new List<float>();                                      // Limit Conditions.
+            fPrvrVlmt = new float[22];                                          // Limit Conditions.
             // Twenty-two zeroed limits, matching the 22 compared in Equals.
-            for (Int32 i = 0; i < 22; i++) fPrvrVlmt.Add(0f);
-            nPrvrPlcA = new List<Int64>();                                      // Harwdare Location Configuration.
+            for (Int32 i = 0; i < 22; i++) fPrvrVlmt[i] = 0f;
+            nPrvrPlcA = new Int64[1];                                           // Harwdare Location Configuration.
             // A single location entry, since Equals compares only index 0.
-            for (Int32 i = 0; i < 1; i++) nPrvrPlcA.Add(0);
-            tPrvrIscl = new List<InputScalingConfiguration>();                  // Input Scaling Configuration.
+            for (Int32 i = 0; i < 1; i++) nPrvrPlcA[i] = 0;
+            tPrvrIscl = new InputScalingConfiguration[5];                       // Input Scaling Configuration.
             // Five input scaling slots, each a separate new instance, each compared in Equals.
             for (Int32 i = 0; i < 5; i++)
             {
                 InputScalingConfiguration tNewInputScaling = new InputScalingConfiguration();
-                tPrvrIscl.Add(tNewInputScaling);
+                tPrvrIscl[i] = tNewInputScaling;
             }
             tPrvrDvId = new DeviceIdentificationConfiguration();            // Device Identification.
         }
@@ -215,8 +215,8 @@ namespace OBRITO
                 {
                     if (this.nPrvrPlcA[i] != testConfiguration.nPrvrPlcA[i]) return false;
                 }
-                if (this.tPrvrIscl.Count != testConfiguration.tPrvrIscl.Count) return false;
-                for (Int32 i = 0; i < this.tPrvrIscl.Count; i++)
+                if (this.tPrvrIscl.Length != testConfiguration.tPrvrIscl.Length) return false;
+                for (Int32 i = 0; i < this.tPrvrIscl.Length; i++)
                 {
                     if (!this.tPrvrIscl[i].Equals(testConfiguration.tPrvrIscl[i])) return false;
                 }

@@ -11,15 +11,15 @@ namespace OBRITO
         public StreamComponentAnalysisConfiguration()
         {
             bScazVald = false;
-            nScazMolf = new List<Int64>();
+            nScazMolf = new Int64[24];
             for (int eScazCntr = 0; eScazCntr < 24; eScazCntr++)
             {
-                nScazMolf.Add(0);
+                nScazMolf[eScazCntr] = 0;
             }
-            fScazMolf = new List<float>();
+            fScazMolf = new float[24];
             for (int eScazCtr = 0; eScazCtr < 24; eScazCtr++)
             {
-                fScazMolf.Add(0);
+                fScazMolf[eScazCtr] = 0;
             }
         }
 
@@ -58,8 +58,8 @@ namespace OBRITO
         [System.Xml.Serialization.XmlAttribute("bScazVald")]
         public bool bScazVald { get; set; }
         [System.Xml.Serialization.XmlAttribute("nScazMolf")]
-        public List<Int64> nScazMolf { get; set; }
+        public Int64[] nScazMolf { get; set; }
         [System.Xml.Serialization.XmlAttribute("fScazMolf")]
-        public List<float> fScazMolf { get; set; }
+        public float[] fScazMolf { get; set; }
     }
 }

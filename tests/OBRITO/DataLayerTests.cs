@@ -83,13 +83,18 @@ namespace DraroZo.Tests
             meterConfiguration.tMetrStrm[0].tStrmCrvg.tCrvgMfip[0].fMfipFctr = 1.01f;
             meterConfiguration.tMetrUnCf.nUnCfUnit[0] = 5;
             meterConfiguration.tMetrUnCf.sUnCfUnit[0] = "MCF";
+            meterConfiguration.tMetrZpSa.eZpSaZprc[0] = 2;
+            meterConfiguration.tMetrRkCf[0].aRkCfRkIt[0] = 3;
+            meterConfiguration.tMetrScaz[0].fScazMolf[0] = 0.5f;
             Meter meter = new Meter(site, 0, "Meter 1", "meter", true, meterConfiguration, new List<Stream>());
             Assert.True(meter.Add());
             StreamConfiguration streamConfiguration = new StreamConfiguration();
             streamConfiguration.tStrmCrvg.tCrvgMfip[4].fMfipRate = 250f;
             Stream stream = new Stream(meter, 0, "Stream 1", "stream", true, streamConfiguration);
             Assert.True(stream.Add());
-            Prover prover = new Prover(site, 0, "Prover 1", "prover", true, new ProverConfiguration());
+            ProverConfiguration proverConfiguration = new ProverConfiguration();
+            proverConfiguration.fPrvrVlmt[0] = 9f;
+            Prover prover = new Prover(site, 0, "Prover 1", "prover", true, proverConfiguration);
             Assert.True(prover.Add());
 
             Site read = new Site();
@@ -101,6 +106,9 @@ namespace DraroZo.Tests
             Assert.Equal(meterConfiguration.nMetrPlcA, meters[0].meterConfiguration.nMetrPlcA);
             Assert.True(meterConfiguration.tMetrStrm[0].Equals(meters[0].meterConfiguration.tMetrStrm[0]));
             Assert.True(meterConfiguration.tMetrUnCf.Equals(meters[0].meterConfiguration.tMetrUnCf));
+            Assert.True(meterConfiguration.tMetrZpSa.Equals(meters[0].meterConfiguration.tMetrZpSa));
+            Assert.True(meterConfiguration.tMetrRkCf[0].Equals(meters[0].meterConfiguration.tMetrRkCf[0]));
+            Assert.True(meterConfiguration.tMetrScaz[0].Equals(meters[0].meterConfiguration.tMetrScaz[0]));
             List<Stream> streams;
             Assert.True(new Stream().GetAll(meters[0], out streams));
             Assert.Equal(stream.streamID, Assert.Single(streams).streamID);
@@ -108,6 +116,7 @@ namespace DraroZo.Tests
             List<Prover> provers;
             Assert.True(new Prover().GetAll(read, out provers));
             Assert.Equal("Prover 1", Assert.Single(provers).proverName);
+            Assert.Equal(proverConfiguration.fPrvrVlmt, provers[0].proverConfiguration.fPrvrVlmt);
 
             // An edited copy of a site is saved under the site's customer.
             Site copy = read.Clone();
