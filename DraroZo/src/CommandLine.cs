@@ -530,9 +530,9 @@ namespace DraroZo
                                 // overwrites a tag loaded from a configuration file.
                                 _configuration.siteConfiguration.OperatorTag = string.Empty;
                                 _configuration.siteConfiguration.OperatorTagEnable = false;
-                                // The password is stored as its decimal text, so leading zeros are
-                                // dropped: "0042" becomes "42".
-                                _configuration.siteConfiguration.OperatorPassword = validatedPW.ToString();
+                                // The password is stored encrypted, as the Site dialog stores it, from
+                                // its decimal text, so leading zeros are dropped: "0042" becomes "42".
+                                _configuration.siteConfiguration.OperatorPassword = new CryptoHelper().Encrypt(validatedPW.ToString());
                                 status = true;
                             }
                         }
@@ -564,7 +564,7 @@ namespace DraroZo
                                     _configuration.siteConfiguration.OperatorIDEnable = true;
                                     _configuration.siteConfiguration.OperatorTag = validatedTAG;
                                     _configuration.siteConfiguration.OperatorTagEnable = true;
-                                    _configuration.siteConfiguration.OperatorPassword = validatedPW.ToString();
+                                    _configuration.siteConfiguration.OperatorPassword = new CryptoHelper().Encrypt(validatedPW.ToString());
                                     status = true;
                                 }
                             }

@@ -187,7 +187,9 @@ namespace DraroZo.Tests
             Assert.True(site.UserAuthenticationEnable && site.OperatorIDEnable && site.OperatorTagEnable);
             Assert.Equal(120, site.OperatorID);
             Assert.Equal("OPS", site.OperatorTag);
-            Assert.Equal("4321", site.OperatorPassword);
+            // The password is kept as the Site dialog keeps it, encrypted, never as plain text.
+            Assert.NotEqual("4321", site.OperatorPassword);
+            Assert.Equal("4321", new CryptoHelper().Decrypt(site.OperatorPassword));
             Assert.Equal(102, site.MdVf_FpcG_Ptfm);
 
             // the last of Port, Network and Transport decides the transport
