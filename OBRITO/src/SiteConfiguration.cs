@@ -93,7 +93,8 @@ namespace OBRITO
         public string OperatorTag { get; set; }
 
         /// <summary>
-        /// Serialized as a plain XML attribute alongside the other fields.
+        /// Serialized as a plain XML attribute alongside the other fields. It holds the password
+        /// encrypted, as the Site dialog and Module.Login store it.
         /// </summary>
         [XmlAttribute("OperatorPassword")]
         public string OperatorPassword { get; set; }
